@@ -1,0 +1,9 @@
+using DALHelper;
+using System.Data.SqlClient;
+
+namespace DAL.BranchDB
+{
+    public class BranchTransferLog
+    {
+    }
+}

@@ -1,0 +1,58 @@
+using System.Data.SqlClient;
+
+namespace ZalveRix.DB
+{
+    internal class CSendReport : cDB
+    {
+        public void Insert_Current_Date(int CDate, bool State)
+        {
+            int num1 = 0;
+            int num2 = 0;
+            Connect();
+            string str = "Select count(*) from Sent_Reports";
+            cmd = new SqlCommand(str, con);
+            try
+            {
+                try
+                {
+                    num1 = int.Parse(cmd.ExecuteScalar().ToString());
+                    if (num1 > 0)
+                    {
+                        str = "Select Max(Report_Date) from Sent_Reports";
+                        cmd = new SqlCommand(str, con);
+                        num2 = int.Parse(cmd.ExecuteScalar().ToString());
+                        if (num2 < CDate)
+                        {
+                            str = string.Format("insert into  Sent_Reports (Report_Date,State) values ({0},{1})", (object)CDate, (object)State);
+                            cmd = new SqlCommand(str, con);
+                            int num3 = cmd.ExecuteNonQuery();
+                        }
+                        else if (num2 == CDate)
+                        {
+                            str = string.Format("update Sent_Reports set State = false where Report_Date = {0}", (object)CDate);
+                            cmd = new SqlCommand(str, con);
+                            int num3 = cmd.ExecuteNonQuery();
+                        }
+                    }
+                    else
+                    {
+                        str = string.Format("insert into  Sent_Reports (Report_Date,State) values ({0},{1})", (object)CDate, (object)State);
+                        cmd = new SqlCommand(str, con);
+                        int num3 = cmd.ExecuteNonQuery();
+                    }
+                }
+                catch (SqlException ex)
+                {
+                    if (ex.ErrorCode == -2147217865)
+                    {
+                        Insert_Current_Date(CDate, State);
+                    }
+                }
+            }
+            finally
+            {
+                disConnect();
+            }
+        }
+    }
+}
