@@ -1,0 +1,24 @@
+/*
+ * Prepares process-wide fonts, theme and culture as POS does, then runs the main form's message loop.
+ */
+using System;
+using System.Windows.Forms;
+
+namespace ZalveRix
+{
+    static class Program
+    {
+        [STAThread]
+        static void Main()
+        {
+            DBL.AppSetting.custTheme = true;
+            DBL.AppFontManager.LoadAllFromAppFonts();
+            Application.ApplicationExit += (_, __) => DBL.AppFontManager.UnloadAll();
+            AppCustTheme.Load_App_Theams();
+            DBL.AppCulture.Apply();
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new frmMain());
+        }
+    }
+}
