@@ -355,12 +355,12 @@ namespace DAL
         }
         #endregion
 
-        public List<TransactionDT> getByHeader(TransactionsHD hd)
+        public List<TransactionDT> getByHeader(Entity.TransactionsHD hd)
         {
             return getFullList(helper.executeQuery($"select * from TransactionDTQ where Transaction_ID = {hd.Transaction_ID}"));
         }
 
-        public List<TransactionDT> getRemoteByHeader(TransactionsHD hd)
+        public List<TransactionDT> getRemoteByHeader(Entity.TransactionsHD hd)
         {
             cSQLHelper helper = new cSQLHelper(cSingletone.RemoteDB);
             return getFullList(helper.executeQuery($"select * from TransactionDTQ where Transaction_ID = {hd.Transaction_ID}"));

@@ -88,9 +88,9 @@ namespace DAL
             return helper.executeQuery("select ID,Full_Name from UsersTable");
            
         }
-        public List<User> ListUsersAsObject()
+        public List<Entity.User> ListUsersAsObject()
         {
-            List<User> lst = new List<User>();
+            List<Entity.User> lst = new List<Entity.User>();
             DataTable dtt = helper.executeQuery("select * from UsersTable");
             foreach (DataRow x in dtt.Rows)
                 lst.Add(getObject(x));

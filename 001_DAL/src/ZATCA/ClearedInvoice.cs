@@ -54,7 +54,7 @@ namespace DAL.ZATCA
         }
 
 
-        public EInvoice getEInvoice(int Year, int MOVMNT, int ISSDAT, int MCNO, int INVNO)
+        public Entity.Zatca.EInvoice getEInvoice(int Year, int MOVMNT, int ISSDAT, int MCNO, int INVNO)
         {
             List<SqlParameter> parms = new List<SqlParameter>();
             parms.Add(new SqlParameter("@ISSYEAR", Year));
@@ -62,14 +62,14 @@ namespace DAL.ZATCA
             parms.Add(new SqlParameter("@ISSDAT", ISSDAT));
             parms.Add(new SqlParameter("@INVNO", INVNO));
             DataTable dt = helper.executeQuery("select * from ClearedInvoice where ISSYEAR = @ISSYEAR and  MOVMNT = @MOVMNT and issdat = @ISSDAT and invno = @INVNO", parms);
-            EInvoice er = null;
+            Entity.Zatca.EInvoice er = null;
             if (dt != null && dt.Rows.Count > 0)
                 er = getObject(dt.Rows[0]);
             return er;
         }
-        private EInvoice getObject(DataRow x)
+        private Entity.Zatca.EInvoice getObject(DataRow x)
         {
-            EInvoice einvoice = new EInvoice();
+            Entity.Zatca.EInvoice einvoice = new Entity.Zatca.EInvoice();
             einvoice.ISSYEAR = int.Parse( x["ISSYEAR"].ToString());
             einvoice.MOVMNT =  x["MOVMNT"].ToString();
             einvoice.INVNO = int.Parse(x["INVNO"].ToString());

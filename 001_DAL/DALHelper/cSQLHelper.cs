@@ -1,0 +1,120 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
+
+namespace DALHelper
+{
+    public class cSQLHelper
+    {
+        private readonly IDataBase.IDataBase db;
+
+        public string LastError { get; set; } = "";
+
+        public cSQLHelper(IDataBase.IDataBase db)
+        {
+            this.db = db;
+        }
+
+        private T Run<T>(string text, CommandType type, IEnumerable<SqlParameter> parms, int timeout, Func<SqlCommand, T> action, T failed)
+        {
+            LastError = "";
+            SqlCommand cmd = new SqlCommand(text) { CommandType = type, CommandTimeout = timeout };
+            try
+            {
+                if (parms != null)
+                    foreach (SqlParameter p in parms)
+                        cmd.Parameters.Add(p);
+                using (cmd.Connection = new SqlConnection(db.getConnectionString()))
+                {
+                    cmd.Connection.Open();
+                    return action(cmd);
+                }
+            }
+            catch (Exception ex)
+            {
+                LastError = ex.Message;
+                return failed;
+            }
+            finally
+            {
+                cmd.Parameters.Clear();
+                cmd.Dispose();
+            }
+        }
+
+        private static DataTable Fill(SqlCommand cmd)
+        {
+            DataTable dt = new DataTable();
+            using (SqlDataAdapter da = new SqlDataAdapter(cmd))
+                da.Fill(dt);
+            return dt;
+        }
+
+        private static int NonQuery(SqlCommand cmd)
+        {
+            int rows = cmd.ExecuteNonQuery();
+            SqlParameter ret = cmd.Parameters.Cast<SqlParameter>().FirstOrDefault(p => p.Direction == ParameterDirection.ReturnValue);
+            return ret != null && ret.Value != null && ret.Value != DBNull.Value ? Convert.ToInt32(ret.Value) : rows;
+        }
+
+        public DataTable executeQuery(string sql, IEnumerable<SqlParameter> parms = null)
+        {
+            return Run(sql, CommandType.Text, parms, 30, Fill, new DataTable());
+        }
+
+        public object executeScalar(string sql, IEnumerable<SqlParameter> parms = null)
+        {
+            return Run(sql, CommandType.Text, parms, 30, c => c.ExecuteScalar(), null);
+        }
+
+        public int executeCommand(string sql, IEnumerable<SqlParameter> parms = null)
+        {
+            return Run(sql, CommandType.Text, parms, 30, c => c.ExecuteNonQuery(), 0);
+        }
+
+        public int executeProcedure(string name, IEnumerable<SqlParameter> parms)
+        {
+            return Run(name, CommandType.StoredProcedure, parms, 30, NonQuery, 0);
+        }
+
+        public object executeProcedure(string name, IEnumerable<SqlParameter> parms, SqlParameter ret)
+        {
+            return Run(name, CommandType.StoredProcedure, parms.Concat(new[] { ret }), 30, c => { c.ExecuteNonQuery(); return ret.Value; }, null);
+        }
+
+        public bool executeProcedure(string name, IEnumerable<SqlParameter> parms, string outName, out object value)
+        {
+            SqlParameter output = parms.First(p => p.ParameterName.TrimStart('@') == outName);
+            bool ok = Run(name, CommandType.StoredProcedure, parms, 30, c => { c.ExecuteNonQuery(); return true; }, false);
+            value = output.Value;
+            return ok;
+        }
+
+        public int executeProcedureLong(string name, IEnumerable<SqlParameter> parms)
+        {
+            return Run(name, CommandType.StoredProcedure, parms, 0, NonQuery, 0);
+        }
+
+        public DataTable executeReportProcedure(string name, IEnumerable<SqlParameter> parms)
+        {
+            return Run(name, CommandType.StoredProcedure, parms, 0, Fill, new DataTable());
+        }
+
+        public DataTable executeTableProcedure(string name, IEnumerable<SqlParameter> parms)
+        {
+            return Run(name, CommandType.StoredProcedure, parms, 30, Fill, new DataTable());
+        }
+
+        public object getValueProcedure(string name, IEnumerable<SqlParameter> parms)
+        {
+            return Run(name, CommandType.StoredProcedure, parms, 30, c => c.ExecuteScalar(), null);
+        }
+
+        public bool Test()
+        {
+            return Run("select 1", CommandType.Text, null, 30, c => true, false);
+        }
+    }
+}

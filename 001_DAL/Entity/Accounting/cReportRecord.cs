@@ -1,0 +1,13 @@
+namespace Entity.Accounting
+{
+    public class cReportRecord
+    {
+        public int GroupNo { get; set; }
+        public char Operation { get; set; }
+        public string RecordDesc { get; set; }
+        public int RecordID { get; set; }
+        public int RecordLeve { get; set; }
+        public int RecordOrder { get; set; }
+        public int ReportID { get; set; }
+    }
+}

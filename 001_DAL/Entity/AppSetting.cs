@@ -1,0 +1,8 @@
+namespace Entity
+{
+    public class AppSetting
+    {
+        public string SettingName { get; set; }
+        public string SettingValue { get; set; }
+    }
+}

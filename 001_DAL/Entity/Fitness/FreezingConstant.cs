@@ -1,0 +1,9 @@
+namespace Entity.Fitness
+{
+    public class FreezingConstant
+    {
+        public int ID { get; set; }
+        public int Sub_Max_Freez { get; set; }
+        public int Sub_Period { get; set; }
+    }
+}

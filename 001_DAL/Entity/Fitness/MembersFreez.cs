@@ -1,0 +1,14 @@
+using System;
+
+namespace Entity.Fitness
+{
+    public class MembersFreez
+    {
+        public int Days_Count { get; set; }
+        public DateTime ISSDAT { get; set; }
+        public int Member_ID { get; set; }
+        public DateTime Stop_End { get; set; }
+        public int Stop_ID { get; set; }
+        public DateTime Stop_Start { get; set; }
+    }
+}

@@ -1,0 +1,13 @@
+namespace Entity.Manufacturing.ViewModels
+{
+    public class BOMMaterialVM
+    {
+        public int ID { get; set; }
+        public int Material_Item_ID { get; set; }
+        public string MaterialDescription { get; set; }
+        public string UnitName { get; set; }
+        public decimal Qty { get; set; }
+        public decimal WastePercent { get; set; }
+        public decimal EstimatedCost { get; set; }
+    }
+}

@@ -1,0 +1,15 @@
+using System;
+
+namespace Entity.PROMO
+{
+    public class PROAdvPayCustomers
+    {
+        public int CustomerID { get; set; }
+        public DateTime DT { get; set; }
+        public int ID { get; set; }
+        public int PROID { get; set; }
+        public float PROPER { get; set; }
+        public bool ProStatus { get; set; }
+        public int TrID { get; set; }
+    }
+}

@@ -1,0 +1,14 @@
+using System;
+
+namespace Entity.PROMO
+{
+    public class STPROHD
+    {
+        public DateTime PROEND { get; set; }
+        public int PRONO { get; set; }
+        public string PRONOTE { get; set; }
+        public DateTime PROSTART { get; set; }
+        public bool PROSTATUS { get; set; }
+        public int USID { get; set; }
+    }
+}

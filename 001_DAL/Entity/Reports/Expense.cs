@@ -1,0 +1,10 @@
+namespace Entity.Reports
+{
+    public class Expense
+    {
+        public decimal Amount { get; set; }
+        public string Category { get; set; }
+        public string Month { get; set; }
+        public int Year { get; set; }
+    }
+}

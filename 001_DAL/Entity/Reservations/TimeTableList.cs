@@ -1,0 +1,12 @@
+using System;
+
+namespace Entity.Reservations
+{
+    public class TimeTableList
+    {
+        public DateTime Dat { get; set; }
+        public string ItemCode { get; set; }
+        public string ItemDesc { get; set; }
+        public int ResCount { get; set; }
+    }
+}

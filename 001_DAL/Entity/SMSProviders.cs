@@ -1,0 +1,9 @@
+namespace Entity
+{
+    public class SMSProviders
+    {
+        public string ProviderClass { get; set; }
+        public string ProviderName { get; set; }
+        public int id { get; set; }
+    }
+}

@@ -1,0 +1,74 @@
+namespace Entity
+{
+    public class TransactionsHD
+    {
+        public int BankDevAccID { get; set; }
+        public int Book_ID { get; set; }
+        public int Br_ID { get; set; }
+        public int CarID { get; set; }
+        public decimal Card_Amount { get; set; }
+        public decimal Cash_Amount { get; set; }
+        public int Company_No { get; set; }
+        public string CostCenterDsc { get; set; }
+        public int CostCenterNo { get; set; }
+        public int Cr_Account_ID { get; set; }
+        public int Cr_Account_NO { get; set; }
+        public string Cr_Account_Name { get; set; }
+        public int Currency_ID { get; set; }
+        public int Customer_ID { get; set; }
+        public string Customer_Mobile { get; set; }
+        public string Customer_Name { get; set; }
+        public string Customer_VATNO { get; set; }
+        public char DISCTYPE { get; set; }
+        public int DriverID { get; set; }
+        public int Dt_Account_ID { get; set; }
+        public int Dt_Account_NO { get; set; }
+        public string Dt_Account_Name { get; set; }
+        public string ExNote { get; set; }
+        public string GLN { get; set; }
+        public char InvType { get; set; }
+        public bool IsPosted { get; set; }
+        public string MCNO { get; set; }
+        public int Method_ID { get; set; }
+        public int Operation_ID { get; set; }
+        public decimal PAID { get; set; }
+        public string PROCODE { get; set; }
+        public string PRODESC { get; set; }
+        public string Prescription { get; set; }
+        public int Ref_ID { get; set; }
+        public int SALCODE { get; set; }
+        public string SALNAME { get; set; }
+        public string SupplierName { get; set; }
+        public decimal TAX1 { get; set; }
+        public decimal TAX1AMT { get; set; }
+        public string Tim { get; set; }
+        public string Tr_Note { get; set; }
+        public decimal Transaction_Amount { get; set; }
+        public int Transaction_Dates { get; set; }
+        public decimal Transaction_Discount { get; set; }
+        public int Transaction_ID { get; set; }
+        public int Transaction_No { get; set; }
+        public string Transaction_Title { get; set; }
+        public decimal Transaction_Total { get; set; }
+        public decimal Transfare_Amount { get; set; }
+        public string Transfare_Ref { get; set; }
+        public string UUID { get; set; }
+        public string UserFullName { get; set; }
+        public int User_ID { get; set; }
+        public decimal VATAMT { get; set; }
+        public decimal VATLIN { get; set; }
+        public string VATNAME { get; set; }
+        public string VATNO { get; set; }
+        public string digSig { get; set; }
+        public int isSent { get; set; }
+        public int issyear { get; set; }
+        public string ourref { get; set; }
+        public int shift { get; set; }
+        public int shiftDAY { get; set; }
+        public int supplier_id { get; set; }
+        public string yorref { get; set; }
+        public string Operation_Name { get; set; }
+        public string Cr_Account_VAT_NO { get; set; }
+        public string Db_Account_VAT_NO { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace IDataBase
+{
+    public interface IDataBase
+    {
+        string getConnectionString();
+    }
+}
