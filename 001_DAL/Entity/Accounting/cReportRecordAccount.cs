@@ -2,13 +2,13 @@ namespace Entity.Accounting
 {
     public class cReportRecordAccount
     {
+        public int RecordID { get; set; }
+        public int RecordAccID { get; set; }
         public int AccountID { get; set; }
-        public string AccountName { get; set; }
         public int AccountNo { get; set; }
-        public string callFuncation { get; set; }
         public bool isMain { get; set; }
         public char Operation { get; set; }
-        public int RecordAccID { get; set; }
-        public int RecordID { get; set; }
+        public string callFuncation { get; set; }
+        public string AccountName { get; set; }
     }
 }

@@ -2,8 +2,8 @@ namespace Entity.Fitness
 {
     public class FreezingConstant
     {
-        public int ID { get; set; }
-        public int Sub_Max_Freez { get; set; }
         public int Sub_Period { get; set; }
+        public int Sub_Max_Freez { get; set; }
+        public int ID { get; set; }
     }
 }

@@ -4,11 +4,11 @@ namespace Entity.Fitness
 {
     public class MembersFreez
     {
-        public int Days_Count { get; set; }
-        public DateTime ISSDAT { get; set; }
         public int Member_ID { get; set; }
-        public DateTime Stop_End { get; set; }
         public int Stop_ID { get; set; }
+        public DateTime ISSDAT { get; set; }
         public DateTime Stop_Start { get; set; }
+        public DateTime Stop_End { get; set; }
+        public int Days_Count { get; set; }
     }
 }

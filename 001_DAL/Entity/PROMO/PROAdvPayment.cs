@@ -3,8 +3,8 @@ namespace Entity.PROMO
     public class PROAdvPayment
     {
         public float Amount { get; set; }
-        public float DiscountPerc { get; set; }
         public int ID { get; set; }
+        public float DiscountPerc { get; set; }
         public bool ProStatus { get; set; }
     }
 }

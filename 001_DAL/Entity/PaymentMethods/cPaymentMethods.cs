@@ -2,8 +2,8 @@ namespace Entity.PaymentMethods
 {
     public class cPaymentMethods
     {
-        public string Method_Icon { get; set; }
         public int Method_ID { get; set; }
         public string Method_Type { get; set; }
+        public string Method_Icon { get; set; }
     }
 }

@@ -2,8 +2,8 @@ namespace Entity.Reports
 {
     public class Expense
     {
-        public decimal Amount { get; set; }
         public string Category { get; set; }
+        public decimal Amount { get; set; }
         public string Month { get; set; }
         public int Year { get; set; }
     }

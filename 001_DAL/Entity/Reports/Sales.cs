@@ -2,8 +2,8 @@ namespace Entity.Reports
 {
     public class Sales
     {
-        public string Month { get; set; }
         public decimal Total { get; set; }
+        public string Month { get; set; }
         public int Year { get; set; }
     }
 }

@@ -4,9 +4,9 @@ namespace Entity.Reservations
 {
     public class TimeTableList
     {
-        public DateTime Dat { get; set; }
         public string ItemCode { get; set; }
         public string ItemDesc { get; set; }
+        public DateTime Dat { get; set; }
         public int ResCount { get; set; }
     }
 }

@@ -4,9 +4,9 @@ namespace Entity.Zatca
     {
         public int API { get; set; }
         public string CERTIFICATE { get; set; }
-        public string CSR { get; set; }
-        public string MCID { get; set; }
-        public string PRIVATEKEY { get; set; }
         public string SECRET { get; set; }
+        public string MCID { get; set; }
+        public string CSR { get; set; }
+        public string PRIVATEKEY { get; set; }
     }
 }

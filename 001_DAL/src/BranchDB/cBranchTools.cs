@@ -1,5 +1,4 @@
 using DALHelper;
-using Entity;
 using Entity.Book;
 using Entity.BranchDB;
 using IDataBase;
@@ -11,6 +10,8 @@ using System.Linq;
 
 namespace DAL.BranchDB
 {
+    using Entity;
+
     public class cBranchTools
     {
         public IDataBase.IDataBase DB_INFO {get;set; }

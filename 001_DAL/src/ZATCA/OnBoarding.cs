@@ -1,4 +1,3 @@
-using Entity;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -6,6 +5,8 @@ using DALHelper;
 
 namespace DAL.ZATCA
 {
+    using Entity;
+
     public class OnBoarding
     {
         cSQLHelper helper = new cSQLHelper(cSingletone.db);

@@ -2,12 +2,12 @@ namespace Entity.Manufacturing.ViewModels
 {
     public class ProductionBOMExpenseVM
     {
+        public int ProductionOrder_ID { get; set; }
+        public int ID { get; set; }
         public int Account_ID { get; set; }
         public string AccountName { get; set; }
-        public decimal Amount { get; set; }
         public int CostCenter_ID { get; set; }
         public string CostCenterName { get; set; }
-        public int ID { get; set; }
-        public int ProductionOrder_ID { get; set; }
+        public decimal Amount { get; set; }
     }
 }

@@ -1,0 +1,11 @@
+using System;
+
+namespace cLib
+{
+    public class al<T1, T2, T3, T4> : Tuple<T1, T2, T3, T4>
+    {
+        public al(T1 item1, T2 item2, T3 item3, T4 item4) : base(item1, item2, item3, item4)
+        {
+        }
+    }
+}
