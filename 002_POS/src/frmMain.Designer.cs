@@ -21,6 +21,7 @@ namespace POS
             this.MainMnu = new System.Windows.Forms.MenuStrip();
             this.mnuFile = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuClose = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuLogoff = new System.Windows.Forms.ToolStripMenuItem();
             this.MainMnu.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -48,6 +49,7 @@ namespace POS
             // mnuFile
             // 
             this.mnuFile.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mnuLogoff,
             this.mnuClose});
             this.mnuFile.Name = "mnuFile";
             this.mnuFile.Size = new System.Drawing.Size(42, 20);
@@ -59,6 +61,12 @@ namespace POS
             this.mnuClose.Size = new System.Drawing.Size(100, 22);
             this.mnuClose.Text = "إغلاق";
             this.mnuClose.Click += new System.EventHandler(this.mnuClose_Click);
+            // 
+            // mnuLogoff
+            // 
+            this.mnuLogoff.Name = "mnuLogoff";
+            this.mnuLogoff.Text = "تسجيل الخروج";
+            this.mnuLogoff.Click += new System.EventHandler(this.mnuLogoff_Click);
             // 
             // frmMain
             // 
@@ -90,5 +98,6 @@ namespace POS
         private System.Windows.Forms.MenuStrip MainMnu;
         private System.Windows.Forms.ToolStripMenuItem mnuFile;
         private System.Windows.Forms.ToolStripMenuItem mnuClose;
+        private System.Windows.Forms.ToolStripMenuItem mnuLogoff;
     }
 }

@@ -14,11 +14,19 @@ namespace ZalveRix
             DBL.AppSetting.custTheme = true;
             DBL.AppFontManager.LoadAllFromAppFonts();
             Application.ApplicationExit += (_, __) => DBL.AppFontManager.UnloadAll();
-            AppCustTheme.Load_App_Theams();
+            DBL.AppCustTheme.Load_App_Theams();
             DBL.AppCulture.Apply();
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new frmMain());
+            try
+            {
+                Application.Run(new frmMain());
+            }
+            catch (ObjectDisposedException)
+            {
+                // Mono disposes the main form when its Load handler calls Application.Exit (a
+                // refused login, a new machine) and then fails to show it; the program ends either way.
+            }
         }
     }
 }

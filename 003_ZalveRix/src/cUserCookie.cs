@@ -155,7 +155,7 @@ namespace ZalveRix
         public static Entity.Zatca.ZatcaCert ZCertificate { get; set; }
         public static Entity.Zatca.ZatcaAPI zatcaAPI { get; set; }
         public static Entity.SALLA_Oauth2Info SallOaut { get; set; }
-        public static System.Collections.Generic.List<AppSetting> GenAppSetting;
+        public static System.Collections.Generic.List<Entity.AppSetting> GenAppSetting;
         public static int isBlockSystem { get; set; }
         public static decimal ProfLosAmount { get; set; }
         public static Dictionary<int, bool> Extra_System = new Dictionary<int, bool>();

@@ -30,6 +30,7 @@ namespace ZalveRix
 
         public frmHome()
         {
+            InitializeComponent();
             FormBorderStyle = FormBorderStyle.None;
             RightToLeft = RightToLeft.Yes;
             RightToLeftLayout = true;

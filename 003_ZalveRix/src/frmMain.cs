@@ -18,7 +18,6 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 
 using DBL;
-using WhatsApp.Whats;
 using Entity;
 using DAL;
 using DBL.Tools;
@@ -29,7 +28,6 @@ using Newtonsoft.Json;
 using ZalveRix.Items;
 using ZalveRix.Settings;
 using ZalveRix.DB;
-using ZKTecoONE;
 using ZKFinger.DAL;
 using ApiClient;
 using DBL.WebReport;
@@ -37,7 +35,7 @@ using RSDLib;
 using BackupSystem;
 using DBL.Notifications;
 using ZalveRix.GUI;
-using DBL.ToastV2;
+using static DBL.ToastV2;
 using ZalveRix.Theme;
 using System.Reflection.Emit;
 using System.Xml.Linq;
@@ -46,11 +44,10 @@ using DBL.RSD;
 using DBL.ZATCA;
 using ZATCA;
 using Entity.Reports;
-using DAL.Reports.SalesReports;
 using DAL.Reports.Statistic;
-using DBL.Setup;
 using AppSetting = DBL.AppSetting;
 using Ann = Entity.Ann;
+using UserPermissions = Entity.UserPermissions;
 
 
 namespace ZalveRix
@@ -498,6 +495,7 @@ namespace ZalveRix
 
         void ChangeLanguage(char Lang)
         {
+            cUserCookie.Lang = Lang;
 
             switch (cUserCookie.Lang)
             {
@@ -1652,6 +1650,8 @@ namespace ZalveRix
                 Height = 22
             };
             itbWhatsApp.Click+= Wa_Click;
+            ToolStripButton btnLangauge = new ToolStripButton("ع / E");
+            btnLangauge.Click += btnLangauge_Click;
 
             _Hubico = new FontAwesome.Sharp.IconToolStripButton
             {
@@ -1863,7 +1863,7 @@ namespace ZalveRix
                     _CurYearico,_CurDateico,_EntDateico,
                     _MCNOico,
                     _ZatcaReport,_ZatcaCertInfo,
-                    itbTheme
+                    itbTheme, btnLangauge
                 }.Reverse().ToArray()
             );
            

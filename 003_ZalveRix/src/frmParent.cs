@@ -1,6 +1,6 @@
 using DAL;
 using DBL;
-using DBL.ToastV2;
+using static DBL.ToastV2;
 using DBL.Tools;
 using ZalveRix.Theme;
 using Entity;

@@ -5,7 +5,6 @@
  * constructor has run InitializeUI, so every property depends on that call. DottedLineLabel draws
  * the separators.
  */
-using Entity.ViewModel;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;

@@ -15,17 +15,11 @@ using System.Data.SqlClient;
 using Entity.DTO;
 using Entity.DTO.POS;
 using Entity.DTO.Reports;
-using DBL.UOM;
 using DBL.Printing;
 using DBL.Report;
 using DAL.Reports;
-using Entity.BarCode;
-using DAL.BarCode;
-using DBL.InvConfigurations;
-using DBL.Barcode;
 using System.Drawing;
 using System.Drawing.Printing;
-using DBL.ReportPrinters;
 
 namespace POS.Reports
 {

@@ -11,7 +11,7 @@ using System.Windows.Forms;
 
 namespace POS.Theme
 {
-    public static class ThemeManagerOrg
+    public static class ThemeManager
     {
         public static void Apply(Form f)
         {

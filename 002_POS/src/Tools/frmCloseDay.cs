@@ -10,7 +10,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
-using AppService;
 using DAL;
 using Entity;
 using Entity.DTO.POS;

@@ -178,7 +178,7 @@ namespace ZalveRix.Accounts
                 string InvNo="";
                
 
-                if (DBL.Tools.cUserCookie.Lang == 'A')
+                if (cUserCookie.Lang == 'A')
                 {
                     switch (Operation_ID)
                     {
@@ -215,7 +215,7 @@ namespace ZalveRix.Accounts
                             break;
                     }
                 }
-                else if (DBL.Tools.cUserCookie.Lang == 'E')
+                else if (cUserCookie.Lang == 'E')
                 {
                     switch (Operation_ID)
                     {
@@ -494,7 +494,7 @@ namespace ZalveRix.Accounts
                 
                
 
-                if (DBL.Tools.cUserCookie.Lang == 'A')
+                if (cUserCookie.Lang == 'A')
                 {
                     dgAccountSummary.Columns["Invoice_No"].HeaderText = "رقم الفاتورة";
                     dgAccountSummary.Columns["Date"].HeaderText = "التاريخ";
@@ -503,7 +503,7 @@ namespace ZalveRix.Accounts
                     dgAccountSummary.Columns["Cr"].HeaderText = "مديــن";
                     dgAccountSummary.Columns["Db"].HeaderText = "دائـــن";
                 }
-                else if (DBL.Tools.cUserCookie.Lang == 'E')
+                else if (cUserCookie.Lang == 'E')
                 {
                     dgAccountSummary.Columns["Invoice_No"].HeaderText = "Invoice NO";
                     dgAccountSummary.Columns["Date"].HeaderText = "DATE";

@@ -8,7 +8,7 @@ using DBL;
 
 namespace ZalveRix.Accounts
 {
-    public class frmAccountList : Parent.BaseForm
+    public class frmAccountList : BaseForm
     {
         #region "My Region"
 

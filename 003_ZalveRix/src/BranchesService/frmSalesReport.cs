@@ -7,7 +7,6 @@ using DAL.Reports;
 using ZalveRix.CustomControl;
 using ZalveRix.Properties;
 using Entity;
-using DAL.AdminServices;
 using System.Data;
 using DAL;
 namespace ZalveRix.BranchesService

@@ -4,7 +4,7 @@ namespace ZalveRix.DB
 {
     internal class CSendReport : cDB
     {
-        public void Insert_Current_Date(int CDate, bool State)
+        public void Insert_Current_Date(int CDate, bool State = false)
         {
             int num1 = 0;
             int num2 = 0;

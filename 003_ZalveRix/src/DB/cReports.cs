@@ -10,7 +10,7 @@ namespace ZalveRix.DB
         {
             Connect();
             string cmdText = "";
-            if (ZalveRix.DB.cUserCookie.Lang == 'A')
+            if (cUserCookie.Lang == 'A')
                 cmdText = "Select Operation_ID,Operation_Ar_Name from OperationsTable where State = 'true'";
             else
                 cmdText = "Select Operation_ID,Operation_Name from OperationsTable where State = 'true'";

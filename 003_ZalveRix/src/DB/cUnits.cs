@@ -9,7 +9,7 @@ namespace ZalveRix.DB
         public DataTable getUnits(int Lang)
         {
             string cmdText = "";
-            switch (ZalveRix.DB.cUserCookie.Lang)
+            switch (cUserCookie.Lang)
             {
                 case 'A':
                     cmdText = "Select ID,UnitName,SmallestUnit from UnitsTable";

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace ZalveRix.FIX
 {
-    public partial class frmFixDisc : DBL.frmParent
+    public partial class frmFixDisc : frmParent
     {
         public frmFixDisc()
         {

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 namespace ZalveRix.FIX
 {
-    public partial class frmckAccTree : DBL.frmParent
+    public partial class frmckAccTree : frmParent
     {
         private List<cAccounts> AllAccount;
         private List<object> Msg;

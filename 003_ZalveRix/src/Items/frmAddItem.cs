@@ -13,6 +13,8 @@ using DBL.Scale;
 using DBL.Tools;
 using Entity;
 using Entity.Printing;
+using ZalveRix.Theme;
+using AppSetting = DBL.AppSetting;
 
 namespace ZalveRix.Items
 {

@@ -4,10 +4,7 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using DBL;
 using ZalveRix.DB;
-using ZalveRix.Printing;
-using ZalveRix.Printing.Templates;
 using DAL.Reports;
-using ZalveRix.Transactions;
 
 namespace ZalveRix.Items
 {

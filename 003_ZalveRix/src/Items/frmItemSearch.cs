@@ -497,7 +497,7 @@ namespace ZalveRix.Items
 
         private void pd_PrintPage(object sender, PrintPageEventArgs e)
         {
-            ZalveRix.Items.cPageDesgin dg = new ZalveRix.Items.cPageDesgin();
+            ZalveRix.cPageDesgin dg = new ZalveRix.cPageDesgin();
             dg.Print_Supplier_Header(3, e);
 
             int y = 150;

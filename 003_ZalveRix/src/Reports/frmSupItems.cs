@@ -1,4 +1,3 @@
-using DBL.Admin;
 using DBL.Tools;
 using System;
 using System.Collections.Generic;

@@ -11,7 +11,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Entity.Scale;
 using DAL.Scale;
-using ZalveRix.Tools;
 
 namespace ZalveRix.Scales
 {

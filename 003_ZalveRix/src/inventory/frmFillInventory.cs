@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 namespace ZalveRix.inventory
 {
-    public partial class frmFillInventory : DBL.Tools.frmParent
+    public partial class frmFillInventory : frmParent
     {
         #region Properties 
         int INVNO = 0; int ISSDAT = 0;

@@ -14,7 +14,7 @@ using ZalveRix.CustomControl;
 
 namespace ZalveRix.AdvAccounting.Reports
 {
-    public partial class frmReports : Reports.rptParent
+    public partial class frmReports : rptParent
     {
         
         Entity.cAccountsReports report = new Entity.cAccountsReports();

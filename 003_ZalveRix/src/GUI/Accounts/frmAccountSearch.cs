@@ -1,4 +1,3 @@
-using ZalveRix.GUI.POS;
 using DBL;
 using DAL.Accounting;
 using Entity.Accounting;
@@ -116,8 +115,8 @@ namespace ZalveRix.GUI.Accounts
             { 
                 if (SelectedAccount != null && SelectedAccount.Account_ID > 0)
                 {
-                    frmStatement box = new frmStatement();
-                    box.ActiveAccount = SelectedAccount;
+                    Reports.frmAccountStatment box = new Reports.frmAccountStatment();
+                    box.AccObj = SelectedAccount;
                     box.ShowDialog();
                 }
             }

@@ -7,6 +7,7 @@ using DBL.Tools;
 using ZalveRix.GUI.Accounts.Reports;
 using Entity;
 using Entity.Accounting;
+using AppSetting = DBL.AppSetting;
 namespace ZalveRix.GUI.Accounts {
     public partial class frmAccounts : frmParent {
 
@@ -425,8 +426,8 @@ namespace ZalveRix.GUI.Accounts {
             if (ActiveAccount == null)
                 return;
             if (!ActiveAccount.isMain) {
-                frmStatement FR= new frmStatement();
-                FR.ActiveAccount = ActiveAccount;
+                frmAccountStatment FR= new frmAccountStatment();
+                FR.AccObj = ActiveAccount;
                 FR.ShowDialog();
             }
             else

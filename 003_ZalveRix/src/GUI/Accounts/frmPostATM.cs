@@ -3,6 +3,7 @@ using DBL;
 using Entity;
 using Entity.Accounting;
 using Entity.BankDevice;
+using AppSetting = DBL.AppSetting;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 namespace ZalveRix.GUI.Accounts
 {
-    public partial class frmSimpleNotes : ZalveRix.GUI.frmParent
+    public partial class frmSimpleNotes : ZalveRix.frmParent
     {
         #region Variables
         Entity.Accounting.cAccounts AccObj;

@@ -18,7 +18,7 @@ using System.Drawing;
 
 namespace ZalveRix.GUI.Reports
 {
-    public class frmTransactionReport : ZalveRix.GUI.Reports.rptParent
+    public class frmTransactionReport : ZalveRix.rptParent
     {
         /// <summary>
         /// The list bound to comboBox1; Fill_Report indexes it with the combo's SelectedIndex

@@ -8,6 +8,7 @@
 using DAL;
 using DAL.Reports;
 using DBL.Printing;
+using TablePrinting = DBL.Printing.TablePrinting;
 using Entity.DTO.Reports;
 using Entity.Reports;
 using System;
@@ -19,7 +20,7 @@ using System.Windows.Forms;
 
 namespace ZalveRix.GUI.Reports
 {
-    public class rptDailySales : ZalveRix.GUI.Reports.rptParent
+    public class rptDailySales : ZalveRix.rptParent
     {
         POSReports reportDAL = new POSReports();
         /// <summary>

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using DAL;
 using DBL;
 using Entity;
+using AppSetting = DBL.AppSetting;
 using ZalveRix.Items;
 
 namespace ZalveRix.GUI.Transactions
@@ -346,7 +347,7 @@ namespace ZalveRix.GUI.Transactions
                 decimal.TryParse(txtTotal.Text, out TOTAL);
                 HDObj.Transaction_Amount = TOTAL;
                 HDObj.IsPosted = true;
-                HDObj.MCNO = DBL.cUserCookie.MCNO;
+                HDObj.MCNO = cUserCookie.MCNO;
                 HDObj.Company_No = cUserCookie.componyInfo.Company_No;
                 HDObj.User_ID = cUserCookie.UserObj.ID;
 

@@ -469,7 +469,7 @@ public class frmUsers : frmParent
 
     private void Find_Account()
     {
-        frmAccountSearch frmAccountSearch2 = new frmAccountSearch(FAccount: true);
+        frmAccountSearch frmAccountSearch2 = new frmAccountSearch(true);
         frmAccountSearch2.ShowDialog();
         if (frmAccountSearch2.SelectedAccount != null && frmAccountSearch2.SelectedAccount.Account_ID > 0)
         {

@@ -23,7 +23,7 @@ using ZalveRix.CustomControl;
 
 namespace ZalveRix.GUI.Branch.Tools
 {
-    public class frmCompHDDT : ZalveRix.GUI.frmParent
+    public class frmCompHDDT : ZalveRix.frmParent
     {
         /// <summary>
         /// Bound to cmbBranches, so an index in the combo is also an index into this list.

@@ -13,7 +13,7 @@ using ZalveRix.GUI.Fitness.Members;
 using DBL.Tools;
 namespace ZalveRix.GUI.Fitness.Subscription
 {
-    public partial class frmTransfare : GUI.frmParent
+    public partial class frmTransfare : frmParent
     {
         Entity.Fitness.Members Src_MemberObj;
         Entity.Fitness.Members Dis_MemberObj;

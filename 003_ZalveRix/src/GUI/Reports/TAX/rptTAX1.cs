@@ -5,6 +5,7 @@ using DAL.Reports;
 using DAL;
 using DBL;
 using DBL.Printing;
+using TablePrinting = DBL.Printing.TablePrinting;
 using System.Drawing;
 
 namespace ZalveRix.GUI.Reports.TAX

@@ -1,0 +1,4 @@
+CREATE PROCEDURE CALSTOKC
+    @CALDAT int
+AS
+    EXEC CalculateInventory NULL, @CALDAT

@@ -1,0 +1,6 @@
+CREATE PROCEDURE Use_Promo_Code
+    @ID int
+AS
+BEGIN
+    UPDATE PROMOCODE SET PC_Used_Count = ISNULL(PC_Used_Count, 0) + 1 WHERE ID = @ID
+END

@@ -1,0 +1,4 @@
+CREATE PROCEDURE getWHItemStock
+    @WH_NO int, @ITMID int, @STOCK float OUTPUT
+AS
+    SELECT @STOCK = ISNULL(SUM(Qty), 0) FROM QQty WHERE Item_ID = @ITMID AND WH_NO = @WH_NO

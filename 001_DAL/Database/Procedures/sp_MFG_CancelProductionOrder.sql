@@ -1,0 +1,7 @@
+CREATE PROCEDURE sp_MFG_CancelProductionOrder
+    @ProductionOrder_ID int, @UserID int, @CancelReason nvarchar(500) = NULL
+AS
+BEGIN
+    UPDATE MFG_ProductionOrder SET Status = 2, Cancelled_By = @UserID, Cancelled_Date = GETDATE(), CancelReason = @CancelReason
+    WHERE ProductionOrder_ID = @ProductionOrder_ID AND Status <> 2
+END

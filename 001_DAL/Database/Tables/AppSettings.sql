@@ -1,0 +1,4 @@
+CREATE TABLE AppSettings (
+    SettingName nvarchar(100) NOT NULL PRIMARY KEY,
+    SettingValue nvarchar(max) NULL
+)

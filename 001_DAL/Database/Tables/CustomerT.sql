@@ -1,0 +1,20 @@
+CREATE TABLE CustomerT (
+    Customer_ID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Customer_Name nvarchar(250) NULL,
+    Customer_Mobile nvarchar(50) NULL,
+    Customer_Address nvarchar(250) NULL,
+    VATNO nvarchar(50) NULL,
+    StreetName nvarchar(100) NULL,
+    BuildingNumber nvarchar(50) NULL,
+    CitySubdivisionName nvarchar(100) NULL,
+    PlotIdentification nvarchar(50) NULL,
+    CityName nvarchar(100) NULL,
+    PostalZone nvarchar(50) NULL,
+    GLN nvarchar(100) NULL,
+    IdentificationCode nvarchar(50) NULL,
+    Birth_Date datetime NULL,
+    Gender int NULL,
+    Nationality int NULL,
+    Pic varbinary(max) NULL,
+    FingerPrint nvarchar(max) NULL
+)

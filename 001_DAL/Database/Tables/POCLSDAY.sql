@@ -1,0 +1,8 @@
+CREATE TABLE POCLSDAY (
+    shftYEAR int NOT NULL,
+    shftDAY int NOT NULL,
+    MCNO int NOT NULL,
+    ISSDAT int NULL,
+    CLOSED int NOT NULL DEFAULT -1,
+    PRIMARY KEY (shftYEAR, shftDAY, MCNO)
+)

@@ -1,0 +1,9 @@
+CREATE TABLE PROAdvPayCustomers (
+    ID int IDENTITY(1,1) PRIMARY KEY,
+    CustomerID int NOT NULL,
+    PROID int NOT NULL,
+    PROPER float NOT NULL DEFAULT 0,
+    DT datetime NOT NULL DEFAULT GETDATE(),
+    TrID int NOT NULL DEFAULT 0,
+    ProStatus bit NOT NULL DEFAULT 1
+)

@@ -1,0 +1,4 @@
+CREATE TABLE ReportsTable (
+    ReportID int PRIMARY KEY,
+    ReportName nvarchar(200) NOT NULL
+)

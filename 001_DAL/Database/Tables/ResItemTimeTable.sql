@@ -1,0 +1,3 @@
+CREATE TABLE ResItemTimeTable (
+    itmcode nvarchar(50) PRIMARY KEY
+)

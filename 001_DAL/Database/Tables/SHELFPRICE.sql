@@ -1,0 +1,10 @@
+CREATE TABLE SHELFPRICE (
+    UTIME int NOT NULL,
+    LSN int NOT NULL,
+    ISSDAT int NULL,
+    USID nvarchar(20) NOT NULL,
+    BARCODE nvarchar(100) NULL,
+    QTY int NULL,
+    DAT datetime NOT NULL DEFAULT GETDATE(),
+    PRIMARY KEY (USID, UTIME, LSN)
+)

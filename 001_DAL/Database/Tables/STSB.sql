@@ -1,0 +1,7 @@
+CREATE TABLE STSB (
+    ITMID int NOT NULL,
+    WH_NO int NOT NULL,
+    InQty decimal(18,4) NOT NULL DEFAULT 0,
+    OutQty decimal(18,4) NOT NULL DEFAULT 0,
+    PRIMARY KEY (ITMID, WH_NO)
+)

@@ -1,0 +1,4 @@
+CREATE TABLE ScaleTypes (
+    Type_ID int PRIMARY KEY,
+    Type_Name nvarchar(100) NOT NULL
+)

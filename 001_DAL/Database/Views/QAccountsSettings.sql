@@ -1,0 +1,2 @@
+CREATE VIEW QAccountsSettings AS
+SELECT * FROM AccountsSettings

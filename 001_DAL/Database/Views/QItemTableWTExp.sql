@@ -1,0 +1,2 @@
+CREATE VIEW QItemTableWTExp AS
+SELECT * FROM QItemsSearchView

@@ -1,0 +1,3 @@
+CREATE VIEW SQQty AS
+SELECT Item_ID, WH_NO, Expired, Qty
+FROM QQty

@@ -1,0 +1,9 @@
+using System.Drawing;
+
+namespace ZalveRix.CustomControl.DBL
+{
+    public static class cSettings
+    {
+        public static Color bg_Color;
+    }
+}

@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace ZalveRix.Widget
+{
+    public class KpiStrip : FlowLayoutPanel
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace BackupSystem
+{
+    public static class cSingltone
+    {
+        public static string Backup_Path = "";
+    }
+}

@@ -1,0 +1,7 @@
+namespace DBL
+{
+    public static class ENUM
+    {
+        public enum Item_Search_Options { Code, Barcode, Description }
+    }
+}

@@ -1,0 +1,19 @@
+namespace DBL
+{
+    /// <summary>Settings of one machine, from the MCSettings rows of its PCID.</summary>
+    public static class MCSetting
+    {
+        public static int Company_NO;
+        public static string INVPRINTER = "", INVPAPER = "", CDINFO = "", pdfPath = "", pdfPrinter = "";
+        public static bool PdfOpt, enWhatsapp;
+
+        public static void LoadSetting(string PCID)
+        {
+            foreach (Entity.MCSettings s in new DAL.MCSettings().ListSetting(PCID))
+            {
+                string name = s.SettingName == "COMPNO" ? nameof(Company_NO) : s.SettingName == "EnWhatsUp" ? nameof(enWhatsapp) : s.SettingName;
+                AppSetting.Assign(typeof(MCSetting), name, s.SettingValue);
+            }
+        }
+    }
+}

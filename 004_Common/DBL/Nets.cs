@@ -1,0 +1,6 @@
+namespace DBL
+{
+    public class Nets
+    {
+    }
+}

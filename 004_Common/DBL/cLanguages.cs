@@ -1,0 +1,8 @@
+namespace DBL
+{
+    public enum cLanguages
+    {
+        Arabic = 'A',
+        English = 'E'
+    }
+}

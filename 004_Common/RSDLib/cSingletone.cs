@@ -1,0 +1,7 @@
+namespace RSDLib
+{
+    public static class cSingletone
+    {
+        public static IDataBase.IDataBase db;
+    }
+}

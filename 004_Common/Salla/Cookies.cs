@@ -1,0 +1,7 @@
+namespace Salla
+{
+    public static class Cookies
+    {
+        public static string Acc_Token = "";
+    }
+}

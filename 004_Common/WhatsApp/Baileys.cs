@@ -1,0 +1,52 @@
+using System;
+using System.Net.Http;
+using System.Text;
+using System.Threading.Tasks;
+using Newtonsoft.Json.Linq;
+
+namespace WhatsApp
+{
+    /// <summary>Client of a WhatsApp gateway: Api is its address, ClientID this program's session there.</summary>
+    public class Baileys
+    {
+        static readonly HttpClient http = new HttpClient();
+        public string Api { get; }
+        public string ClientID { get; private set; }
+        public string Token { get; }
+
+        public Baileys(string api, string clientID, string token)
+        {
+            Api = api.TrimEnd('/');
+            ClientID = clientID;
+            Token = token;
+        }
+
+        async Task<JObject> Send(HttpMethod method, string path, JObject body)
+        {
+            var req = new HttpRequestMessage(method, Api + "/" + path + "?clientId=" + Uri.EscapeDataString(ClientID ?? ""));
+            req.Headers.Add("Authorization", "Bearer " + Token);
+            if (body != null)
+                req.Content = new StringContent(body.ToString(), Encoding.UTF8, "application/json");
+            HttpResponseMessage resp = await http.SendAsync(req);
+            string txt = await resp.Content.ReadAsStringAsync();
+            return txt.StartsWith("{") ? JObject.Parse(txt) : new JObject { ["status"] = (int)resp.StatusCode, ["message"] = txt };
+        }
+
+        public Task<JObject> Check()
+        {
+            return Send(HttpMethod.Get, "status", null);
+        }
+
+        public async void SendMessage(string mobile, string text)
+        {
+            try
+            {
+                await Send(HttpMethod.Post, "send", new JObject { ["to"] = mobile, ["text"] = text });
+            }
+            catch (HttpRequestException ex)
+            {
+                DBL.ErrorLog.ErrLog(ex.ToString());
+            }
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace ZKFinger.DBL
+{
+    public static class Singletone
+    {
+        public static IDataBase.IDataBase db;
+    }
+}

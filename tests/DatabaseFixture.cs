@@ -1,0 +1,52 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// Starts the stand-in SQL Server on a free port with a fresh data folder, creating the
+    /// database from 001_DAL/Database, and points DAL.cSingletone.db at it.
+    /// </summary>
+    public class DatabaseFixture : IDisposable
+    {
+        readonly Process server;
+        readonly string dataDir = Path.Combine(Path.GetTempPath(), "tests-db-" + Guid.NewGuid().ToString("N"));
+        public DBCreator.DBL.database Db { get; }
+
+        public DatabaseFixture()
+        {
+            string root = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(root, "Enterprise.sln")))
+                root = Path.GetDirectoryName(root);
+            string dll = Directory.GetFiles(Path.Combine(root, "stubs", "SqlServer", "bin"), "SqlServer.dll", SearchOption.AllDirectories).OrderByDescending(File.GetLastWriteTime).First();
+            var l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            server = Process.Start(new ProcessStartInfo("dotnet", $"\"{dll}\" {port} \"{dataDir}\" TestDB \"{Path.Combine(root, "001_DAL", "Database")}\"") { UseShellExecute = false });
+            for (int i = 0; i < 300; i++)
+            {
+                try { using (new TcpClient("127.0.0.1", port)) break; }
+                catch (SocketException) { Thread.Sleep(100); }
+            }
+            Db = new DBCreator.DBL.database { serverName = "127.0.0.1," + port, databaseName = "TestDB", username = "sa", password = "test" };
+            DAL.cSingletone.db = Db;
+        }
+
+        public void Dispose()
+        {
+            try { server.Kill(); } catch (InvalidOperationException) { }
+            server.WaitForExit(5000);
+            try { Directory.Delete(dataDir, true); } catch (IOException) { }
+        }
+    }
+
+    [CollectionDefinition("Database")]
+    public class DatabaseCollection : ICollectionFixture<DatabaseFixture> { }
+}
