@@ -1,7 +1,8 @@
 #!/usr/bin/env bash
 # Starts one program: bash start.sh POS | bash start.sh ZalveRix
 # Builds the suite, starts the stand-in SQL Server on the program's App.config port when nothing listens there
-# (it creates the database from 001_DAL/Database on first use, data in ./data), then runs the program under Mono.
+# (it creates the database from 001_DAL/Database on first use, data in ./data) and the e-invoice API stand-in on
+# the ZATCAURL port, then runs the program under Mono.
 set -euo pipefail
 cd "$(dirname "$0")"
 prog=${1:?usage: start.sh POS|ZalveRix}
@@ -16,6 +17,11 @@ if ! up; then
   SQLSTUB_USER=$(get DBUser) SQLSTUB_PASSWORD=$(get DBPassword) \
     nohup dotnet stubs/SqlServer/bin/Release/net10.0/SqlServer.dll "$port" data "$(get DBName)" 001_DAL/Database > data/sqlserver.log 2>&1 &
   for _ in $(seq 1 200); do up && break; sleep 0.3; done
+fi
+eport=$(get ZATCAURL | sed -E 's#.*:([0-9]+)/.*#\1#')
+if ! (exec 3<>"/dev/tcp/127.0.0.1/$eport") 2>/dev/null; then
+  mkdir -p data
+  nohup dotnet stubs/EInvoiceApi/bin/Release/net10.0/EInvoiceApi.dll "$eport" data/einvoice > data/einvoice.log 2>&1 &
 fi
 export MONO_IOMAP=all
 x=""; [ -z "${DISPLAY:-}" ] && x="xvfb-run -a"

@@ -29,7 +29,10 @@ namespace Tests
             l.Start();
             int port = ((IPEndPoint)l.LocalEndpoint).Port;
             l.Stop();
-            server = Process.Start(new ProcessStartInfo("dotnet", $"\"{dll}\" {port} \"{dataDir}\" TestDB \"{Path.Combine(root, "001_DAL", "Database")}\"") { UseShellExecute = false });
+            var psi = new ProcessStartInfo("dotnet", $"\"{dll}\" {port} \"{dataDir}\" TestDB \"{Path.Combine(root, "001_DAL", "Database")}\"") { UseShellExecute = false };
+            psi.EnvironmentVariables["SQLSTUB_USER"] = "sa";
+            psi.EnvironmentVariables["SQLSTUB_PASSWORD"] = "test";
+            server = Process.Start(psi);
             for (int i = 0; i < 300; i++)
             {
                 try { using (new TcpClient("127.0.0.1", port)) break; }

@@ -28,6 +28,9 @@ namespace ZalveRix
         protected int Raping_Column_INX = -1;
         protected bool SummaryBox;
         protected bool Landscap;
+        protected bool ConditionLine;
+        protected string PrintingTime = "", PrintingUser = "";
+        protected System.Collections.Generic.List<DAL.Reports.TransactionsReport.DaySummaryTrans> DetailsList;
         private readonly PrintDocument pdReport = new PrintDocument();
         private int printRow;
 
@@ -54,6 +57,9 @@ namespace ZalveRix
             float y = e.MarginBounds.Top, width = e.MarginBounds.Width;
             e.Graphics.DrawString(ReportTitle + "  " + ReportPeriod, new Font("Tahoma", 11F, FontStyle.Bold), Brushes.Black, new RectangleF(e.MarginBounds.Left, y, width, 24), right);
             y += 30;
+            if (PrintingTime + PrintingUser != "")
+                e.Graphics.DrawString(PrintingTime + "   " + PrintingUser, font, Brushes.Black, new RectangleF(e.MarginBounds.Left, e.MarginBounds.Bottom + 5, width, 20), right);
+            if (ConditionLine) e.Graphics.DrawLine(Pens.Black, e.MarginBounds.Left, y - 4, e.MarginBounds.Right, y - 4);
             var columns = new System.Collections.Generic.List<DataGridViewColumn>();
             foreach (DataGridViewColumn c in _dgResult.Columns)
                 if (c.Visible) columns.Add(c);
@@ -74,6 +80,12 @@ namespace ZalveRix
                 y += h;
             }
             e.HasMorePages = printRow < _dgResult.Rows.Count;
+            if (!e.HasMorePages && DetailsList != null)
+                foreach (var d in DetailsList)
+                {
+                    e.Graphics.DrawString(d.Title + "  " + d.INVNO + "  " + d.Account + "  " + d.Amount.ToString("n") + "  " + d.VAT.ToString("n"), font, Brushes.Black, new RectangleF(e.MarginBounds.Left, y, width, 20), right);
+                    y += 20;
+                }
             if (!e.HasMorePages)
                 foreach (DBL.Printing.TablePrinting.SummaryLine l in SummLines)
                 {

@@ -19,6 +19,12 @@ namespace DBL
             return c.GetYear(now) * 10000 + c.GetMonth(now) * 100 + c.GetDayOfMonth(now);
         }
 
+        /// <summary>This machine's clock is within ten minutes of the database server's.</summary>
+        public static bool CheckCurrDate()
+        {
+            return Math.Abs((DateTime.Now - new DAL.POSTools().getServerDate()).TotalMinutes) <= 10;
+        }
+
         public static int getCurrYearBySysFormat()
         {
             return SysCalendar.GetYear(DateTime.Now);

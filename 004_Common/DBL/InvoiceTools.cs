@@ -128,5 +128,72 @@ namespace DBL
             }
             return bad;
         }
+
+        /// <summary>The account the invoice opens with: the book's active account; the user may change it when it is a main account or none.</summary>
+        public Entity.Accounting.cAccounts getDefaultAccount(Entity.Book.BooksAccount BK, int MOVMNT, ref bool Enable)
+        {
+            Entity.Accounting.cAccounts acc = new Accounting.AccountsTool().getActiveAccount(MOVMNT, BK.Cr_ID, BK.Db_ID) ?? new Entity.Accounting.cAccounts();
+            Enable = acc.Account_ID == 0 || acc.isMain;
+            return acc;
+        }
+
+        /// <summary>The purchase price on purchases; on other invoices the item's price named by the book's price field, else its sales price.</summary>
+        public decimal getInvoicePirce(Entity.item itm, int MOVMNT, string PricFieldName)
+        {
+            if (ISPURCHASEINVOICE(MOVMNT)) return itm.PurchasePrice;
+            var p = string.IsNullOrWhiteSpace(PricFieldName) ? null : typeof(Entity.item).GetProperty(PricFieldName.Trim());
+            return p != null && p.PropertyType == typeof(decimal) ? (decimal)p.GetValue(itm) : itm.SalesPrice;
+        }
+
+        /// <summary>Enter moves to the next cell on every invoice but sales, where a scanner ends each line.</summary>
+        public static bool ENTERASTAB(int MOVMNT)
+        {
+            return !ISSALESINVOICE(MOVMNT);
+        }
+
+        /// <summary>Transfers out to and in from another branch: 23, 24.</summary>
+        public static bool ISBranchTransfare(int MOVMNT)
+        {
+            return MOVMNT == 23 || MOVMNT == 24;
+        }
+
+        /// <summary>Under the full accounting system ('A') an invoice takes a sub-account only.</summary>
+        public static bool Can_Select_Account(Entity.Accounting.cAccounts Acc, int MOVMNT, char ACCSYSTEM, int Year)
+        {
+            if (ACCSYSTEM != 'A' || !Acc.isMain) return true;
+            User_Message.Show("لا يمكن اختيار حساب رئيسي", ToastV2.ToastType.Warning);
+            return false;
+        }
+
+        /// <summary>The discount, in DISCTYPE's form, that takes the fraction off the net total.</summary>
+        public static decimal AutoFractionRemove(decimal Total, decimal TotalWithVAT, decimal Net, char DISCTYPE)
+        {
+            decimal f = Net - Math.Floor(Net);
+            if (f == 0 || TotalWithVAT == 0) return 0;
+            return getDiscPerc(DISCTYPE, Total, f * Total / TotalWithVAT);
+        }
+
+        /// <summary>Adds VAT to the price of every line.</summary>
+        public static void ChangePriceToVAT(System.Windows.Forms.DataGridView dg)
+        {
+            for (int i = 0; i < dg.Rows.Count; i++)
+                if (TransactionGridHelper.GetString(dg, i, "Item_Code") != "")
+                    dg["Price", i].Value = TransactionGridHelper.GetDecimal(dg, i, "Price") * (1 + VAT.VATOBJ.VATPER / 100);
+        }
+
+        /// <summary>As CheckStock for an item, against its stock in the warehouse WH_NO.</summary>
+        public static bool CheckStock(int movmnt, int ItemID, int WH_NO, decimal Qty)
+        {
+            if (!AppSetting.ZEROSTOCK || (movmnt != 3 && movmnt != 7)) return true;
+            Entity.item itm = new DAL.Item().getByID(ItemID);
+            return itm == null || itm.isService || Qty <= new DAL.Item().getItemStock(WH_NO, ItemID);
+        }
+
+        /// <summary>As ShowPopCost, with the last price this customer or account paid for Units of the item.</summary>
+        public static void ShowPopCost(string Item_Code, decimal Units, int CustomerID, int AccountID, bool CanSeeCost)
+        {
+            ShowPopCost(Item_Code, CanSeeCost);
+            User_Message.Show(string.Format("{0}\nآخر سعر بيع : {1:n}", Item_Code, new DAL.GQuery().getLastSalesPrice(CustomerID, AccountID, Item_Code, Units)));
+        }
     }
 }

@@ -4,10 +4,14 @@ namespace DBL
     public class TAX
     {
         public bool ISTAX { get; set; }
+        /// <summary>The TAX1PER setting.</summary>
+        public decimal Percentage { get; set; }
 
         public static TAX get()
         {
-            return new TAX() { ISTAX = AppSetting.AppSetList.Exists(s => s.SettingName.Trim() == "ISTAX" && s.SettingValue.Trim() == "1") };
+            var per = AppSetting.AppSetList.Find(s => s.SettingName.Trim() == "TAX1PER");
+            decimal.TryParse(per?.SettingValue, out decimal p);
+            return new TAX() { ISTAX = AppSetting.AppSetList.Exists(s => s.SettingName.Trim() == "ISTAX" && s.SettingValue.Trim() == "1"), Percentage = p };
         }
     }
 }

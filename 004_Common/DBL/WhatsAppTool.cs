@@ -25,6 +25,11 @@ namespace DBL
             }
         }
 
+        public static void SendFile(string mobile, string file, string caption)
+        {
+            Client?.SendFile(mobile, file, caption);
+        }
+
         public static void SendMsg(string mobile, string msg)
         {
             Client?.SendMessage(mobile, msg);

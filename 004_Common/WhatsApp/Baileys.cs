@@ -37,6 +37,18 @@ namespace WhatsApp
             return Send(HttpMethod.Get, "status", null);
         }
 
+        public async void SendFile(string mobile, string file, string caption)
+        {
+            try
+            {
+                await Send(HttpMethod.Post, "send-file", new JObject { ["to"] = mobile, ["caption"] = caption, ["fileName"] = System.IO.Path.GetFileName(file), ["data"] = Convert.ToBase64String(System.IO.File.ReadAllBytes(file)) });
+            }
+            catch (Exception ex) when (ex is HttpRequestException || ex is System.IO.IOException)
+            {
+                DBL.ErrorLog.ErrLog(ex.ToString());
+            }
+        }
+
         public async void SendMessage(string mobile, string text)
         {
             try

@@ -16,6 +16,7 @@ using Entity.DTO;
 using Entity.DTO.POS;
 using Entity.DTO.Reports;
 using DBL.Printing;
+using TablePrinting = DBL.Printing.TablePrinting;
 using DBL.Report;
 using DAL.Reports;
 using System.Drawing;

@@ -1,13 +1,9 @@
-using Entity.Models;
 using ZalveRix.CustomControl.DBL;
-using ZalveRix.CustomControl.Models;
-using ZalveRix.DBL.SearchLists;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
 using System.Windows.Forms;
-using static ZalveRix.DBL.Actions;
 
 namespace ZalveRix.Controllers
 {

@@ -29,6 +29,7 @@ namespace ZalveRix.CustomControl
         public void CurrentDate() => dtDate.CurrentDate();
         public DateTime GetDate() => dtDate.GetDate();
         public int getDateAsInt() => dtDate.getDateAsInt();
+        public string GetYear() => (getDateAsInt() / 10000).ToString();
         public void setDateAdInt(int _Dat) => dtDate.setDateAdInt(_Dat);
         public void changeControlColor(Color color) => dtDate.changeControlColor(color);
         public void ChangeBackground(Color color) { BackColor = color; dtDate.ChangeBackground(color); }

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using DBL.Printing;
+using TablePrinting = DBL.Printing.TablePrinting;
 using DBL.Tools;
 using ZalveRix.DB;
 

@@ -5,6 +5,7 @@ using Entity;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using AppSetting = DBL.AppSetting;
 using BL = Entity.PaymentMethods;
 using Obj = Entity.Accounting.cAccounts;
 namespace ZalveRix.Notes

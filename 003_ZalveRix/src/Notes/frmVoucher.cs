@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using System.Data;
 using System.Drawing;
 using DBL.Tools;
+using ZalveRix.Theme;
 namespace ZalveRix.Notes
 {
     public class frmVoucher : frmParent

@@ -1,7 +1,5 @@
 using ZalveRix.CustomControl;
 using ZalveRix.DB;
-using ZalveRix.DL;
-using ZalveRix.GUI.Books;
 using ZalveRix.PrintingSetting;
 using DBL;
 using DBL.Printing;
@@ -10,6 +8,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
+using ZalveRix.GUI.Books;
 
 namespace ZalveRix.Reports
 {

@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using ZalveRix.DB;
 using DBL;
 using DBL.Printing;
+using TablePrinting = DBL.Printing.TablePrinting;
 
 
 namespace ZalveRix.Reports

@@ -4,17 +4,18 @@ using System.Data;
 using System.Windows.Forms;
 using ZalveRix.Properties;
 using DBL;
-using DBL.ObjectModel;
 using DBL.Printing;
 using DBL.Tools;
 using DBL.Printing.Reports;
-using DAL.Next.Inventory;
+using cReports = ZalveRix.DB.cReports;
+using cSettings = ZalveRix.DB.cSettings;
+using cPrinterSettings = DBL.Printing.cPrinterSettings;
 using Entity;
-using Entity.Helper_Classes;
 using DAL;
 using DAL.Accounting;
 using DAL.Reports;
 using ZalveRix.DB;
+using AppSetting = DBL.AppSetting;
 
 namespace ZalveRix.Reports
 {

@@ -4,15 +4,15 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using ZalveRix.DB;
-using ZalveRix.GUI.Books;
 using ZalveRix.Properties;
 using DBL.Tools;
 using DBL;
 using DBL.Printing.TablePrinting;
-using DBL.VAT;
+using static DBL.VAT;
 using DBL.Printing.Reports;
-using DBL.Printing.Reports.PEntity;
 using ZalveRix.CustomControl;
+using ZalveRix.GUI.Books;
+using DBL.Printing.Reports.PEntity;
 
 namespace ZalveRix.Reports
 {

@@ -3,25 +3,14 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using ZalveRix.DAL;
+using DAL;
 using ZalveRix.DB;
-using ZalveRix.Entity;
-using ZalveRix.GUI.App;
-using ZalveRix.GUI.Cars;
-using ZalveRix.GUI.Clients;
-using ZalveRix.GUI.Common;
-using ZalveRix.GUI.Suppliers;
+using Entity;
 using System.IO;
-using ZalveRix.GUI.Optical;
-using DBL.TransactionDT;
-using DBL.Transactions;
-using DBL.WhatsApp;
-using ZalveRix.DBL;
+using DBL;
 using ZalveRix.Properties;
 using DBL;
-using DBL.Accounts;
-using DBL.EInvoice;
-using DBL.Zatca;
+using AppSetting = DBL.AppSetting;
 
 namespace ZalveRix.Transactions
 {

@@ -1,18 +1,10 @@
 using ApiClient;
-using ApiClient.EInvoice;
 using DAL;
 using DBL;
-using DBL.Reports;
-using DBL.ToastV2;
 using Entity;
 using Entity.Accounting;
-using ZalverixLogApi;
-using ZalveRix.GUI.Lists;
-using ZalveRix.GUI.Trans;
 using ZalveRix.GUI.Transactions;
 using ZalveRix.PO;
-using GoldRate;
-using MCConnection;
 using Microsoft.VisualBasic.Logging;
 using Newtonsoft.Json;
 using System;
@@ -21,17 +13,21 @@ using System.ComponentModel;
 using System.Data;
 using System.Data.OleDb;
 using System.Drawing;
-using System.Labstech.Controls;
 using System.Linq;
 using System.Net.Http;
 using System.Runtime.Caching;
 using System.Security.Policy;
 using System.Windows.Forms;
 using ZATCA;
-using ZATCA.Common;
-using ZATCA.Common.zatca;
+using AppSetting = DBL.AppSetting;
+using static DBL.ToastV2;
 using static System.Net.Mime.MediaTypeNames;
 using static System.Runtime.CompilerServices.RuntimeHelpers;
+using Tools = DBL.Tools;
+using Supplier = Entity.Supplier;
+using TransactionsReturns = Entity.TransactionsReturns;
+using Cars = Entity.Cars;
+using Drivers = Entity.Drivers;
 namespace ZalveRix.Transactions
 {
     public partial class frmInvoices : BaseForm
@@ -67,7 +63,7 @@ namespace ZalveRix.Transactions
                     }
                 }
                 EnforceVATInvoice = false;
-                if (VAT.VATOBJ.ISVAT && InvoiceTools.ISVATTRANSACTION(Invoice_Type_ID))
+                if (DBL.VAT.VATOBJ.ISVAT && InvoiceTools.ISVATTRANSACTION(Invoice_Type_ID))
                 {
                     if (AppSetting.SInvType)
                     {
@@ -252,7 +248,7 @@ namespace ZalveRix.Transactions
         {
             if (btnEdit.Enabled && Transaction_ID > 0)
             {
-                if (VAT.ISVATTransaction(Invoice_Type_ID))
+                if (DBL.VAT.ISVATTransaction(Invoice_Type_ID))
                 {
                     CanEdit = false;
                     User_Message.Show("عفواً، لا يمكن تعديل فاتورة ضريبية بعد الإصدار");
@@ -721,7 +717,7 @@ namespace ZalveRix.Transactions
 
             if (!AppSetting.PCNGDT)
             {
-                if (VAT.ISVATTransaction(Invoice_Type_ID))
+                if (DBL.VAT.ISVATTransaction(Invoice_Type_ID))
                 {
                     dtDate.CurrentDate();
                     dtDate.Enabled = false;
@@ -822,7 +818,7 @@ namespace ZalveRix.Transactions
             if (!AppSetting.ChgePerDt || cUserCookie.UserObj.CanChangeDate)
             {
                 
-                if (!VAT.ISVATTransaction(Invoice_Type_ID))
+                if (!DBL.VAT.ISVATTransaction(Invoice_Type_ID))
                 {
                     dtDate.Enabled = true;
                 }

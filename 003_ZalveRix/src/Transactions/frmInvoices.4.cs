@@ -11,10 +11,10 @@ using ZalveRix.DB;
 using Entity;
 using FontAwesome.Sharp;
 using ApiClient;
-using RSDLib.Entity;
-using RSDLib.DBL;
-using RSDLib.API;
 using System.ComponentModel;
+using AppSetting = DBL.AppSetting;
+using ZalveRix.Theme;
+using RSDLib.Entity;
 
 namespace ZalveRix.Transactions
 {
@@ -452,7 +452,7 @@ namespace ZalveRix.Transactions
 
                                 if (InvoiceTools.ISSALESINVOICE(Invoice_Type_ID))
                                 {
-                                    if (VAT.VATOBJ.ISVAT)
+                                    if (DBL.VAT.VATOBJ.ISVAT)
                                     {
 
 
@@ -462,9 +462,9 @@ namespace ZalveRix.Transactions
                                             {
                                                 if (!(Invoice_Type_ID == 21 || Invoice_Type_ID == 28))
                                                 {
-                                                    prc = prc / (1 + VAT.VATOBJ.VATPER / 100);
-                                                    _ItemObj.MinPrice = _ItemObj.MinPrice / (1 + VAT.VATOBJ.VATPER / 100);
-                                                    _ItemObj.SalesPrice = _ItemObj.SalesPrice / (1 + VAT.VATOBJ.VATPER / 100);
+                                                    prc = prc / (1 + DBL.VAT.VATOBJ.VATPER / 100);
+                                                    _ItemObj.MinPrice = _ItemObj.MinPrice / (1 + DBL.VAT.VATOBJ.VATPER / 100);
+                                                    _ItemObj.SalesPrice = _ItemObj.SalesPrice / (1 + DBL.VAT.VATOBJ.VATPER / 100);
                                                 }
 
                                             }
@@ -492,7 +492,7 @@ namespace ZalveRix.Transactions
                                     dgTransactionDetails["TAX1LIN", RIndex].Value = 0;
                                 }
 
-                                if (VAT.VATOBJ.ISVAT)
+                                if (DBL.VAT.VATOBJ.ISVAT)
                                 {
 
                                     if (Invoice_Type_ID == 1 || Invoice_Type_ID == 2)
@@ -500,7 +500,7 @@ namespace ZalveRix.Transactions
                                         if (ISSUPVAT)
                                         {
                                             if (_ItemObj.ISVAT)
-                                                dgTransactionDetails["VAT", RIndex].Value = VAT.VATOBJ.VATPER;
+                                                dgTransactionDetails["VAT", RIndex].Value = DBL.VAT.VATOBJ.VATPER;
                                             else
                                                 dgTransactionDetails["VAT", RIndex].Value = 0;
                                         }
@@ -514,7 +514,7 @@ namespace ZalveRix.Transactions
                                     else
                                     {
                                         if (_ItemObj.ISVAT)
-                                            dgTransactionDetails["VAT", RIndex].Value = VAT.VATOBJ.VATPER;
+                                            dgTransactionDetails["VAT", RIndex].Value = DBL.VAT.VATOBJ.VATPER;
                                         else
                                             dgTransactionDetails["VAT", RIndex].Value = 0;
                                     }
@@ -634,7 +634,7 @@ namespace ZalveRix.Transactions
                         _TAX1LIN = Price * (TX1 / 100);
                         _TAX1LINS += (Qty * Price * (TX1 / 100));
                     }
-                    if (VAT.VATOBJ.ISVAT)
+                    if (DBL.VAT.VATOBJ.ISVAT)
                     {
                         decimal VTx = 0;
                         decimal.TryParse(Row.Cells["VAT"].Value.ToString(), out VTx);

@@ -1,25 +1,20 @@
 using DAL;
 using DAL.Items;
-using DAL.Salla;
 using DBL;
 using DBL.Accounting;
-using DBL.DBLDataSetTableAdapters;
 using DBL.Tools;
-using DBL.Transactions;
 using Entity;
 using Entity.Accounting;
-using Entity.Invoice_IN_OUT;
-using Entity.SallaModel;
-using Entity.Transactions;
 using ZalveRix.CustomControl;
-using ZalveRix.GUI.wherehouse;
 using ZalveRix.Items;
-using ZalveRix.Transactions.Bills.Sales;
 using Salla;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using AppSetting = DBL.AppSetting;
+using ZalveRix.Theme;
+using cAccounts = Entity.Accounting.cAccounts;
 
 namespace ZalveRix.Transactions
 {

@@ -10,6 +10,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Transactions;
 using System.Windows.Forms;
+using AppSetting = DBL.AppSetting;
 
 namespace ZalveRix.Transactions
   {
@@ -505,7 +506,7 @@ namespace ZalveRix.Transactions
       }
     private void Verify_Permission()
       {
-      if (!cPermissionsTool.Verify(this, out CanSave, out CanEdit, out CanDelete, out CanSearch, out CanPrint)) Close();
+      if (!cPermissionsTool.Verify(this, ref CanSave, ref CanEdit, ref CanDelete, ref CanSearch, ref CanPrint)) Close();
       }
 
 
@@ -595,11 +596,11 @@ namespace ZalveRix.Transactions
           }
           else
           {
-            if (VAT.VATOBJ.ISVAT)
+            if (DBL.VAT.VATOBJ.ISVAT)
             {
-              dgTransactionDetails["VAT", i].Value = VAT.VATOBJ.VATPER;
+              dgTransactionDetails["VAT", i].Value = DBL.VAT.VATOBJ.VATPER;
               decimal.TryParse(dgTransactionDetails["VAT", i].Value.ToString(), out CalculateVAT);
-              dgTransactionDetails["VAT", i].Value = VAT.VATOBJ.VATPER;
+              dgTransactionDetails["VAT", i].Value = DBL.VAT.VATOBJ.VATPER;
 
               VATAMT = (Price * CalculateVAT) / 100;
               dgTransactionDetails["VATAMT", i].Value = VATAMT;

@@ -1,5 +1,4 @@
 using ApiClient;
-using Classes;
 using DAL;
 using DAL.Accounting;
 using DAL.ZATCA;
@@ -7,19 +6,12 @@ using DBL;
 using Entity;
 using Entity.Accounting;
 using Entity.Reservations;
-using ZalveRix.Accounting;
 using ZalveRix.Customers;
-using ZalveRix.Entity.Healthcare.Dto;
-using ZalveRix.EntityV2;
-using ZalveRix.EntityV2.Healthcare;
-using ZalveRix.GUI.Healthcare;
 using ZalveRix.GUI.Items;
 using ZalveRix.GUI.Reservation;
 using ZalveRix.GUI.Transactions;
 using ZalveRix.Reports;
-using ZalveRix.Security;
 using ZalveRix.Settings;
-using ZalveRix.UserControls;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -31,6 +23,9 @@ using System.Windows.Forms;
 using System.Xml.Linq;
 using System.Windows.Forms.DataVisualization.Charting;
 using ZKFinger;
+using AppSetting = DBL.AppSetting;
+using ZalveRix.Theme;
+using Tools = DBL.Tools;
 
 namespace ZalveRix.Transactions
 {
@@ -102,7 +97,7 @@ namespace ZalveRix.Transactions
 
             if (F.Reservation_NO != 0)
             {
-                Accounts acDAL = new Accounts();
+                DAL.Accounting.Accounts acDAL = new DAL.Accounting.Accounts();
                 var objAcc = acDAL.getAccount(cUserCookie.Customer_Account_ID);
                 txtACNo.Text = objAcc.Account_Number.ToString();
                 txtACName.Text = objAcc.Account_Name;
@@ -141,7 +136,7 @@ namespace ZalveRix.Transactions
 
                 if (AppSetting.CRBLC)
                 {
-                    Accounts Acc = new Accounts();
+                    DAL.Accounting.Accounts Acc = new DAL.Accounting.Accounts();
                     int cSetAcc = 0;
                     int.TryParse(AppSetting.MCustAcc, out cSetAcc);
                     cAccounts Cset = Acc.getAccount(new cAccounts { Account_Number = cSetAcc });
@@ -626,8 +621,8 @@ namespace ZalveRix.Transactions
                         decimal vatPer = 0, cVAT = 0, pVAT = 0;
                         if (vatPer > 0)
                         {
-                            cVAT = VAT.getVATAMT(itmCost);
-                            pVAT = VAT.getVATAMT(itmPrice);
+                            cVAT = DBL.VAT.getVATAMT(itmCost);
+                            pVAT = DBL.VAT.getVATAMT(itmPrice);
 
                         }
 

@@ -11,23 +11,13 @@ using System.Windows.Forms.DataVisualization.Charting;
 
 
 using ZATCA.Entity;
-using ZATCA.BLL;
 using System.Security.Cryptography.X509Certificates;
 using Entity.Extra.Optical;
-using DAL.Extra.Optical;
 using DBL;
 using DBL.Printing;
-using WhatsApp.Entity;
 using System.Net.Http;
-using WhatsApp.Entity.Exceptions;
-using WhatsApp.Logic.Extra;
-using ZalveRix.Transactions.Extra;
-using ZalveRix.CustomControl.DGC;
-using ZalveRix.Transactions.Frm;
 using Entity.Printing;
 using Entity;
-using ZATCA.Logic;
-using ZalveRix.Services;
 
 namespace ZalveRix.Transactions
 {

@@ -1,4 +1,3 @@
-using DBL.Tools.Printing;
 using Entity.Inventory;
 using ZalveRix.DB;
 using Entity;

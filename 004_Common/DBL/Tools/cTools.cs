@@ -107,5 +107,39 @@ namespace DBL.Tools
         {
             Show_Msg("لا تملك الصلاحية الكافية");
         }
+
+        /// <summary>Reads a text file of tab-separated lines into a table of text columns.</summary>
+        public System.Data.DataTable ReadFile(string Path)
+        {
+            var dt = new System.Data.DataTable();
+            foreach (string line in System.IO.File.ReadAllLines(Path))
+            {
+                if (line.Trim() == "") continue;
+                string[] f = line.Split('\t');
+                while (dt.Columns.Count < f.Length) dt.Columns.Add();
+                dt.Rows.Add(f);
+            }
+            return dt;
+        }
+
+        /// <summary>Writes the rows of dt as tab-separated lines, as ReadFile reads them.</summary>
+        public void WriteFile(string Path, System.Data.DataTable dt)
+        {
+            var lines = new System.Collections.Generic.List<string>();
+            foreach (System.Data.DataRow r in dt.Rows)
+                lines.Add(string.Join("\t", r.ItemArray));
+            System.IO.File.WriteAllLines(Path, lines);
+        }
+
+        /// <summary>The default currency.</summary>
+        public static Entity.Currencies getCurrency()
+        {
+            return Currency.getDefault();
+        }
+
+        public bool isNumber(string Text)
+        {
+            return decimal.TryParse(Text, out _);
+        }
     }
 }

@@ -174,8 +174,8 @@ namespace ZalveRix.AdvAccounting.Reports
         {
             
             ExcelTools2 exl = new ExcelTools2();
-            if (AppSetting.EXLPTH != "")
-                exl.FilePath = AppSetting.EXLPTH;
+            if (DBL.AppSetting.EXLPTH != "")
+                exl.FilePath = DBL.AppSetting.EXLPTH;
             else
                 exl.FilePath = Application.StartupPath + "\\EXCEL\\";
             exl.Export(dg);

@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using DBL;
-using DBL.UserControl;
 using DBL.Tools;
 using DAL;
 using System.Drawing;
@@ -319,7 +318,7 @@ namespace ZalveRix.AdvAccounting.Reports
         private decimal getCurrentStock()
         {
             bool IsZero=false ;
-            return  dal.getStockAmount(report.ToDate,ref IsZero);
+            return  dal.getStockAmount(report.ToDate,out IsZero);
         }
 
         private decimal getFirstStock()

@@ -10,7 +10,7 @@ using Entity;
 using ZalveRix.Properties;
 using DBL;
 using DBL.Tools;
-using DBL.database;
+using AppSetting = DBL.AppSetting;
 
 namespace ZalveRix.GUI.Accounts
 {

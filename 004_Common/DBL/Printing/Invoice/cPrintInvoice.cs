@@ -11,13 +11,39 @@ namespace DBL.Printing.Invoice
         public Entity.TransactionsHD TrHD;
         public Entity.Customer Customer = new Entity.Customer();
         public float Items_Qty;
+        /// <summary>With IsPDF the receipt goes to the PDF printer and PdfFile names what it printed to, to be sent on.</summary>
+        public bool IsPDF;
+        public string PdfFolder = "", PdfFile = "";
+        public int copies = 1;
+        public decimal FirstPayment, BALANCE;
 
         const int Width = 280;
 
         /// <summary>Returns the printer's name, or the file the receipt went to.</summary>
         public string Print(List<Entity.TransactionDT> Lines)
         {
-            return PrintOut.Send(PrinterName, "Invoice_" + TrHD.Transaction_No, Width, g => Draw(g, Lines));
+            string r = "";
+            for (int i = 0; i < System.Math.Max(1, copies); i++)
+                r = PrintOut.Send(PrinterName, "Invoice_" + TrHD.Transaction_No, Width, g => Draw(g, Lines));
+            if (IsPDF) PdfFile = File.Exists(r) ? r : Path.Combine(PdfFolder, "Invoice_" + TrHD.Transaction_No + ".pdf");
+            return r;
+        }
+
+        /// <summary>Prints the lines of an invoice grid.</summary>
+        public string Print(System.Windows.Forms.DataGridView dg)
+        {
+            var lines = new List<Entity.TransactionDT>();
+            for (int i = 0; i < dg.Rows.Count; i++)
+                if (TransactionGridHelper.GetString(dg, i, "Item_Code") != "")
+                    lines.Add(new Entity.TransactionDT
+                    {
+                        ItemDescription = TransactionGridHelper.GetString(dg, i, "Description"),
+                        Item_qty = TransactionGridHelper.GetDecimal(dg, i, "Qty"),
+                        Item_Price = TransactionGridHelper.GetDecimal(dg, i, "Price"),
+                        VATAMT = TransactionGridHelper.GetDecimal(dg, i, "VATAMT"),
+                        Item_Total = TransactionGridHelper.GetDecimal(dg, i, "Total")
+                    });
+            return Print(lines);
         }
 
         protected virtual float Draw(Graphics g, List<Entity.TransactionDT> Lines)
@@ -64,6 +90,11 @@ namespace DBL.Printing.Invoice
                 Pair("الخصم", (TrHD.Transaction_Total - TrHD.Transaction_Amount).ToString("n"));
                 Pair("ضريبة القيمة المضافة", TrHD.VATLIN.ToString("n"));
                 Pair("الصافي", (TrHD.Transaction_Amount + TrHD.VATLIN).ToString("n"));
+                if (FirstPayment != 0 || BALANCE != 0)
+                {
+                    Pair("المدفوع", FirstPayment.ToString("n"));
+                    Pair("المتبقي", BALANCE.ToString("n"));
+                }
                 if (!string.IsNullOrEmpty(QR))
                 {
                     byte[] png = new QRCoder.PngByteQRCode(new QRCoder.QRCodeGenerator().CreateQrCode(QR, QRCoder.QRCodeGenerator.ECCLevel.M)).GetGraphic(4);

@@ -11,6 +11,7 @@ using DBL;
 using Entity;
 using Entity.Accounting;
 using ZalveRix.CustomControl;
+using AppSetting = DBL.AppSetting;
 
 #endregion
 
@@ -43,7 +44,7 @@ namespace ZalveRix.GUI.Accounts.FinalReport {
 
             Report_Date = dtTo.getDateAsInt();
 
-            DAL.Accounts Acc = new DAL.Accounts();
+            DAL.Accounting.Accounts Acc = new DAL.Accounting.Accounts();
             DAL.cAccountsReports Post = new DAL.cAccountsReports();
 
             if (!ckCurrentLevel.Checked) // عرض كل المستويات حتى المستوي المحدد في حقل المستوى
@@ -98,7 +99,7 @@ namespace ZalveRix.GUI.Accounts.FinalReport {
 
                         decimal StockAmount = 0;
                         bool IsBalance = false;
-                        StockAmount = Post.getStockAmount(dtTo.getDateAsInt(), ref IsBalance);
+                        StockAmount = Post.getStockAmount(dtTo.getDateAsInt(), out IsBalance);
                         if (!IsBalance)
                             StockAmount = Post.getCurrStockAmount();
 

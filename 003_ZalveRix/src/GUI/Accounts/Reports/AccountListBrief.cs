@@ -73,7 +73,7 @@ namespace ZalveRix.GUI.Accounts.Reports
                 decimal _Cr = 0;
                 decimal _Db = 0;
                 decimal _Balance = 0;
-                RepDAL.getBalance(item, DBL.AppSetting.ACCSYSTEM, cUserCookie.Year,  ref _Cr, ref _Db, ref _Balance);
+                RepDAL.getBalance(item, DBL.AppSetting.ACCSYSTEM, cUserCookie.Year,  out _Cr, out _Db, out _Balance);
                 if (ckHideZeroAcc.Checked == true && Math.Round(_Balance, 2) == 0)
                     continue;
                 RepLst.Add(new RepObj()

@@ -1,13 +1,10 @@
 using DAL.Accounting;
-using DBL.CurrancyTools;
-using DBL.FormatingTools;
-using DBL.ObjectTools;
+using DBL;
 using DBL.Printing.TablePrinting;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using static Entity.ApplicationSettings;
 
 
 namespace ZalveRix.GUI.Accounts.Reports

@@ -9,7 +9,6 @@ using Entity.Accounting;
 using Entity.Printing;
 using ZalveRix.Customers;
 using ZalveRix.Transactions;
-using ZalveRix.Transactions.Sales;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -1,0 +1,31 @@
+using System.Windows.Forms;
+
+namespace ZalveRix.Books
+{
+    /// <summary>The credit and debit accounts and the price field of a book of an operation.</summary>
+    public class frmBooksAccounts : BaseForm
+    {
+        public frmBooksAccounts(int Operation_ID, int Book_ID)
+        {
+            Text = "حسابات الدفتر";
+            StartPosition = FormStartPosition.CenterScreen;
+            ClientSize = new System.Drawing.Size(300, 150);
+            var BK = new DAL.Books().getBookAccount(new Entity.Books { Operation_ID = Operation_ID, Book_ID = Book_ID, Company_NO = DBL.MCSetting.Company_NO }) ?? new Entity.Book.BooksAccount();
+            var txtCr = new TextBox { Text = BK.Cr_Acc_No.ToString() };
+            var txtDb = new TextBox { Text = BK.Db_Acc_No.ToString() };
+            var cmbPric = new ComboBox { Text = BK.BOOKPRIC ?? "", Items = { "SalesPrice", "HSPrice", "HMPrice" } };
+            var btnSave = new Button { Text = "حفظ" };
+            btnSave.Click += (s, e) =>
+            {
+                var acc = new DAL.Accounting.Accounts();
+                int.TryParse(txtCr.Text, out int cr);
+                int.TryParse(txtDb.Text, out int db);
+                new DB.cBooks().Add_Books_Accounts(Operation_ID, Book_ID, acc.getAccount(cr, false)?.Account_ID ?? 0, acc.getAccount(db, false)?.Account_ID ?? 0, cmbPric.Text.Trim(), DBL.MCSetting.Company_NO);
+                Close();
+            };
+            var pnl = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, RightToLeft = RightToLeft.Yes };
+            pnl.Controls.AddRange(new Control[] { new Label { Text = "الدائن" }, txtCr, new Label { Text = "المدين" }, txtDb, new Label { Text = "السعر" }, cmbPric, btnSave });
+            Controls.Add(pnl);
+        }
+    }
+}

@@ -1,0 +1,28 @@
+namespace ZalveRix.Items
+{
+    /// <summary>Picks an item group.</summary>
+    public class frmListGroup : frmSearchParent
+    {
+        public int Group_ID;
+        public string Group_Desc = "";
+
+        public frmListGroup()
+        {
+            Text = "المجموعات";
+            Load += (s, e) => FSearch();
+        }
+
+        protected override void FSearch()
+        {
+            dgResults.DataSource = new DAL.ItemGroup().Find(txtKeyword.Text.Trim());
+        }
+
+        protected override void SelectObject()
+        {
+            if (!(dgResults.CurrentRow?.DataBoundItem is Entity.ItemGroup g)) return;
+            Group_ID = g.ID;
+            Group_Desc = g.ItemGroupName;
+            Close();
+        }
+    }
+}

@@ -1,0 +1,21 @@
+using System.Windows.Forms;
+
+namespace ZalveRix.inventory
+{
+    /// <summary>The day's count by item, or the lines each user counted.</summary>
+    public class frmReports : BaseForm
+    {
+        public frmReports(int issdat)
+        {
+            Text = "تقارير الجرد";
+            StartPosition = FormStartPosition.CenterScreen;
+            ClientSize = new System.Drawing.Size(600, 400);
+            var dg = new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false };
+            var cmb = new ComboBox { Dock = DockStyle.Top, DropDownStyle = ComboBoxStyle.DropDownList, Items = { "الأصناف", "المستخدمين" } };
+            var dal = new DAL.Inventory.InvReport();
+            cmb.SelectedIndexChanged += (s, e) => dg.DataSource = cmb.SelectedIndex == 0 ? dal.getInvReport(issdat, issdat) : dal.getUsersReport(issdat);
+            Load += (s, e) => cmb.SelectedIndex = 0;
+            Controls.AddRange(new Control[] { dg, cmb });
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace DBL.Printing.Reports.PEntity
+{
+    public class ReportHeader
+    {
+        public string Title = "", FilterDescription = "";
+    }
+}

@@ -1,0 +1,6 @@
+namespace DBL.Printing.Vouchers
+{
+    public class A4Voucher : VoucherStruct
+    {
+    }
+}

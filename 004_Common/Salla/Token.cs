@@ -1,0 +1,7 @@
+namespace Salla.Entity
+{
+    public class Token
+    {
+        public string AccessToken { get; set; }
+    }
+}
