@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System;
 using System.Linq;
 
 namespace DBL.Tools
@@ -33,6 +34,27 @@ namespace DBL.Tools
             if (string.IsNullOrWhiteSpace(District)) ErrMsg.Add("اسم الحي مطلوب");
             if ((PostalZone?.Trim() ?? "").Length != 5 || !PostalZone.Trim().All(char.IsDigit)) ErrMsg.Add("الرمز البريدي يجب ان يكون 5 أرقام");
             return ErrMsg.Count == 0;
+        }
+        /// <summary>1, with the control marked, when it is empty; 0 otherwise.</summary>
+        public static int Check(System.Windows.Forms.Control ctrl)
+        {
+            bool empty = ctrl.Text.Trim() == "";
+            ctrl.BackColor = empty ? System.Drawing.Color.MistyRose : System.Drawing.SystemColors.Window;
+            return empty ? 1 : 0;
+        }
+
+        /// <summary>
+        /// 1, with the number marked, when the buyer's number does not fit its identification: a VAT
+        /// number (TIN) 15 digits beginning and ending with 3, any other a number that is not empty.
+        /// </summary>
+        public static int CheckBuyer_Identification(System.Windows.Forms.Control txtNo, System.Windows.Forms.ComboBox cmbIdentification)
+        {
+            string no = txtNo.Text.Trim();
+            bool bad = Convert.ToString(cmbIdentification.SelectedValue).Trim() == "TIN"
+                ? no.Length != 15 || !no.All(char.IsDigit) || no[0] != '3' || no[14] != '3'
+                : no == "";
+            txtNo.BackColor = bad ? System.Drawing.Color.MistyRose : System.Drawing.SystemColors.Window;
+            return bad ? 1 : 0;
         }
     }
 }

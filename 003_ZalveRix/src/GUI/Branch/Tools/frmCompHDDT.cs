@@ -15,9 +15,6 @@ using System.Windows.Forms;
 using ZalveRix.Properties;
 using Entity.BranchDB;
 using DBL;
-using Entity.Sys.UserManages;
-using Entity.Sys.Branch;
-using Entity.Reports.sales;
 using Entity.Reports;
 using ZalveRix.CustomControl;
 

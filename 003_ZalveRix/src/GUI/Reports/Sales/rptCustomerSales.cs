@@ -11,10 +11,11 @@ using DBCreator;
 using Tulpep.NotificationWindow;
 using System.Drawing.Imaging;
 using ZalveRix.GUI;
-using ZalveRix.Sales;
 
 namespace ZalveRix.GUI.Reports.Sales
 {
+    using TAX = DBL.TAX;
+    using TablePrinting = DBL.Printing.TablePrinting;
     public class rptCustomerSales : rptParent
     {
         private DAL.Reports.TransactionsReport RepDAL = new DAL.Reports.TransactionsReport();
