@@ -27,6 +27,6 @@ namespace Entity
         public int USRID { get; set; }
         public int MCNO { get; set; }
         public int Company_No { get; set; }
-        public bool IsPosted { get; set; }
+        public bool ISPOSTED { get; set; }
     }
 }

@@ -18,7 +18,7 @@ namespace DBL
                     Transaction_ID = x.TRID, Transaction_No = x.TRNO, Operation_ID = x.MOVMNT, Book_ID = x.BOOK, issyear = x.ISSYEAR,
                     Transaction_Dates = x.ISSDAT, Tim = x.TIM, User_ID = x.USRID, Transaction_Title = x.Transaction_Desc, yorref = x.REF,
                     CostCenterNo = x.CostCenterNo, CostCenterDsc = x.CostCenterDsc, Customer_ID = x.Customer_ID, MCNO = x.MCNO.ToString(),
-                    Company_No = x.Company_No, IsPosted = x.IsPosted, VATNO = x.VATNO, VATNAME = x.VATNAME
+                    Company_No = x.Company_No, IsPosted = x.ISPOSTED, VATNO = x.VATNO, VATNAME = x.VATNAME
                 };
                 if (x.Credit != 0)
                 {
@@ -47,7 +47,7 @@ namespace DBL
                     TRID = hd.Transaction_ID, Transaction_ID = hd.Transaction_ID, INVLN = r.Count + 1, TRNO = hd.Transaction_No, MOVMNT = hd.Operation_ID,
                     BOOK = hd.Book_ID, ISSYEAR = hd.issyear, ISSDAT = hd.Transaction_Dates, TIM = hd.Tim, USRID = hd.User_ID,
                     Transaction_Desc = hd.Transaction_Title, REF = hd.yorref, CostCenterNo = hd.CostCenterNo, CostCenterDsc = hd.CostCenterDsc,
-                    Customer_ID = hd.Customer_ID, MCNO = MCNO, Company_No = hd.Company_No, IsPosted = hd.IsPosted, VATNO = hd.VATNO, VATNAME = hd.VATNAME,
+                    Customer_ID = hd.Customer_ID, MCNO = MCNO, Company_No = hd.Company_No, ISPOSTED = hd.IsPosted, VATNO = hd.VATNO, VATNAME = hd.VATNAME,
                     Account_ID = Cr ? hd.Cr_Account_ID : hd.Dt_Account_ID,
                     Account_Numbber = Cr ? hd.Cr_Account_NO : hd.Dt_Account_NO,
                     Account_Name = Cr ? hd.Cr_Account_Name : hd.Dt_Account_Name,

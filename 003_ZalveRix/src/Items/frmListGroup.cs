@@ -5,6 +5,7 @@ namespace ZalveRix.Items
     {
         public int Group_ID;
         public string Group_Desc = "";
+        public Entity.ItemGroup SelectedGroup;
 
         public frmListGroup()
         {
@@ -20,6 +21,7 @@ namespace ZalveRix.Items
         protected override void SelectObject()
         {
             if (!(dgResults.CurrentRow?.DataBoundItem is Entity.ItemGroup g)) return;
+            SelectedGroup = g;
             Group_ID = g.ID;
             Group_Desc = g.ItemGroupName;
             Close();

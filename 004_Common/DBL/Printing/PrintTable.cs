@@ -9,6 +9,7 @@ namespace DBL.Printing
     /// <summary>Prints the grid's visible columns and rows as a table, in the page width of the template.</summary>
     public abstract class PrintTable : rptStruct
     {
+        public int Raping_Column_INX = -1;
         protected abstract int PageWidth { get; }
         protected abstract string PrinterName { get; }
 
@@ -41,15 +42,17 @@ namespace DBL.Printing
                         if (!r.IsNewRow) cells.Add(cols.Select(c => Convert.ToString(r.Cells[c.Index].FormattedValue)).ToArray());
                 foreach (string[] row in cells)
                 {
-                    float x = 5;
+                    float x = 5, h = rowH;
+                    for (int i = 0; i < cols.Count; i++)
+                        if (cols[i].Index == Raping_Column_INX) h = Math.Max(h, g.MeasureString(row[i], body, (int)(w * cols[i].Width / total)).Height + 4);
                     for (int i = 0; i < cols.Count; i++)
                     {
                         float cw = w * cols[i].Width / total;
-                        g.DrawRectangle(Pens.Black, x, y, cw, rowH);
-                        g.DrawString(row[i], body, Brushes.Black, new RectangleF(x + 1, y + 2, cw - 2, rowH), center);
+                        g.DrawRectangle(Pens.Black, x, y, cw, h);
+                        g.DrawString(row[i], body, Brushes.Black, new RectangleF(x + 1, y + 2, cw - 2, h), center);
                         x += cw;
                     }
-                    y += rowH;
+                    y += h;
                 }
                 y += 5;
                 foreach (TablePrinting.SummaryLine l in SummaryLines ?? new List<TablePrinting.SummaryLine>())

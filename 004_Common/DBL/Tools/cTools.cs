@@ -69,6 +69,24 @@ namespace DBL.Tools
             return empty ? 1 : 0;
         }
 
+        /// <summary>The rows of a voucher file: comma-separated text whose first line names the columns.</summary>
+        public System.Data.DataTable ReadVoacherFile(string FilePath)
+        {
+            System.Data.DataTable dt = new System.Data.DataTable();
+            string[] lines = System.IO.File.ReadAllLines(FilePath);
+            if (lines.Length == 0) return dt;
+            foreach (string c in lines[0].Split(',')) dt.Columns.Add(c.Trim());
+            for (int i = 1; i < lines.Length; i++)
+                if (lines[i].Trim() != "")
+                {
+                    string[] v = lines[i].Split(',');
+                    System.Data.DataRow r = dt.NewRow();
+                    for (int c = 0; c < dt.Columns.Count && c < v.Length; c++) r[c] = v[c].Trim();
+                    dt.Rows.Add(r);
+                }
+            return dt;
+        }
+
         /// <summary>1, with the control marked, when it is empty or longer than Len characters.</summary>
         public int Validate_Control(Control ctrl, int Len)
         {

@@ -290,7 +290,7 @@ namespace ZalveRix.GUI.Accounts
         }
         private void Select_Account()
         {
-            ZalveRix.Transactions.frmListAccount frm = new ZalveRix.Transactions.frmListAccount();
+            frmListAccount frm = new frmListAccount();
             frm.Acc_Desc = ACC_DESC;
             frm.ShowDialog();
             if (frm.SelectedAccount != null && frm.SelectedAccount.Account_ID > 0)

@@ -11,6 +11,7 @@ namespace DBL.Printing.Invoice
         public Entity.TransactionsHD TrHD;
         public Entity.Customer Customer = new Entity.Customer();
         public float Items_Qty;
+        public List<Entity.TransactionDT> SITM, DITM;
         /// <summary>With IsPDF the receipt goes to the PDF printer and PdfFile names what it printed to, to be sent on.</summary>
         public bool IsPDF;
         public string PdfFolder = "", PdfFile = "";

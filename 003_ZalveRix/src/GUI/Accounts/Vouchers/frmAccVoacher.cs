@@ -7,6 +7,7 @@ using DBL.Tools;
 using Entity;
 using Entity.Accounting;
 using Entity.Printing;
+using AppSetting = DBL.AppSetting;
 using ZalveRix.Customers;
 using ZalveRix.Transactions;
 using System;

@@ -9,6 +9,7 @@ using Entity;
 using Entity.Accounting;
 using ZalveRix.CustomControl;
 using ZalveRix.GUI.Accounts.CostCenter;
+using AppSetting = DBL.AppSetting;
 
 namespace ZalveRix.GUI.Accounts.Vouchers
 {
@@ -88,10 +89,10 @@ namespace ZalveRix.GUI.Accounts.Vouchers
                 if (Active_Line == null) Trns = new Entity.AccVoucher();
                 else Trns = Active_Line;
                 Trns.BOOK = BOOKNO;
-                Trns.ISSYEAR = Entity.cUserCookie.Year;
+                Trns.ISSYEAR = cUserCookie.Year;
                 Trns.ISSDAT = dt.getDateAsInt();
                 Trns.TIM = dt.getTimeByFormat(AppSetting.TimFT);
-                Trns.USRID = Entity.cUserCookie.UserObj.ID;
+                Trns.USRID = cUserCookie.UserObj.ID;
                 int trNO = 0;
                 int.TryParse(txtTransactionNo.Text, out trNO);
                 Trns.TRNO = trNO;
@@ -550,11 +551,11 @@ namespace ZalveRix.GUI.Accounts.Vouchers
         {
             Load_PritingSetting();
             voucherPrint = new DBL.Printing.Vouchers.A4Voucher();
-            ((DBL.PrintTable)voucherPrint).Raping_Column_INX = 4;
+            ((DBL.Printing.PrintTable)voucherPrint).Raping_Column_INX = 4;
             voucherPrint.ISSDAT = dt.getDateAsInt();
             voucherPrint.MOVMNT = MOVMNTOBJ.Operation_Ar_Name;
             voucherPrint.TRNO = txtTransactionNo.Text;
-            ((DBL.PrintTable)voucherPrint).dg = dgVouchers;
+            ((DBL.Printing.PrintTable)voucherPrint).dg = dgVouchers;
             Font fnt = new Font("Times New Roman", 12, FontStyle.Bold);
             List<DBL.Printing.TablePrinting.SummaryLine> lines = new List<DBL.Printing.TablePrinting.SummaryLine>();
 

@@ -4,23 +4,16 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using Entity;
-using Entity.BL;
 using ZalveRix.CustomControl;
-using Entity.Globals;
-using static Entity.SetupEnum;
-using ZalveRix.GUI.Main;
 
 using Tulpep.NotificationWindow;
 using ZalveRix.GUI.Reports;
 using DAL;
-using ZalveRix.GUI.Setup;
-using ZalveRix.GUI.Contacts;
 using ZalveRix.GUI.Items;
-using ZalveRix.GUI.Sales;
 using DBL;
 using DBL.Printing;
+using TablePrinting = DBL.Printing.TablePrinting;
 using ZalveRix.GUI.Accounts;
-using DBL.Crystal;
 
 using ZalveRix.Properties;
 
@@ -51,7 +44,7 @@ namespace ZalveRix.GUI.Reports.Sales
 
         private void btnGroupsList_Click(object sender, EventArgs e)
         {
-            ZalveRix.GUI.Items.lstGroup _frmSelectGroup = new ZalveRix.GUI.Items.lstGroup();
+            ZalveRix.Items.frmListGroup _frmSelectGroup = new ZalveRix.Items.frmListGroup();
             _frmSelectGroup.ShowDialog();
 
             if (_frmSelectGroup.SelectedGroup != null && _frmSelectGroup.SelectedGroup.ID > 0)
