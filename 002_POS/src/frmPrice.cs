@@ -4,8 +4,7 @@ namespace POS
 {
     /// <summary>
     /// Changes the price of the line the caller hands in, in place. The price is typed as shown on
-    /// the shelf, so with SalesPriceIncVAT the VAT is taken out first; a net price under the
-    /// line's minimum price is refused.
+    /// the shelf, so with SalesPriceIncVAT the VAT is taken out first.
     /// </summary>
     public partial class frmPrice : ParentForm
     {
@@ -34,12 +33,6 @@ namespace POS
             }
             if (IncVAT)
                 price = price / (1 + (DBL.VAT.VATOBJ.VATPER / 100));
-            if (price < TransactionDT.Item_Min_Price)
-            {
-                lblMsg.Text = "السعر أقل من الحد الأدنى";
-                txtPrice.SelectAll();
-                return;
-            }
             TransactionDT.Item_Price = price;
             TransactionDT.VATAMT = TransactionDT.VAT > 0 ? DBL.VAT.getVATAMT(price) : 0;
             TransactionDT.Item_Total = TransactionDT.Item_qty * (price + TransactionDT.VATAMT);
