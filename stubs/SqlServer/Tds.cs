@@ -85,10 +85,7 @@ public class TdsType
                 {
                     if (v == null) { w.Byte(0); return; }
                     decimal d = Math.Round(Conv.ToDecimal(v), Scale, MidpointRounding.AwayFromZero);
-                    var bits = decimal.GetBits(d); int sc = (bits[3] >> 16) & 0xFF;
-                    var mag = new System.Numerics.BigInteger(Math.Abs(d) * Pow10(Scale - sc) / Pow10(0)) ;
-                    mag = System.Numerics.BigInteger.Abs(new System.Numerics.BigInteger(decimal.Truncate(Math.Abs(d)))) * System.Numerics.BigInteger.Pow(10, Scale)
-                        + new System.Numerics.BigInteger(decimal.Round((Math.Abs(d) - decimal.Truncate(Math.Abs(d))) * Pow10(Scale)));
+                    var mag = new System.Numerics.BigInteger(decimal.Truncate(Math.Abs(d) * Pow10(Scale)));
                     w.Byte(17); w.Byte((byte)(d < 0 ? 0 : 1));
                     var mb = mag.ToByteArray(); var o = new byte[16]; Array.Copy(mb, o, Math.Min(16, mb.Length)); w.Bytes(o);
                     return;
@@ -120,7 +117,7 @@ public class TdsType
         }
     }
 
-    static decimal Pow10(int n) { decimal r = 1; for (int i = 0; i < n; i++) r *= 10; for (int i = 0; i > n; i--) r /= 10; return r; }
+    static decimal Pow10(int n) { decimal r = 1; for (int i = 0; i < n; i++) r *= 10; return r; }
     static void Days3(TdsWriter w, DateTime d) { int days = (d.Date - DateTime.MinValue).Days; w.Byte((byte)days); w.Byte((byte)(days >> 8)); w.Byte((byte)(days >> 16)); }
     static void Time5(TdsWriter w, long ticks) { for (int i = 0; i < 5; i++) w.Byte((byte)(ticks >> (8 * i))); }
 
@@ -411,7 +408,6 @@ public class TdsConnection
                     break;
                 }
             case 9: session.Exec("SAVE TRANSACTION [" + r.BVarchar() + "]"); break;
-            case 0: w.Byte(0xD1); break;
             default: throw new SqlError(8525, "Distributed transactions are not supported.");
         }
         w.Done(0xFD, 0, null);

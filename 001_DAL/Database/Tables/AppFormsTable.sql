@@ -6,12 +6,12 @@ CREATE TABLE AppFormsTable (
     frmEnAlise nvarchar(200) NULL,
     frmOptions int NULL,
     mnuIcon nvarchar(100) NULL,
-    frmFilter nvarchar(50) NULL,
+    frmFilter nvarchar(50) NOT NULL DEFAULT '',
     ExternalAssembly bit NOT NULL DEFAULT 0,
     AssemblyName nvarchar(100) NULL,
     mnuOrder int NULL,
     isFavorite bit NOT NULL DEFAULT 0,
-    FL int NULL,
+    FL int NOT NULL DEFAULT 0,
     ParentID int NULL,
     mnuLevel int NULL
 )
