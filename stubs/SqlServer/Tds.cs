@@ -1,291 +1,138 @@
-// Stand-in for Microsoft SQL Server (TDS protocol part), used because SQL Server cannot be had on these machines.
+// A stand-in for Microsoft SQL Server, used because SQL Server can't be had on these machines.
+// TDS 7.4 framing, login and token encoding.
 using System.Net.Sockets;
 using System.Text;
 
 namespace SqlServerStub;
 
-public class TdsType
+public class SqlError : Exception
 {
-    public byte Type; public int Len; public byte Prec, Scale; public byte[] Collation = { 9, 4, 208, 0, 52 };
-    public bool Plp => (Type == 0xE7 || Type == 0xA7 || Type == 0xA5) && Len == 0xFFFF;
-
-    public static TdsType Int(int len) => new TdsType { Type = 0x26, Len = len };
-    public static TdsType Of(string sqlType)
-    {
-        string t = (sqlType ?? "").ToLowerInvariant().Replace("float_", "").Trim();
-        int p = t.IndexOf('('); string b = p < 0 ? t : t.Substring(0, p).Trim();
-        string[] a = p < 0 ? new string[0] : t.Substring(p + 1).TrimEnd(')').Split(',');
-        switch (b)
-        {
-            case "int": case "integer": return Int(4);
-            case "bigint": return Int(8);
-            case "smallint": return Int(2);
-            case "tinyint": return Int(1);
-            case "bit": return new TdsType { Type = 0x68, Len = 1 };
-            case "float": return new TdsType { Type = 0x6D, Len = 8 };
-            case "real": return new TdsType { Type = 0x6D, Len = 4 };
-            case "decimal": case "numeric":
-                return new TdsType { Type = 0x6A, Len = 17, Prec = (byte)(a.Length > 0 ? int.Parse(a[0]) : 18), Scale = (byte)(a.Length > 1 ? int.Parse(a[1]) : 0) };
-            case "money": return new TdsType { Type = 0x6A, Len = 17, Prec = 19, Scale = 4 };
-            case "smallmoney": return new TdsType { Type = 0x6A, Len = 17, Prec = 10, Scale = 4 };
-            case "datetime": case "smalldatetime": return new TdsType { Type = 0x6F, Len = 8 };
-            case "datetime2": return new TdsType { Type = 0x2A, Scale = 7 };
-            case "date": return new TdsType { Type = 0x28 };
-            case "time": return new TdsType { Type = 0x29, Scale = 7 };
-            case "uniqueidentifier": return new TdsType { Type = 0x24, Len = 16 };
-            case "varbinary": case "binary": case "image": case "timestamp": case "rowversion":
-                return new TdsType { Type = 0xA5, Len = b == "image" || a.Length == 0 || a[0].Trim() == "max" ? 0xFFFF : 8000 };
-            default: return new TdsType { Type = 0xE7, Len = b.Contains("text") || b == "xml" || (a.Length > 0 && a[0].Trim() == "max") ? 0xFFFF : 8000 };
-        }
-    }
-
-    public void WriteInfo(TdsWriter w)
-    {
-        w.Byte(Type);
-        switch (Type)
-        {
-            case 0x26: case 0x68: case 0x6D: case 0x6F: case 0x6E: case 0x24: w.Byte((byte)Len); break;
-            case 0x6A: case 0x6C: w.Byte(17); w.Byte(Prec); w.Byte(Scale); break;
-            case 0x28: break;
-            case 0x29: case 0x2A: w.Byte(Scale); break;
-            case 0xA5: w.UShort(Len); break;
-            default: w.UShort(Len); w.Bytes(Collation); break;
-        }
-    }
-
-    public void WriteValue(TdsWriter w, object v)
-    {
-        if (v is DBNull) v = null;
-        if (Plp)
-        {
-            if (v == null) { w.ULong(ulong.MaxValue); return; }
-            byte[] d = Type == 0xA5 ? Conv.ToBytes(v) : Encoding.Unicode.GetBytes(Conv.ToStr(v));
-            w.ULong((ulong)d.Length); if (d.Length > 0) { w.UInt((uint)d.Length); w.Bytes(d); }
-            w.UInt(0); return;
-        }
-        switch (Type)
-        {
-            case 0x26:
-                if (v == null) { w.Byte(0); return; }
-                long l = Conv.ToLong(v); w.Byte((byte)Len);
-                if (Len == 1) w.Byte((byte)l); else if (Len == 2) w.UShort((int)l); else if (Len == 4) w.UInt((uint)(int)l); else w.ULong((ulong)l);
-                return;
-            case 0x68: if (v == null) w.Byte(0); else { w.Byte(1); w.Byte((byte)(Conv.ToBool(v) ? 1 : 0)); } return;
-            case 0x6D:
-                if (v == null) { w.Byte(0); return; }
-                double dv = Conv.ToDouble(v); w.Byte((byte)Len);
-                if (Len == 4) w.Bytes(BitConverter.GetBytes((float)dv)); else w.Bytes(BitConverter.GetBytes(dv));
-                return;
-            case 0x6E:
-                if (v == null) { w.Byte(0); return; }
-                long m = (long)Math.Round(Conv.ToDecimal(v) * 10000m); w.Byte((byte)Len);
-                if (Len == 4) w.UInt((uint)(int)m); else { w.UInt((uint)(m >> 32)); w.UInt((uint)m); }
-                return;
-            case 0x6A: case 0x6C:
-                {
-                    if (v == null) { w.Byte(0); return; }
-                    decimal d = Math.Round(Conv.ToDecimal(v), Scale, MidpointRounding.AwayFromZero);
-                    var mag = new System.Numerics.BigInteger(decimal.Truncate(Math.Abs(d) * Pow10(Scale)));
-                    w.Byte(17); w.Byte((byte)(d < 0 ? 0 : 1));
-                    var mb = mag.ToByteArray(); var o = new byte[16]; Array.Copy(mb, o, Math.Min(16, mb.Length)); w.Bytes(o);
-                    return;
-                }
-            case 0x6F:
-                {
-                    if (v == null) { w.Byte(0); return; }
-                    DateTime dt = Conv.ToDate(v); w.Byte(8);
-                    int days = (dt.Date - new DateTime(1900, 1, 1)).Days;
-                    w.UInt((uint)days); w.UInt((uint)Math.Round(dt.TimeOfDay.Ticks / (TimeSpan.TicksPerMillisecond * 10 / 3.0)));
-                    return;
-                }
-            case 0x28:
-                { if (v == null) { w.Byte(0); return; } w.Byte(3); Days3(w, Conv.ToDate(v)); return; }
-            case 0x29:
-                { if (v == null) { w.Byte(0); return; } w.Byte(5); Time5(w, Conv.ToDate(v).TimeOfDay.Ticks); return; }
-            case 0x2A:
-                { if (v == null) { w.Byte(0); return; } var dt = Conv.ToDate(v); w.Byte(8); Time5(w, dt.TimeOfDay.Ticks); Days3(w, dt); return; }
-            case 0x24:
-                { if (v == null) { w.Byte(0); return; } w.Byte(16); w.Bytes((v is Guid g ? g : Guid.Parse(Conv.ToStr(v))).ToByteArray()); return; }
-            case 0xA5:
-                { if (v == null) { w.UShort(0xFFFF); return; } var d = Conv.ToBytes(v); w.UShort(d.Length); w.Bytes(d); return; }
-            default:
-                {
-                    if (v == null) { w.UShort(0xFFFF); return; }
-                    var d = Type == 0xE7 || Type == 0xEF ? Encoding.Unicode.GetBytes(Conv.ToStr(v)) : Encoding.Latin1.GetBytes(Conv.ToStr(v));
-                    w.UShort(d.Length); w.Bytes(d); return;
-                }
-        }
-    }
-
-    static decimal Pow10(int n) { decimal r = 1; for (int i = 0; i < n; i++) r *= 10; return r; }
-    static void Days3(TdsWriter w, DateTime d) { int days = (d.Date - DateTime.MinValue).Days; w.Byte((byte)days); w.Byte((byte)(days >> 8)); w.Byte((byte)(days >> 16)); }
-    static void Time5(TdsWriter w, long ticks) { for (int i = 0; i < 5; i++) w.Byte((byte)(ticks >> (8 * i))); }
-
-    public static TdsType Read(TdsReader r)
-    {
-        var t = new TdsType { Type = r.Byte() };
-        switch (t.Type)
-        {
-            case 0x26: case 0x68: case 0x6D: case 0x6F: case 0x6E: case 0x24: t.Len = r.Byte(); break;
-            case 0x30: t.Type = 0x26; t.Len = 1; break;
-            case 0x34: t.Type = 0x26; t.Len = 2; break;
-            case 0x38: t.Type = 0x26; t.Len = 4; break;
-            case 0x7F: t.Type = 0x26; t.Len = 8; break;
-            case 0x32: t.Type = 0x68; t.Len = 1; break;
-            case 0x3E: t.Type = 0x6D; t.Len = 8; break;
-            case 0x3B: t.Type = 0x6D; t.Len = 4; break;
-            case 0x3D: t.Type = 0x6F; t.Len = 8; break;
-            case 0x3A: t.Type = 0x6F; t.Len = 4; break;
-            case 0x3C: t.Type = 0x6E; t.Len = 8; break;
-            case 0x7A: t.Type = 0x6E; t.Len = 4; break;
-            case 0x6A: case 0x6C: case 0x37: case 0x3F: t.Len = r.Byte(); t.Prec = r.Byte(); t.Scale = r.Byte(); t.Type = 0x6A; break;
-            case 0x28: break;
-            case 0x29: case 0x2A: t.Scale = r.Byte(); break;
-            case 0x2B: t.Scale = r.Byte(); break;
-            case 0xA5: case 0xAD: t.Len = r.UShort(); t.Type = 0xA5; break;
-            case 0xE7: case 0xA7: case 0xAF: case 0xEF: t.Len = r.UShort(); t.Collation = r.Bytes(5); break;
-            case 0x22: t.Len = r.Int(); break;
-            case 0x23: case 0x63: t.Len = r.Int(); t.Collation = r.Bytes(5); break;
-            default: throw new SqlError(8016, "Unsupported parameter type 0x" + t.Type.ToString("X2"));
-        }
-        return t;
-    }
-
-    public object ReadValue(TdsReader r)
-    {
-        if (Plp)
-        {
-            ulong total = r.ULong(); if (total == ulong.MaxValue) return null;
-            var ms = new MemoryStream();
-            while (true) { int n = r.Int(); if (n == 0) break; ms.Write(r.Bytes(n)); }
-            return Type == 0xA5 ? ms.ToArray() : (object)Text(ms.ToArray());
-        }
-        switch (Type)
-        {
-            case 0x22: case 0x23: case 0x63:
-                {
-                    int tp = r.Byte(); if (tp == 0) return null; r.Bytes(tp); r.Bytes(8);
-                    int n = r.Int(); var d = r.Bytes(n); return Type == 0x22 ? d : Type == 0x63 ? Encoding.Unicode.GetString(d) : Encoding.Latin1.GetString(d);
-                }
-            case 0xA5: case 0xE7: case 0xA7: case 0xEF: case 0xAF:
-                {
-                    int n = r.UShort(); if (n == 0xFFFF) return null; var d = r.Bytes(n);
-                    return Type == 0xA5 ? d : Text(d);
-                }
-        }
-        int len = r.Byte(); if (len == 0) return null;
-        var b = r.Bytes(len);
-        switch (Type)
-        {
-            case 0x26: return len == 1 ? b[0] : len == 2 ? BitConverter.ToInt16(b) : len == 4 ? BitConverter.ToInt32(b) : BitConverter.ToInt64(b);
-            case 0x68: return b[0] != 0;
-            case 0x6D: return len == 4 ? BitConverter.ToSingle(b) : BitConverter.ToDouble(b);
-            case 0x6E: return len == 4 ? BitConverter.ToInt32(b) / 10000m : (((long)BitConverter.ToInt32(b, 0) << 32) | BitConverter.ToUInt32(b, 4)) / 10000m;
-            case 0x6A:
-                {
-                    var mag = new System.Numerics.BigInteger(b.AsSpan(1), true);
-                    decimal d = (decimal)mag; for (int i = 0; i < Scale; i++) d /= 10;
-                    return b[0] == 0 ? -d : d;
-                }
-            case 0x6F:
-                if (len == 4) return new DateTime(1900, 1, 1).AddDays(BitConverter.ToUInt16(b)).AddMinutes(BitConverter.ToUInt16(b, 2));
-                return new DateTime(1900, 1, 1).AddDays(BitConverter.ToInt32(b)).AddTicks((long)Math.Round(BitConverter.ToUInt32(b, 4) * (TimeSpan.TicksPerMillisecond * 10 / 3.0)));
-            case 0x28: return DateTime.MinValue.AddDays(b[0] | b[1] << 8 | b[2] << 16);
-            case 0x29: return new DateTime(1900, 1, 1).AddTicks(Ticks(b, 0, len) * Pow(7 - Scale));
-            case 0x2A: return DateTime.MinValue.AddDays(b[len - 3] | b[len - 2] << 8 | b[len - 1] << 16).AddTicks(Ticks(b, 0, len - 3) * Pow(7 - Scale));
-            case 0x2B: return DateTime.MinValue.AddDays(b[len - 5] | b[len - 4] << 8 | b[len - 3] << 16).AddTicks(Ticks(b, 0, len - 5) * Pow(7 - Scale));
-            case 0x24: return new Guid(b);
-        }
-        return null;
-    }
-
-    string Text(byte[] d) => Type == 0xE7 || Type == 0xEF ? Encoding.Unicode.GetString(d) : Encoding.Latin1.GetString(d);
-    static long Ticks(byte[] b, int o, int n) { long t = 0; for (int i = n - 1; i >= 0; i--) t = t << 8 | b[o + i]; return t; }
-    static long Pow(int n) { long r = 1; while (n-- > 0) r *= 10; return r; }
+    public int Number;
+    public SqlError(string msg, int number = 50000) : base(msg) { Number = number; }
 }
 
-public class TdsReader
+/// <summary>Receives what statements produce.</summary>
+public class Sink
 {
-    readonly byte[] d; int p;
-    public TdsReader(byte[] data, int pos = 0) { d = data; p = pos; }
-    public int Pos { get => p; set => p = value; }
-    public bool End => p >= d.Length;
-    public byte Byte() => d[p++];
-    public int UShort() { int v = d[p] | d[p + 1] << 8; p += 2; return v; }
-    public int Int() { int v = BitConverter.ToInt32(d, p); p += 4; return v; }
-    public ulong ULong() { ulong v = BitConverter.ToUInt64(d, p); p += 8; return v; }
-    public byte[] Bytes(int n) { var r = new byte[n]; Array.Copy(d, p, r, 0, n); p += n; return r; }
-    public string BVarchar() => Encoding.Unicode.GetString(Bytes(Byte() * 2));
-    public string UnicodeRest() => Encoding.Unicode.GetString(d, p, d.Length - p);
+    public virtual void Rows(List<ColInfo> cols, List<object[]> rows) { }
+    public virtual void Done(long count, bool countValid, bool inProc, bool dml = false) { }
+    public virtual void Info(string msg) { }
+}
+public class NullSink : Sink { }
+
+public class ColInfo
+{
+    public string Name;
+    public string SqlType;   // e.g. int, bigint, bit, decimal(18,2), datetime, nvarchar
 }
 
-public class TdsWriter
+public class TdsWriter : Sink
 {
-    public MemoryStream Ms = new MemoryStream();
-    public void Byte(byte b) => Ms.WriteByte(b);
-    public void UShort(int v) { Ms.WriteByte((byte)v); Ms.WriteByte((byte)(v >> 8)); }
-    public void UInt(uint v) => Ms.Write(BitConverter.GetBytes(v));
-    public void ULong(ulong v) => Ms.Write(BitConverter.GetBytes(v));
-    public void Bytes(byte[] b) => Ms.Write(b);
-    public void BVarchar(string s) { s ??= ""; if (s.Length > 255) s = s.Substring(0, 255); Byte((byte)s.Length); Bytes(Encoding.Unicode.GetBytes(s)); }
-    public void USVarchar(string s) { s ??= ""; UShort(s.Length); Bytes(Encoding.Unicode.GetBytes(s)); }
+    public MemoryStream Buf = new MemoryStream();
+    public static readonly byte[] Collation = { 0x09, 0x04, 0xD0, 0x00, 0x34 };
+    public void B(byte b) => Buf.WriteByte(b);
+    public void U16(int v) { B((byte)v); B((byte)(v >> 8)); }
+    public void I32(int v) { U16(v & 0xFFFF); U16((v >> 16) & 0xFFFF); }
+    public void I64(long v) { I32((int)v); I32((int)(v >> 32)); }
+    public void Bytes(byte[] b) => Buf.Write(b, 0, b.Length);
+    public void BVar(string s) { s ??= ""; B((byte)s.Length); Bytes(Encoding.Unicode.GetBytes(s)); }
+    public void UsVar(string s) { s ??= ""; U16(s.Length); Bytes(Encoding.Unicode.GetBytes(s)); }
 
-    public void Done(byte token, int status, long? count)
+    public void Token(byte type, Action<TdsWriter> body)
     {
-        Byte(token); UShort(status | (count.HasValue ? 0x10 : 0)); UShort(0xC1); ULong((ulong)(count ?? 0));
+        var inner = new TdsWriter(); body(inner);
+        B(type); U16((int)inner.Buf.Length); inner.Buf.WriteTo(Buf);
     }
-    public void Message(bool error, int number, byte state, byte cls, string text, string proc, int line)
+
+    public void EnvChange(byte type, string newV, string oldV) => Token(0xE3, w => { w.B(type); w.BVar(newV); w.BVar(oldV); });
+    public void EnvChangeBytes(byte type, byte[] newV, byte[] oldV) => Token(0xE3, w => { w.B(type); w.B((byte)newV.Length); w.Bytes(newV); w.B((byte)oldV.Length); w.Bytes(oldV); });
+
+    public void Error(string msg, int number, byte cls = 16, byte tok = 0xAA) => Token(tok, w =>
     {
-        var t = new TdsWriter(); t.UInt((uint)number); t.Byte(state); t.Byte(cls); t.USVarchar(text); t.BVarchar("SQLSTUB"); t.BVarchar(proc); t.UInt((uint)line);
-        Byte((byte)(error ? 0xAA : 0xAB)); UShort((int)t.Ms.Length); Bytes(t.Ms.ToArray());
+        w.I32(number); w.B(1); w.B(cls); w.UsVar(msg); w.BVar("SQLSTUB"); w.BVar(""); w.I32(1);
+    });
+    public override void Info(string msg) => Error(msg, 0, 0, 0xAB);
+
+    public void DoneTok(byte tok, int status, long count, int curCmd = 0xC1) { B(tok); U16(status); U16(curCmd); I64(count); }
+    public override void Done(long count, bool countValid, bool inProc, bool dml = false) => DoneTok(inProc ? (byte)0xFF : (byte)0xFD, 0x01 | (countValid ? 0x10 : 0), count, dml ? 0xC5 : 0xC1);
+
+    public override void Rows(List<ColInfo> cols, List<object[]> rows)
+    {
+        var types = cols.Select((c, i) => TypeMap.Resolve(c.SqlType, rows.Select(r => r[i]))).ToList();
+        B(0x81); U16(cols.Count);
+        for (int i = 0; i < cols.Count; i++)
+        {
+            I32(0); U16(0x0009);
+            types[i].WriteTypeInfo(this);
+            BVar(cols[i].Name);
+        }
+        foreach (var r in rows)
+        {
+            B(0xD1);
+            for (int i = 0; i < cols.Count; i++) types[i].WriteValue(this, r[i]);
+        }
     }
-    public void EnvChange(byte type, byte[] newV, byte[] oldV)
+
+    public void ReturnValue(int ordinal, string name, string sqlType, object value)
     {
-        Byte(0xE3); UShort(3 + newV.Length + oldV.Length); Byte(type); Byte((byte)newV.Length); Bytes(newV); Byte((byte)oldV.Length); Bytes(oldV);
-    }
-    public void EnvChange(byte type, string newV, string oldV)
-    {
-        var t = new TdsWriter(); t.Byte(type); t.BVarchar(newV); t.BVarchar(oldV);
-        Byte(0xE3); UShort((int)t.Ms.Length); Bytes(t.Ms.ToArray());
+        var t = TypeMap.Resolve(sqlType, new[] { value });
+        B(0xAC); U16(ordinal); BVar(name); B(1); I32(0); U16(0x0009);
+        t.WriteTypeInfo(this); t.WriteValue(this, value);
     }
 }
 
-public class TdsConnection
+public class TdsSession
 {
-    readonly NetworkStream s; readonly Server server; Session session; int packetSize = 4096;
-    bool attention;
+    readonly NetworkStream stream;
+    int packetSize = 4096;
+    Engine engine;
+    static int nextSpid = 51;
+    readonly int spid = Interlocked.Increment(ref nextSpid);
+    static long nextTran = 1;
 
-    public TdsConnection(TcpClient c, Server srv) { s = c.GetStream(); server = srv; }
+    public TdsSession(TcpClient c) { stream = c.GetStream(); }
 
-    (byte type, byte status, byte[] data) ReadMessage()
+    int firstStatus;
+
+    (byte type, byte[] data) ReadMessage()
     {
-        var ms = new MemoryStream(); byte type = 0, status = 0; var h = new byte[8];
-        do
+        var ms = new MemoryStream(); byte type = 0; bool first = true;
+        var hdr = new byte[8];
+        while (true)
         {
-            if (!Fill(h)) return (0, 0, null);
-            type = h[0]; status = h[1]; int len = h[2] << 8 | h[3];
-            var body = new byte[len - 8]; if (!Fill(body)) return (0, 0, null);
+            if (!ReadFull(hdr, 8)) return (0, null);
+            type = hdr[0];
+            if (first) { firstStatus = hdr[1]; first = false; }
+            int len = (hdr[2] << 8) | hdr[3];
+            var body = new byte[len - 8];
+            if (!ReadFull(body, body.Length)) return (0, null);
             ms.Write(body);
-        } while ((status & 1) == 0);
-        return (type, status, ms.ToArray());
+            if ((hdr[1] & 1) != 0) break;
+        }
+        return (type, ms.ToArray());
     }
 
-    bool Fill(byte[] b)
+    bool ReadFull(byte[] b, int n)
     {
-        int o = 0;
-        while (o < b.Length) { int n = s.Read(b, o, b.Length - o); if (n <= 0) return false; o += n; }
+        int off = 0;
+        while (off < n) { int r = stream.Read(b, off, n - off); if (r <= 0) return false; off += r; }
         return true;
     }
 
-    void Send(byte[] data)
+    void Send(TdsWriter w, byte type = 0x04)
     {
-        int max = packetSize - 8, o = 0; byte id = 1;
+        var data = w.Buf.ToArray();
+        int max = packetSize - 8, off = 0; byte id = 1;
         do
         {
-            int n = Math.Min(max, data.Length - o); bool last = o + n >= data.Length;
-            var h = new byte[] { 4, (byte)(last ? 1 : 0), (byte)((n + 8) >> 8), (byte)(n + 8), 0, 51, id++, 0 };
-            s.Write(h); s.Write(data, o, n); o += n;
-        } while (o < data.Length);
+            int n = Math.Min(max, data.Length - off);
+            var p = new byte[n + 8];
+            p[0] = type; p[1] = (byte)(off + n >= data.Length ? 1 : 0);
+            p[2] = (byte)((n + 8) >> 8); p[3] = (byte)(n + 8); p[4] = (byte)(spid >> 8); p[5] = (byte)spid; p[6] = id++;
+            Array.Copy(data, off, p, 8, n);
+            stream.Write(p);
+            off += n;
+        } while (off < data.Length);
     }
 
     public void Run()
@@ -294,130 +141,247 @@ public class TdsConnection
         {
             while (true)
             {
-                var (type, status, data) = ReadMessage();
-                if (data == null) break;
-                if ((status & 0x18) != 0 && session != null) session.Reset();
-                var w = new TdsWriter();
+                var (type, data) = ReadMessage();
+                if (data == null) return;
+                if ((firstStatus & 0x18) != 0 && engine != null) engine.Reset();
                 switch (type)
                 {
-                    case 0x12: PreLogin(w); break;
-                    case 0x10: if (!Login(data, w)) { Send(w.Ms.ToArray()); return; } break;
-                    case 0x01: Guard(w, () => session.RunBatch(new TdsReader(data, SkipHeaders(data)).UnicodeRest(), null, w)); break;
-                    case 0x03: Guard(w, () => Rpc(data, w)); break;
-                    case 0x0E: Guard(w, () => Transaction(data, w)); break;
-                    case 0x06: w.Done(0xFD, 0x20, null); break;
-                    default: w.Message(true, 40000, 1, 16, "Unsupported message type " + type, "", 0); w.Done(0xFD, 2, null); break;
+                    case 0x12: PreLogin(); break;
+                    case 0x10: if (!Login(data)) return; break;
+                    case 0x01: Batch(data); break;
+                    case 0x03: Rpc(data); break;
+                    case 0x0E: Tm(data); break;
+                    case 0x06: { var w = new TdsWriter(); w.DoneTok(0xFD, 0x20, 0); Send(w); break; }
+                    default: return;
                 }
-                Send(w.Ms.ToArray());
             }
         }
-        catch (IOException) { }
-        catch (Exception e) { Console.Error.WriteLine(e); }
-        finally { session?.Dispose(); s.Dispose(); }
+        finally { engine?.Dispose(); }
     }
 
-    void Guard(TdsWriter w, Action a)
+    void PreLogin()
     {
-        try { a(); }
-        catch (Exception e)
-        {
-            var err = e as SqlError ?? new SqlError(50000, e.Message);
-            w.Message(true, err.Number, 1, (byte)err.Class, err.Message, "", 1);
-            w.Done(0xFD, 2, null);
-        }
+        var w = new TdsWriter();
+        // option table: VERSION, ENCRYPTION, INSTOPT, THREADID, MARS, terminator
+        byte[] ver = { 16, 0, 0x0F, 0xA0, 0, 0 }; int off = 5 * 5 + 1;
+        void Opt(byte tok, int len) { w.B(tok); w.B((byte)(off >> 8)); w.B((byte)off); w.B((byte)(len >> 8)); w.B((byte)len); off += len; }
+        Opt(0, 6); Opt(1, 1); Opt(2, 1); Opt(3, 4); Opt(4, 1); w.B(0xFF);
+        w.Bytes(ver); w.B(2); w.B(0); w.I32(0); w.B(0);
+        Send(w);
     }
 
-    static int SkipHeaders(byte[] d) => d.Length >= 4 && BitConverter.ToInt32(d, 0) >= 4 && BitConverter.ToInt32(d, 0) <= d.Length && d.Length > 22 ? BitConverter.ToInt32(d, 0) : 0;
-
-    void PreLogin(TdsWriter w)
+    static string Str(byte[] d, int offPos)
     {
-        // options: version, encryption (not supported), instance, thread id, MARS
-        byte[][] vals = { new byte[] { 16, 0, 0x0F, 0xA0, 0, 0 }, new byte[] { 2 }, new byte[] { 0 }, new byte[0], new byte[] { 0 } };
-        int off = vals.Length * 5 + 1;
-        for (int i = 0; i < vals.Length; i++)
-        {
-            w.Byte((byte)i); w.Byte((byte)(off >> 8)); w.Byte((byte)off); w.Byte(0); w.Byte((byte)vals[i].Length); off += vals[i].Length;
-        }
-        w.Byte(0xFF); foreach (var v in vals) w.Bytes(v);
+        int off = BitConverter.ToUInt16(d, offPos), len = BitConverter.ToUInt16(d, offPos + 2);
+        return Encoding.Unicode.GetString(d, off, len * 2);
     }
 
-    bool Login(byte[] d, TdsWriter w)
+    bool Login(byte[] d)
     {
-        var r = new TdsReader(d);
-        string Field(int at, bool pwd = false)
+        int size = BitConverter.ToInt32(d, 8);
+        string user = Str(d, 40);
+        int poff = BitConverter.ToUInt16(d, 44), plen = BitConverter.ToUInt16(d, 46);
+        var pw = new byte[plen * 2];
+        for (int i = 0; i < pw.Length; i++) { byte b = (byte)(d[poff + i] ^ 0xA5); pw[i] = (byte)((b << 4) | (b >> 4)); }
+        string password = Encoding.Unicode.GetString(pw);
+        string db = Str(d, 68);
+        if (string.IsNullOrEmpty(db)) db = "master";
+        var w = new TdsWriter();
+        if (user != Program.User || password != Program.Password)
         {
-            r.Pos = at; int off = r.UShort(), len = r.UShort();
-            var b = new byte[len * 2]; Array.Copy(d, off, b, 0, b.Length);
-            if (pwd) for (int i = 0; i < b.Length; i++) { int x = b[i] ^ 0xA5; b[i] = (byte)((x << 4 | x >> 4) & 0xFF); }
-            return Encoding.Unicode.GetString(b);
+            w.Error($"Login failed for user '{user}'.", 18456, 14); w.DoneTok(0xFD, 0x02, 0); Send(w); return false;
         }
-        r.Pos = 8; int ps = r.Int(); if (ps >= 512 && ps <= 32767) packetSize = ps;
-        string user = Field(40), pass = Field(44, true), db = Field(68);
-        if (!string.Equals(user, server.User, StringComparison.OrdinalIgnoreCase) || pass != server.Password)
-        {
-            w.Message(true, 18456, 1, 14, "Login failed for user '" + user + "'.", "", 1); w.Done(0xFD, 2, null); return false;
-        }
-        try { session = new Session(server, string.IsNullOrEmpty(db) ? "master" : db); }
-        catch (SqlError e) { w.Message(true, e.Number, 1, 11, e.Message, "", 1); w.Done(0xFD, 2, null); return false; }
-        w.EnvChange(1, session.DbName, "master");
-        w.EnvChange(7, new TdsType().Collation, new byte[0]);
+        try { engine = new Engine(db, mustExist: true); }
+        catch (SqlError e) { w.Error(e.Message, e.Number, 11); w.DoneTok(0xFD, 0x02, 0); Send(w); return false; }
+        if (size >= 512 && size <= 32767) packetSize = size;
+        w.EnvChange(1, db, "master");
+        w.Token(0xE3, x => { x.B(7); x.B(5); x.Bytes(TdsWriter.Collation); x.B(0); });
         w.EnvChange(2, "us_english", "");
         w.EnvChange(4, packetSize.ToString(), "4096");
-        var t = new TdsWriter(); t.Byte(1); t.Bytes(new byte[] { 0x74, 0, 0, 4 }); t.BVarchar("Microsoft SQL Server"); t.Bytes(new byte[] { 16, 0, 0x0F, 0xA0 });
-        w.Byte(0xAD); w.UShort((int)t.Ms.Length); w.Bytes(t.Ms.ToArray());
-        w.Done(0xFD, 0, null);
+        w.Token(0xAD, x => { x.B(1); x.B(0x74); x.B(0); x.B(0); x.B(4); x.BVar("SQLSTUB"); x.B(16); x.B(0); x.B(0x0F); x.B(0xA0); });
+        w.DoneTok(0xFD, 0, 0);
+        Send(w);
         return true;
     }
 
-    static readonly Dictionary<int, string> ProcIds = new() { [10] = "sp_executesql", [11] = "sp_prepare", [12] = "sp_execute", [13] = "sp_prepexec", [15] = "sp_unprepare" };
+    static int SkipHeaders(byte[] d) => d.Length >= 4 && BitConverter.ToInt32(d, 0) <= d.Length && BitConverter.ToInt32(d, 0) >= 4 ? BitConverter.ToInt32(d, 0) : 0;
 
-    void Rpc(byte[] d, TdsWriter w)
+    void Batch(byte[] d)
     {
-        var r = new TdsReader(d, SkipHeaders(d));
-        while (!r.End)
-        {
-            int nl = r.UShort();
-            string name = nl == 0xFFFF ? ProcIds.GetValueOrDefault(r.UShort(), "sp_unknown") : Encoding.Unicode.GetString(r.Bytes(nl * 2));
-            r.UShort();
-            var ps = new List<RpcParam>();
-            while (!r.End && d[r.Pos] != 0x80 && d[r.Pos] != 0xFF && d[r.Pos] != 0xFE)
-            {
-                var p = new RpcParam { Name = r.BVarchar(), Output = (r.Byte() & 1) != 0 };
-                p.Type = TdsType.Read(r); p.Value = p.Type.ReadValue(r);
-                ps.Add(p);
-            }
-            session.RunRpc(name, ps, w);
-            if (!r.End) r.Byte();
-        }
+        int off = SkipHeaders(d);
+        string sql = Encoding.Unicode.GetString(d, off, d.Length - off);
+        var w = new TdsWriter();
+        try { engine.ExecuteBatch(sql, w); w.DoneTok(0xFD, 0, 0); }
+        catch (Exception e) { var (m, n) = Engine.MapError(e); w.Error(m, n); w.DoneTok(0xFD, 0x02, 0); }
+        Send(w);
     }
 
-    void Transaction(byte[] d, TdsWriter w)
+    void Rpc(byte[] d)
     {
-        var r = new TdsReader(d, SkipHeaders(d));
-        int req = r.UShort();
-        byte[] desc = BitConverter.GetBytes((long)session.Id + 1);
-        switch (req)
+        int off = SkipHeaders(d);
+        var w = new TdsWriter();
+        var r = new TdsReader(d, off);
+        try
         {
-            case 5: session.Exec("BEGIN TRANSACTION"); w.EnvChange(8, desc, new byte[0]); break;
-            case 7: session.Exec("COMMIT"); w.EnvChange(9, new byte[0], desc); break;
-            case 8:
+            while (r.Pos < d.Length)
+            {
+                string name;
+                int nlen = r.U16();
+                if (nlen == 0xFFFF) { int id = r.U16(); name = id switch { 10 => "sp_executesql", 12 => "sp_prepexec", 13 => "sp_execute", 11 => "sp_prepare", 15 => "sp_unprepare", _ => "sp_" + id }; }
+                else name = r.Chars(nlen);
+                r.U16(); // option flags
+                var ps = new List<RpcParam>();
+                while (r.Pos < d.Length && d[r.Pos] != 0x80 && d[r.Pos] != 0xFF && d[r.Pos] != 0xFE)
                 {
-                    string name = r.End ? "" : r.BVarchar();
-                    session.Exec(name == "" ? "ROLLBACK" : "ROLLBACK TRANSACTION [" + name + "]");
-                    if (session.TranCount == 0) w.EnvChange(10, new byte[0], desc);
-                    break;
+                    var p = new RpcParam { Name = r.Chars(r.B()) };
+                    p.Output = (r.B() & 1) != 0;
+                    r.ReadTyped(out p.SqlType, out p.Value);
+                    ps.Add(p);
                 }
-            case 9: session.Exec("SAVE TRANSACTION [" + r.BVarchar() + "]"); break;
-            default: throw new SqlError(8525, "Distributed transactions are not supported.");
+                engine.CallRpc(name, ps, w);
+                if (r.Pos < d.Length) r.B(); // batch separator
+            }
         }
-        w.Done(0xFD, 0, null);
+        catch (Exception e) { var (m, n) = Engine.MapError(e); w.Error(m, n); w.DoneTok(0xFD, 0x02, 0); }
+        Send(w);
+    }
+
+    void Tm(byte[] d)
+    {
+        int off = SkipHeaders(d);
+        int req = BitConverter.ToUInt16(d, off);
+        var w = new TdsWriter();
+        try
+        {
+            if (req == 5)
+            {
+                engine.BeginTran();
+                var desc = BitConverter.GetBytes(Interlocked.Increment(ref nextTran));
+                engine.TranDescriptor = desc;
+                w.EnvChangeBytes(8, desc, Array.Empty<byte>());
+            }
+            else if (req == 7 || req == 8)
+            {
+                if (req == 7) engine.Commit(); else engine.Rollback();
+                w.EnvChangeBytes((byte)(req == 7 ? 9 : 10), Array.Empty<byte>(), engine.TranDescriptor ?? new byte[8]);
+            }
+            w.DoneTok(0xFD, 0, 0);
+        }
+        catch (Exception e) { w.Error(e.Message, 50000); w.DoneTok(0xFD, 0x02, 0); }
+        Send(w);
     }
 }
 
-public class RpcParam { public string Name; public bool Output; public TdsType Type; public object Value; }
+public class TvpValue { public List<object[]> Rows = new(); }
 
-public class SqlError : Exception
+public class RpcParam
 {
-    public int Number, Class = 16, State = 1;
-    public SqlError(int number, string msg, int cls = 16) : base(msg) { Number = number; Class = cls; }
+    public string Name; public bool Output; public string SqlType; public object Value;
+}
+
+public class TdsReader
+{
+    readonly byte[] d; public int Pos;
+    public TdsReader(byte[] d, int pos) { this.d = d; Pos = pos; }
+    public int B() => d[Pos++];
+    public int U16() { int v = BitConverter.ToUInt16(d, Pos); Pos += 2; return v; }
+    public int I32() { int v = BitConverter.ToInt32(d, Pos); Pos += 4; return v; }
+    public string Chars(int n) { var s = Encoding.Unicode.GetString(d, Pos, n * 2); Pos += n * 2; return s; }
+    public byte[] Take(int n) { var b = new byte[n]; Array.Copy(d, Pos, b, 0, n); Pos += n; return b; }
+
+    object ReadTvp(out string sqlType)
+    {
+        Chars(B()); Chars(B()); sqlType = "table:" + Chars(B());
+        int n = U16();
+        var infos = new List<int>();
+        var tv = new TvpValue();
+        if (n != 0xFFFF)
+            for (int i = 0; i < n; i++)
+            {
+                I32(); U16(); infos.Add(Pos);
+                int t = B();
+                Pos += t switch { 0x26 or 0x68 or 0x6D or 0x6E or 0x6F or 0x24 or 0x29 or 0x2A or 0x2B => 1, 0x6A or 0x6C => 3, 0xE7 or 0xEF or 0xA7 or 0xAF => 7, 0xA5 or 0xAD => 2, _ => 0 };
+                Chars(B());
+            }
+        while (true)
+        {
+            int tok = B();
+            if (tok == 0) break;
+            int cnt = U16();
+            Pos += tok == 0x10 ? cnt * 3 : cnt * 2;
+        }
+        while (B() == 1)
+        {
+            var row = new object[infos.Count];
+            for (int i = 0; i < infos.Count; i++) { ReadTyped(new TdsReader(d, infos[i]), out _, out row[i]); }
+            tv.Rows.Add(row);
+        }
+        return tv;
+    }
+
+    byte[] Plp()
+    {
+        ulong total = BitConverter.ToUInt64(d, Pos); Pos += 8;
+        if (total == ulong.MaxValue) return null;
+        var ms = new MemoryStream();
+        while (true) { int n = I32(); if (n == 0) break; ms.Write(Take(n)); }
+        return ms.ToArray();
+    }
+
+    public void ReadTyped(out string sqlType, out object value) => ReadTyped(this, out sqlType, out value);
+
+    /// <summary>Reads a TYPE_INFO from I and the value that it describes from this reader.</summary>
+    public void ReadTyped(TdsReader I, out string sqlType, out object value)
+    {
+        int t = I.B();
+        if (t == 0xF3) { value = ReadTvp(out sqlType); return; }
+        value = null;
+        switch (t)
+        {
+            case 0x26: { int max = I.B(); sqlType = max switch { 1 => "tinyint", 2 => "smallint", 8 => "bigint", _ => "int" }; int n = B(); var b = Take(n);
+                    if (n == 1) value = (long)b[0]; else if (n == 2) value = (long)BitConverter.ToInt16(b); else if (n == 4) value = (long)BitConverter.ToInt32(b); else if (n == 8) value = BitConverter.ToInt64(b); break; }
+            case 0x68: { I.B(); sqlType = "bit"; int n = B(); if (n > 0) value = (long)Take(n)[0]; break; }
+            case 0x6D: { int max = I.B(); sqlType = max == 4 ? "real" : "float"; int n = B(); var b = Take(n); if (n == 4) value = (double)BitConverter.ToSingle(b); else if (n == 8) value = BitConverter.ToDouble(b); break; }
+            case 0x6E: { I.B(); sqlType = "money"; int n = B(); var b = Take(n);
+                    if (n == 4) value = BitConverter.ToInt32(b) / 10000m; else if (n == 8) value = (((long)BitConverter.ToInt32(b, 0) << 32) | BitConverter.ToUInt32(b, 4)) / 10000m; break; }
+            case 0x6F: { I.B(); sqlType = "datetime"; int n = B(); var b = Take(n);
+                    if (n == 8) value = new DateTime(1900, 1, 1).AddDays(BitConverter.ToInt32(b, 0)).AddMilliseconds(BitConverter.ToUInt32(b, 4) * 10.0 / 3);
+                    else if (n == 4) value = new DateTime(1900, 1, 1).AddDays(BitConverter.ToUInt16(b, 0)).AddMinutes(BitConverter.ToUInt16(b, 2)); break; }
+            case 0x6A: case 0x6C: { I.B(); int p = I.B(), s = I.B(); sqlType = $"decimal({p},{s})"; int n = B();
+                    if (n > 0) { int sign = B(); var mag = Take(n - 1); var bi = new System.Numerics.BigInteger(mag, isUnsigned: true);
+                        decimal v = (decimal)bi; for (int i = 0; i < s; i++) v /= 10; value = sign == 0 ? -v : v; } break; }
+            case 0x28: { sqlType = "date"; int n = B(); if (n == 3) { var b = Take(3); value = new DateTime(1, 1, 1).AddDays(b[0] | (b[1] << 8) | (b[2] << 16)); } break; }
+            case 0x29: case 0x2A: case 0x2B: { int scale = I.B(); sqlType = t == 0x29 ? "time" : "datetime2"; int n = B(); if (n == 0) break; var b = Take(n);
+                    int tl = scale <= 2 ? 3 : scale <= 4 ? 4 : 5; long ticks = 0; for (int i = tl - 1; i >= 0; i--) ticks = (ticks << 8) | b[i];
+                    for (int i = scale; i < 7; i++) ticks *= 10;
+                    if (t == 0x29) { value = new TimeSpan(ticks).ToString(); break; }
+                    var date = new DateTime(1, 1, 1).AddDays(b[tl] | (b[tl + 1] << 8) | (b[tl + 2] << 16)).AddTicks(ticks);
+                    value = date; break; }
+            case 0xE7: case 0xEF: case 0xA7: case 0xAF:
+                {
+                    int max = I.U16(); I.Take(5); bool uni = t == 0xE7 || t == 0xEF; sqlType = uni ? "nvarchar" : "varchar";
+                    byte[] b; if (max == 0xFFFF) b = Plp(); else { int n = U16(); b = n == 0xFFFF ? null : Take(n); }
+                    if (b != null) value = uni ? Encoding.Unicode.GetString(b) : Encoding.Latin1.GetString(b); break;
+                }
+            case 0xA5: case 0xAD:
+                {
+                    int max = I.U16(); sqlType = "varbinary";
+                    if (max == 0xFFFF) value = Plp(); else { int n = U16(); value = n == 0xFFFF ? null : Take(n); } break;
+                }
+            case 0x63: case 0x23: case 0x22:
+                {
+                    I.I32(); if (t != 0x22) I.Take(5); sqlType = t == 0x22 ? "varbinary" : "nvarchar";
+                    int tp = B(); if (tp == 0) break; Take(tp); Take(8); int n = I32(); var b = Take(n);
+                    value = t == 0x63 ? Encoding.Unicode.GetString(b) : t == 0x23 ? Encoding.Latin1.GetString(b) : b; break;
+                }
+            case 0x24: { I.B(); sqlType = "uniqueidentifier"; int n = B(); if (n == 16) value = new Guid(Take(16)).ToString().ToUpperInvariant(); break; }
+            case 0x38: sqlType = "int"; value = (long)I32(); break;
+            case 0x34: sqlType = "smallint"; value = (long)(short)U16(); break;
+            case 0x30: sqlType = "tinyint"; value = (long)B(); break;
+            case 0x32: sqlType = "bit"; value = (long)B(); break;
+            case 0x7F: sqlType = "bigint"; value = BitConverter.ToInt64(Take(8)); break;
+            case 0x3E: sqlType = "float"; value = BitConverter.ToDouble(Take(8)); break;
+            default: throw new SqlError($"unsupported parameter type 0x{t:X2}");
+        }
+    }
 }

@@ -1,4 +1,4 @@
-INSERT INTO ComponyInfo (ID, Compony_Name, Compony_Eng_Name, Company_No) VALUES (1, N'الشركة', N'Company', 1, '+', '-')
+INSERT INTO ComponyInfo (ID, Compony_Name, Compony_Eng_Name, Company_No) VALUES (1, N'الشركة', N'Company', 1)
 INSERT INTO CompanysSetting (Company_ID, WHNO) VALUES (1, 1)
 INSERT INTO BranchesTable (Branch_Name) VALUES (N'الفرع الرئيسي')
 INSERT INTO WherehousesT (wh_no, wh_desc) VALUES (1, N'المستودع الرئيسي')
