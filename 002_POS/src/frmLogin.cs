@@ -18,7 +18,8 @@ namespace POS
 
         private void btnLogin_Click(object sender, EventArgs e)
         {
-            Entity.User user = new DAL.User().Athorise(txtUserName.Text.Trim(), txtPassword.Text);
+            DBL.Security.Hash hash = new DBL.Security.Hash();
+            Entity.User user = new DAL.User().Athorise(txtUserName.Text.Trim(), hash.ByteArrayToString(hash.getSHA256Hash(txtPassword.Text.Trim())));
             if (user == null)
             {
                 MessageBox.Show("خطأ في اسم المستخدم او كلمة المرور");
