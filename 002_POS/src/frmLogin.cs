@@ -34,6 +34,7 @@ namespace POS
         protected virtual bool Accept(Entity.User user)
         {
             if (!Open_Day()) return false;
+            user.AppNo = 2; // the POS's application number, as frmUsers gives it to POS permissions
             cSingleTone.UserInfo = user;
             return true;
         }
