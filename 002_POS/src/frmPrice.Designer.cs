@@ -8,7 +8,6 @@ namespace POS
             this.txtPrice = new System.Windows.Forms.TextBox();
             this.btnOK = new System.Windows.Forms.Button();
             this.btnExit = new System.Windows.Forms.Button();
-            this.lblMsg = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // 
             // lblPrice
@@ -49,13 +48,6 @@ namespace POS
             this.btnExit.Text = "خروج";
             this.btnExit.Click += new System.EventHandler(this.btnExit_Click);
             // 
-            // lblMsg
-            // 
-            this.lblMsg.ForeColor = System.Drawing.Color.Red;
-            this.lblMsg.Location = new System.Drawing.Point(12, 92);
-            this.lblMsg.Name = "lblMsg";
-            this.lblMsg.Size = new System.Drawing.Size(208, 18);
-            // 
             // frmPrice
             // 
             this.AcceptButton = this.btnOK;
@@ -65,7 +57,6 @@ namespace POS
             this.Controls.Add(this.txtPrice);
             this.Controls.Add(this.btnOK);
             this.Controls.Add(this.btnExit);
-            this.Controls.Add(this.lblMsg);
             this.Name = "frmPrice";
             this.Text = "تغيير السعر";
             this.Load += new System.EventHandler(this.frmPrice_Load);
@@ -77,6 +68,5 @@ namespace POS
         private System.Windows.Forms.TextBox txtPrice;
         private System.Windows.Forms.Button btnOK;
         private System.Windows.Forms.Button btnExit;
-        private System.Windows.Forms.Label lblMsg;
     }
 }
