@@ -4,9 +4,7 @@ using System.Configuration;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net.Sockets;
 using System.Text;
-using System.Threading;
 using System.Threading.Tasks;
 using Entity;
 using Xunit;
@@ -27,12 +25,8 @@ namespace Tests.Common
                 root = Path.GetDirectoryName(root);
             string dll = Directory.GetFiles(Path.Combine(root, "stubs", "EInvoiceApi", "bin"), "EInvoiceApi.dll", SearchOption.AllDirectories).First();
             int port = new Uri(ConfigurationManager.AppSettings["ZATCAURL"]).Port;
-            api = Process.Start(new ProcessStartInfo("dotnet", $"\"{dll}\" {port} \"{data}\"") { UseShellExecute = false });
-            for (int i = 0; i < 300; i++)
-            {
-                try { using (new TcpClient("127.0.0.1", port)) break; }
-                catch (SocketException) { Thread.Sleep(100); }
-            }
+            api = Process.Start(new ProcessStartInfo("dotnet", $"\"{dll}\" {port} \"{data}\"") { UseShellExecute = false, RedirectStandardOutput = true });
+            api.StandardOutput.ReadLine(); // printed once it listens; a connection during its start would race the listener
         }
 
         public void Dispose()
