@@ -160,6 +160,7 @@ namespace POS
         {
             frmLogin frm = new frmLogin();
             frm.ShowDialog();
+            frm.Dispose();
             if (cSingleTone.UserInfo == null)
                 Application.Exit();
             else
@@ -386,6 +387,8 @@ namespace POS
         {
             cSingleTone.UserInfo = null;
             cSingleTone.UserPermissions = null;
+            while (MainMnu.Items.Count > 1)
+                MainMnu.Items.RemoveAt(1);
             Login();
         }
         /// <summary>
@@ -583,7 +586,11 @@ namespace POS
         /// </summary>
         private void _SuppMnu_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start("http://support.example/");
+            try
+            {
+                System.Diagnostics.Process.Start("http://support.example/");
+            }
+            catch (System.ComponentModel.Win32Exception) { }
         }
 
         /// <summary>
