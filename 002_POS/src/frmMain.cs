@@ -582,7 +582,7 @@ namespace POS
         }
         #endregion
         /// <summary>
-        /// Opens the support address through the shell's default handler.
+        /// Opens the support address through the shell's default handler; without one, nothing happens.
         /// </summary>
         private void _SuppMnu_Click(object sender, EventArgs e)
         {
