@@ -35,6 +35,12 @@ namespace ZalveRix.CustomControl
         public void ChangeBackground(Color color) { BackColor = color; dtDate.ChangeBackground(color); }
         public new int Validate() => dtDate.Validate();
 
+        public void Display(DateTime Value)
+        {
+            dtDate.Display(Value);
+            dtpTime.Value = Value;
+        }
+
         public void setTime(string Time)
         {
             if (DateTime.TryParse(Time, out DateTime t))

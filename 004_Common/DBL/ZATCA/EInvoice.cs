@@ -92,6 +92,28 @@ namespace DBL.ZATCA
             return new global::ZATCA.Entity.Invoice { uuid = e.UIID, invoiceHash = e.INVHASH, invoice = e.INVOICE, QR = e.QR, CLEARED = e.STATUS };
         }
 
+        /// <summary>A reservation as the simplified cash sale (3) that its e-invoice is made from, issued on the machine holding the certificate.</summary>
+        public Entity.TransactionsHD getObject(Entity.Reservations.cReservationsHD hd)
+        {
+            return new Entity.TransactionsHD
+            {
+                Operation_ID = 3, Transaction_No = hd.Reservation_No, issyear = hd.Reservation_Date.Year, InvType = 'S',
+                Transaction_Dates = int.Parse(hd.Reservation_Date.ToString("yyyyMMdd")), Tim = hd.Reservation_Date.ToString("HH:mm:ss"),
+                MCNO = Cookies.ZCertificate?.MCID ?? "", UUID = Guid.NewGuid().ToString(),
+                Customer_Name = hd.Customer?.Customer_Name, Customer_VATNO = hd.Customer?.VATNO
+            };
+        }
+
+        /// <summary>The reservation's lines as invoice lines; a taxed line carries the VAT rate.</summary>
+        public List<Entity.TransactionDT> getList(List<Entity.Reservations.ReservationsDT> Lines)
+        {
+            return Lines.ConvertAll(d => new Entity.TransactionDT
+            {
+                INVLN = d.LNNO, Item_Code = d.ItemCode, ItemDescription = d.ItemDesc, Item_qty = d.ItemQty, Item_Price = d.ItemPrice,
+                VAT = d.VAT > 0 ? VAT.VATOBJ.VATPER : 0
+            });
+        }
+
         static XElement Amount(string name, decimal value)
         {
             return new XElement(cbc + name, new XAttribute("currencyID", "SAR"), Math.Round(value, 2).ToString("0.00", CultureInfo.InvariantCulture));

@@ -232,8 +232,8 @@ namespace ZalveRix.GUI.Reservation
                     {
                         Create_Daiy_Note();
 
-                        ZATCA.Entity.TransactionsHD _HD = new DBL.ZATCA.EInvoice().getObject(hd);
-                        List<ZATCA.Entity.TransactionDT> _dts = new DBL.ZATCA.EInvoice().getList(dtList);
+                        Entity.TransactionsHD _HD = new DBL.ZATCA.EInvoice().getObject(hd);
+                        List<Entity.TransactionDT> _dts = new DBL.ZATCA.EInvoice().getList(dtList);
 
                         E_INV = new DBL.ZATCA.EInvoice().Create(_HD, _dts, null, CustomerObj);
 
@@ -521,12 +521,12 @@ namespace ZalveRix.GUI.Reservation
    
 
         /// <summary>
-        /// getMaxMin fills both limits by reference; when no reservation exists MaxNo stays 0 and
+        /// getMaxMin fills both limits as out parameters; when no reservation exists MaxNo stays 0 and
         /// hd keeps its number.
         /// </summary>
         private void PreMaxMin()
         {
-            hdDAL.getMaxMin(ref MinNo, ref MaxNo);
+            hdDAL.getMaxMin(out MinNo, out MaxNo);
 
             if (MaxNo > 0)
                 hd.Reservation_No = MaxNo;
@@ -767,7 +767,7 @@ namespace ZalveRix.GUI.Reservation
         /// </summary>
         private void ChangePrice(object sender, EventArgs e)
         {
-            ZalveRix.Transactions.frmCalSalesPrice p = new Transactions.frmCalSalesPrice();
+            ZalveRix.Transactions.frmCalSalesPrice p = new ZalveRix.Transactions.frmCalSalesPrice();
             p.ShowDialog();
 
             if (p.PRICE > 0)
@@ -810,8 +810,8 @@ namespace ZalveRix.GUI.Reservation
         private void Find_Item()
         {
 
-            Items.cMessenger Msg = new Items.cMessenger();
-            Items.frmItemSearch s = new Items.frmItemSearch(ref Msg, 1);
+            ZalveRix.Items.cMessenger Msg = new ZalveRix.Items.cMessenger();
+            ZalveRix.Items.frmItemSearch s = new ZalveRix.Items.frmItemSearch(ref Msg, 1);
             s.ShowDialog();
 
 

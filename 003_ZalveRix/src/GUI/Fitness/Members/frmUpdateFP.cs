@@ -84,7 +84,7 @@ namespace ZalveRix.GUI.Fitness.Members
             txtFingerTemplate.Text = "";
             ptrMembers.Image = null;
             lblNumber.Text = "";
-            kj.Text = "";
+            lblMessage.Text = "";
         }
 
         private void btnRegisterFinger_Click(object sender, EventArgs e)
@@ -112,7 +112,7 @@ namespace ZalveRix.GUI.Fitness.Members
                 if (dal.UpdateBIO(MemberObj.Customer_ID, txtFingerTemplate.Text.Trim(), new DBL.Tools.Images().ImageToByteArray(ptrMembers.Image)) > 0)
                 {
                     FClear();
-                    kj.Text = "تمت عملية التحديث بنجاح";
+                    lblMessage.Text = "تمت عملية التحديث بنجاح";
                     txtKeyword.Focus();
                     cSingleTone.FingerList = fpDAL.ListMembersFinger();
                 }
@@ -183,6 +183,8 @@ namespace ZalveRix.GUI.Fitness.Members
             this.button1.TabIndex = 120;
             this.button1.Text = "جديد";
             this.button1.UseVisualStyleBackColor = false;
+            this.button1.Tag = "New";
+            this.button1.Click += new EventHandler(this.Form_Operation);
             // 
             // btnTakePicture
             // 
@@ -233,6 +235,8 @@ namespace ZalveRix.GUI.Fitness.Members
             this.btnUpdate.TabIndex = 117;
             this.btnUpdate.Text = "حفظ";
             this.btnUpdate.UseVisualStyleBackColor = false;
+            this.btnUpdate.Tag = "Save";
+            this.btnUpdate.Click += new EventHandler(this.Form_Operation);
             // 
             // lblNumber
             // 
