@@ -33,14 +33,14 @@ INSERT INTO AppFormsTable (frmID, mnuID, frmName, frmAlise, frmEnAlise, frmOptio
     (2008, 203, 'Tools.frmClosePeriod', N'إغلاق الوردية', N'Close Shift', 0, 8)
 INSERT INTO UsersPerm (UserID, frmID, mnuID, Can_Save, Can_Edit, Can_Delete, Can_Search, Can_Print)
 SELECT u.ID, f.frmID, f.mnuID, 1, 1, 1, 1, 1 FROM AppFormsTable f, UsersTable u WHERE u.UserName = N'admin'
-INSERT INTO mnuTables (mnuID, mnuName, mnuEnName, AppNo, mnuOrder) VALUES
-    (60, N'الحجوزات', N'Reservations', 1, 60),
-    (61, N'اللياقة', N'Fitness', 1, 61)
+INSERT INTO mnuTables (mnuID, mnuName, mnuEnName, AppNo, mnuOrder)
+SELECT m.mnuID, m.mnuName, m.mnuEnName, 1, m.mnuOrder FROM (SELECT 11 AS mnuID, N'الحجوزات' AS mnuName, N'Reservations' AS mnuEnName, 6 AS mnuOrder
+    UNION ALL SELECT 22, N'اللياقة', N'Fitness', 7) m WHERE NOT EXISTS (SELECT 1 FROM mnuTables t WHERE t.mnuID = m.mnuID)
 INSERT INTO AppFormsTable (frmID, mnuID, frmName, frmAlise, frmEnAlise, frmOptions, mnuOrder) VALUES
-    (601, 60, 'GUI.Reservation.frmReservation', N'الحجوزات', N'Reservations', 0, 601),
-    (602, 60, 'GUI.Reservation.frmFinishing', N'تسليم طلبية', N'Deliver Reservation', 1, 602),
-    (603, 60, 'GUI.Reservation.frmFinishing', N'إلغاء طلبية', N'Cancel Reservation', 2, 603),
-    (611, 61, 'GUI.Fitness.Subscription.frmTransfare', N'نقل اشتراك', N'Subscription Transfer', 0, 611),
-    (612, 61, 'GUI.Fitness.Members.frmUpdateFP', N'تحديث البصمة', N'Update Fingerprint', 0, 612)
+    (601, 11, 'GUI.Reservation.frmReservation', N'الحجوزات', N'Reservations', 0, 601),
+    (602, 11, 'GUI.Reservation.frmFinishing', N'تسليم طلبية', N'Deliver Reservation', 1, 602),
+    (603, 11, 'GUI.Reservation.frmFinishing', N'إلغاء طلبية', N'Cancel Reservation', 2, 603),
+    (611, 22, 'GUI.Fitness.Subscription.frmTransfare', N'نقل اشتراك', N'Subscription Transfer', 0, 611),
+    (612, 22, 'GUI.Fitness.Members.frmUpdateFP', N'تحديث البصمة', N'Update Fingerprint', 0, 612)
 INSERT INTO UsersPerm (UserID, frmID, mnuID, Can_Save, Can_Edit, Can_Delete, Can_Search, Can_Print)
-SELECT u.ID, f.frmID, f.mnuID, 1, 1, 1, 1, 1 FROM AppFormsTable f, UsersTable u WHERE u.UserName = N'admin' AND f.mnuID IN (60, 61)
+SELECT u.ID, f.frmID, f.mnuID, 1, 1, 1, 1, 1 FROM AppFormsTable f, UsersTable u WHERE u.UserName = N'admin' AND f.frmID IN (601, 602, 603, 611, 612)
