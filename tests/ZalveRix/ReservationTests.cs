@@ -37,5 +37,13 @@ namespace Tests.ZalveRix
             Assert.Equal((6, 50m), (paidBack.Operation_ID, paidBack.Transaction_Total));
             Assert.DoesNotContain(hdDAL.List(DateTime.Today, DateTime.Today.AddDays(2)), r => r.Reservation_No == hd.Reservation_No);
         }
+
+        [Fact]
+        public void Delivery_books_what_is_left_after_the_earnest_by_the_chosen_method()
+        {
+            var hd = new cReservationsHD { Reservation_No = 77, Customer = new Entity.Customer(), Reservation_Amount = 200, VATLIN = 30, Reservation_Earnest = 50, Cash_Amount = 50, Card_Amount = 180 };
+            var delivered = new global::DAL.TransactionsHD().getByTrID(Notes().Create_Auto_Note(hd, 5, true));
+            Assert.Equal((180m, 2), (delivered.Transaction_Total, delivered.Method_ID));
+        }
     }
 }
