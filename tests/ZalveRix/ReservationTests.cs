@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Text;
 using Entity.Reservations;
 using Xunit;
 
@@ -44,6 +46,33 @@ namespace Tests.ZalveRix
             var hd = new cReservationsHD { Reservation_No = 77, Customer = new Entity.Customer(), Reservation_Amount = 200, VATLIN = 30, Reservation_Earnest = 50, Cash_Amount = 50, Card_Amount = 180 };
             var delivered = new global::DAL.TransactionsHD().getByTrID(Notes().Create_Auto_Note(hd, 5, true));
             Assert.Equal((180m, 2), (delivered.Transaction_Total, delivered.Method_ID));
+        }
+
+        [Fact]
+        public void A_new_reservation_gets_a_simplified_e_invoice_of_its_lines()
+        {
+            DBL.AppSetting.ZATCA = true;
+            DBL.AppSetting.AppSetList = new List<Entity.AppSetting>
+            {
+                new Entity.AppSetting { SettingName = "ISVAT", SettingValue = "1" },
+                new Entity.AppSetting { SettingName = "VATPER", SettingValue = "15" },
+                new Entity.AppSetting { SettingName = "VATNO", SettingValue = "300000000000003" }
+            };
+            DBL.ZATCA.Cookies.ZCertificate = new Entity.Zatca.ZatcaCert { MCID = "1" };
+            try
+            {
+                var hd = new cReservationsHD { Reservation_No = 88, Reservation_Date = new DateTime(2092, 3, 4, 9, 15, 0), Customer = new Entity.Customer { Customer_Name = "Guest" } };
+                var lines = new List<ReservationsDT> { new ReservationsDT { LNNO = 1, ItemDesc = "Hall", ItemQty = 2, ItemPrice = 100, VAT = 15 } };
+                var einv = new DBL.ZATCA.EInvoice();
+                var inv = einv.Create(einv.getObject(hd), einv.getList(lines), null, hd.Customer);
+                Assert.Contains(">230.00</cbc:PayableAmount>", Encoding.UTF8.GetString(Convert.FromBase64String(inv.invoice)));
+                Assert.Equal(inv.invoiceHash, einv.getEInvoice('S', 2092, 3, 20920304, 1, 88).invoiceHash);
+            }
+            finally
+            {
+                DBL.AppSetting.ZATCA = false;
+                DBL.ZATCA.Cookies.ZCertificate = null;
+            }
         }
     }
 }
