@@ -1,0 +1,78 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+using Entity.Reservations;
+using Xunit;
+
+namespace Tests.ZalveRix
+{
+    [Collection("Database")]
+    public class ReservationTests
+    {
+        public ReservationTests(DatabaseFixture db) { }
+
+        static DBL.Accounting.Notes Notes() => new DBL.Accounting.Notes { Company_No = 1, ISSYEAR = 2026, MCNO = "1", CurDate = 20261218, UserInfo = new Entity.User { ID = 1 } };
+
+        [Fact]
+        public void A_saved_reservation_is_listed_with_its_lines_and_its_earnest_booked_and_a_cancel_pays_it_back()
+        {
+            var hdDAL = new global::DAL.Reservation.cReservationHD();
+            var cust = new Entity.Customer { Customer_Name = "Reservation customer", Customer_Mobile = "0511111111", Birth_Date = DateTime.Today };
+            cust.Customer_ID = new global::DAL.cCuostomer().PCustomer(cust);
+            var hd = new cReservationsHD
+            {
+                Reservation_No = hdDAL.NewReservationNo(), Customer = cust, Reservation_Date = DateTime.Today, Reservation_Delivery = DateTime.Today.AddDays(2),
+                Reservation_Note = "", Reservation_Total = 200, Reservation_Discount = 10, Reservation_Amount = 190, Reservation_Earnest = 50, Cash_Amount = 50, DISC_TYPE = '=', Transfare_Ref = ""
+            };
+            hdDAL.PReservationHD(hd);
+            new global::DAL.Reservation.cReservationDT().PReservationDT(new ReservationsDT { Reservation_No = hd.Reservation_No, LNNO = 1, ItemCode = "S1", ItemDesc = "Hall", ItemUnit = "", ItemPrice = 100, ItemQty = 2, ItemNote = "" });
+            var received = new global::DAL.TransactionsHD().getByTrID(Notes().Create_Reservation_Note(hd, true));
+
+            Assert.Contains(hdDAL.List(DateTime.Today, DateTime.Today.AddDays(2)), r => r.Reservation_No == hd.Reservation_No && r.Customer.Customer_Name == cust.Customer_Name);
+            Assert.Equal(2, new global::DAL.Reservation.cReservationDT().find(new ReservationsDT { Reservation_No = hd.Reservation_No }).Single().ItemQty);
+            Assert.Equal((5, 50m), (received.Operation_ID, received.Transaction_Total));
+
+            var paidBack = new global::DAL.TransactionsHD().getByTrID(Notes().Create_Reservation_Note(hd, false));
+            hd.Reservation_Status = 2;
+            hdDAL.ChangeStatus(hd);
+            Assert.Equal((6, 50m), (paidBack.Operation_ID, paidBack.Transaction_Total));
+            Assert.DoesNotContain(hdDAL.List(DateTime.Today, DateTime.Today.AddDays(2)), r => r.Reservation_No == hd.Reservation_No);
+        }
+
+        [Fact]
+        public void Delivery_books_what_is_left_after_the_earnest_by_the_chosen_method()
+        {
+            var hd = new cReservationsHD { Reservation_No = 77, Customer = new Entity.Customer(), Reservation_Amount = 200, VATLIN = 30, Reservation_Earnest = 50, Cash_Amount = 50, Card_Amount = 180 };
+            var delivered = new global::DAL.TransactionsHD().getByTrID(Notes().Create_Auto_Note(hd, 5, true));
+            Assert.Equal((180m, 2), (delivered.Transaction_Total, delivered.Method_ID));
+        }
+
+        [Fact]
+        public void A_new_reservation_gets_a_simplified_e_invoice_of_its_lines()
+        {
+            DBL.AppSetting.ZATCA = true;
+            DBL.AppSetting.AppSetList = new List<Entity.AppSetting>
+            {
+                new Entity.AppSetting { SettingName = "ISVAT", SettingValue = "1" },
+                new Entity.AppSetting { SettingName = "VATPER", SettingValue = "15" },
+                new Entity.AppSetting { SettingName = "VATNO", SettingValue = "300000000000003" }
+            };
+            DBL.ZATCA.Cookies.ZCertificate = new Entity.Zatca.ZatcaCert { MCID = "1" };
+            try
+            {
+                var hd = new cReservationsHD { Reservation_No = 88, Reservation_Date = new DateTime(2092, 3, 4, 9, 15, 0), Customer = new Entity.Customer { Customer_Name = "Guest" } };
+                var lines = new List<ReservationsDT> { new ReservationsDT { LNNO = 1, ItemDesc = "Hall", ItemQty = 2, ItemPrice = 100, VAT = 15 } };
+                var einv = new DBL.ZATCA.EInvoice();
+                var inv = einv.Create(einv.getObject(hd), einv.getList(lines), null, hd.Customer);
+                Assert.Contains(">230.00</cbc:PayableAmount>", Encoding.UTF8.GetString(Convert.FromBase64String(inv.invoice)));
+                Assert.Equal(inv.invoiceHash, einv.getEInvoice('S', 2092, 3, 20920304, 1, 88).invoiceHash);
+            }
+            finally
+            {
+                DBL.AppSetting.ZATCA = false;
+                DBL.ZATCA.Cookies.ZCertificate = null;
+            }
+        }
+    }
+}
