@@ -7,7 +7,7 @@ using POS.Reports;
 using POS.Tools;
 using Xunit;
 
-namespace Tests.POS
+namespace Tests
 {
     [Collection("Database")]
     public class CloseTests

@@ -5,7 +5,7 @@ using System.Text;
 using Entity.Reservations;
 using Xunit;
 
-namespace Tests.ZalveRix
+namespace Tests
 {
     [Collection("Database")]
     public class ReservationTests

@@ -1,7 +1,7 @@
 using System;
 using Xunit;
 
-namespace Tests.ZalveRix
+namespace Tests
 {
     [Collection("Database")]
     public class SubscriptionTransfareTests
