@@ -8,6 +8,11 @@ namespace DAL
    public class OtherSettings
     {
         DALHelper.cSQLHelper helper = new DALHelper.cSQLHelper(cSingletone.db);
+        public static int ChangeQutaitonToOrder(bool Status)
+        {
+            return new OtherSettings().QutationToCustomerOrder(Status);
+        }
+
         public int QutationToCustomerOrder(bool Status)
         {
             List<string> sql = new List<string>();

@@ -13,6 +13,7 @@ namespace WhatsApp
         public string Api { get; }
         public string ClientID { get; private set; }
         public string Token { get; }
+        public string qr { get; private set; }
 
         public Baileys(string api, string clientID, string token)
         {
@@ -30,6 +31,48 @@ namespace WhatsApp
             HttpResponseMessage resp = await http.SendAsync(req);
             string txt = await resp.Content.ReadAsStringAsync();
             return txt.StartsWith("{") ? JObject.Parse(txt) : new JObject { ["status"] = (int)resp.StatusCode, ["message"] = txt };
+        }
+
+        /// <summary>Opens a session for the token; the gateway's clientId becomes ClientID and its message is returned.</summary>
+        public async Task<string> Validate_Key()
+        {
+            try
+            {
+                JObject r = await Send(HttpMethod.Post, "session", new JObject { ["token"] = Token });
+                ClientID = r["clientId"]?.ToString() ?? ClientID;
+                return r["Msg"]?.ToString() ?? r["message"]?.ToString();
+            }
+            catch (HttpRequestException ex)
+            {
+                DBL.ErrorLog.ErrLog(ex.ToString());
+                return ex.Message;
+            }
+        }
+
+        /// <summary>Asks the gateway to link the session; the QR code to scan arrives in qr.</summary>
+        public async void Connect()
+        {
+            try
+            {
+                qr = (await Send(HttpMethod.Post, "connect", null))["qr"]?.ToString();
+            }
+            catch (HttpRequestException ex)
+            {
+                DBL.ErrorLog.ErrLog(ex.ToString());
+            }
+        }
+
+        public async Task<bool> Logout()
+        {
+            try
+            {
+                return (await Send(HttpMethod.Post, "logout", null))["Code"]?.ToString() == "0";
+            }
+            catch (HttpRequestException ex)
+            {
+                DBL.ErrorLog.ErrLog(ex.ToString());
+                return false;
+            }
         }
 
         public Task<JObject> Check()

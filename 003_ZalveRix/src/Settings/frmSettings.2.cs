@@ -5,8 +5,6 @@ using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
 using Ent = Entity;
-using Entity.ZATCA;
-using Entity.SettingsData;
 
 
 namespace ZalveRix.Settings

@@ -16,15 +16,11 @@ using Entity.Accounting;
 using System.Drawing.Drawing2D;
 using DBL;
 using DBL.Tools;
-using ZalveRix.SP;
-using ZalveRix.Objects;
 using System.Threading.Tasks;
-using ZalveRix.Zakat;
 using Newtonsoft.Json.Linq;
 using ZalveRix.Accounts;
 using System.IO;
 using DBL.Security;
-using DAL.Cached;
 using ZalveRix.GUI;
 
 namespace ZalveRix.Settings

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using ZATCA;
 using ZATCA.DBL;
 using ZATCA.Entity;
-using ZATCA.API;
 using Newtonsoft.Json.Linq;
 using System.IO;
 using Newtonsoft.Json;
