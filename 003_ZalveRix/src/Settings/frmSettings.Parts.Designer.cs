@@ -6,17 +6,20 @@ namespace ZalveRix.Settings
 {
     public partial class frmSettings : frmParent
     {
-        /// <summary>Adds the controls to the container one after another, in rows that wrap at its width; a group box takes the height they need.</summary>
+        /// <summary>Adds the controls to the container one after another, from the right in rows that wrap at its width; a group box takes the height they need.</summary>
         private static void Place(Control parent, params Control[] children)
         {
             int x = 10, y = parent is GroupBox ? 22 : 10, rowH = 0;
+            if (parent is GroupBox) parent.Width = 646;
             foreach (Control c in children)
             {
-                if (c is Label) c.AutoSize = true;
-                if (c is GroupBox) c.Width = parent.Width - 20;
-                Size s = c.AutoSize ? c.PreferredSize : c.Size;
+                if (c is Label || c is CheckBox || c is RadioButton)
+                    c.Size = new Size(TextRenderer.MeasureText(c.Text, c.Font).Width + (c is Label ? 12 : 40), 23);
+                if (c is Button)
+                    c.Width = Math.Max(75, TextRenderer.MeasureText(c.Text, c.Font).Width + 20);
+                Size s = c.Size;
                 if (x > 10 && x + s.Width > parent.Width - 10) { x = 10; y += rowH + 8; rowH = 0; }
-                c.Location = new Point(x, y + (c is Label ? 3 : 0));
+                c.Location = new Point(parent.Width - x - s.Width, y + (c is Label ? 3 : 0));
                 x += s.Width + 8;
                 rowH = Math.Max(rowH, s.Height);
                 parent.Controls.Add(c);
@@ -39,9 +42,7 @@ namespace ZalveRix.Settings
             tbWherehouse.Click += new EventHandler(this.tbWhereHouse_Click);
             ckcgWH.Text = "تغيير المستودع في الفواتير";
             ckcgWH.Tag = "cgWH";
-            ckcgWH.AutoSize = true;
             ckWH.Text = "المستودعات";
-            ckWH.AutoSize = true;
             lstWherehouse.Size = new Size(250, 200);
             lstWherehouse.SelectedIndexChanged += new EventHandler(this.lstWherehouse_SelectedIndexChanged);
             lstWherehouse.DoubleClick += new EventHandler(this.lstWherehouse_DoubleClick);
@@ -105,7 +106,6 @@ namespace ZalveRix.Settings
             SetupTab(tpAppSec, "tpAppSec", "الربط والمزامنة");
             ckrdSystem.Text = "نظام التتبع الدوائي";
             ckrdSystem.Tag = "rsd_sys";
-            ckrdSystem.AutoSize = true;
             ckrdSystem.CheckedChanged += new EventHandler(this.ckrdSystem_CheckedChanged);
             gbRSD.Text = "التتبع الدوائي";
             label129.Text = "المستخدم :";
@@ -115,17 +115,14 @@ namespace ZalveRix.Settings
             textBox12.Tag = "synrsd";
             label126.Text = "دقيقة";
             btnUpdateRSDDB.Text = "تحديث البيانات";
-            btnUpdateRSDDB.AutoSize = true;
             btnUpdateRSDDB.Click += new EventHandler(this.btnUpdateRSDDB_Click);
             Place(gbRSD, label129, txtrsd_User, label128, txtrsdPassword, label125, textBox12, label126, btnUpdateRSDDB);
             ckSyncStatus.Text = "المزامنة مع السيرفر";
             ckSyncStatus.Tag = "syncsrv";
-            ckSyncStatus.AutoSize = true;
             ckSyncStatus.CheckedChanged += new EventHandler(this.ckSyncStatus_CheckedChanged);
             gbSync.Text = "بيانات الربط";
             ckClientDBSync.Text = "مزامنة قاعدة بيانات نقاط البيع";
             ckClientDBSync.Tag = "POSSyncDB";
-            ckClientDBSync.AutoSize = true;
             label109.Text = "الرابط :";
             txtApiUri.Tag = "apiurl";
             txtApiUri.Width = 400;
@@ -138,7 +135,6 @@ namespace ZalveRix.Settings
             textBox3.Tag = "synctm";
             label113.Text = "دقيقة";
             btnTestAPI.Text = "فحص الإتصال";
-            btnTestAPI.AutoSize = true;
             btnTestAPI.Click += new EventHandler(this.btnTestAPI_Click);
             Place(gbSync, ckClientDBSync, label109, txtApiUri, label110, txtAppID, label111, txtSecKey, label112, textBox3, label113, btnTestAPI);
             Place(tpAppSec, ckrdSystem, gbRSD, ckSyncStatus, gbSync);
@@ -177,11 +173,9 @@ namespace ZalveRix.Settings
         private void InitializeComponentPart8()
         {
             btnDriversCars.Text = "السائقين والسيارات";
-            btnDriversCars.AutoSize = true;
             btnDriversCars.Click += new EventHandler(this.btnDriversCars_Click);
             groupBox97.Text = "الخطوط";
             btnInstrallFonts.Text = "تثبيت الخطوط";
-            btnInstrallFonts.AutoSize = true;
             btnInstrallFonts.Click += new EventHandler(this.btnInstrallFonts_Click);
             Place(groupBox97, btnInstrallFonts);
             groupBox84.Text = "العملة";
@@ -193,7 +187,6 @@ namespace ZalveRix.Settings
             Place(groupBox84, label204, cmbCurr, button2);
             panel1.Size = new Size(500, 40);
             ckCustomerOrder.Text = "عرض السعر كطلب عميل";
-            ckCustomerOrder.AutoSize = true;
             btnSwitch.Text = "تبديل";
             btnSwitch.Click += new EventHandler(this.btnSwitch_Click);
             Place(panel1, ckCustomerOrder, btnSwitch);
@@ -209,7 +202,6 @@ namespace ZalveRix.Settings
             txtRedirect_uri.Width = 400;
             txtSecToken.Width = 400;
             btnSalaToken.Text = "طلب الرمز";
-            btnSalaToken.AutoSize = true;
             btnSalaToken.Click += new EventHandler(this.btnSalaToken_Click);
             Place(groupBox85, label205, txtClientID, label206, txtClientSecKey, label207, txtRedirect_uri, btnSalaToken, txtSecToken);
             btnSaveSallaSetting.Text = "حفظ";
@@ -223,9 +215,7 @@ namespace ZalveRix.Settings
             button5.Click += new EventHandler(this.button5_Click);
             label219.Text = "الإصدار :";
             ckMandantory.Text = "تحديث إجباري";
-            ckMandantory.AutoSize = true;
             btnSaveUpdate.Text = "رفع التحديث";
-            btnSaveUpdate.AutoSize = true;
             btnSaveUpdate.Click += new EventHandler(this.btnSaveUpdate_Click);
             Place(tpUpdate, label218, txtUpdatePath, button5, label219, txtUpVer, ckMandantory, btnSaveUpdate);
 
@@ -290,7 +280,6 @@ namespace ZalveRix.Settings
             btnSelectBankDevAccount.Text = "...";
             btnSelectBankDevAccount.Click += new EventHandler(this.btnSelectBankDevAccount_Click);
             ckDevStatus.Text = "فعال";
-            ckDevStatus.AutoSize = true;
             btnNewBackDevice.Text = "جديد";
             btnNewBackDevice.Click += new EventHandler(this.btnNewBackDevice_Click);
             btnBankDeviceEdit.Text = "تعديل";
@@ -308,13 +297,10 @@ namespace ZalveRix.Settings
             label244.Text = "السنة :";
             lblFrom.Text = "الفترة :";
             rdGregorian.Text = "ميلادي";
-            rdGregorian.AutoSize = true;
             rdHejri.Text = "هجري";
-            rdHejri.AutoSize = true;
             Place(groupBox93, label244, txtYear, lblFrom, dtFrom, dtTo, rdGregorian, rdHejri);
             txtSecCode.Width = 450;
             btnCreateNewYear.Text = "فتح سنة جديدة";
-            btnCreateNewYear.AutoSize = true;
             btnCreateNewYear.Click += new EventHandler(this.btnCreateNewYear_Click);
             Place(tbYears, groupBox93, txtSecCode, btnCreateNewYear);
 
