@@ -1,27 +1,30 @@
 // Stand-in for the commercial XML-signature library's certificate and signer classes: only the
-// members the code calls, over the framework's X509 and RSA classes.
+// members the code calls, over BouncyCastle's certificate and key classes.
 using System;
-using System.Security.Cryptography;
-using System.Security.Cryptography.X509Certificates;
+using Org.BouncyCastle.Crypto.Parameters;
+using Org.BouncyCastle.Security;
+using Org.BouncyCastle.Security.Certificates;
+using Org.BouncyCastle.X509;
 
 namespace Chilkat
 {
     public class Cert
     {
-        internal X509Certificate2 X509;
-        internal RSA Key;
+        internal X509Certificate X509;
+        internal ECPrivateKeyParameters Key;
 
         public bool LoadFromBase64(string b64)
         {
-            try { X509 = new X509Certificate2(Convert.FromBase64String(b64.Trim())); return true; }
-            catch (Exception ex) when (ex is FormatException || ex is CryptographicException) { return false; }
+            try { X509 = new X509CertificateParser().ReadCertificate(Convert.FromBase64String(b64.Trim())); return X509 != null; }
+            catch (Exception ex) when (ex is FormatException || ex is CertificateException || ex is ArgumentException) { X509 = null; return false; }
         }
 
-        /// <summary>The private key as the framework's RSA XML text.</summary>
-        public bool SetPrivateKeyXml(string xml)
+        /// <summary>The EC private key as Base64 of its PKCS#8 form.</summary>
+        public bool SetPrivateKeyBase64(string b64)
         {
-            try { Key = RSA.Create(); Key.FromXmlString(xml); return true; }
-            catch (Exception ex) when (ex is CryptographicException || ex is ArgumentException || ex is System.Xml.XmlException) { Key = null; return false; }
+            try { Key = PrivateKeyFactory.CreateKey(Convert.FromBase64String(b64.Trim())) as ECPrivateKeyParameters; }
+            catch (Exception ex) when (ex is FormatException || ex is ArgumentException || ex is InvalidCastException) { Key = null; }
+            return Key != null;
         }
     }
 
@@ -36,17 +39,10 @@ namespace Chilkat
             LastErrorText = cert?.X509 == null ? "No certificate loaded."
                 : !usePrivateKey ? ""
                 : cert.Key == null ? "The certificate has no private key."
-                : !Matches(cert) ? "The private key does not match the certificate's public key." : "";
+                : !(cert.X509.GetPublicKey() is ECPublicKeyParameters pub && pub.Q.Equals(cert.Key.Parameters.G.Multiply(cert.Key.D).Normalize()))
+                    ? "The private key does not match the certificate's public key." : "";
             signer = LastErrorText == "" ? cert : null;
             return signer != null;
-        }
-
-        static bool Matches(Cert cert)
-        {
-            RSA pub = cert.X509.GetRSAPublicKey();
-            if (pub == null) return false;
-            RSAParameters a = pub.ExportParameters(false), b = cert.Key.ExportParameters(false);
-            return Convert.ToBase64String(a.Modulus) == Convert.ToBase64String(b.Modulus) && Convert.ToBase64String(a.Exponent) == Convert.ToBase64String(b.Exponent);
         }
     }
 }

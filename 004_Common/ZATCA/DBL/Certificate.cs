@@ -7,7 +7,7 @@ namespace ZATCA.DBL
         {
             Chilkat.Cert cert = new Chilkat.Cert();
             cert.LoadFromBase64(c.Cer ?? "");
-            cert.SetPrivateKeyXml(c.pk ?? "");
+            cert.SetPrivateKeyBase64(c.pk ?? "");
             return cert;
         }
     }
