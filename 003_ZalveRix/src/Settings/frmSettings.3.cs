@@ -577,9 +577,8 @@ namespace ZalveRix.Settings
                 foreach (Entity.Zatca.ZatcaCert item in lstCers)
                 {
                     // Creating a new instance of the X509Certificate2 class and importing the certificate from the base64 string
-                    X509Certificate2 x = new X509Certificate2();
                     var rawData = Convert.FromBase64String(item.CERTIFICATE);
-                    x.Import(rawData);
+                    X509Certificate2 x = new X509Certificate2(rawData);
 
                     // Creating a new PictureBox control with a fixed size and an image
                     PictureBox pB1 = new PictureBox();
