@@ -1,0 +1,102 @@
+using System;
+using System.Configuration;
+using System.Data.SqlClient;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Tests.ZalveRix
+{
+    /// <summary>Onboards this machine from the settings screen against the tax authority's stand-in, started on the port of ZATCAURL.</summary>
+    [Collection("Database")]
+    public class OnboardingTests : IDisposable
+    {
+        readonly DatabaseFixture fx;
+        readonly Process api;
+        readonly string data = Path.Combine(Path.GetTempPath(), "onboarding-" + Guid.NewGuid().ToString("N"));
+
+        public OnboardingTests(DatabaseFixture fx)
+        {
+            this.fx = fx;
+            string root = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(root, "Enterprise.sln")))
+                root = Path.GetDirectoryName(root);
+            string dll = Directory.GetFiles(Path.Combine(root, "stubs", "EInvoiceApi", "bin"), "EInvoiceApi.dll", SearchOption.AllDirectories).First();
+            int port = new Uri(ConfigurationManager.AppSettings["ZATCAURL"]).Port;
+            api = Process.Start(new ProcessStartInfo("dotnet", $"\"{dll}\" {port} \"{data}\"") { UseShellExecute = false, RedirectStandardOutput = true });
+            api.StandardOutput.ReadLine();
+        }
+
+        public void Dispose()
+        {
+            Execute("delete from ZatcaCert; delete from ZatcaAPI; delete from AppSettings where SettingName in ('ZATCA', 'ISVAT', 'VATNO', 'VATPER')");
+            DBL.AppSetting.Load_Settings();
+            DBL.ZATCA.Cookies.zatcaAPI = null;
+            try { api.Kill(); } catch (InvalidOperationException) { }
+            api.WaitForExit(5000);
+            try { Directory.Delete(data, true); } catch (IOException) { }
+        }
+
+        void Execute(string sql)
+        {
+            using (var con = new SqlConnection(fx.Db.getConnectionString()))
+            using (var cmd = new SqlCommand(sql, con))
+            {
+                con.Open();
+                cmd.ExecuteNonQuery();
+            }
+        }
+
+        static T Field<T>(object form, string name)
+        {
+            return (T)typeof(global::ZalveRix.Settings.frmSettings).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        [Fact]
+        public void Machine_gets_its_signing_certificate_after_the_sample_invoices_pass()
+        {
+            Execute("insert into ZatcaAPI (API_ID, API_Desc, IS_Active) values (1, N'developer portal', 1)");
+            var settings = new DAL.AppSettings();
+            settings.PAppSettings(new Entity.AppSetting { SettingName = "ZATCA", SettingValue = "True" });
+            settings.PAppSettings(new Entity.AppSetting { SettingName = "ISVAT", SettingValue = "1" });
+            settings.PAppSettings(new Entity.AppSetting { SettingName = "VATNO", SettingValue = "300000000000003" });
+            settings.PAppSettings(new Entity.AppSetting { SettingName = "VATPER", SettingValue = "15" });
+            DBL.AppSetting.Load_Settings();
+            new DAL.Machines().FSave(new Entity.Machines { MCNO = "7", PC_NO = "PC-ONB", MC_Name = "Till 7" });
+            global::ZalveRix.cUserCookie.componyInfo = DBL.ZATCA.Cookies.CompInfo = new Entity.ComponyInfo
+            {
+                Compony_Name = "Seller", StreetName = "King Fahd", CityName = "Riyadh", CitySubdivisionName = "Olaya", BuildingNumber = "1234", PostalZone = "12345"
+            };
+            DBL.ZATCA.Cookies.VATOBJ = DBL.VAT.VATOBJ;
+            DBL.ZATCA.Cookies.zatcaAPI = new DAL.ZATCA.ZatcaAPI().getActiveAPI();
+
+            using (var frm = new global::ZalveRix.Settings.frmSettings())
+            {
+                frm.Show();
+                Field<TabControl>(frm, "SetMnu").SelectedTab = Field<TabPage>(frm, "tbZatca");
+                Field<Button>(frm, "button8").PerformClick();
+                var machines = Field<System.Collections.Generic.List<Entity.Machines>>(frm, "McLst");
+                int i = machines.FindIndex(m => m.MCNO == "7");
+                TextBox otp = Field<FlowLayoutPanel>(frm, "pnlZatcaOTP").Controls.OfType<TextBox>().ElementAt(i);
+                otp.Text = "123456";
+                typeof(global::ZalveRix.Settings.frmSettings).GetMethod("StartOnBoarding", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { machines[i], otp.Text, otp });
+
+                Entity.Zatca.ZatcaCert cert = null;
+                for (int n = 0; n < 300 && string.IsNullOrEmpty(cert?.CERTIFICATE); n++)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(100);
+                    cert = new DAL.ZATCA.ZatcaCert().LoadCerificate("7", 1);
+                }
+
+                Assert.False(string.IsNullOrEmpty(cert?.SECRET));
+                var sig = new Chilkat.XmlDSigGen();
+                Assert.True(sig.SetX509Cert(ZATCA.DBL.Certificate.Load(new ZATCA.Entity.CSR { Cer = cert.CERTIFICATE, pk = cert.PRIVATEKEY }), true), sig.LastErrorText);
+            }
+        }
+    }
+}
