@@ -18,6 +18,8 @@ namespace Tests.ZalveRix
         readonly DatabaseFixture fx;
         readonly Process api;
         readonly string data = Path.Combine(Path.GetTempPath(), "onboarding-" + Guid.NewGuid().ToString("N"));
+        static readonly string[] vatSettings = { "ZATCA", "ISVAT", "VATNO", "VATPER" };
+        readonly System.Collections.Generic.List<Entity.AppSetting> before = new DAL.AppSettings().List().FindAll(s => vatSettings.Contains(s.SettingName.Trim()));
 
         public OnboardingTests(DatabaseFixture fx)
         {
@@ -33,7 +35,8 @@ namespace Tests.ZalveRix
 
         public void Dispose()
         {
-            Execute("delete from ZatcaCert; delete from ZatcaAPI; delete from AppSettings where SettingName in ('ZATCA', 'ISVAT', 'VATNO', 'VATPER')");
+            Execute("delete from ZatcaCert where MCID = '7'; delete from ZatcaAPI where API_ID = 9; delete from AppSettings where SettingName in ('ZATCA', 'ISVAT', 'VATNO', 'VATPER')");
+            before.ForEach(new DAL.AppSettings().PAppSettings);
             DBL.AppSetting.Load_Settings();
             DBL.ZATCA.Cookies.zatcaAPI = null;
             try { api.Kill(); } catch (InvalidOperationException) { }
@@ -59,7 +62,7 @@ namespace Tests.ZalveRix
         [Fact]
         public void Machine_gets_its_signing_certificate_after_the_sample_invoices_pass()
         {
-            Execute("insert into ZatcaAPI (API_ID, API_Desc, IS_Active) values (1, N'developer portal', 1)");
+            Execute("insert into ZatcaAPI (API_ID, API_Desc, IS_Active) values (9, N'developer portal', 1)");
             var settings = new DAL.AppSettings();
             settings.PAppSettings(new Entity.AppSetting { SettingName = "ZATCA", SettingValue = "True" });
             settings.PAppSettings(new Entity.AppSetting { SettingName = "ISVAT", SettingValue = "1" });
@@ -90,7 +93,7 @@ namespace Tests.ZalveRix
                 {
                     Application.DoEvents();
                     Thread.Sleep(100);
-                    cert = new DAL.ZATCA.ZatcaCert().LoadCerificate("7", 1);
+                    cert = new DAL.ZATCA.ZatcaCert().LoadCerificate("7", 9);
                 }
 
                 Assert.False(string.IsNullOrEmpty(cert?.SECRET));
