@@ -31,7 +31,6 @@ namespace Chilkat
     public class XmlDSigGen
     {
         public string LastErrorText { get; private set; } = "";
-        Cert signer;
 
         /// <summary>Takes the certificate that signs; with usePrivateKey its private key must be set and match the certificate.</summary>
         public bool SetX509Cert(Cert cert, bool usePrivateKey)
@@ -41,8 +40,7 @@ namespace Chilkat
                 : cert.Key == null ? "The certificate has no private key."
                 : !(cert.X509.GetPublicKey() is ECPublicKeyParameters pub && pub.Q.Equals(cert.Key.Parameters.G.Multiply(cert.Key.D).Normalize()))
                     ? "The private key does not match the certificate's public key." : "";
-            signer = LastErrorText == "" ? cert : null;
-            return signer != null;
+            return LastErrorText == "";
         }
     }
 }

@@ -19,12 +19,12 @@ namespace ZATCA.Entity
     /// <summary>The API's answer to a CSID request: the certificate (binarySecurityToken) and its secret.</summary>
     public class ResponseObject
     {
-        public string requestID = "", dispositionMessage = "", binarySecurityToken = "", secret = "";
+        public string requestID = "", binarySecurityToken = "", secret = "";
     }
 
     public class MessageModel
     {
-        public string type = "", code = "", category = "", message = "", status = "";
+        public string type = "", code = "", category = "", message = "";
     }
 
     public class ValidationResult
@@ -45,6 +45,5 @@ namespace ZATCA.Entity
     public class ComplianceResult
     {
         public ValidationResult validationResults = new ValidationResult();
-        public string reportingStatus = "", clearanceStatus = "";
     }
 }
