@@ -34,9 +34,10 @@ void Handle(HttpListenerContext ctx)
     bool onboard = path.EndsWith("/compliance"), production = path.EndsWith("/production/csids"), compliance = path.EndsWith("/compliance/invoices");
     if (ctx.Request.HttpMethod != "POST" || !(clearance || reporting || onboard || production || compliance)) { Reply(ctx, 404, new { message = "not found" }); return; }
     string[] auth = Credentials(ctx.Request.Headers["Authorization"]);
+    if (auth == null && !onboard) { Reply(ctx, 401, new { message = "missing or malformed Basic credentials" }); return; }
+
     var body = JsonDocument.Parse(new StreamReader(ctx.Request.InputStream).ReadToEnd()).RootElement;
     if (onboard) { Issue(ctx, body, null); return; }
-    if (auth == null) { Reply(ctx, 401, new { message = "missing or malformed Basic credentials" }); return; }
     if ((production || compliance) && !(csids.TryGetValue(auth[0], out var ccsid) && ccsid.secret == auth[1] && !ccsid.production))
     { Reply(ctx, 401, new { message = "unknown compliance certificate or secret" }); return; }
     if (production) { Issue(ctx, body, auth[0]); return; }
