@@ -10,40 +10,24 @@ using DAL;
 using ApiClient;
 using Salla.DBL;
 using System.Data.Common;
-using Entity.Sales;
 using FontAwesome.Sharp;
-using ZalveRix.AppCode;
-using ZalveRix.Inventory.ItemVariens.Management;
 using ZalveRix.GUI.Restaurants;
-using ZalveRix.HR;
-using ZalveRix.ImportExportManagement;
-using ZalveRix.Menus;
-using ZalveRix.ServiceFix;
 using ZalveRix.Setup;
-using ZalveRix.Setup.GroupManagement;
-using ZalveRix.Setup.SalesPersonManagement;
-using ZalveRix.Setup.TaxManagement;
-using ZalveRix.Setup.UnitManagement;
-using ZalveRix.ShowFormsManagment;
-using ZalveRix.DBCreator;
 using System.Windows.Forms.DataVisualization;
-using ZalveRix.Reports.Restaurants;
-using AppTools;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 using System.IO;
 using System.Security.Policy;
 using System.Net.Http;
-using ApiClient.DBL;
 using Entity.Fitness;
 using DAL.ZATCA;
 using ZATCA;
 using System.Drawing.Text;
-using ZATCA.API;
 using ZalveRix.GUI.Settings.General;
 using DBCreator.DBL;
 using ZATCA.Entity;
-using Entity.Administrator;
+using Machines = Entity.Machines;
+using Currencies = DAL.Currencies;
 
 namespace ZalveRix.Settings
 {
@@ -593,9 +577,8 @@ namespace ZalveRix.Settings
                 foreach (Entity.Zatca.ZatcaCert item in lstCers)
                 {
                     // Creating a new instance of the X509Certificate2 class and importing the certificate from the base64 string
-                    X509Certificate2 x = new X509Certificate2();
                     var rawData = Convert.FromBase64String(item.CERTIFICATE);
-                    x.Import(rawData);
+                    X509Certificate2 x = new X509Certificate2(rawData);
 
                     // Creating a new PictureBox control with a fixed size and an image
                     PictureBox pB1 = new PictureBox();
