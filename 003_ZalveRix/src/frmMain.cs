@@ -1036,7 +1036,7 @@ namespace ZalveRix
             if (mnuID != 3)
                 PermissionList = cUserCookie.UserPermissions2.FindAll(x => x.mnuID == mnuID);
             else
-                PermissionList = cUserCookie.UserPermissions2.FindAll(x => x.mnuID == mnuID & x.frmFilter == AppSetting.ACCSYSTEM.ToString() || x.frmFilter == "");
+                PermissionList = cUserCookie.UserPermissions2.FindAll(x => x.mnuID == mnuID & (x.frmFilter == AppSetting.ACCSYSTEM.ToString() || x.frmFilter == ""));
             pnlSubMnu.Controls.Clear();
             int TotalWidth = 0;
             foreach (var x in PermissionList)
@@ -1215,7 +1215,7 @@ namespace ZalveRix
             if (mnuID != 3)
                 PermissionList = cUserCookie.UserPermissions2.FindAll(x => x.mnuID == mnuID);
             else
-                PermissionList = cUserCookie.UserPermissions2.FindAll(x => x.mnuID == mnuID && x.frmFilter == AppSetting.ACCSYSTEM.ToString() || x.frmFilter == "");
+                PermissionList = cUserCookie.UserPermissions2.FindAll(x => x.mnuID == mnuID && (x.frmFilter == AppSetting.ACCSYSTEM.ToString() || x.frmFilter == ""));
 
             pnuSideSumMenu.Controls.Clear();
             int TotalWidth = 0;
