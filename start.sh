@@ -26,4 +26,5 @@ fi
 export MONO_IOMAP=all
 x=""; [ -z "${DISPLAY:-}" ] && x="xvfb-run -a"
 cd "$dir/bin/Release/net48"
+mkdir -p "c:"  # files the programs keep under c:\ land in ./c: here
 exec $x mono "$prog.exe"
