@@ -3,7 +3,7 @@ namespace DBL
     /// <summary>Settings of one machine, from the MCSettings rows of its PCID.</summary>
     public static class MCSetting
     {
-        public static int Company_NO;
+        public static int Company_NO = 1;
         public static string INVPRINTER = "", INVPAPER = "", CDINFO = "", pdfPath = "", pdfPrinter = "";
         public static bool PdfOpt, enWhatsapp;
 

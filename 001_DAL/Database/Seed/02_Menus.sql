@@ -60,7 +60,6 @@ INSERT INTO AppFormsTable (frmID, mnuID, frmName, frmAlise, frmEnAlise, frmOptio
     (37, 3, 'GUI.Accounts.Reports.frmAccountStatment', N'كشف حساب', N'Account Statement', 0, '', 37),
     (38, 3, 'GUI.Accounts.Reports.frmTrailBalance', N'ميزان المراجعة', N'Trial Balance', 0, '', 38),
     (39, 3, 'GUI.Accounts.Reports.frmAccountListBreif', N'ملخص الحسابات', N'Accounts Summary', 0, '', 39),
-    (40, 3, 'GUI.Accounts.Reports.frmSubCustStatment', N'كشف حساب عميل', N'Customer Statement', 0, '', 40),
     (41, 3, 'GUI.Accounts.FinalReport.frmBalanceSheet', N'الميزانية العمومية', N'Balance Sheet', 0, 'A', 41),
     (42, 3, 'GUI.Accounts.Reports.frmTransactionStatus', N'العمليات غير المرحلة', N'Unposted Operations', 0, '', 42),
     (43, 3, 'GUI.Books.frmlstBook', N'الدفاتر', N'Books', 0, '', 43),

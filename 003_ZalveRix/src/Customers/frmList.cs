@@ -60,9 +60,9 @@ namespace ZalveRix.Customers
             dgList.Columns["Customer_Mobile"].HeaderText = "رقم الجوال";
             dgList.Columns["Customer_Mobile"].Width = 100;
 
-            dgList.Columns["vatno"].Visible = true;
-            dgList.Columns["vatno"].HeaderText = "المعرف";
-            dgList.Columns["vatno"].Width = 130;
+            dgList.Columns["VATNO"].Visible = true;
+            dgList.Columns["VATNO"].HeaderText = "المعرف";
+            dgList.Columns["VATNO"].Width = 130;
         }
 
         private void btnClose_Click(object sender, EventArgs e)

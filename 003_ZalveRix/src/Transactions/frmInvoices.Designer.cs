@@ -1954,13 +1954,13 @@ namespace ZalveRix.Transactions
             // wh_no
             // 
             this.wh_no.HeaderText = "رم";
-            this.wh_no.Name = "wh_no";
+            this.wh_no.Name = "WH_NO";
             this.wh_no.Width = 45;
             // 
             // wh_desc
             // 
             this.wh_desc.HeaderText = "مستودع";
-            this.wh_desc.Name = "wh_desc";
+            this.wh_desc.Name = "WH_DESC";
             this.wh_desc.ReadOnly = true;
             // 
             // TAX1
