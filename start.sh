@@ -2,7 +2,7 @@
 # Starts one program: bash start.sh POS | bash start.sh ZalveRix
 # Builds the suite, starts the stand-in SQL Server on the program's App.config port when nothing listens there
 # (it creates the database from 001_DAL/Database on first use, data in ./data) and the e-invoice API stand-in on
-# the ZATCAURL port, then runs the program under Mono.
+# the ZATCAURL port and the vendor API stand-in on the APIURL port, then runs the program under Mono.
 set -euo pipefail
 cd "$(dirname "$0")"
 prog=${1:?usage: start.sh POS|ZalveRix}
@@ -22,6 +22,11 @@ eport=$(get ZATCAURL | sed -E 's#.*:([0-9]+)/.*#\1#')
 if ! (exec 3<>"/dev/tcp/127.0.0.1/$eport") 2>/dev/null; then
   mkdir -p data
   nohup dotnet stubs/EInvoiceApi/bin/Release/net10.0/EInvoiceApi.dll "$eport" data/einvoice > data/einvoice.log 2>&1 &
+fi
+vport=$(get APIURL | sed -E 's#.*:([0-9]+)/.*#\1#')
+if ! (exec 3<>"/dev/tcp/127.0.0.1/$vport") 2>/dev/null; then
+  mkdir -p data
+  nohup dotnet stubs/VendorApi/bin/Release/net10.0/VendorApi.dll "$vport" data/vendor > data/vendor.log 2>&1 &
 fi
 export MONO_IOMAP=all
 x=""; [ -z "${DISPLAY:-}" ] && x="xvfb-run -a"

@@ -1589,7 +1589,7 @@ namespace ZalveRix
                 {
                     ToastManager.Show(payload.Title, payload.Message, ToastType.Info, null, false, null, ToastCloseMode.Auto);
                 }, null);
-                await _notifier.ConnectAsync("https://notify.example/hubs/notify?PCNO=" + cUserCookie.PCID.Trim(), () => Task.FromResult(""));
+                await _notifier.ConnectAsync(ConfigurationManager.AppSettings["APIURL"] + "hubs/notify?PCNO=" + cUserCookie.PCID.Trim(), () => Task.FromResult(""));
             }
             catch
             {
