@@ -7,7 +7,7 @@ using Xunit;
 namespace Tests
 {
     [Collection("Database")]
-    public class StartTests
+    public class POSStartTests
     {
         const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
 
