@@ -11,7 +11,7 @@ namespace Tests
     {
         const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
 
-        public StartTests(DatabaseFixture db)
+        public POSStartTests(DatabaseFixture db)
         {
             POS.cSingleTone.MCNO = "9";
         }

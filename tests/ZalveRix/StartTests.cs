@@ -14,7 +14,7 @@ namespace Tests
         const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
         readonly DatabaseFixture fx;
 
-        public StartTests(DatabaseFixture fx)
+        public ZalveRixStartTests(DatabaseFixture fx)
         {
             this.fx = fx;
             cUserCookie.db = fx.Db;
