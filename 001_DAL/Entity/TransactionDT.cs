@@ -5,7 +5,7 @@ namespace Entity
     public class TransactionDT
     {
         public int Cloud_ID { get; set; }
-        public DateTime E_Date { get; set; }
+        public DateTime E_Date { get; set; } = DateTime.Now;
         public string En_UnitName { get; set; }
         public int Expired { get; set; }
         public int ID { get; set; }
@@ -29,7 +29,7 @@ namespace Entity
         public decimal Item_qty { get; set; }
         public int Operation_ID { get; set; }
         public string RegisterNO { get; set; }
-        public DateTime S_Date { get; set; }
+        public DateTime S_Date { get; set; } = DateTime.Now;
         public decimal TAX1 { get; set; }
         public decimal TAX1LIN { get; set; }
         public int Transaction_ID { get; set; }
