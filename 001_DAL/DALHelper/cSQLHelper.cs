@@ -26,9 +26,12 @@ namespace DALHelper
                 if (parms != null)
                     foreach (SqlParameter p in parms)
                         cmd.Parameters.Add(p);
-                using (cmd.Connection = new SqlConnection(db.getConnectionString()))
+                ScopeConnection enlisted = Enlisted();
+                using (SqlConnection own = enlisted == null ? new SqlConnection(db.getConnectionString()) : null)
                 {
-                    cmd.Connection.Open();
+                    cmd.Connection = enlisted?.Con ?? own;
+                    cmd.Transaction = enlisted?.Tran;
+                    if (own != null) own.Open();
                     return action(cmd);
                 }
             }
@@ -42,6 +45,55 @@ namespace DALHelper
                 cmd.Parameters.Clear();
                 cmd.Dispose();
             }
+        }
+
+        static readonly Dictionary<string, ScopeConnection> scoped = new Dictionary<string, ScopeConnection>();
+
+        /// <summary>
+        /// Inside a TransactionScope every command runs on one connection and its local transaction,
+        /// which commit or roll back with the scope (Mono's SqlClient fails to enlist pooled
+        /// connections); null outside a scope.
+        /// </summary>
+        private ScopeConnection Enlisted()
+        {
+            System.Transactions.Transaction tx = System.Transactions.Transaction.Current;
+            if (tx == null) return null;
+            string key = tx.TransactionInformation.LocalIdentifier + "|" + db.getConnectionString();
+            lock (scoped)
+            {
+                if (!scoped.TryGetValue(key, out ScopeConnection sc))
+                {
+                    SqlConnection con = new SqlConnection(db.getConnectionString() + ";Enlist=false");
+                    con.Open();
+                    sc = new ScopeConnection { Con = con, Tran = con.BeginTransaction(), Done = () => { lock (scoped) scoped.Remove(key); } };
+                    tx.EnlistVolatile(sc, System.Transactions.EnlistmentOptions.None);
+                    scoped[key] = sc;
+                }
+                return sc;
+            }
+        }
+
+        class ScopeConnection : System.Transactions.ISinglePhaseNotification
+        {
+            public SqlConnection Con;
+            public SqlTransaction Tran;
+            public Action Done;
+
+            void End(bool commit)
+            {
+                try { if (commit) Tran.Commit(); else Tran.Rollback(); }
+                finally { Con.Dispose(); Done(); }
+            }
+
+            public void SinglePhaseCommit(System.Transactions.SinglePhaseEnlistment e)
+            {
+                try { End(true); e.Committed(); }
+                catch (Exception ex) { e.Aborted(ex); }
+            }
+            public void Prepare(System.Transactions.PreparingEnlistment e) { e.Prepared(); }
+            public void Commit(System.Transactions.Enlistment e) { End(true); e.Done(); }
+            public void Rollback(System.Transactions.Enlistment e) { End(false); e.Done(); }
+            public void InDoubt(System.Transactions.Enlistment e) { End(false); e.Done(); }
         }
 
         private static DataTable Fill(SqlCommand cmd)

@@ -543,10 +543,10 @@ namespace POS
 
                         #region Save
 
-                        // AsyncFlowOption lets the ambient transaction follow across awaits. The
+                        // Nothing is awaited inside the scope. The
                         // header, every line and the return links commit together, and any throw
                         // leaves the using block without Complete, which rolls all of them back.
-                        using (var scope = new System.Transactions.TransactionScope(System.Transactions.TransactionScopeAsyncFlowOption.Enabled))
+                        using (var scope = new System.Transactions.TransactionScope())
                         {
                             hdObj.Transaction_ID = hdDAL.Save(hdObj);
 

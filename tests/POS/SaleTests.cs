@@ -1,0 +1,164 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Entity;
+using POS;
+using Xunit;
+
+namespace Tests.POS
+{
+    /// <summary>Rings up sales and returns on the POS screen, answering its dialogs as a cashier would.</summary>
+    [Collection("Database")]
+    public class SaleTests
+    {
+        public SaleTests(DatabaseFixture fx)
+        {
+            DBL.AppSetting.AppSetList = new List<AppSetting>
+            {
+                new AppSetting { SettingName = "ISVAT", SettingValue = "1" },
+                new AppSetting { SettingName = "VATPER", SettingValue = "15" }
+            };
+            DBL.AppSetting.WH_NO = DBL.AppSetting.BR_ID = 1;
+            DBL.AppSetting.WH_DESC = "WH";
+            DBL.AppSetting.DISCTYPE = '=';
+            DBL.AppSetting.TotalRounding = 2;
+            DBL.AppSetting.MaxRmd = 100;
+            DBL.AppSetting.POAUTSK = DBL.AppSetting.ZEROSTOCK = DBL.AppSetting.SInvType = true;
+            DBL.AppSetting.POSCALC = DBL.AppSetting.POAUTOPRINT = DBL.AppSetting.POUNITM = DBL.AppSetting.ZATCA = DBL.AppSetting.ChkReturns = false;
+            DBL.GSingleTone.Company_NO = DBL.MCSetting.Company_NO = 1;
+            cSingleTone.UserInfo = new User { ID = 1, Full_Name = "admin", wh_no = 1 };
+            cSingleTone.MCNO = "1";
+            cSingleTone.issdat = DateTime.Today;
+            cSingleTone.CurrDate = int.Parse(DateTime.Today.ToString("yyyyMMdd"));
+            cSingleTone.ISSYEAR = DateTime.Today.Year;
+            cSingleTone.Shift = 1;
+            cSingleTone.POSINVPAPER = "Printing.Invoice.cPrintInvoice";
+        }
+
+        static object Call(object o, string name, params object[] args) =>
+            o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
+
+        static T Field<T>(object o, string name) =>
+            (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+
+        /// <summary>Answers the next dialog of type T once it shows.</summary>
+        static void OnDialog<T>(Action<T> answer) where T : Form
+        {
+            var t = new Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                T f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
+                if (f == null) return;
+                t.Dispose();
+                answer(f);
+            };
+            t.Start();
+        }
+
+        static frmTransactions Open(int movmnt, params string[] codes)
+        {
+            var frm = new frmTransactions(movmnt);
+            frm.Show();
+            foreach (string code in codes)
+            {
+                Field<TextBox>(frm, "txtCode").Text = code;
+                frm.QueryItem();
+            }
+            return frm;
+        }
+
+        static decimal Stock(string code) => new DAL.Item().ItemQueryN(code, 1).Stock;
+
+        static int SaveNo(frmTransactions frm)
+        {
+            int no = int.Parse(Field<ToolStripTextBox>(frm, "tsINVNO").Text);
+            // Mono's SendKeys takes "{Escape}", the last step of a save, in capitals only.
+            try { ((Task)Call(frm, "FSave")).GetAwaiter().GetResult(); }
+            catch (ArgumentException e) when (e.ParamName == "{Escape}") { }
+            return no;
+        }
+
+        [Fact]
+        public void Cash_sale_with_a_unit_change_discount_and_split_payment_saves_reloads_lowers_stock_and_prints()
+        {
+            DBL.AppSetting.POSCALC = DBL.AppSetting.POAUTOPRINT = true;
+            decimal water = Stock("1001"), rice = Stock("1002");
+            var frm = Open(3, "1001", "1002");
+            var lines = Field<List<TransactionDT>>(frm, "dtList");
+            frm.GetType().GetField("ActiveLine", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(frm, lines[0]);
+            OnDialog<frmUnits>(u =>
+            {
+                var dg = Field<DataGridView>(u, "dgResult");
+                dg.CurrentCell = dg["barcode", 1];
+                Call(u, "Select_Barcode");
+            });
+            Call(frm, "Disply_Other_Units");
+            Assert.Equal(12, lines[0].Unit_Qty);
+            OnDialog<frmTotals>(t =>
+            {
+                Field<TextBox>(t, "txtDiscount").Text = "5";
+                Field<TextBox>(t, "txtCASH").Text = "30";
+                Field<TextBox>(t, "txtCard").Text = "30";
+                Call(t, "FSave");
+            });
+            string prints = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Prints");
+            string[] printed = Directory.Exists(prints) ? Directory.GetFiles(prints) : new string[0];
+            int no = SaveNo(frm);
+
+            TransactionsHD hd = new DAL.TransactionsHD().getHD(DateTime.Today.Year, 3, 1, no);
+            Assert.Equal(new[] { 55m, 50m, 5m, 7.5m, 30m, 27.5m, 60m },
+                new[] { hd.Transaction_Total, hd.Transaction_Amount, hd.Transaction_Discount, hd.VATLIN, hd.Card_Amount, hd.Cash_Amount, hd.PAID });
+            Assert.Equal(new[] { "6281001000128", "1002" }, new DAL.TransactionsDT().getTransactionDetails(hd.Transaction_ID).Select(d => d.Item_Code.Trim()));
+            Assert.Equal(new[] { water - 12, rice - 1 }, new[] { Stock("1001"), Stock("1002") });
+            File.Delete(Assert.Single(Directory.GetFiles(prints, "Invoice_" + no + "_*.png").Except(printed)));
+
+            Call(frm, "Fill_Transaction", no);
+            Assert.Equal(2, Field<List<TransactionDT>>(frm, "dtList").Count);
+            Assert.Equal("57.50", Field<TextBox>(frm, "txtNET").Text);
+            Field<List<TransactionDT>>(frm, "dtList").Clear();
+            frm.Close();
+        }
+
+        [Fact]
+        public void Return_of_one_sold_line_is_linked_to_the_sale_and_puts_the_stock_back()
+        {
+            int sale = SaveNo(Open(3, "1002", "1003"));
+            decimal milk = Stock("1003");
+            var ret = Open(4);
+            OnDialog<frmLoadInvoice>(l =>
+            {
+                Field<TextBox>(l, "txtINVNO").Text = sale.ToString();
+                Call(l, "txtINVNO_KeyDown", null, new KeyEventArgs(Keys.Enter));
+                Field<DataGridView>(l, "dgResult").Rows[1].Selected = true;
+                Call(l, "btnLoad_Click", null, EventArgs.Empty);
+            });
+            Call(ret, "LoadInvoice");
+            int no = SaveNo(ret);
+
+            TransactionsHD hd = new DAL.TransactionsHD().getHD(DateTime.Today.Year, 4, 1, no);
+            Assert.Equal(sale.ToString(), hd.ourref.Trim());
+            TransactionsHD sold = new DAL.TransactionsHD().getHD(DateTime.Today.Year, 3, 1, sale);
+            TransactionsReturns link = Assert.Single(new DAL.TransactionsReturns().getItemBySalesID(sold.Transaction_ID));
+            Assert.Equal(hd.Transaction_ID, link.Return_Transaction_ID);
+            Assert.Equal(milk + 1, Stock("1003"));
+        }
+
+        [Fact]
+        public void Unknown_code_and_empty_invoice_are_refused()
+        {
+            DBL.AppSetting.POUNITM = true;
+            bool told = false;
+            OnDialog<frmMessage>(m => { told = true; m.Close(); });
+            var frm = Open(3, "no-such-item");
+            Assert.True(told);
+            Assert.Empty(Field<List<TransactionDT>>(frm, "dtList"));
+            Assert.False((bool)Call(frm, "FValidate"));
+            Assert.Contains("الفاتورة فارغة", Field<string>(frm, "ErrMsgs"));
+            frm.Close();
+        }
+    }
+}
