@@ -218,7 +218,7 @@ namespace POS
             CARD = _Card;
             // Cash is the net less card, not the typed cash: 115 - 70 = 45.
             CASH = Total + VATLIN - _Card;
-            Discount = InvoiceTools.getDiscPerc(AppSetting.DISCTYPE, InvOrgTotal, _Disc);
+            Discount = _Disc;
             Net = Total + VATLIN;
         }
         private void txtNet_KeyDown(object sender, KeyEventArgs e)

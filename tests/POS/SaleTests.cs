@@ -148,6 +148,29 @@ namespace Tests.POS
         }
 
         [Fact]
+        public void Checkout_caps_the_discount_keeps_it_in_DISCTYPE_form_and_refuses_short_or_excess_payment()
+        {
+            DBL.AppSetting.DISCTYPE = '%';
+            var t = new frmTotals { Total = 200, VATLIN = 30, InvDTs = new List<TransactionDT> { new TransactionDT { Item_qty = 2, Item_Price = 100, Item_Min_Price = 80, VAT = 15 } } };
+            t.Show();
+            TextBox disc = Field<TextBox>(t, "txtDiscount"), cash = Field<TextBox>(t, "txtCASH"), card = Field<TextBox>(t, "txtCard");
+            disc.Text = "30";
+            Assert.Equal(0m, t.Discount);
+            disc.Text = "10";
+            Assert.Equal(10m, t.Discount);
+            Assert.Equal(207m, t.Net);
+            cash.Text = "100";
+            Assert.False((bool)Call(t, "FValidate"));
+            cash.Text = "400";
+            Assert.False((bool)Call(t, "FValidate"));
+            cash.Text = "200";
+            card.Text = "7";
+            Assert.True((bool)Call(t, "FValidate"));
+            Assert.Equal(new[] { 200m, 7m, 207m }, new[] { t.CASH, t.CARD, t.PAID });
+            t.Close();
+        }
+
+        [Fact]
         public void Unknown_code_and_empty_invoice_are_refused()
         {
             DBL.AppSetting.POUNITM = true;
