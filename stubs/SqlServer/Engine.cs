@@ -42,7 +42,7 @@ public partial class Engine : IDisposable
     public string LoginDb;
 
     /// <summary>What a pooled client asks for when it reuses the connection.</summary>
-    public void Reset(bool keepTran = false) { noCount = false; if (keepTran && tranCount > 0) return; Rollback(); Open(LoginDb); }
+    public void Reset() { Rollback(); noCount = false; Open(LoginDb); }
 
     void Open(string db)
     {

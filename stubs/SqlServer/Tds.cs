@@ -143,7 +143,7 @@ public class TdsSession
             {
                 var (type, data) = ReadMessage();
                 if (data == null) return;
-                if ((firstStatus & 0x18) != 0 && engine != null) engine.Reset((firstStatus & 0x08) == 0);
+                if ((firstStatus & 0x18) != 0 && engine != null) engine.Reset();
                 switch (type)
                 {
                     case 0x12: PreLogin(); break;
