@@ -126,7 +126,9 @@ namespace Tests.POS
         [Fact]
         public void Return_of_one_sold_line_is_linked_to_the_sale_and_puts_the_stock_back()
         {
-            int sale = SaveNo(Open(3, "1002", "1003"));
+            var saleForm = Open(3, "1002", "1003");
+            int sale = SaveNo(saleForm);
+            saleForm.Close();
             decimal milk = Stock("1003");
             var ret = Open(4);
             OnDialog<frmLoadInvoice>(l =>
@@ -145,6 +147,7 @@ namespace Tests.POS
             TransactionsReturns link = Assert.Single(new DAL.TransactionsReturns().getItemBySalesID(sold.Transaction_ID));
             Assert.Equal(hd.Transaction_ID, link.Return_Transaction_ID);
             Assert.Equal(milk + 1, Stock("1003"));
+            ret.Close();
         }
 
         [Fact]
