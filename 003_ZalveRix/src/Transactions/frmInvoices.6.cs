@@ -328,7 +328,7 @@ namespace ZalveRix.Transactions
         {
         }
 
-      using (TransactionScope scope = new TransactionScope(TransactionScopeAsyncFlowOption.Enabled))
+      using (TransactionScope scope = new TransactionScope())
         {
         DAL.TransactionsDT dt = new DAL.TransactionsDT();
         foreach (TransactionDT rw in TrDts)
