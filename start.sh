@@ -10,24 +10,21 @@ case "$prog" in POS) dir=002_POS ;; ZalveRix) dir=003_ZalveRix ;; *) echo "usage
 dotnet build Enterprise.sln -c Release -nologo -v q
 cfg="$dir/App.config"
 get() { sed -n "s/.*key=\"$1\" value=\"\([^\"]*\)\".*/\1/p" "$cfg"; }
+up() { (exec 3<>"/dev/tcp/127.0.0.1/$1") 2>/dev/null; }
+# serve PORT NAME ARGS...: starts stubs/NAME on PORT unless something listens there, its log in data/NAME.log
+serve() {
+  up "$1" && return
+  mkdir -p data
+  local name=$2; shift 2
+  nohup dotnet "stubs/$name/bin/Release/net10.0/$name.dll" "$@" > "data/${name,,}.log" 2>&1 &
+}
 port=$(get DBPort)
-up() { (exec 3<>"/dev/tcp/127.0.0.1/$port") 2>/dev/null; }
-if ! up; then
-  mkdir -p data
-  SQLSTUB_USER=$(get DBUser) SQLSTUB_PASSWORD=$(get DBPassword) \
-    nohup dotnet stubs/SqlServer/bin/Release/net10.0/SqlServer.dll "$port" data "$(get DBName)" 001_DAL/Database > data/sqlserver.log 2>&1 &
-  for _ in $(seq 1 200); do up && break; sleep 0.3; done
-fi
+SQLSTUB_USER=$(get DBUser) SQLSTUB_PASSWORD=$(get DBPassword) serve "$port" SqlServer "$port" data "$(get DBName)" 001_DAL/Database
+for _ in $(seq 1 200); do up "$port" && break; sleep 0.3; done
 eport=$(get ZATCAURL | sed -E 's#.*:([0-9]+)/.*#\1#')
-if ! (exec 3<>"/dev/tcp/127.0.0.1/$eport") 2>/dev/null; then
-  mkdir -p data
-  nohup dotnet stubs/EInvoiceApi/bin/Release/net10.0/EInvoiceApi.dll "$eport" data/einvoice > data/einvoice.log 2>&1 &
-fi
+serve "$eport" EInvoiceApi "$eport" data/einvoice
 vport=$(get APIURL | sed -E 's#.*:([0-9]+)/.*#\1#')
-if ! (exec 3<>"/dev/tcp/127.0.0.1/$vport") 2>/dev/null; then
-  mkdir -p data
-  nohup dotnet stubs/VendorApi/bin/Release/net10.0/VendorApi.dll "$vport" data/vendor > data/vendor.log 2>&1 &
-fi
+serve "$vport" VendorApi "$vport" data/vendor
 export MONO_IOMAP=all
 x=""; [ -z "${DISPLAY:-}" ] && x="xvfb-run -a"
 cd "$dir/bin/Release/net48"
