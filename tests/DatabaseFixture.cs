@@ -1,4 +1,6 @@
 using System;
+using System.Configuration;
+using System.Data.SqlClient;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -21,9 +23,7 @@ namespace Tests
 
         public DatabaseFixture()
         {
-            string root = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(root, "Enterprise.sln")))
-                root = Path.GetDirectoryName(root);
+            string root = Root();
             string dll = Directory.GetFiles(Path.Combine(root, "stubs", "SqlServer", "bin"), "SqlServer.dll", SearchOption.AllDirectories).OrderByDescending(File.GetLastWriteTime).First();
             var l = new TcpListener(IPAddress.Loopback, 0);
             l.Start();
@@ -40,6 +40,35 @@ namespace Tests
             }
             Db = new DBCreator.DBL.database { serverName = "127.0.0.1," + port, databaseName = "TestDB", username = "sa", password = "test" };
             DAL.cSingletone.db = Db;
+        }
+
+        static string Root()
+        {
+            string root = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(root, "Enterprise.sln")))
+                root = Path.GetDirectoryName(root);
+            return root;
+        }
+
+        /// <summary>Starts the tax authority's stand-in on the port of ZATCAURL and returns once it listens.</summary>
+        public static Process StartEInvoiceApi(string data)
+        {
+            string dll = Directory.GetFiles(Path.Combine(Root(), "stubs", "EInvoiceApi", "bin"), "EInvoiceApi.dll", SearchOption.AllDirectories).First();
+            int port = new Uri(ConfigurationManager.AppSettings["ZATCAURL"]).Port;
+            Process api = Process.Start(new ProcessStartInfo("dotnet", $"\"{dll}\" {port} \"{data}\"") { UseShellExecute = false, RedirectStandardOutput = true });
+            api.StandardOutput.ReadLine(); // printed once it listens; a connection during its start would race the listener
+            return api;
+        }
+
+        public void Execute(string sql, params SqlParameter[] prms)
+        {
+            using (var con = new SqlConnection(Db.getConnectionString()))
+            using (var cmd = new SqlCommand(sql, con))
+            {
+                cmd.Parameters.AddRange(prms);
+                con.Open();
+                cmd.ExecuteNonQuery();
+            }
         }
 
         public void Dispose()

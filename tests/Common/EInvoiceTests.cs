@@ -20,13 +20,7 @@ namespace Tests.Common
 
         public EInvoiceTests(DatabaseFixture fx)
         {
-            string root = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(root, "Enterprise.sln")))
-                root = Path.GetDirectoryName(root);
-            string dll = Directory.GetFiles(Path.Combine(root, "stubs", "EInvoiceApi", "bin"), "EInvoiceApi.dll", SearchOption.AllDirectories).First();
-            int port = new Uri(ConfigurationManager.AppSettings["ZATCAURL"]).Port;
-            api = Process.Start(new ProcessStartInfo("dotnet", $"\"{dll}\" {port} \"{data}\"") { UseShellExecute = false, RedirectStandardOutput = true });
-            api.StandardOutput.ReadLine(); // printed once it listens; a connection during its start would race the listener
+            api = DatabaseFixture.StartEInvoiceApi(data);
         }
 
         public void Dispose()

@@ -16,17 +16,6 @@ namespace Tests.Common
             AppSecurity.cSinglton.Transaction_ISSDAT = "Transaction_Dates";
         }
 
-        void Execute(string sql, params SqlParameter[] prms)
-        {
-            using (var con = new SqlConnection(fx.Db.getConnectionString()))
-            using (var cmd = new SqlCommand(sql, con))
-            {
-                cmd.Parameters.AddRange(prms);
-                con.Open();
-                cmd.ExecuteNonQuery();
-            }
-        }
-
         AppSecurity.DBL.cTools Check(string table = "TransactionsTable")
         {
             var tools = new AppSecurity.DBL.cTools { AppNo = 1, db = fx.Db, Tril_Time = 15, Transaction_Table_Name = table };
@@ -36,14 +25,14 @@ namespace Tests.Common
 
         void AddTransaction(DateTime date)
         {
-            Execute("insert into TransactionsTable (Operation_ID, Transaction_No, Transaction_Dates) values (1, 1, @d)",
+            fx.Execute("insert into TransactionsTable (Operation_ID, Transaction_No, Transaction_Dates) values (1, 1, @d)",
                 new SqlParameter("@d", int.Parse(date.ToString("yyyyMMdd"))));
         }
 
         [Fact]
         public void Trial_runs_Tril_Time_days_from_the_first_transaction_and_activation_stays_refused()
         {
-            Execute("delete from TransactionsTable");
+            fx.Execute("delete from TransactionsTable");
             var fresh = Check();
             Assert.True(fresh.Trail_Status);
             Assert.False(fresh.Activation_Status);
@@ -55,7 +44,7 @@ namespace Tests.Common
             var expired = Check();
             Assert.False(expired.Trail_Status);
             Assert.False(expired.Activation_Status);
-            Execute("delete from TransactionsTable");
+            fx.Execute("delete from TransactionsTable");
         }
 
         [Fact]

@@ -24,34 +24,18 @@ namespace Tests
         public OnboardingTests(DatabaseFixture fx)
         {
             this.fx = fx;
-            string root = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(root, "Enterprise.sln")))
-                root = Path.GetDirectoryName(root);
-            string dll = Directory.GetFiles(Path.Combine(root, "stubs", "EInvoiceApi", "bin"), "EInvoiceApi.dll", SearchOption.AllDirectories).First();
-            int port = new Uri(ConfigurationManager.AppSettings["ZATCAURL"]).Port;
-            api = Process.Start(new ProcessStartInfo("dotnet", $"\"{dll}\" {port} \"{data}\"") { UseShellExecute = false, RedirectStandardOutput = true });
-            api.StandardOutput.ReadLine();
+            api = DatabaseFixture.StartEInvoiceApi(data);
         }
 
         public void Dispose()
         {
-            Execute("delete from ZatcaCert where MCID = '7'; delete from ZatcaAPI where API_ID = 9; delete from AppSettings where SettingName in ('ZATCA', 'ISVAT', 'VATNO', 'VATPER')");
+            fx.Execute("delete from ZatcaCert where MCID = '7'; delete from ZatcaAPI where API_ID = 9; delete from AppSettings where SettingName in ('ZATCA', 'ISVAT', 'VATNO', 'VATPER')");
             before.ForEach(new DAL.AppSettings().PAppSettings);
             DBL.AppSetting.Load_Settings();
             DBL.ZATCA.Cookies.zatcaAPI = null;
             try { api.Kill(); } catch (InvalidOperationException) { }
             api.WaitForExit(5000);
             try { Directory.Delete(data, true); } catch (IOException) { }
-        }
-
-        void Execute(string sql)
-        {
-            using (var con = new SqlConnection(fx.Db.getConnectionString()))
-            using (var cmd = new SqlCommand(sql, con))
-            {
-                con.Open();
-                cmd.ExecuteNonQuery();
-            }
         }
 
         static T Field<T>(object form, string name)
@@ -62,7 +46,7 @@ namespace Tests
         [Fact]
         public void Machine_gets_its_signing_certificate_after_the_sample_invoices_pass()
         {
-            Execute("insert into ZatcaAPI (API_ID, API_Desc, IS_Active) values (9, N'developer portal', 1)");
+            fx.Execute("insert into ZatcaAPI (API_ID, API_Desc, IS_Active) values (9, N'developer portal', 1)");
             var settings = new DAL.AppSettings();
             settings.PAppSettings(new Entity.AppSetting { SettingName = "ZATCA", SettingValue = "True" });
             settings.PAppSettings(new Entity.AppSetting { SettingName = "ISVAT", SettingValue = "1" });

@@ -52,21 +52,10 @@ namespace Tests
             cUserCookie.LoggOff();
         }
 
-        void Execute(string sql, params SqlParameter[] prms)
-        {
-            using (var con = new SqlConnection(fx.Db.getConnectionString()))
-            using (var cmd = new SqlCommand(sql, con))
-            {
-                cmd.Parameters.AddRange(prms);
-                con.Open();
-                cmd.ExecuteNonQuery();
-            }
-        }
-
         [Fact]
         public void Main_window_is_enabled_inside_the_trial_and_disabled_past_it()
         {
-            Execute("delete from TransactionsTable");
+            fx.Execute("delete from TransactionsTable");
             using (var main = new frmMain())
             {
                 Call(main, "Check_Activation_Info");
@@ -74,7 +63,7 @@ namespace Tests
                 Assert.True(Field<Panel>(main, "pnlTop").Enabled);
             }
 
-            Execute("insert into TransactionsTable (Operation_ID, Transaction_No, Transaction_Dates) values (1, 1, @d)",
+            fx.Execute("insert into TransactionsTable (Operation_ID, Transaction_No, Transaction_Dates) values (1, 1, @d)",
                 new SqlParameter("@d", int.Parse(DateTime.Today.AddDays(-15).ToString("yyyyMMdd"))));
             using (var main = new frmMain())
             {
@@ -85,7 +74,7 @@ namespace Tests
                 Assert.False(Field<Panel>(main, "pnlTop").Enabled);
                 Assert.False(cUserCookie.Activation_Status);
             }
-            Execute("delete from TransactionsTable");
+            fx.Execute("delete from TransactionsTable");
         }
     }
 }
