@@ -8,7 +8,7 @@ INSERT INTO barcodesTable (ID, untno, untaname, untename, untrate, untspric, unt
 SELECT ID, 1, N'حبة', N'Piece', 1, 2, 1.5, 1.2, '6281001000011' FROM ItemsTable WHERE ItemCode = '1001'
 INSERT INTO barcodesTable (ID, untno, untaname, untename, untrate, untspric, untmspric, untcprc, barcode)
 SELECT ID, 2, N'كرتون', N'Carton', 12, 20, 18, 14.4, '6281001000128' FROM ItemsTable WHERE ItemCode = '1001'
-DECLARE @d int = YEAR(GETDATE()) * 10000 + 101
+DECLARE @d int = CONVERT(int, CONVERT(char(8), GETDATE(), 112)) -- the day the database is created: day one of the trial
 INSERT INTO TransactionsTable (Operation_ID, Transaction_No, Transaction_Dates, issyear, Transaction_Title, Transaction_Total,
     Transaction_Amount, User_ID, Book_ID, Br_ID, IsPosted, MCNO, Company_No)
 VALUES (1, 1, @d, YEAR(GETDATE()), N'رصيد افتتاحي', 3170, 3170, 1, 1, 1, 1, 0, 1)
