@@ -210,7 +210,7 @@ namespace ZalveRix.Items
                     msger.Item_ID = (int)dgSearchResuts[0, dgSearchResuts.CurrentCell.RowIndex].Value;
                     msger.Item_Code = dgSearchResuts[1, dgSearchResuts.CurrentCell.RowIndex].Value.ToString();
                     msger.Item_Ar_Desc = dgSearchResuts["ItemDescription", dgSearchResuts.CurrentCell.RowIndex].Value.ToString();
-                    QtyinUnite = int.Parse(dgSearchResuts["QtyInUnite", dgSearchResuts.CurrentCell.RowIndex].Value.ToString());
+                    QtyinUnite = int.Parse(dgSearchResuts["QtyinUnite", dgSearchResuts.CurrentCell.RowIndex].Value.ToString());
                     try
                     {
                         msger.Expiration = int.Parse(dgSearchResuts["Expired", dgSearchResuts.CurrentCell.RowIndex].Value.ToString());
@@ -304,7 +304,7 @@ namespace ZalveRix.Items
 
                     txtCode.Text = dgSearchResuts["ItemCode", dgSearchResuts.CurrentCell.RowIndex].Value.ToString().Trim();
                     txtDescription.Text = dgSearchResuts["ItemDescription", dgSearchResuts.CurrentCell.RowIndex].Value.ToString().Trim();
-                    txtWHDesc.Text = dgSearchResuts["wh_desc", dgSearchResuts.CurrentCell.RowIndex].Value.ToString().Trim();
+                    txtWHDesc.Text = dgSearchResuts["WH_DESC", dgSearchResuts.CurrentCell.RowIndex].Value.ToString().Trim();
                     decimal qty = 0;
                     decimal whqty = 0;
                     decimal.TryParse(dgSearchResuts["stock", dgSearchResuts.CurrentCell.RowIndex].Value.ToString(), out whqty);
@@ -379,7 +379,7 @@ namespace ZalveRix.Items
                         msger.Item_ID = (int)dgSearchResuts[0, dgSearchResuts.CurrentCell.RowIndex].Value;
                         msger.Item_Code = dgSearchResuts[1, dgSearchResuts.CurrentCell.RowIndex].Value.ToString();
                         msger.Item_Ar_Desc = dgSearchResuts["ItemDescription", dgSearchResuts.CurrentCell.RowIndex].Value.ToString();
-                        decimal.TryParse(dgSearchResuts["QtyInUnite", dgSearchResuts.CurrentCell.RowIndex].Value.ToString(), out QtyinUnite);
+                        decimal.TryParse(dgSearchResuts["QtyinUnite", dgSearchResuts.CurrentCell.RowIndex].Value.ToString(), out QtyinUnite);
                         int.TryParse(dgSearchResuts["WH_NO", dgSearchResuts.CurrentCell.RowIndex].Value.ToString(), out whno);
                         msger.WHNO = whno;
                     }
@@ -622,7 +622,7 @@ namespace ZalveRix.Items
             try
             {
                 int.TryParse(dgSearchResuts[0, dgSearchResuts.CurrentCell.RowIndex].Value.ToString(), out ItemID);
-                int.TryParse(dgSearchResuts["QtyInUnite", dgSearchResuts.CurrentCell.RowIndex].Value.ToString(), out QtyInUnite);
+                int.TryParse(dgSearchResuts["QtyinUnite", dgSearchResuts.CurrentCell.RowIndex].Value.ToString(), out QtyInUnite);
 
                 if (ItemID > 0)
                 {
