@@ -25,6 +25,24 @@ namespace Tests
 
         static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
 
+        int NewItem(string code, decimal price, decimal cost)
+        {
+            fx.Execute("INSERT INTO ItemsTable (ItemCode, ItemDescription, UnitID, QtyinUnite, SalesPrice, MinPrice, ItemBPrice, ItemLastCost) VALUES (@c, @c, 1, 1, @p, @p, @k, @k)",
+                new SqlParameter("@c", code), new SqlParameter("@p", price), new SqlParameter("@k", cost));
+            return (int)Query("SELECT ID FROM ItemsTable WHERE ItemCode = @c", new SqlParameter("@c", code)).Rows[0][0];
+        }
+
+        DataTable Query(string sql, params SqlParameter[] prms)
+        {
+            var t = new DataTable();
+            using (var a = new SqlDataAdapter(sql, fx.Db.getConnectionString()))
+            {
+                a.SelectCommand.Parameters.AddRange(prms);
+                a.Fill(t);
+            }
+            return t;
+        }
+
         [Fact]
         public void F7_finds_an_item_by_its_code_and_hands_it_to_the_item_card()
         {
@@ -41,6 +59,24 @@ namespace Tests
             }
             using (var card = new frmAddItem(msger.Item_ID))
                 Assert.Equal("1002", Field<TextBox>(card, "txtItemCode").Text);
+        }
+
+        [Fact]
+        public void Editing_the_price_in_the_item_card_keeps_the_cost_and_logs_the_old_and_new_price()
+        {
+            int id = NewItem("T-PRICE", 10, 4);
+            using (var card = new frmAddItem(id))
+            {
+                card.Show();
+                Field<Button>(card, "btnEdit").PerformClick();
+                Field<TextBox>(card, "txtSalesPrice").Text = "12";
+                Field<Button>(card, "btnSave").PerformClick();
+            }
+
+            DataRow item = Query("SELECT * FROM ItemsTable WHERE ID = " + id).Rows[0];
+            Assert.Equal((12m, 4m, 4m), ((decimal)item["SalesPrice"], (decimal)item["ItemBPrice"], (decimal)item["ItemLastCost"]));
+            DataRow log = Query("SELECT * FROM QstPriceLogs WHERE item_ID = " + id).Rows.Cast<DataRow>().Single();
+            Assert.Equal(("T-PRICE", "12", "مدير النظام"), (log["ItemDescription"].ToString(), log["newpric"].ToString(), log["Full_Name"].ToString()));
         }
     }
 }

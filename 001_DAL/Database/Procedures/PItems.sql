@@ -10,13 +10,13 @@ AS
 BEGIN
     IF NOT EXISTS (SELECT 1 FROM ItemsTable WHERE ID = @ID)
     BEGIN
-        INSERT INTO ItemsTable (ItemCode) VALUES (@ItemCode)
+        INSERT INTO ItemsTable (ItemCode, ItemBPrice, ItemLastCost) VALUES (@ItemCode, @ItemBPrice, @ItemLastCost)
         SET @ID = SCOPE_IDENTITY()
     END
     UPDATE ItemsTable SET ItemCode = @ItemCode, GroupID = @GroupID, ItemDescription = @ItemDescription,
         ItemDescription_En = @ItemDescription_En, UnitID = @UnitID, QtyinUnite = @QtyinUnite, PurchasePrice = @PurchasePrice,
-        ItemPrice = @ItemPrice, SalesPrice = @SalesPrice, ItemBPrice = @ItemBPrice, ItemLastCost = @ItemLastCost,
-        MinPrice = @MinPrice, DiscountPercents = @DiscountPercents, ItemMinQty = @ItemMinQty, UQtyAlarm = @UQtyAlarm,
+        ItemPrice = @ItemPrice, SalesPrice = @SalesPrice, MinPrice = @MinPrice, DiscountPercents = @DiscountPercents,
+        ItemMinQty = @ItemMinQty, UQtyAlarm = @UQtyAlarm,
         ItemNote = @ItemNote, Sup_ID = @Sup_ID, HSPrice = @HSPrice, HMPrice = @HMPrice, isService = @isService,
         SCALE = @Sacle, ISVAT = @ISVAT, BARCODE = @BARCODE, LK = @LK, ItemPic = @ItemPic, TAX1 = @TAX1,
         RegisterNO = @RegisterNO, isOnline = @isOnline, IsProductionItem = @IsProductionItem, Dat = GETDATE()

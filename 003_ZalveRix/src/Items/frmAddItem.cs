@@ -442,6 +442,7 @@ namespace ZalveRix.Items
                 decimal MHP;
                 DataTable dtItem = dbItems.GetItemInfo(ItemID);
                 itmObj.ID = ItemID;
+                Item_ID = ItemID;
 
                 this.ButtonsState('S');
                 _Old_Item_Code = dtItem.Rows[0]["ItemCode"].ToString();
