@@ -78,5 +78,27 @@ namespace Tests
             DataRow log = Query("SELECT * FROM QstPriceLogs WHERE item_ID = " + id).Rows.Cast<DataRow>().Single();
             Assert.Equal(("T-PRICE", "12", "مدير النظام"), (log["ItemDescription"].ToString(), log["newpric"].ToString(), log["Full_Name"].ToString()));
         }
+
+        [Fact]
+        public void Label_printing_finds_items_by_code_and_by_description_and_lists_them_with_their_price()
+        {
+            using (var frm = new frmBarcodePrinting())
+            {
+                frm.Show();
+                var grid = Field<DataGridView>(frm, "dgSearchResults");
+                Field<ComboBox>(frm, "cmbSearchType").SelectedIndex = 1;
+                Field<TextBox>(frm, "txtKeyword").Text = "حليب";
+                Field<Button>(frm, "btnSearch").PerformClick();
+                Assert.Equal("1003", grid["ItemCode", 0].Value);
+
+                Field<ComboBox>(frm, "cmbSearchType").SelectedIndex = 0;
+                Field<TextBox>(frm, "txtKeyword").Text = "1002";
+                Field<Button>(frm, "btnSearch").PerformClick();
+                grid.CurrentCell = grid["ItemCode", 0];
+                Field<Button>(frm, "btnAddToList").PerformClick();
+                DataRow label = Field<DataTable>(frm, "dtItems").Rows.Cast<DataRow>().Single();
+                Assert.Equal(("1002", 35.0), (label["ItemCode"], label["ItemPrice"]));
+            }
+        }
     }
 }
