@@ -100,5 +100,25 @@ namespace Tests
                 Assert.Equal(("1002", 35.0), (label["ItemCode"], label["ItemPrice"]));
             }
         }
+
+        [Fact]
+        public void With_the_stock_alarm_on_the_home_screen_lists_the_items_under_their_minimum()
+        {
+            int id = NewItem("T-ALARM", 10, 4);
+            fx.Execute("UPDATE ItemsTable SET UQtyAlarm = 1, ItemMinQty = 5 WHERE ID = @id OR ItemCode = '1002'", new SqlParameter("@id", id));
+            DBL.AppSetting.STKALERT = true;
+            try
+            {
+                using (var home = new frmHome())
+                {
+                    home.Show();
+                    var grid = AllControls(home).OfType<global::ZalveRix.Widget.UcQtyAlarm>().Single().Controls.OfType<DataGridView>().Single();
+                    Assert.Equal(new[] { "T-ALARM" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["ItemCode"].Value.ToString()));
+                }
+            }
+            finally { DBL.AppSetting.STKALERT = false; }
+        }
+
+        static System.Collections.Generic.IEnumerable<Control> AllControls(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(AllControls(x)));
     }
 }
