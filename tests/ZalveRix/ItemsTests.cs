@@ -102,6 +102,37 @@ namespace Tests
         }
 
         [Fact]
+        public void An_item_made_in_the_item_card_gets_a_second_unit_and_is_found_by_its_code_and_by_that_units_barcode()
+        {
+            int id;
+            using (var card = new frmAddItem())
+            {
+                card.Show();
+                Field<Button>(card, "btnNew").PerformClick();
+                Field<TextBox>(card, "txtItemCode").Text = "T-UNIT";
+                Field<TextBox>(card, "txtDescriptions").Text = "Juice";
+                Field<TextBox>(card, "txtSalesPrice").Text = "3";
+                Field<TextBox>(card, "txtMinPrice").Text = "2";
+                Field<Button>(card, "btnSave").PerformClick();
+                id = card.itmObj.ID;
+            }
+            using (var units = new frmBarcods(id, "Juice", 3, 2))
+            {
+                units.Show();
+                Field<TextBox>(units, "txtName").Text = "Box";
+                Field<TextBox>(units, "txtRate").Text = "6";
+                units.GetType().GetMethod("Suggest_Prices", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(units, null);
+                Field<TextBox>(units, "txtBarcode").Text = "T-UNIT-6";
+                Field<Button>(units, "btnSave").PerformClick();
+            }
+
+            var item = new DAL.Item().ItemQueryN("T-UNIT", 1);
+            var box = new DAL.Item().ItemQueryN("T-UNIT-6", 1);
+            Assert.Equal((id, 1m, 3m), (item.ID, item.QtyinUnite, item.SalesPrice));
+            Assert.Equal((id, 6m, 18m), (box.ID, box.QtyinUnite, box.SalesPrice));
+        }
+
+        [Fact]
         public void With_the_stock_alarm_on_the_home_screen_lists_the_items_under_their_minimum()
         {
             int id = NewItem("T-ALARM", 10, 4);

@@ -2997,6 +2997,7 @@ namespace ZalveRix.Items
             ckQtyAlarm.TabStop = false;
             ckQtyAlarm.Text = "التنبيه على قرب إنتهاء الكمية";
             ckQtyAlarm.UseVisualStyleBackColor = true;
+            ckQtyAlarm.CheckedChanged += new EventHandler(ckQtyAlarm_CheckedChanged);
             // 
             // ckTAX1
             // 
