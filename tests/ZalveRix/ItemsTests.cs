@@ -133,6 +133,35 @@ namespace Tests
         }
 
         [Fact]
+        public void Converting_two_items_into_a_third_prints_the_items_made_and_the_conversions_cost()
+        {
+            NewItem("T-OIL", 10, 2);
+            NewItem("T-FLOUR", 10, 5);
+            NewItem("T-CAKE", 30, 0);
+            cUserCookie.MCNO = "1";
+            cUserCookie.Year = DateTime.Today.Year;
+            cUserCookie.componyInfo = new Entity.ComponyInfo { Company_No = 1 };
+            var frm = new global::ZalveRix.GUI.Items.frmCMITM();
+            frm.Show();
+            frm.FNew();
+            foreach (var (side, code, qty) in new[] { ("S", "T-OIL", "3"), ("S", "T-FLOUR", "2"), ("D", "T-CAKE", "4") })
+            {
+                var txt = Field<TextBox>(frm, side == "S" ? "txtSITMCODE" : "txtDITMCODE");
+                txt.Text = code;
+                frm.GetType().GetMethod("findITM", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { txt });
+                Field<TextBox>(frm, side == "S" ? "txtSITMQTY" : "txtDITMQTY").Text = qty;
+                Field<Button>(frm, side == "S" ? "btnAddSourc" : "btnAddDISC").PerformClick();
+            }
+            frm.FSave();
+
+            var print = new DBL.Printing.Invoice.CreateITM { TrHD = Field<Entity.TransactionsHD>(frm, "HDObj"), DITM = Field<System.Collections.Generic.List<Entity.TransactionDT>>(frm, "DLST") };
+            var figures = new System.Collections.Generic.List<string>();
+            print.GetType().GetMethod("Totals", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(print, new object[] { new Action<string, string>((label, value) => figures.Add(label + " " + value)) });
+            Assert.Equal(new[] { "الأصناف المنتجة ", "T-CAKE 4 × 4.00", "الإجمالي 16.00" }, figures);
+            frm.Close();
+        }
+
+        [Fact]
         public void With_the_stock_alarm_on_the_home_screen_lists_the_items_under_their_minimum()
         {
             int id = NewItem("T-ALARM", 10, 4);

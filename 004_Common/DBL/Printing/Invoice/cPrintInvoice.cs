@@ -86,16 +86,7 @@ namespace DBL.Printing.Invoice
                     Pair(string.Format("{0:0.##} × {1:n}", d.Item_qty, d.Item_Price + d.VATAMT), string.Format("{0:n}", d.Item_Total));
                 }
                 Rule();
-                Pair("عدد الأصناف", Items_Qty.ToString("0.##"));
-                Pair("الإجمالي", TrHD.Transaction_Total.ToString("n"));
-                Pair("الخصم", (TrHD.Transaction_Total - TrHD.Transaction_Amount).ToString("n"));
-                Pair("ضريبة القيمة المضافة", TrHD.VATLIN.ToString("n"));
-                Pair("الصافي", (TrHD.Transaction_Amount + TrHD.VATLIN).ToString("n"));
-                if (FirstPayment != 0 || BALANCE != 0)
-                {
-                    Pair("المدفوع", FirstPayment.ToString("n"));
-                    Pair("المتبقي", BALANCE.ToString("n"));
-                }
+                Totals(Pair);
                 if (!string.IsNullOrEmpty(QR))
                 {
                     byte[] png = new QRCoder.PngByteQRCode(new QRCoder.QRCodeGenerator().CreateQrCode(QR, QRCoder.QRCodeGenerator.ECCLevel.M)).GetGraphic(4);
@@ -105,6 +96,21 @@ namespace DBL.Printing.Invoice
                 }
             }
             return y + 10;
+        }
+
+        /// <summary>The figures under the lines: a sale's count, total, discount, VAT, net and payment.</summary>
+        protected virtual void Totals(System.Action<string, string> Pair)
+        {
+            Pair("عدد الأصناف", Items_Qty.ToString("0.##"));
+            Pair("الإجمالي", TrHD.Transaction_Total.ToString("n"));
+            Pair("الخصم", (TrHD.Transaction_Total - TrHD.Transaction_Amount).ToString("n"));
+            Pair("ضريبة القيمة المضافة", TrHD.VATLIN.ToString("n"));
+            Pair("الصافي", (TrHD.Transaction_Amount + TrHD.VATLIN).ToString("n"));
+            if (FirstPayment != 0 || BALANCE != 0)
+            {
+                Pair("المدفوع", FirstPayment.ToString("n"));
+                Pair("المتبقي", BALANCE.ToString("n"));
+            }
         }
     }
 }
