@@ -21,7 +21,8 @@ namespace ZalveRix.Items
             txtMinPrice = new TextBox(), txtCost = new TextBox(), txtBarcode = new TextBox();
         readonly string[] Captions = { "الوحدة", "English", "المعامل", "سعر البيع", "أقل سعر", "التكلفة", "الباركود" };
         readonly string[] UnitColumns = { "untaname", "untename", "untrate", "untspric", "untmspric", "untcprc", "barcode" };
-        readonly Button btnNew = new Button { Text = "جديد" }, btnSave = new Button { Text = "حفظ" };
+        readonly Button btnNew = new Button { Text = "جديد" }, btnSave = new Button { Text = "حفظ" },
+            btnExit = new Button { Text = "خروج", DialogResult = DialogResult.Cancel };
         DataTable dtUnits;
         int untno = 0;
         string Old_Barcode = "";
@@ -45,6 +46,8 @@ namespace ZalveRix.Items
             }
             pnlUnit.Controls.Add(btnSave);
             pnlUnit.Controls.Add(btnNew);
+            pnlUnit.Controls.Add(btnExit);
+            CancelButton = btnExit;
             Controls.Add(dgUnits);
             Controls.Add(pnlUnit);
             txtRate.Leave += (s, e) => Suggest_Prices();
