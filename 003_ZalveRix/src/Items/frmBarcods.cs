@@ -23,6 +23,7 @@ namespace ZalveRix.Items
         readonly string[] UnitColumns = { "untaname", "untename", "untrate", "untspric", "untmspric", "untcprc", "barcode" };
         readonly Button btnNew = new Button { Text = "جديد" }, btnSave = new Button { Text = "حفظ" },
             btnExit = new Button { Text = "خروج", DialogResult = DialogResult.Cancel };
+        readonly TextBox[] Boxes;
         DataTable dtUnits;
         int untno = 0;
         string Old_Barcode = "";
@@ -37,12 +38,12 @@ namespace ZalveRix.Items
             StartPosition = FormStartPosition.CenterScreen;
             RightToLeft = RightToLeft.Yes;
             var pnlUnit = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 64 };
-            TextBox[] boxes = { txtName, txtEnName, txtRate, txtPrice, txtMinPrice, txtCost, txtBarcode };
-            for (int i = 0; i < boxes.Length; i++)
+            Boxes = new[] { txtName, txtEnName, txtRate, txtPrice, txtMinPrice, txtCost, txtBarcode };
+            for (int i = 0; i < Boxes.Length; i++)
             {
                 pnlUnit.Controls.Add(new Label { Text = Captions[i], AutoSize = true, Padding = new Padding(0, 5, 0, 0) });
-                boxes[i].Width = i == 6 ? 120 : 60;
-                pnlUnit.Controls.Add(boxes[i]);
+                Boxes[i].Width = i == 6 ? 120 : 60;
+                pnlUnit.Controls.Add(Boxes[i]);
             }
             pnlUnit.Controls.Add(btnSave);
             pnlUnit.Controls.Add(btnNew);
@@ -71,8 +72,8 @@ namespace ZalveRix.Items
         {
             untno = 0;
             Old_Barcode = "";
-            foreach (Control c in new Control[] { txtName, txtEnName, txtRate, txtPrice, txtMinPrice, txtCost, txtBarcode })
-                c.Text = "";
+            foreach (TextBox box in Boxes)
+                box.Text = "";
             txtName.Focus();
         }
 
