@@ -53,3 +53,8 @@ INSERT INTO AppSettings (SettingName, SettingValue) VALUES
 INSERT INTO PaymentMethodsT (Method_ID, Method_Type) VALUES (1, N'نقدي'), (2, N'شبكة')
 INSERT INTO LogActions (ID, Action_Desc) VALUES
     (1, N'Login'), (2, N'Add'), (3, N'Edit'), (4, N'Delete'), (6, N'Logoff'), (7, N'Open form')
+INSERT INTO Accounts_Desc (Acc_Desc, Acc_Desc_En) VALUES (N'الموردين', N'Suppliers')
+INSERT INTO Accounts_Desc (Acc_Desc, Acc_Desc_En) VALUES (N'العملاء', N'Customers')
+INSERT INTO Accounts_Desc (Acc_Desc, Acc_Desc_En) VALUES (N'الصناديق', N'Cash Boxes')
+INSERT INTO Accounts_Desc (Acc_Desc, Acc_Desc_En) VALUES (N'الفروع', N'Branches')
+INSERT INTO AccountsType (ID, TypeName) VALUES (1, N'الميزانية العمومية'), (2, N'قائمة الدخل')
