@@ -14,7 +14,7 @@ CREATE TABLE AccountsTable (
     orderno int NULL,
     level_allow int NULL,
     FinalAccount int NULL,
-    Account_State nvarchar(1) NULL,
+    Account_State nvarchar(1) NULL DEFAULT '+',
     isMain bit NOT NULL DEFAULT 0,
     ISVAT bit NOT NULL DEFAULT 0,
     VATNO nvarchar(50) NULL,

@@ -1,7 +1,7 @@
 CREATE TABLE TransactionsTable (
     Transaction_ID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     Operation_ID int NOT NULL,
-    Transaction_No int NOT NULL,
+    Transaction_No int NOT NULL DEFAULT 0,
     Transaction_Dates int NULL,
     issyear int NULL,
     Dt_Account_ID int NOT NULL DEFAULT 0,
