@@ -76,5 +76,28 @@ namespace Tests
             }
             fx.Execute("delete from TransactionsTable");
         }
+
+        [Fact]
+        public void A_fresh_database_opens_the_main_window_enabled()
+        {
+            using (var fresh = new DatabaseFixture())
+            {
+                cUserCookie.db = fresh.Db;
+                try
+                {
+                    using (var main = new frmMain())
+                    {
+                        Call(main, "Check_Activation_Info");
+                        Assert.True(Field<Button>(main, "btnMPurchase").Enabled);
+                        Assert.True(Field<Panel>(main, "pnlTop").Enabled);
+                    }
+                }
+                finally
+                {
+                    cUserCookie.db = fx.Db;
+                    DAL.cSingletone.db = fx.Db;
+                }
+            }
+        }
     }
 }
