@@ -936,7 +936,7 @@ namespace DAL
                 lstItems.Add(new
                 {
                     ID = row["ID"],
-                    ItemCode = row["ItemCode"],
+                    ITMCODE = row["ItemCode"],
                     ItemGroupName = row["ItemGroupName"],
                     En_ItemGroupName = row["En_ItemGroupName"],
                     ItemDescription = row["ItemDescription"],

@@ -10,7 +10,8 @@ namespace Tests
     [Collection("Database")]
     public class ReservationTests
     {
-        public ReservationTests(DatabaseFixture db) { }
+        readonly DatabaseFixture db;
+        public ReservationTests(DatabaseFixture db) { this.db = db; }
 
         static DBL.Accounting.Notes Notes() => new DBL.Accounting.Notes { Company_No = 1, ISSYEAR = 2026, MCNO = "1", CurDate = 20261218, UserInfo = new Entity.User { ID = 1 } };
 
@@ -27,11 +28,17 @@ namespace Tests
             };
             hdDAL.PReservationHD(hd);
             new global::DAL.Reservation.cReservationDT().PReservationDT(new ReservationsDT { Reservation_No = hd.Reservation_No, LNNO = 1, ItemCode = "S1", ItemDesc = "Hall", ItemUnit = "", ItemPrice = 100, ItemQty = 2, ItemNote = "" });
-            var received = new global::DAL.TransactionsHD().getByTrID(Notes().Create_Reservation_Note(hd, true));
+            global::ZalveRix.cUserCookie.componyInfo = new Entity.ComponyInfo { Company_No = 1 };
+            global::ZalveRix.cUserCookie.UserObj = new Entity.User { ID = 1 };
+            global::ZalveRix.cUserCookie.Year = 2026;
+            global::ZalveRix.cUserCookie.MCNO = "1";
+            using (var frm = new global::ZalveRix.GUI.Reservation.frmReservation(hd)) // the earnest voucher as the screen books it
+                frm.GetType().GetMethod("Create_Daiy_Note", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(frm, null);
+            var received = new global::DAL.TransactionsHD().getByTrID(Convert.ToInt32(new DALHelper.cSQLHelper(db.Db).executeScalar("SELECT MAX(Transaction_ID) FROM TransactionsTable WHERE Operation_ID = 5 AND Transaction_Title = @t", new[] { new System.Data.SqlClient.SqlParameter("t", "عربون حجز رقم " + hd.Reservation_No) })));
 
             Assert.Contains(hdDAL.List(DateTime.Today, DateTime.Today.AddDays(2)), r => r.Reservation_No == hd.Reservation_No && r.Customer.Customer_Name == cust.Customer_Name);
             Assert.Equal(2, new global::DAL.Reservation.cReservationDT().find(new ReservationsDT { Reservation_No = hd.Reservation_No }).Single().ItemQty);
-            Assert.Equal((5, 50m), (received.Operation_ID, received.Transaction_Total));
+            Assert.Equal((5, 50m, int.Parse(DateTime.Today.ToString("yyyyMMdd"))), (received.Operation_ID, received.Transaction_Total, received.Transaction_Dates));
 
             var paidBack = new global::DAL.TransactionsHD().getByTrID(Notes().Create_Reservation_Note(hd, false));
             hd.Reservation_Status = 2;

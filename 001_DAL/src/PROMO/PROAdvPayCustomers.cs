@@ -48,12 +48,12 @@ namespace DAL.PROMO
                 lst.Add(new
                 {
                     ID = dr["ID"],
-                    Customer = dr["Customer_Name"],
+                    Name = dr["Customer_Name"],
                     Mobile = dr["Customer_Mobile"],
-                    PROPER = dr["PROPER"],
-                    Invoice = dr["Transaction_No"],
-                    Amount = dr["Transaction_Total"],
-                    Active = dr["ProStatus"],
+                    Discount = dr["PROPER"],
+                    TrNo = dr["Transaction_No"],
+                    TrAmount = dr["Transaction_Total"],
+                    Status = dr["ProStatus"],
                 });
             return lst;
         }

@@ -8,7 +8,7 @@ namespace DBL.Accounting
     /// </summary>
     public class Notes
     {
-        public int Company_No, shift, shiftDAY, ISSYEAR, VAT_ACC_ID, CurDate;
+        public int Company_No, shift, shiftDAY, ISSYEAR, VAT_ACC_ID, CurDate = new Tools.cTools().get_Curr_Date("yyyyMMdd");
         public string MCNO;
         public Entity.User UserInfo;
 
