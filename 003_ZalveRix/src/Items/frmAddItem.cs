@@ -442,6 +442,7 @@ namespace ZalveRix.Items
                 decimal MHP;
                 DataTable dtItem = dbItems.GetItemInfo(ItemID);
                 itmObj.ID = ItemID;
+                Item_ID = ItemID;
 
                 this.ButtonsState('S');
                 _Old_Item_Code = dtItem.Rows[0]["ItemCode"].ToString();
@@ -2996,6 +2997,7 @@ namespace ZalveRix.Items
             ckQtyAlarm.TabStop = false;
             ckQtyAlarm.Text = "التنبيه على قرب إنتهاء الكمية";
             ckQtyAlarm.UseVisualStyleBackColor = true;
+            ckQtyAlarm.CheckedChanged += new EventHandler(ckQtyAlarm_CheckedChanged);
             // 
             // ckTAX1
             // 
