@@ -21,7 +21,6 @@ INSERT INTO AppFormsTable (frmID, mnuID, frmName, frmAlise, frmEnAlise, frmOptio
     (11, 1, 'GUI.Supplier.frmFind', N'الموردين', N'Suppliers', 0, 11),
     (12, 3, 'GUI.Accounts.frmAccounts', N'دليل الحسابات', N'Chart of Accounts', 0, 12),
     (13, 6, 'GUI.Users.frmUsers', N'المستخدمين', N'Users', 0, 13),
-    (14, 6, 'GUI.Users.frmPermissions', N'الصلاحيات', N'Permissions', 0, 14),
     (15, 6, 'Settings.frmSettings', N'الإعدادات العامة', N'Settings', 0, 15),
     (2001, 201, 'frmTransactions', N'مبيعات نقدية', N'Cash Sales', 3, 1),
     (2002, 201, 'frmTransactions', N'مبيعات آجلة', N'Credit Sales', 7, 2),
@@ -115,4 +114,8 @@ INSERT INTO AppFormsTable (frmID, mnuID, frmName, frmAlise, frmEnAlise, frmOptio
     (612, 22, 'GUI.Fitness.Members.frmUpdateFP', N'تحديث البصمة', N'Update Fingerprint', 0, 612)
 INSERT INTO UsersPerm (UserID, frmID, mnuID, Can_Save, Can_Edit, Can_Delete, Can_Search, Can_Print)
 SELECT u.ID, f.frmID, f.mnuID, 1, 1, 1, 1, 1 FROM AppFormsTable f, UsersTable u WHERE u.UserName = N'admin' AND f.frmID IN (601, 602, 603, 611, 612)
+INSERT INTO AppFormsTable (frmID, mnuID, frmName, frmAlise, frmEnAlise, frmOptions, mnuOrder) VALUES
+    (820, 6, 'FIX.frmMisedDet', N'الأسطر غير المرتبطة بفاتورة', N'Unlinked Invoice Lines', 0, 820)
+INSERT INTO UsersPerm (UserID, frmID, mnuID, Can_Save, Can_Edit, Can_Delete, Can_Search, Can_Print)
+SELECT u.ID, f.frmID, f.mnuID, 1, 1, 1, 1, 1 FROM AppFormsTable f, UsersTable u WHERE u.UserName = N'admin' AND f.frmID IN (820)
 UPDATE AppFormsTable SET mnuLevel = 1 WHERE mnuID IN (SELECT mnuID FROM mnuTables WHERE AppNo = 1)

@@ -270,6 +270,7 @@ public class frmUsers : frmParent
             {
                 if (allPer.Can_Save || allPer.Can_Edit || allPer.Can_Delete || allPer.Can_Print || allPer.Can_Search)
                 {
+                    allPer.UserID = UserObj.UserID;
                     userPermissions.PSave(allPer);
                 }
             }
@@ -420,7 +421,7 @@ public class frmUsers : frmParent
                     if (item.ID != UserObj.UserID)
                     {
                         num++;
-                        User_Message.Show("اسم المستخدم مكرر مع " + UserObj.Full_Name + "، الرجاء تغيير الاسم", null, DBL.ToastV2.ToastType.warning);
+                        User_Message.Show("اسم المستخدم مكرر مع " + item.Full_Name + "، الرجاء تغيير الاسم", null, DBL.ToastV2.ToastType.warning);
                     }
                 }
 
