@@ -1,0 +1,122 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Entity;
+using Xunit;
+using ZalveRix;
+using ZalveRix.GUI.Maintenance;
+
+namespace Tests
+{
+    /// <summary>The Settings menu's maintenance and branch screens, run on invoices saved through the DAL's own save.</summary>
+    [Collection("Database")]
+    public class MaintenanceTests
+    {
+        const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+        static readonly int Today = int.Parse(DateTime.Today.ToString("yyyyMMdd"));
+        readonly DatabaseFixture fx;
+
+        public MaintenanceTests(DatabaseFixture fx)
+        {
+            this.fx = fx;
+            cUserCookie.db = fx.Db;
+            cUserCookie.Year = DateTime.Today.Year;
+            cUserCookie.UserObj = new User { ID = 1 };
+        }
+
+        static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, Private).GetValue(o);
+
+        static void Press(Control parent, string text) => parent.Controls.OfType<Button>().First(b => b.Text.StartsWith(text)).PerformClick();
+
+        /// <summary>Saves a cash sale of one line per price, its header carrying the amount given.</summary>
+        static int Sale(int no, int branch, decimal amount, params decimal[] prices)
+        {
+            int id = new DAL.TransactionsHD().Save(new TransactionsHD
+            {
+                Operation_ID = 3, Transaction_No = no, Transaction_Dates = Today, issyear = DateTime.Today.Year, Book_ID = 1, Br_ID = branch,
+                Transaction_Total = amount, Transaction_Amount = amount, IsPosted = true, Tim = "10:00", DISCTYPE = '=', MCNO = "1"
+            });
+            for (int i = 0; i < prices.Length; i++)
+                new DAL.TransactionsDT().Save(new TransactionDT
+                {
+                    Transaction_ID = id, Operation_ID = 3, INVNO = no, INVLN = i + 1, Item_ID = 1, Item_Code = "1001", ItemDescription = "item",
+                    Unit_Qty = 1, Item_qty = 1, Item_Price = prices[i], ISSYEAR = DateTime.Today.Year, ISSDAT = Today, UnitName = "", WH_NO = 1
+                });
+            return id;
+        }
+
+        [Fact]
+        public void Rebuilding_the_invoices_sets_each_header_to_the_sum_of_its_lines()
+        {
+            int id = Sale(501, 1, 999m, 120m, 80m);
+            using (var frm = new frmRebuldInvoces())
+            {
+                frm.Show();
+                Press(frm, "إعادة بناء");
+            }
+            TransactionsHD hd = new DAL.TransactionsHD().getByTrID(id);
+            Assert.Equal((200m, 200m), (hd.Transaction_Total, hd.Transaction_Amount));
+        }
+
+        [Fact]
+        public void An_operation_is_deleted_only_after_the_confirmation()
+        {
+            int id = Sale(502, 1, 50m, 50m);
+            using (var frm = new frmDeleteOperations())
+            {
+                frm.Show();
+                Field<ComboBox>(frm, "cmbOperations").SelectedValue = 3;
+                Field<RadioButton>(frm, "rdByNo").Checked = true;
+                Field<TextBox>(frm, "txtBookNo").Text = "1";
+                Field<TextBox>(frm, "txtTrNo").Text = "502";
+                foreach (string answer in new[] { "إلغاء", "تأكيد" })
+                {
+                    var t = new Timer { Interval = 50 };
+                    t.Tick += (s, e) =>
+                    {
+                        frmMakeSure sure = Application.OpenForms.OfType<frmMakeSure>().FirstOrDefault(f => f.Visible);
+                        if (sure == null) return;
+                        t.Dispose();
+                        Press(sure, answer);
+                    };
+                    t.Start();
+                    frm.GetType().GetMethod("btnDelete_Click", Private).Invoke(frm, new object[] { null, EventArgs.Empty });
+                    Assert.Equal(answer == "إلغاء", new DAL.TransactionsHD().getByTrID(id)?.Transaction_ID == id);
+                }
+            }
+        }
+
+        [Fact]
+        public void The_system_errors_screen_lists_an_error_the_program_logged()
+        {
+            string err = "System.Exception: test error " + Guid.NewGuid();
+            DBL.ErrorLog.ErrLog(err);
+            using (var frm = new frmSystemErrors())
+                Assert.Contains(err, frm.Controls.OfType<TextBox>().Single().Text);
+        }
+
+        [Fact]
+        public void Branch_sales_show_each_branch_total_and_their_sum()
+        {
+            fx.Execute("delete from TransactionsTable");
+            new DAL.Branche().Save(new Branch { BR_NAME = "North" });
+            var branches = new DAL.Branche().list();
+            int north = branches.FindIndex(b => b.BR_NAME == "North");
+            Sale(601, 1, 100m, 100m);
+            Sale(602, branches[north].BR_ID, 30m, 30m);
+            Sale(603, branches[north].BR_ID, 20m, 20m);
+            using (var frm = new ZalveRix.BranchesService.frmSalesReport())
+            {
+                frm.Show();
+                frm.GetType().GetMethod("btnShowDetails_Click", Private).Invoke(frm, new object[] { null, EventArgs.Empty });
+                Assert.Equal(2, Field<System.Data.DataTable>(frm, "dtReport").Rows.Count);
+                Assert.Equal(150m, decimal.Parse(Field<TextBox>(frm, "txtTotal").Text));
+                Field<CheckBox>(frm, "ckAll").Checked = false;
+                Field<ComboBox>(frm, "cmbBranches").SelectedIndex = north;
+                frm.GetType().GetMethod("btnShowDetails_Click", Private).Invoke(frm, new object[] { null, EventArgs.Empty });
+                Assert.Equal(50m, decimal.Parse(Field<TextBox>(frm, "txtTotal").Text));
+            }
+        }
+    }
+}
