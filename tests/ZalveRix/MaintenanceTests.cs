@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using Entity;
 using Xunit;
 using ZalveRix;
+using ZalveRix.FIX;
 using ZalveRix.GUI.Maintenance;
 
 namespace Tests
@@ -27,15 +28,19 @@ namespace Tests
 
         static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, Private).GetValue(o);
 
+        static void Click(object frm, string button) => frm.GetType().GetMethod(button, Private).Invoke(frm, new object[] { null, EventArgs.Empty });
+
         static void Press(Control parent, string text) => parent.Controls.OfType<Button>().First(b => b.Text.StartsWith(text)).PerformClick();
 
         /// <summary>Saves a cash sale of one line per price, its header carrying the amount given.</summary>
-        static int Sale(int no, int branch, decimal amount, params decimal[] prices)
+        static int Sale(int no, int branch, decimal amount, params decimal[] prices) => Sale(no, branch, amount, true, prices);
+
+        static int Sale(int no, int branch, decimal amount, bool posted, params decimal[] prices)
         {
             int id = new DAL.TransactionsHD().Save(new TransactionsHD
             {
                 Operation_ID = 3, Transaction_No = no, Transaction_Dates = Today, issyear = DateTime.Today.Year, Book_ID = 1, Br_ID = branch,
-                Transaction_Total = amount, Transaction_Amount = amount, IsPosted = true, Tim = "10:00", DISCTYPE = '=', MCNO = "1"
+                Transaction_Total = amount, Transaction_Amount = amount, IsPosted = posted, Tim = "10:00", DISCTYPE = '=', MCNO = "1"
             });
             for (int i = 0; i < prices.Length; i++)
                 new DAL.TransactionsDT().Save(new TransactionDT
@@ -117,6 +122,56 @@ namespace Tests
                 frm.GetType().GetMethod("btnShowDetails_Click", Private).Invoke(frm, new object[] { null, EventArgs.Empty });
                 Assert.Equal(50m, decimal.Parse(Field<TextBox>(frm, "txtTotal").Text));
             }
+        }
+
+        [Fact]
+        public void Fix_invoices_lists_a_posted_invoice_whose_header_differs_from_its_lines()
+        {
+            int id = Sale(701, 1, 999m, 120m, 80m);
+            using (var frm = new FIXINV())
+            {
+                frm.Show();
+                Field<RadioButton>(frm, "rdNotCorrectTotal").Checked = true;
+                Field<ComboBox>(frm, "cmbOperation").SelectedValue = 3;
+                Click(frm, "btnFindInv_Click");
+                System.Data.DataRow row = Field<System.Data.DataTable>(frm, "dtErr").Select("ID = " + id).Single();
+                Assert.Equal((999m, 200m), ((decimal)row["HTOTAL"], (decimal)row["DTOTAL"]));
+            }
+        }
+
+        [Fact]
+        public void Unposted_invoices_lists_an_empty_unposted_sale_and_the_fix_cancels_it()
+        {
+            int id = Sale(702, 1, 50m, false);
+            using (var frm = new frmTransactionStatus())
+            {
+                frm.Show();
+                Click(frm, "btnFindInv_Click");
+                Assert.Single(Field<System.Data.DataTable>(frm, "dtTr").Select("ID = " + id));
+                Click(frm, "btnFix_Click");
+            }
+            TransactionsHD hd = new DAL.TransactionsHD().getByTrID(id);
+            Assert.Equal((true, 0m), (hd.IsPosted, hd.Transaction_Amount));
+        }
+
+        [Fact]
+        public void A_sale_line_that_lost_its_header_is_listed_and_joined_back_by_its_invoice_number()
+        {
+            int id = Sale(703, 1, 40m, 40m);
+            fx.Execute("update TransactionsDetailsTable set Transaction_ID = 0 where INVNO = 703");
+            using (var frm = new frmMisedDet())
+            {
+                frm.Show();
+                DataGridView dg = Field<DataGridView>(frm, "dgResult");
+                Assert.Single(((System.Data.DataTable)dg.DataSource).Select("INVNO = 703"));
+                Assert.False(dg.Columns["MOVMNT"].Visible);
+            }
+            using (var frm = new frmAutoFix())
+            {
+                frm.Show();
+                Press(frm, "إصلاح");
+            }
+            Assert.Single(new DAL.TransactionsDT().getTransactionDetails(id));
         }
     }
 }
