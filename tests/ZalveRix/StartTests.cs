@@ -23,7 +23,7 @@ namespace Tests
         static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, Private).GetValue(o);
         static void Call(object o, string name, params object[] args) => o.GetType().GetMethod(name, Private).Invoke(o, args);
 
-        static void Login(string user, string password)
+        internal static void Login(string user, string password)
         {
             using (var frm = new frmLogin())
             {
@@ -75,6 +75,29 @@ namespace Tests
                 Assert.False(cUserCookie.Activation_Status);
             }
             fx.Execute("delete from TransactionsTable");
+        }
+
+        [Fact]
+        public void A_fresh_database_opens_the_main_window_enabled()
+        {
+            using (var fresh = new DatabaseFixture())
+            {
+                cUserCookie.db = fresh.Db;
+                try
+                {
+                    using (var main = new frmMain())
+                    {
+                        Call(main, "Check_Activation_Info");
+                        Assert.True(Field<Button>(main, "btnMPurchase").Enabled);
+                        Assert.True(Field<Panel>(main, "pnlTop").Enabled);
+                    }
+                }
+                finally
+                {
+                    cUserCookie.db = fx.Db;
+                    DAL.cSingletone.db = fx.Db;
+                }
+            }
         }
     }
 }
