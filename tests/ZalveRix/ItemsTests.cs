@@ -133,11 +133,9 @@ namespace Tests
         }
 
         [Fact]
-        public void Converting_two_items_into_a_third_prints_the_items_made_and_the_conversions_cost()
+        public void Converting_two_items_into_a_third_moves_their_stock_and_prints_the_conversions_cost()
         {
-            NewItem("T-OIL", 10, 2);
-            NewItem("T-FLOUR", 10, 5);
-            NewItem("T-CAKE", 30, 0);
+            int oil = NewItem("T-OIL", 10, 2), flour = NewItem("T-FLOUR", 10, 5), cake = NewItem("T-CAKE", 30, 0);
             cUserCookie.MCNO = "1";
             cUserCookie.Year = DateTime.Today.Year;
             cUserCookie.componyInfo = new Entity.ComponyInfo { Company_No = 1 };
@@ -154,6 +152,8 @@ namespace Tests
             }
             frm.FSave();
 
+            Func<int, decimal> stock = id => Convert.ToDecimal(Query("SELECT ISNULL(SUM(Qty), 0) FROM QQty WHERE Item_ID = " + id).Rows[0][0]);
+            Assert.Equal((-3m, -2m, 4m), (stock(oil), stock(flour), stock(cake)));
             var print = new DBL.Printing.Invoice.CreateITM { TrHD = Field<Entity.TransactionsHD>(frm, "HDObj"), DITM = Field<System.Collections.Generic.List<Entity.TransactionDT>>(frm, "DLST") };
             var figures = new System.Collections.Generic.List<string>();
             print.GetType().GetMethod("Totals", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(print, new object[] { new Action<string, string>((label, value) => figures.Add(label + " " + value)) });
