@@ -68,14 +68,23 @@ namespace DAL
             sqlParams[1].Value = ps.PCID;
             sqlParams[2] = new SqlParameter("otherOption", SqlDbType.Bit);
             sqlParams[2].Value = ps.otherOption;
-            return helper.executeQuery("Select PrinterName,Class,MOVMNT,BOOKNO,copies from QPrinterSettings where PrDcTyID = @PrDcTyID and PCID = @PCID and otherOption = @otherOption", sqlParams);
+            return OrDefault(helper.executeQuery("Select PrinterName,Class,MOVMNT,BOOKNO,copies from QPrinterSettings where PrDcTyID = @PrDcTyID and PCID = @PCID and otherOption = @otherOption", sqlParams), ps);
         }
         public DataTable listPrinters(Entity.Printing.cPrinterSettings ps)
         {
             SqlParameter[] sqlParams = new SqlParameter[2];
             sqlParams[0] = new SqlParameter("PrDcTyID", ps.PrDcTyID);
             sqlParams[1] = new SqlParameter("PCID", ps.PCID.Trim());
-            return helper.executeQuery("Select PrinterName,Class,DocDesc from QPrinterSettings where PrDcTyID = @PrDcTyID and PCID = @PCID", sqlParams);
+            return OrDefault(helper.executeQuery("Select PrinterName,Class,DocDesc from QPrinterSettings where PrDcTyID = @PrDcTyID and PCID = @PCID", sqlParams), ps);
+        }
+
+        /// <summary>A PC with no printer row of its own for the document type prints with the type's printing classes, on no named printer.</summary>
+        DataTable OrDefault(DataTable dt, Entity.Printing.cPrinterSettings ps)
+        {
+            if (dt == null || dt.Rows.Count > 0)
+                return dt;
+            return helper.executeQuery("select '' AS PrinterName, Class, DocDesc, 0 AS MOVMNT, 0 AS BOOKNO, 1 AS copies from PrinterDocuments where DocTypeID = @DocTypeID order by PrDcID",
+                new[] { new SqlParameter("DocTypeID", ps.PrDcTyID) });
         }
 
         public DataTable List_All_Document()

@@ -8,7 +8,7 @@ namespace ZalveRix
 {
     /// <summary>
     /// Base of the report forms: a report sets _dgResult, ReportTitle, ReportPeriod and SummLines;
-    /// btnPrint previews the grid under that title, one row a line, with the summary lines after
+    /// btnPrint prints the grid under that title, one row a line, with the summary lines after
     /// it, and btnExport saves the grid for Excel. Raping_Column_INX names the column whose text
     /// may wrap onto a second line.
     /// </summary>
@@ -37,7 +37,7 @@ namespace ZalveRix
         public rptParent()
         {
             Controls.AddRange(new Control[] { btnPrint, btnExport, btnExit, ptrInfo });
-            btnPrint.Click += (s, e) => { pdReport.DefaultPageSettings.Landscape = Landscap; if (_dgResult != null) new PrintPreviewDialog() { Document = pdReport }.ShowDialog(); };
+            btnPrint.Click += (s, e) => { pdReport.DefaultPageSettings.Landscape = Landscap; if (_dgResult != null) DBL.Printing.PrintOut.Send(pdReport); };
             btnExport.Click += (s, e) => { if (_dgResult != null) new DBL.ExcelTools2() { FilePath = DBL.AppSetting.EXLPTH != "" ? DBL.AppSetting.EXLPTH : Application.StartupPath + @"\EXCEL\" }.Export(_dgResult); };
             btnExit.Click += (s, e) => Close();
             pdReport.BeginPrint += (s, e) => printRow = 0;

@@ -1,6 +1,8 @@
+using System.Linq;
+
 namespace DBL
 {
-    /// <summary>Settings of one machine, from the MCSettings rows of its PCID.</summary>
+    /// <summary>Settings of one machine, from the MCSettings rows of its PCID over those of no PCID, the defaults.</summary>
     public static class MCSetting
     {
         public static int Company_NO = 1;
@@ -9,7 +11,7 @@ namespace DBL
 
         public static void LoadSetting(string PCID)
         {
-            foreach (Entity.MCSettings s in new DAL.MCSettings().ListSetting(PCID))
+            foreach (Entity.MCSettings s in new DAL.MCSettings().ListSetting("").Concat(new DAL.MCSettings().ListSetting(PCID)))
             {
                 string name = s.SettingName == "COMPNO" ? nameof(Company_NO) : s.SettingName == "EnWhatsUp" ? nameof(enWhatsapp) : s.SettingName;
                 AppSetting.Assign(typeof(MCSetting), name, s.SettingValue);

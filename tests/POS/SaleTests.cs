@@ -36,7 +36,8 @@ namespace Tests
             cSingleTone.CurrDate = int.Parse(DateTime.Today.ToString("yyyyMMdd"));
             cSingleTone.ISSYEAR = DateTime.Today.Year;
             cSingleTone.Shift = 1;
-            cSingleTone.POSINVPAPER = "Printing.Invoice.cPrintInvoice";
+            DBL.MCSetting.LoadSetting("NEW-TILL");
+            cSingleTone.POSINVPAPER = DBL.MCSetting.INVPAPER;
         }
 
         static object Call(object o, string name, params object[] args) =>

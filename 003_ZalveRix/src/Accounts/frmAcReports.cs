@@ -480,7 +480,7 @@ namespace ZalveRix.Accounts
             dbSetting = new cSettings();
             try
             {
-                this.pdAccountReport.Print();
+                DBL.Printing.PrintOut.Send(this.pdAccountReport);
             }
             catch { }
         }

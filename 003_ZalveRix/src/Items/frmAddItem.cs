@@ -1311,8 +1311,7 @@ namespace ZalveRix.Items
                       if (LableObj != null)
                       {
                          lable = (cPrintLable)LableObj; 
-                          this.PrinterSettings.PrinterName = frm.Printer_Name.Trim();                         
-                          pdLable.Print();
+                          DBL.Printing.PrintOut.Send(pdLable, frm.Printer_Name.Trim());
                       }
                     }
                 }
@@ -1524,7 +1523,6 @@ namespace ZalveRix.Items
 
         private void pdLable_BeginPrint(object sender, System.Drawing.Printing.PrintEventArgs e)
         {
-            pdLable.DefaultPageSettings.PrinterSettings.PrinterName = PrinterSettings.PrinterName;
             pdLable.DefaultPageSettings.PaperSize = lable.getSize();
         }
 

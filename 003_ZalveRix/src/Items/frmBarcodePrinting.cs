@@ -139,14 +139,12 @@ namespace ZalveRix.Items
             if (stnObj.getBarCodeLabelNo() == 1)
             {
                 pdSmallLable.DefaultPageSettings.PaperSize = cPapers.getPaperSize('B');
-                pdSmallLable.DefaultPageSettings.PrinterSettings.PrinterName = stnObj.getPrinterName('B');
-                pdSmallLable.Print();
+                DBL.Printing.PrintOut.Send(pdSmallLable, stnObj.getPrinterName('B'));
             }
             else
             {
                 pdLable.DefaultPageSettings.PaperSize = cPapers.getPaperSize('R');
-                pdLable.DefaultPageSettings.PrinterSettings.PrinterName = stnObj.getPrinterName('B');
-                pdLable.Print();
+                DBL.Printing.PrintOut.Send(pdLable, stnObj.getPrinterName('B'));
             }
 
         }

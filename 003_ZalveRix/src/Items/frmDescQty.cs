@@ -20,7 +20,7 @@ namespace ZalveRix.Items
                 e.Graphics.DrawString(Item_Desc + "\n" + ItemNotes, new Font("Tahoma", 10F), Brushes.Black, e.MarginBounds, new StringFormat(StringFormatFlags.DirectionRightToLeft));
                 e.HasMorePages = --left > 0;
             };
-            pd.Print();
+            DBL.Printing.PrintOut.Send(pd);
         }
     }
 

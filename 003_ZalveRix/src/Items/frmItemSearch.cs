@@ -492,7 +492,7 @@ namespace ZalveRix.Items
         private void btnPrint_Click(object sender, EventArgs e)
         {
             if(ToolObj.Ask_Dialog("سوف تقوم بطباعة قائمة الأصناف"))
-            pd.Print();
+            DBL.Printing.PrintOut.Send(pd);
         }
 
         private void pd_PrintPage(object sender, PrintPageEventArgs e)
@@ -715,7 +715,6 @@ namespace ZalveRix.Items
 
         private void pdVLable_BeginPrint(object sender, PrintEventArgs e)
         {
-            pdVLable.DefaultPageSettings.PrinterSettings.PrinterName = PrinterSettings.PrinterName;
             pdVLable.DefaultPageSettings.PaperSize = VaLable.getSize();
         }
 
@@ -779,8 +778,7 @@ namespace ZalveRix.Items
                 object ob = DBL.LoadDll.Load("DBL", frm.Class);
                 if (ob != null)
                     lable = (DBL.Printing.Lables.cPrintLable)ob;
-                PrinterSettings.PrinterName = frm.Printer_Name.Trim();
-                pdLable.Print();
+                DBL.Printing.PrintOut.Send(pdLable, frm.Printer_Name.Trim());
             }
         }
 
@@ -798,14 +796,12 @@ namespace ZalveRix.Items
                 object ob = DBL.LoadDll.Load("DBL", frm.Class);
                 if (ob != null)
                     VaLable = new ValidityLables();
-                PrinterSettings.PrinterName = frm.Printer_Name.Trim();
-                pdVLable.Print();
+                DBL.Printing.PrintOut.Send(pdVLable, frm.Printer_Name.Trim());
             }
         }
 
         private void pdLable_BeginPrint(object sender, PrintEventArgs e)
         {
-            pdLable.DefaultPageSettings.PrinterSettings.PrinterName = PrinterSettings.PrinterName;
             pdLable.DefaultPageSettings.PaperSize = lable.getSize();
         }
 

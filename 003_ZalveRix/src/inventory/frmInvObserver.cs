@@ -241,7 +241,7 @@ namespace ZalveRix.inventory
 
                 for (int f = 0; f < 1; f++)
                 {
-                    pd.Print();
+                    DBL.Printing.PrintOut.Send(pd);
                 }
                 if (MessageBox.Show("هل تمت الطباعة", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
                 {

@@ -30,8 +30,7 @@ namespace DBL.Printing
             if (dg.RightToLeft == RightToLeft.Yes) cols.Reverse();
             printDocument.BeginPrint += (s, e) => { row = 0; page = 0; };
             printDocument.PrintPage += PrintPage;
-            using (var dlg = new PrintPreviewDialog { Document = printDocument })
-                dlg.ShowDialog();
+            PrintOut.Send(printDocument);
         }
 
         void PrintPage(object sender, PrintPageEventArgs e)

@@ -7,13 +7,14 @@ namespace DBL.Printing
     {
         public Entity.Printing.cPrinterSettings SettObj { get; set; }
 
-        /// <summary>Creates the document's printing class and copies its printer into SettObj; null when none is set.</summary>
+        /// <summary>Creates the document's printing class and copies its printer and copies into SettObj; null when none is set.</summary>
         public object Fill_Printer_Settngs()
         {
             DataTable dt = new DAL.cPrinterSettings().getPrinterClass(SettObj);
             if (dt == null || dt.Rows.Count == 0)
                 return null;
             SettObj.PrinterName = dt.Rows[0]["PrinterName"].ToString().Trim();
+            SettObj.copies = System.Convert.ToInt32(dt.Rows[0]["copies"]);
             return LoadDll.Load("DBL", dt.Rows[0]["Class"].ToString());
         }
     }

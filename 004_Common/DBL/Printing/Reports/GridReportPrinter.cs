@@ -1,11 +1,10 @@
 using System.Drawing;
 using System.Drawing.Printing;
-using System.Windows.Forms;
 using DBL.Printing.Reports.PEntity;
 
 namespace DBL.Printing.Reports
 {
-    /// <summary>Previews a report on pages: title and filter, the table right to left, then the summary.</summary>
+    /// <summary>Prints a report on pages: title and filter, the table right to left, then the summary.</summary>
     public class GridReportPrinter
     {
         readonly ReportDocument Report;
@@ -21,8 +20,7 @@ namespace DBL.Printing.Reports
             var pd = new PrintDocument();
             pd.BeginPrint += (s, e) => row = 0;
             pd.PrintPage += PrintPage;
-            using (var dlg = new PrintPreviewDialog { Document = pd })
-                dlg.ShowDialog();
+            PrintOut.Send(pd);
         }
 
         void PrintPage(object sender, PrintPageEventArgs e)

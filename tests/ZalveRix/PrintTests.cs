@@ -1,0 +1,135 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>Prints from the screens on a machine with no printer: each print is saved as a PNG under Prints/.</summary>
+    [Collection("Database")]
+    public class PrintTests
+    {
+        readonly DatabaseFixture fx;
+        static readonly string Prints = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Prints");
+
+        public PrintTests(DatabaseFixture fx)
+        {
+            this.fx = fx;
+            global::ZalveRix.cUserCookie.db = fx.Db;
+        }
+
+        static T Field<T>(object o, string name) =>
+            (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+
+        /// <summary>Runs the print and returns the one PNG it wrote, checked to hold a drawing.</summary>
+        static string Printed(Action print, int pages = 1)
+        {
+            string[] before = Directory.Exists(Prints) ? Directory.GetFiles(Prints) : new string[0];
+            print();
+            string[] files = Directory.GetFiles(Prints, "*.png").Except(before).OrderBy(x => x).ToArray();
+            Assert.Equal(pages, files.Length);
+            foreach (string file in files)
+            {
+                using (var bmp = new Bitmap(file))
+                    Assert.Contains(Enumerable.Range(0, bmp.Width / 3).SelectMany(x => Enumerable.Range(0, bmp.Height / 3).Select(y => bmp.GetPixel(x * 3, y * 3))), p => p.R < 128);
+                File.Delete(file);
+            }
+            return files[0];
+        }
+
+        static object Printing(int type, string pcid, Entity.Printing.cPrinterSettings sett) =>
+            new DBL.Printing.cPrinterSettings { SettObj = Set(sett, type, pcid) }.Fill_Printer_Settngs();
+
+        static Entity.Printing.cPrinterSettings Set(Entity.Printing.cPrinterSettings s, int type, string pcid)
+        {
+            s.PrDcTyID = type;
+            s.PCID = pcid;
+            return s;
+        }
+
+        /// <summary>A report as the report screens make one: the grid, its title and period and the total under it.</summary>
+        class Report : global::ZalveRix.rptParent
+        {
+            public Report(DataGridView dg)
+            {
+                Controls.Add(_dgResult = dg);
+                ReportTitle = "ميزان المراجعة";
+                ReportPeriod = "2026/01/01 - 2026/12/31";
+                SummLines.Add(new DBL.Printing.TablePrinting.SummaryLine { Line = "الإجمالي : 1,250.00" });
+            }
+
+            public void Print() => btnPrint.PerformClick();
+        }
+
+        [Fact]
+        public void A_report_prints_its_grid_and_totals()
+        {
+            var dg = new DataGridView();
+            dg.Columns.Add("Account", "الحساب");
+            dg.Columns.Add("Balance", "الرصيد");
+            for (int i = 0; i < 60; i++)
+                dg.Rows.Add("Account " + i, "1,250.00");
+            using (var f = new Report(dg))
+            {
+                f.Show();
+                Printed(f.Print, 2);
+            }
+        }
+
+        [Fact]
+        public void An_invoice_of_a_pc_with_no_printer_row_prints_with_the_default_class_and_one_copy()
+        {
+            var sett = new Entity.Printing.cPrinterSettings();
+            var inv = Assert.IsType<DBL.Printing.Invoice.cPrintInvoice>(Printing(1, "PC-NEW", sett));
+            Assert.Equal(("", 1), (sett.PrinterName, sett.copies));
+            inv.TrHD = new Entity.TransactionsHD { Transaction_No = 4711, Transaction_Total = 100, Transaction_Amount = 100, VATLIN = 15 };
+            inv.copies = sett.copies;
+            string file = Printed(() => inv.Print(new List<Entity.TransactionDT> { new Entity.TransactionDT { ItemDescription = "Rice", Item_qty = 2, Item_Price = 50, Item_Total = 100 } }));
+            Assert.StartsWith("Invoice_4711_", Path.GetFileName(file));
+
+            fx.Execute("INSERT INTO PrinterSetting (MOVMNT, BOOKNO, PrDcID, PrinterName, PCID, copies, otherOption) VALUES (3, 1, 1, @p, 'PC-OWN', 2, 0)", new SqlParameter("p", "Counter printer"));
+            sett = new Entity.Printing.cPrinterSettings();
+            Printing(1, "PC-OWN", sett);
+            Assert.Equal(("Counter printer", 2), (sett.PrinterName, sett.copies));
+        }
+
+        [Fact]
+        public void A_voucher_prints_its_lines()
+        {
+            var voucher = Assert.IsAssignableFrom<DBL.Printing.Vouchers.VoucherStruct>(Printing(5, "PC-NEW", new Entity.Printing.cPrinterSettings()));
+            using (var f = new Form())
+            {
+                var dg = new DataGridView();
+                f.Controls.Add(dg);
+                dg.Columns.Add("Cr", "دائن");
+                dg.Columns.Add("Db", "مدين");
+                dg.Rows.Add("250.00", "");
+                dg.Rows.Add("", "250.00");
+                f.Show();
+                voucher.dg = dg;
+                voucher.MOVMNT = "قيد يومية";
+                voucher.TRNO = "12";
+                Printed(() => voucher.Print());
+            }
+        }
+
+        [Fact]
+        public void Labels_print_each_item_and_the_label_printers_list_the_default_classes()
+        {
+            var list = new DAL.cPrinterSettings().listPrinters(Set(new Entity.Printing.cPrinterSettings(), 2, "PC-NEW"));
+            Assert.Equal(new[] { "Printing.Lables.cPrintLable", "Printing.Lables.ValidityLables" }, list.Rows.Cast<DataRow>().Select(r => r["Class"].ToString()));
+            using (var f = new global::ZalveRix.Items.frmBarcodePrinting())
+            {
+                f.Show();
+                Field<DataTable>(f, "dtItems").Rows.Add("1001", "Water", 2, 1.5);
+                Printed(() => Field<Button>(f, "btnPrint").PerformClick());
+            }
+        }
+    }
+}
