@@ -45,7 +45,6 @@ INSERT INTO AppFormsTable (frmID, mnuID, frmName, frmAlise, frmEnAlise, frmOptio
     (25, 7, 'GUI.Transactions.frmTransfare', N'تحويل داخلي', N'Stock Transfer', 0, '', 25),
     (26, 7, 'inventory.frmInvObserver', N'مراقب الجرد', N'Stocktaking', 0, '', 26),
     (27, 7, 'inventory.frmFillInventory', N'الترصيد على محضر جرد', N'Stocktaking Balance', 0, '', 27),
-    (29, 7, 'GUI.Items.frmItemValidity', N'ملصقات الصلاحية', N'Expiry Labels', 0, '', 29),
     (30, 7, 'GUI.Manufacturing.frmBOM', N'قوائم المواد', N'Bills of Materials', 0, '', 30),
     (31, 7, 'GUI.Manufacturing.frmProductionOrder', N'أوامر الإنتاج', N'Production Orders', 0, '', 31),
     (32, 3, 'Accounts.frmAccounts', N'بطاقات الحسابات', N'Accounts', 0, 'S', 32),
