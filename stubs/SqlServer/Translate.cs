@@ -42,7 +42,11 @@ public partial class Engine
             int start = i;
             for (int k = 0; k < pre.GetValueOrDefault(i); k++) sb.Append("tsql_add(");
             if (comma.Contains(i)) sb.Append(", "); else Step(ref i);
-            for (int j = start; j <= i; j++) for (int k = 0; k < post.GetValueOrDefault(j); k++) sb.Append(")");
+            for (int j = start; j <= i; j++)
+            {
+                for (int k = 0; k < post.GetValueOrDefault(j); k++) sb.Append(")");
+                if (adds.Names.TryGetValue(j, out var typed)) sb.Append(" AS " + Quote(typed));
+            }
         }
         void Step(ref int i)
         {
@@ -185,6 +189,13 @@ public partial class Engine
     {
         public List<BinaryExpression> Found = new();
         public override void Visit(BinaryExpression node) { if (node.BinaryExpressionType == BinaryExpressionType.Add) Found.Add(node); }
+        // SQL Server names an unaliased column of a result as the query spells it, SQLite as the table does.
+        public Dictionary<int, string> Names = new();
+        public override void Visit(SelectScalarExpression node)
+        {
+            if (node.ColumnName == null && node.Expression is ColumnReferenceExpression { ColumnType: ColumnType.Regular } c)
+                Names[node.LastTokenIndex] = c.MultiPartIdentifier.Identifiers[^1].Value;
+        }
     }
 
     static object Add(object a, object b)

@@ -12,7 +12,7 @@ namespace ZalveRix.DB
         public DataTable getMisedData()
         {
             Connect();
-            string sql = "Select ID,INVNO,Operation_ID as movmnt,INVLN,Item_Code from TransactionsDetailsTable where Transaction_ID = 0 and Operation_ID = 3";
+            string sql = "Select ID,INVNO,Operation_ID as MOVMNT,INVLN,Item_Code from TransactionsDetailsTable where Transaction_ID = 0 and Operation_ID = 3";
             cmd = new System.Data.SqlClient.SqlCommand(sql, con);
             adapt = new System.Data.SqlClient.SqlDataAdapter(cmd);
             DataTable dt = new DataTable();
@@ -191,7 +191,7 @@ namespace ZalveRix.DB
         public DataTable getInvHD()
         {
             Connect();
-            string sql = string.Format("Select Transaction_ID as ID,Transaction_No as INVNO,Transaction_Dates,Operation_ID as movmnt,issyear,Book_ID as BOOK from TransactionsTable order by Transaction_No");
+            string sql = string.Format("Select Transaction_ID as ID,Transaction_No as INVNO,Transaction_Dates,Operation_ID as MOVMNT,issyear,Book_ID as BOOK from TransactionsTable order by Transaction_No");
             cmd = new System.Data.SqlClient.SqlCommand(sql, con);
             adapt = new System.Data.SqlClient.SqlDataAdapter(cmd);
             DataTable dt = new DataTable();
@@ -306,7 +306,7 @@ namespace ZalveRix.DB
         public DataTable getNotPosted()
         {
             Connect();
-            string sql = string.Format("Select Transaction_ID as ID,Transaction_No as INVNO,Transaction_Dates,Operation_ID as movmnt,issyear,Book_ID as BOOK,Transaction_Amount As Amount from TransactionsTable where IsPosted = 'false' order by Transaction_No");
+            string sql = string.Format("Select Transaction_ID as ID,Transaction_No as INVNO,Transaction_Dates,Operation_ID as MOVMNT,issyear,Book_ID as BOOK,Transaction_Amount As Amount from TransactionsTable where IsPosted = 'false' order by Transaction_No");
             cmd = new System.Data.SqlClient.SqlCommand(sql, con);
             adapt = new System.Data.SqlClient.SqlDataAdapter(cmd);
             DataTable dt = new DataTable();
@@ -327,7 +327,7 @@ namespace ZalveRix.DB
         public DataTable getNotPosted(int MOVMNT)
         {
             Connect();
-            string sql = string.Format("Select Transaction_ID as ID,Transaction_No as INVNO,Transaction_Dates,Operation_ID as movmnt,issyear,Book_ID as BOOK,Transaction_Amount As Amount from TransactionsTable where Operation_ID = {0} and  IsPosted = 'false' order by Transaction_No", MOVMNT);
+            string sql = string.Format("Select Transaction_ID as ID,Transaction_No as INVNO,Transaction_Dates,Operation_ID as MOVMNT,issyear,Book_ID as BOOK,Transaction_Amount As Amount from TransactionsTable where Operation_ID = {0} and  IsPosted = 'false' order by Transaction_No", MOVMNT);
             cmd = new System.Data.SqlClient.SqlCommand(sql, con);
             adapt = new System.Data.SqlClient.SqlDataAdapter(cmd);
             DataTable dt = new DataTable();
@@ -348,7 +348,7 @@ namespace ZalveRix.DB
         public DataTable getTransactionHD(int MOVMNT,int INVNO)
         {
             Connect();
-            string sql = string.Format("Select Transaction_ID as ID,Transaction_No as INVNO,Transaction_Dates,Operation_ID as movmnt,issyear,Book_ID as BOOK,Transaction_Amount As Amount from TransactionsTable where Operation_ID = {0} and Transaction_No = {1}",MOVMNT,INVNO);
+            string sql = string.Format("Select Transaction_ID as ID,Transaction_No as INVNO,Transaction_Dates,Operation_ID as MOVMNT,issyear,Book_ID as BOOK,Transaction_Amount As Amount from TransactionsTable where Operation_ID = {0} and Transaction_No = {1}",MOVMNT,INVNO);
             cmd = new System.Data.SqlClient.SqlCommand(sql, con);
             adapt = new System.Data.SqlClient.SqlDataAdapter(cmd);
             DataTable dt = new DataTable();

@@ -85,7 +85,7 @@ namespace ZalveRix.Items
                 dgSearchResults.Columns[stUnitColumns].HeaderText = stUnit;
                 dgSearchResults.Columns[stUnitColumns].Width = 50;
                 
-                dgSearchResults.Columns["QtyInUnite"].Visible = false;
+                dgSearchResults.Columns["QtyinUnite"].Visible = false;
              
                 dgSearchResults.Columns["ItemPrice"].Visible = false;
             }

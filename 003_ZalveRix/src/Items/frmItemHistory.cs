@@ -292,10 +292,10 @@ namespace ZalveRix.Items
             dgItemHistory.Columns["ItemCode"].Width = 88;
             dgItemHistory.Columns["ItemCode"].SortMode = DataGridViewColumnSortMode.NotSortable;
 
-            dgItemHistory.Columns["IN"].HeaderText = "دخول";
-            dgItemHistory.Columns["IN"].Width = 65;
-            dgItemHistory.Columns["IN"].SortMode = DataGridViewColumnSortMode.NotSortable;
-            dgItemHistory.Columns["IN"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+            dgItemHistory.Columns["In"].HeaderText = "دخول";
+            dgItemHistory.Columns["In"].Width = 65;
+            dgItemHistory.Columns["In"].SortMode = DataGridViewColumnSortMode.NotSortable;
+            dgItemHistory.Columns["In"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
 
             dgItemHistory.Columns["Out"].HeaderText = "خروج";
             dgItemHistory.Columns["Out"].Width = 65;

@@ -114,7 +114,7 @@ namespace ZalveRix.Items
                 dgSearchResuts.Columns[0].Visible = false;
                 dgSearchResuts.Columns["GroupID"].Visible = false;
                 dgSearchResuts.Columns["ItemDescription_En"].Visible = false;
-                dgSearchResuts.Columns["QtyinUnite"].Visible = false;
+                dgSearchResuts.Columns["QtyInUnite"].Visible = false;
                 dgSearchResuts.Columns["MinPrice"].Visible = false;
                 dgSearchResuts.Columns["ItemLastCost"].Visible = false;
                 dgSearchResuts.Columns["untename"].Visible = false;
@@ -157,7 +157,7 @@ namespace ZalveRix.Items
                 dgSearchResuts.Columns["VATPRIC"].DisplayIndex = dgSearchResuts.Columns.Count - 4;
                 dgSearchResuts.Columns["VATPRIC"].DefaultCellStyle.Format = "n";
                 dgSearchResuts.Columns["VATPRIC"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
-                dgSearchResuts.Columns["QtyinUnite"].Visible = false;
+                dgSearchResuts.Columns["QtyInUnite"].Visible = false;
                 dgSearchResuts.Columns["stock"].Visible = cUserCookie.UserObj.CanSeeStock;
                 dgSearchResuts.Columns["stock"].HeaderText ="الرصيد";
                 dgSearchResuts.Columns["stock"].Width = 55;
@@ -304,11 +304,11 @@ namespace ZalveRix.Items
 
                     txtCode.Text = dgSearchResuts["ItemCode", dgSearchResuts.CurrentCell.RowIndex].Value.ToString().Trim();
                     txtDescription.Text = dgSearchResuts["ItemDescription", dgSearchResuts.CurrentCell.RowIndex].Value.ToString().Trim();
-                    txtWHDesc.Text = dgSearchResuts["wh_desc", dgSearchResuts.CurrentCell.RowIndex].Value.ToString().Trim();
+                    txtWHDesc.Text = dgSearchResuts["WH_DESC", dgSearchResuts.CurrentCell.RowIndex].Value.ToString().Trim();
                     decimal qty = 0;
                     decimal whqty = 0;
                     decimal.TryParse(dgSearchResuts["stock", dgSearchResuts.CurrentCell.RowIndex].Value.ToString(), out whqty);
-                    decimal.TryParse(dgSearchResuts["QtyinUnite", dgSearchResuts.CurrentCell.RowIndex].Value.ToString(),out qty);
+                    decimal.TryParse(dgSearchResuts["QtyInUnite", dgSearchResuts.CurrentCell.RowIndex].Value.ToString(),out qty);
                     decimal.TryParse(dgSearchResuts["SalesPrice", dgSearchResuts.CurrentCell.RowIndex].Value.ToString(), out Item_Price);
                     txtWHQty.Text = whqty.ToString("0.##");
                     string strx = (qty.ToString("0.##") + " X " +dgSearchResuts[stUnitColumns, dgSearchResuts.CurrentCell.RowIndex].Value.ToString().Trim());

@@ -362,8 +362,8 @@ namespace ZalveRix.Items
                 _ItemName = dgQty[2, dgQty.CurrentCell.RowIndex].Value.ToString();
                 _fileDate = ToolObj.ret_Date(txtFromDay, txtFromMonth, txtFromYear, cUserCookie.DatType);
                 _toDate = ToolObj.ret_Date(txtToDay, txtToMonth, txtToYear, cUserCookie.DatType);
-                int.TryParse(dgQty["wh_no", dgQty.CurrentCell.RowIndex].Value.ToString(), out _wh_No);
-                _wh_Name = dgQty["wh_desc", dgQty.CurrentCell.RowIndex].Value.ToString();
+                int.TryParse(dgQty["WH_NO", dgQty.CurrentCell.RowIndex].Value.ToString(), out _wh_No);
+                _wh_Name = dgQty["WH_DESC", dgQty.CurrentCell.RowIndex].Value.ToString();
                 if (_fileDate > 0 && _toDate > 0)
                 {
                     _fileDate = ToolObj.ret_Date(txtFromDay, txtFromMonth, txtFromYear, cUserCookie.DatType);

@@ -226,8 +226,8 @@ namespace ZalveRix.PO
             dgResult.Columns["Order"].HeaderText = "الطلب";
             dgResult.Columns["Order"].Width = 55;
             //
-            dgResult.Columns["select"].HeaderText = "تحديد";
-            dgResult.Columns["select"].Width = 55;    
+            dgResult.Columns["Select"].HeaderText = "تحديد";
+            dgResult.Columns["Select"].Width = 55;    
 
             decimal Stock, Purch, Sales, Proposal;
             Proposal = 0;

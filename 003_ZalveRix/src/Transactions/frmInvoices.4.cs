@@ -848,18 +848,18 @@ namespace ZalveRix.Transactions
         {
 
             int WH_NO = 0;
-            int.TryParse(dgTransactionDetails["wh_no", RINX].Value.ToString(), out WH_NO);
+            int.TryParse(dgTransactionDetails["WH_NO", RINX].Value.ToString(), out WH_NO);
 
             DAL.wherehouses WH = new DAL.wherehouses();
 
             Entity.wherehouses W = WH.getWherehouse(WH_NO);
 
             if (W != null && W.wh_no > 0)
-                dgTransactionDetails["wh_desc", RINX].Value = W.wh_desc;
+                dgTransactionDetails["WH_DESC", RINX].Value = W.wh_desc;
             else
             {
-                dgTransactionDetails["wh_no", RINX].Value = DefWH.wh_no;
-                dgTransactionDetails["wh_desc", RINX].Value = DefWH.wh_desc;
+                dgTransactionDetails["WH_NO", RINX].Value = DefWH.wh_no;
+                dgTransactionDetails["WH_DESC", RINX].Value = DefWH.wh_desc;
             }
 
         }

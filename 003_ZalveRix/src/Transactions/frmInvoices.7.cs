@@ -278,7 +278,7 @@ namespace ZalveRix.Transactions
                 if (cUserCookie.UserObj.CanSeeStock && dgTransactionDetails["Item_ID", e.RowIndex].Value != null)
                 {
                     int.TryParse(dgTransactionDetails["Item_ID", e.RowIndex].Value.ToString(), out itemID);
-                    int.TryParse(dgTransactionDetails["wh_no", e.RowIndex].Value.ToString(), out whNo);
+                    int.TryParse(dgTransactionDetails["WH_NO", e.RowIndex].Value.ToString(), out whNo);
 
                     if (itemID > 0)
                         s += "الرصيد: " + itmDAL.getItemStock(whNo, itemID).ToString();
@@ -376,7 +376,7 @@ namespace ZalveRix.Transactions
             int _itemID = 0, _whNo = 0;
 
             int.TryParse(dgTransactionDetails["Item_ID", INX].Value.ToString(), out _itemID);
-            int.TryParse(dgTransactionDetails["wh_no", INX].Value.ToString(), out _whNo);
+            int.TryParse(dgTransactionDetails["WH_NO", INX].Value.ToString(), out _whNo);
 
             if (!InvoiceTools.CheckStock(Invoice_Type_ID, _itemID, _whNo, getItemInvQty(_itemID)))
                 dgTransactionDetails["Qty", INX].Value = 0;

@@ -118,8 +118,8 @@ namespace ZalveRix.inventory
                 if (dgPerTime.Rows.Count > 0)
                 {
                     dgPerTime.Columns["USID"].Visible = false;
-                    dgPerTime.Columns["FULL_NAME"].HeaderText = "Name";
-                    dgPerTime.Columns["FULL_NAME"].Width = 150;
+                    dgPerTime.Columns["Full_NAME"].HeaderText = "Name";
+                    dgPerTime.Columns["Full_NAME"].Width = 150;
                     dgPerTime.Columns["UTIME"].HeaderText = "Update";
                     dgPerTime.Columns["UTIME"].Width = 50;
                 }
@@ -134,7 +134,7 @@ namespace ZalveRix.inventory
             int.TryParse(dgPerTime["USID", dgPerTime.CurrentCell.RowIndex].Value.ToString(), out USID);
             int.TryParse(dgPerTime["UTIME", dgPerTime.CurrentCell.RowIndex].Value.ToString(), out UTIME);
             Location = LocationsList[lstLocation.SelectedIndex].Trim();
-            Per_Name = dgPerTime["Full_Name", dgPerTime.CurrentCell.RowIndex].Value.ToString();
+            Per_Name = dgPerTime["Full_NAME", dgPerTime.CurrentCell.RowIndex].Value.ToString();
             if (USID > 0 && UTIME > 0)
             {
                 InvPaper = invDAL.getPaper(issdat, Location, USID, UTIME);

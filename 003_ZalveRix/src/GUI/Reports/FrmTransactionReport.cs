@@ -101,7 +101,7 @@ namespace ZalveRix.GUI.Reports
 
                 dgResult.Columns["Db"].HeaderText = "دائن";
                 dgResult.Columns["Db"].Width = 85;
-                dgResult.Columns["DB"].DefaultCellStyle.Format = "n";
+                dgResult.Columns["Db"].DefaultCellStyle.Format = "n";
 
                 dgResult.Columns["Cr"].HeaderText = "مدين";
                 dgResult.Columns["Cr"].Width = 85;

@@ -30,14 +30,14 @@ namespace ZalveRix.GUI.Accounts.Reports {
 
         private void Format_DG() {
             if (dg.DataSource != null && dg.Rows.Count > 0) {
-                dg.Columns["MOVMNT"].Visible = false;
+                dg.Columns["movmnt"].Visible = false;
                 dg.Columns["Operation_Ar_Name"].HeaderText = "الحركـــــة";
                 dg.Columns["Operation_Ar_Name"].Width = 150;
                 dg.Columns["INVNO"].HeaderText = "الرقم";
                 dg.Columns["INVNO"].Width = 100;
-                dg.Columns["ISSDAT"].HeaderText = "التاريـــخ";
-                dg.Columns["ISSDAT"].Width = 100;
-                dg.Columns["ISSDAT"].DefaultCellStyle.Format = "####-##-##";
+                dg.Columns["issdat"].HeaderText = "التاريـــخ";
+                dg.Columns["issdat"].Width = 100;
+                dg.Columns["issdat"].DefaultCellStyle.Format = "####-##-##";
                 dg.Columns["TrAmount"].HeaderText = "مبلغ العملية";
                 dg.Columns["TrAmount"].Width = 100;
                 dg.Columns["TrAmount"].DefaultCellStyle.Format = "n";
