@@ -177,9 +177,9 @@ namespace ZalveRix.DB
             dt.Columns.Add(INVNO);
             DataColumn MOVMNT = new DataColumn("MOVMNT", System.Type.GetType("System.Int32"));
             dt.Columns.Add(MOVMNT);
-            DataColumn HTotal = new DataColumn("HTotal", System.Type.GetType("System.Decimal"));
+            DataColumn HTotal = new DataColumn("HTOTAL", System.Type.GetType("System.Decimal"));
             dt.Columns.Add(HTotal);
-            DataColumn DTotal = new DataColumn("DTotal", System.Type.GetType("System.Decimal"));
+            DataColumn DTotal = new DataColumn("DTOTAL", System.Type.GetType("System.Decimal"));
             dt.Columns.Add(DTotal);
             DataColumn BOOK = new DataColumn("BOOK", System.Type.GetType("System.Int32"));
             dt.Columns.Add(BOOK);

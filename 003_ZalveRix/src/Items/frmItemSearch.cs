@@ -114,7 +114,7 @@ namespace ZalveRix.Items
                 dgSearchResuts.Columns[0].Visible = false;
                 dgSearchResuts.Columns["GroupID"].Visible = false;
                 dgSearchResuts.Columns["ItemDescription_En"].Visible = false;
-                dgSearchResuts.Columns["QtyInUnite"].Visible = false;
+                dgSearchResuts.Columns["QtyinUnite"].Visible = false;
                 dgSearchResuts.Columns["MinPrice"].Visible = false;
                 dgSearchResuts.Columns["ItemLastCost"].Visible = false;
                 dgSearchResuts.Columns["untename"].Visible = false;
@@ -157,7 +157,7 @@ namespace ZalveRix.Items
                 dgSearchResuts.Columns["VATPRIC"].DisplayIndex = dgSearchResuts.Columns.Count - 4;
                 dgSearchResuts.Columns["VATPRIC"].DefaultCellStyle.Format = "n";
                 dgSearchResuts.Columns["VATPRIC"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
-                dgSearchResuts.Columns["QtyInUnite"].Visible = false;
+                dgSearchResuts.Columns["QtyinUnite"].Visible = false;
                 dgSearchResuts.Columns["stock"].Visible = cUserCookie.UserObj.CanSeeStock;
                 dgSearchResuts.Columns["stock"].HeaderText ="الرصيد";
                 dgSearchResuts.Columns["stock"].Width = 55;
@@ -210,7 +210,7 @@ namespace ZalveRix.Items
                     msger.Item_ID = (int)dgSearchResuts[0, dgSearchResuts.CurrentCell.RowIndex].Value;
                     msger.Item_Code = dgSearchResuts[1, dgSearchResuts.CurrentCell.RowIndex].Value.ToString();
                     msger.Item_Ar_Desc = dgSearchResuts["ItemDescription", dgSearchResuts.CurrentCell.RowIndex].Value.ToString();
-                    QtyinUnite = int.Parse(dgSearchResuts["QtyInUnite", dgSearchResuts.CurrentCell.RowIndex].Value.ToString());
+                    QtyinUnite = int.Parse(dgSearchResuts["QtyinUnite", dgSearchResuts.CurrentCell.RowIndex].Value.ToString());
                     try
                     {
                         msger.Expiration = int.Parse(dgSearchResuts["Expired", dgSearchResuts.CurrentCell.RowIndex].Value.ToString());
@@ -308,7 +308,7 @@ namespace ZalveRix.Items
                     decimal qty = 0;
                     decimal whqty = 0;
                     decimal.TryParse(dgSearchResuts["stock", dgSearchResuts.CurrentCell.RowIndex].Value.ToString(), out whqty);
-                    decimal.TryParse(dgSearchResuts["QtyInUnite", dgSearchResuts.CurrentCell.RowIndex].Value.ToString(),out qty);
+                    decimal.TryParse(dgSearchResuts["QtyinUnite", dgSearchResuts.CurrentCell.RowIndex].Value.ToString(),out qty);
                     decimal.TryParse(dgSearchResuts["SalesPrice", dgSearchResuts.CurrentCell.RowIndex].Value.ToString(), out Item_Price);
                     txtWHQty.Text = whqty.ToString("0.##");
                     string strx = (qty.ToString("0.##") + " X " +dgSearchResuts[stUnitColumns, dgSearchResuts.CurrentCell.RowIndex].Value.ToString().Trim());
@@ -379,7 +379,7 @@ namespace ZalveRix.Items
                         msger.Item_ID = (int)dgSearchResuts[0, dgSearchResuts.CurrentCell.RowIndex].Value;
                         msger.Item_Code = dgSearchResuts[1, dgSearchResuts.CurrentCell.RowIndex].Value.ToString();
                         msger.Item_Ar_Desc = dgSearchResuts["ItemDescription", dgSearchResuts.CurrentCell.RowIndex].Value.ToString();
-                        decimal.TryParse(dgSearchResuts["QtyInUnite", dgSearchResuts.CurrentCell.RowIndex].Value.ToString(), out QtyinUnite);
+                        decimal.TryParse(dgSearchResuts["QtyinUnite", dgSearchResuts.CurrentCell.RowIndex].Value.ToString(), out QtyinUnite);
                         int.TryParse(dgSearchResuts["WH_NO", dgSearchResuts.CurrentCell.RowIndex].Value.ToString(), out whno);
                         msger.WHNO = whno;
                     }
@@ -622,7 +622,7 @@ namespace ZalveRix.Items
             try
             {
                 int.TryParse(dgSearchResuts[0, dgSearchResuts.CurrentCell.RowIndex].Value.ToString(), out ItemID);
-                int.TryParse(dgSearchResuts["QtyInUnite", dgSearchResuts.CurrentCell.RowIndex].Value.ToString(), out QtyInUnite);
+                int.TryParse(dgSearchResuts["QtyinUnite", dgSearchResuts.CurrentCell.RowIndex].Value.ToString(), out QtyInUnite);
 
                 if (ItemID > 0)
                 {
