@@ -596,11 +596,11 @@ namespace ZalveRix.DB
                     filterBar += "WH_NO = @WH_NO";
                 }
 
-                string f1 = "ID,ItemCode,GroupID,ItemDescription,ItemDescription_En,QtyinUnite,SalesPrice,MinPrice,ItemLastCost,UnitName,untename,ItemBPrice,isservice,isvat,sum(stock/QtyInUnite) as stock,WH_NO,WH_DESC,lk,RegisterNO,TAX1";
+                string f1 = "ID,ItemCode,GroupID,ItemDescription,ItemDescription_En,QtyinUnite,SalesPrice,MinPrice,ItemLastCost,UnitName,untename,ItemBPrice,isService,ISVAT,sum(stock/QtyInUnite) as stock,WH_NO,WH_DESC,lk,RegisterNO,TAX1";
                 
                 
                 
-                string f2 = "ID,ItemCode,GroupID,ItemDescription,ItemDescription_En,QtyinUnite,SalesPrice,MinPrice,ItemLastCost,UnitName,untename,ItemBPrice,isservice,isvat,WH_NO,WH_DESC,lk,RegisterNO,TAX1";
+                string f2 = "ID,ItemCode,GroupID,ItemDescription,ItemDescription_En,QtyinUnite,SalesPrice,MinPrice,ItemLastCost,UnitName,untename,ItemBPrice,isService,ISVAT,WH_NO,WH_DESC,lk,RegisterNO,TAX1";
                 switch (Lang)
                 {
                     case 'A':// Arabic Names
