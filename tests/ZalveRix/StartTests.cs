@@ -23,7 +23,7 @@ namespace Tests
         static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, Private).GetValue(o);
         static void Call(object o, string name, params object[] args) => o.GetType().GetMethod(name, Private).Invoke(o, args);
 
-        static void Login(string user, string password)
+        internal static void Login(string user, string password)
         {
             using (var frm = new frmLogin())
             {

@@ -55,14 +55,11 @@ INSERT INTO AppFormsTable (frmID, mnuID, frmName, frmAlise, frmEnAlise, frmOptio
     (32, 3, 'Accounts.frmAccounts', N'بطاقات الحسابات', N'Accounts', 0, 'S', 32),
     (33, 3, 'Accounts.frmAccountList', N'قائمة الحسابات', N'Account List', 0, 'S', 33),
     (34, 3, 'GUI.Accounts.frmAccountTreeList', N'شجرة الحسابات', N'Account Tree', 0, 'A', 34),
-    (35, 3, 'GUI.Accounts.frmAccounts_Desc', N'وصف الحسابات', N'Account Types', 0, 'A', 35),
     (36, 3, 'GUI.Accounts.CostCenter.frmSearch', N'مراكز التكلفة', N'Cost Centers', 0, 'A', 36),
-    (37, 3, 'GUI.Accounts.Reports.frmAccountStatment', N'كشف حساب', N'Account Statement', 0, '', 37),
     (38, 3, 'GUI.Accounts.Reports.frmTrailBalance', N'ميزان المراجعة', N'Trial Balance', 0, '', 38),
     (39, 3, 'GUI.Accounts.Reports.frmAccountListBreif', N'ملخص الحسابات', N'Accounts Summary', 0, '', 39),
     (41, 3, 'GUI.Accounts.FinalReport.frmBalanceSheet', N'الميزانية العمومية', N'Balance Sheet', 0, 'A', 41),
     (42, 3, 'GUI.Accounts.Reports.frmTransactionStatus', N'العمليات غير المرحلة', N'Unposted Operations', 0, '', 42),
-    (43, 3, 'GUI.Books.frmlstBook', N'الدفاتر', N'Books', 0, '', 43),
     (44, 3, 'GUI.Accounts.frmPostATM', N'ترحيل نقاط البيع', N'Post POS Sales', 0, '', 44),
     (45, 3, 'GUI.Accounts.frmAccTransfare', N'إحلال حركة الحساب', N'Move Account Entries', 0, '', 45),
     (46, 4, 'Notes.frmNotes', N'سند قبض', N'Receipt Voucher', 5, '', 46),
@@ -115,4 +112,18 @@ INSERT INTO AppFormsTable (frmID, mnuID, frmName, frmAlise, frmEnAlise, frmOptio
     (612, 22, 'GUI.Fitness.Members.frmUpdateFP', N'تحديث البصمة', N'Update Fingerprint', 0, 612)
 INSERT INTO UsersPerm (UserID, frmID, mnuID, Can_Save, Can_Edit, Can_Delete, Can_Search, Can_Print)
 SELECT u.ID, f.frmID, f.mnuID, 1, 1, 1, 1, 1 FROM AppFormsTable f, UsersTable u WHERE u.UserName = N'admin' AND f.frmID IN (601, 602, 603, 611, 612)
+INSERT INTO AppFormsTable (frmID, mnuID, frmName, frmAlise, frmEnAlise, frmOptions, frmFilter, mnuOrder) VALUES
+    (171, 3, 'GUI.Accounts.PostJR', N'ترحيل القيود', N'Post Journal', 1, '', 171),
+    (172, 3, 'GUI.Accounts.PostJR', N'فك ترحيل القيود', N'Unpost Journal', 2, '', 172),
+    (173, 4, 'GUI.Accounts.Vouchers.frmAccVoacher', N'قيد يومية', N'Journal Voucher', 12, '', 173),
+    (174, 3, 'GUI.Accounts.Vouchers.frmAdvNotes', N'سند قبض', N'Receipt Voucher', 5, 'A', 174),
+    (175, 3, 'GUI.Accounts.Vouchers.frmAdvNotes', N'سند صرف', N'Payment Voucher', 6, 'A', 175),
+    (176, 3, 'GUI.Accounts.frmSimpleNotes', N'سند قبض مبسط', N'Simple Receipt', 5, 'A', 176),
+    (177, 3, 'GUI.Accounts.frmSimpleNotes', N'سند صرف مبسط', N'Simple Payment', 6, 'A', 177),
+    (178, 3, 'GUI.Accounts.frmSimpeAccount', N'بطاقة عميل', N'Customer Card', 2, 'A', 178),
+    (181, 3, 'GUI.Accounts.CostCenter.rpt.rptStatOp', N'كشف مركز تكلفة', N'Cost Centre Statement', 0, 'A', 181),
+    (182, 3, 'AdvAccounting.Reports.frmReport2', N'المركز المالي', N'Financial Position', 1, 'A', 182),
+    (183, 3, 'AdvAccounting.Reports.frmReport2', N'قائمة الدخل', N'Income Statement', 2, 'A', 183)
+INSERT INTO UsersPerm (UserID, frmID, mnuID, Can_Save, Can_Edit, Can_Delete, Can_Search, Can_Print)
+SELECT u.ID, f.frmID, f.mnuID, 1, 1, 1, 1, 1 FROM AppFormsTable f, UsersTable u WHERE u.UserName = N'admin' AND f.frmID BETWEEN 171 AND 183
 UPDATE AppFormsTable SET mnuLevel = 1 WHERE mnuID IN (SELECT mnuID FROM mnuTables WHERE AppNo = 1)

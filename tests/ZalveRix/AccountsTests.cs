@@ -1,0 +1,179 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Entity.Accounting;
+using Xunit;
+using ZalveRix;
+
+namespace Tests
+{
+    [Collection("Database")]
+    public class AccountsTests
+    {
+        const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+        readonly DatabaseFixture fx;
+
+        public AccountsTests(DatabaseFixture fx)
+        {
+            this.fx = fx;
+            cUserCookie.db = fx.Db;
+            ZalveRixStartTests.Login("admin", "admin");
+            cUserCookie.MCNO = "1";
+            cUserCookie.componyInfo = new DAL.Company().getCompany(1);
+            DBL.AppSetting.Load_Settings();
+        }
+
+        static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, Private).GetValue(o);
+        static void Call(object o, string name, params object[] args) => o.GetType().GetMethod(name, Private).Invoke(o, args);
+        static int Today => int.Parse(DateTime.Today.ToString("yyyyMMdd"));
+
+        internal static cAccounts Account(string Name, string State)
+        {
+            var acc = new cAccounts
+            {
+                Account_Number = new Random().Next(100000, 999999), Account_Name = Name, Account_Name_En = "", Phone_Number = "", Mobile_Number = "", Address = "",
+                Account_Note = "", Account_State = State, VATNO = "", StreetName = "", BuildingNumber = "", CitySubdivisionName = "", PlotIdentification = "",
+                CityName = "", PostalZone = "", GLN = "", IdentificationCode = ""
+            };
+            acc.Account_ID = new DAL.Accounting.Accounts().FSave(acc);
+            return acc;
+        }
+
+        internal static int Voucher(int MOVMNT, cAccounts Dt, cAccounts Cr, decimal Amount)
+        {
+            var hd = new Entity.TransactionsHD
+            {
+                Operation_ID = MOVMNT, Book_ID = 1, issyear = cUserCookie.Year, Transaction_Dates = Today, Company_No = 1, MCNO = "1", IsPosted = true,
+                Dt_Account_ID = Dt.Account_ID, Cr_Account_ID = Cr.Account_ID, Transaction_Amount = Amount, Transaction_Total = Amount, Transaction_Title = "", Tr_Note = ""
+            };
+            hd.Transaction_No = new DAL.TransactionsHD().getNewTransactionNO(hd);
+            new DAL.TransactionsHD().Save(hd);
+            return hd.Transaction_No;
+        }
+
+        /// <summary>The screen of the Accounts menu row of frmName and frmOptions, made as frmMain makes it.</summary>
+        internal static Form MenuForm(string frmName, int Options)
+        {
+            var p = cUserCookie.UserPermissions2.Single(x => x.frmName.Trim() == frmName && x.frmOptions == Options);
+            Type t = typeof(frmMain).Assembly.GetType(new DBL.Form_Object { Form_Name = p.frmName, AssemblyName = "ZalveRix" }.getClassName);
+            return (Form)(Options != 0 ? Activator.CreateInstance(t, Options) : Activator.CreateInstance(t));
+        }
+
+        static void Run(Form PostJR, int MOVMNT, int TrNo)
+        {
+            PostJR.Show();
+            Field<RadioButton>(PostJR, "rdByMOVMNT").Checked = true;
+            Field<ComboBox>(PostJR, "cmbOperations").SelectedValue = MOVMNT;
+            Field<RadioButton>(PostJR, "rdSpeDoc").Checked = true;
+            Field<TextBox>(PostJR, "txtTransNo").Text = TrNo.ToString();
+            Call(PostJR, "bgP_DoWork", null, null);
+            PostJR.Close();
+        }
+
+        static DataTable Journal(int MOVMNT, int TrNo) =>
+            new DALHelper.cSQLHelper(DAL.cSingletone.db).executeQuery($"select ACCID, Db, Cr from JRACC where MOVMNT = {MOVMNT} and TRNO = {TrNo} and ISSYEAR = {cUserCookie.Year}");
+
+        [Fact]
+        public void Vouchers_are_posted_to_the_journal_from_the_accounts_menu_and_one_is_unposted()
+        {
+            cAccounts box = Account("Posting box", "+"), customer = Account("Posting customer", "+");
+            int receipt = Voucher(5, box, customer, 150), payment = Voucher(6, customer, box, 40);
+
+            Run(MenuForm("GUI.Accounts.PostJR", 1), 5, receipt);
+            Run(MenuForm("GUI.Accounts.PostJR", 1), 6, payment);
+            var rows = Journal(5, receipt).Rows.Cast<DataRow>().Select(r => (Convert.ToInt32(r["ACCID"]), Convert.ToDecimal(r["Db"]), Convert.ToDecimal(r["Cr"])));
+            Assert.Equal(new[] { (box.Account_ID, 150m, 0m), (customer.Account_ID, 0m, 150m) }, rows.OrderByDescending(r => r.Item2));
+            Assert.Equal(2, Journal(6, payment).Rows.Count);
+
+            Run(MenuForm("GUI.Accounts.PostJR", 2), 6, payment);
+            Assert.Equal(0, Journal(6, payment).Rows.Count);
+            Assert.Equal(2, Journal(5, receipt).Rows.Count);
+            Assert.False(new DAL.TransactionsHD().getJLPosted(cUserCookie.Year, 6, 1, payment));
+        }
+    
+        [Theory]
+        [InlineData('S')]
+        [InlineData('A')]
+        public void Each_screen_of_the_accounts_and_vouchers_menus_opens_in_its_own_accounts_system(char ACCSYSTEM)
+        {
+            DBL.AppSetting.ACCSYSTEM = ACCSYSTEM;
+            var closer = new Timer { Interval = 300 };
+            closer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) f.Close(); };
+            closer.Start();
+            Exception failed = null;
+            System.Threading.ThreadExceptionEventHandler record = (s, e) => failed = failed ?? e.Exception;
+            Application.ThreadException += record;
+            using (var main = new frmMain())
+            {
+                main.Show();
+                foreach (var p in cUserCookie.UserPermissions2.Where(x => (x.mnuID == 3 && (x.frmFilter.Trim() == "" || x.frmFilter == ACCSYSTEM.ToString())) || x.mnuID == 4))
+                {
+                    Form frm = MenuForm(p.frmName.Trim(), p.frmOptions);
+                    Call(main, "Display_Child_Form", frm);
+                    Assert.True(frm.Visible && failed == null, p.frmName + " " + failed);
+                    frm.Close();
+                }
+            }
+            Application.ThreadException -= record;
+            closer.Dispose();
+        }
+    
+        static void Line(Form Voucher, cAccounts Acc, string Debit, string Credit)
+        {
+            Voucher.GetType().GetField("Selected_Account", Private).SetValue(Voucher, Acc);
+            Field<TextBox>(Voucher, "txtAccountName").Text = Acc.Account_Name;
+            Field<TextBox>(Voucher, "txtCredit").Text = Debit;
+            Field<TextBox>(Voucher, "txtDebit").Text = Credit;
+            Call(Voucher, "Add_Rows");
+        }
+
+        [Fact]
+        public void A_journal_voucher_of_two_lines_saves_and_posts_its_debit_and_credit()
+        {
+            cAccounts expense = Account("Journal expense", "+"), bank = Account("Journal bank", "+");
+            var voucher = (frmParent)MenuForm("GUI.Accounts.Vouchers.frmAccVoacher", 12);
+            voucher.Show();
+            voucher.FNew();
+            Line(voucher, expense, "70", "0");
+            Line(voucher, bank, "0", "70");
+            var saveAndPost = new Timer { Interval = 200 };
+            saveAndPost.Tick += (s, e) => { foreach (Form f in Application.OpenForms.OfType<global::ZalveRix.GUI.Accounts.Vouchers.frmSaveTrans>().ToList()) ((Button)f.Controls[1]).PerformClick(); };
+            saveAndPost.Start();
+            voucher.FSave();
+            saveAndPost.Dispose();
+            int TrNo = int.Parse(Field<TextBox>(voucher, "txtTransactionNo").Text);
+            voucher.Close();
+
+            Run(MenuForm("GUI.Accounts.PostJR", 1), 12, TrNo);
+            var rows = Journal(12, TrNo).Rows.Cast<DataRow>().Select(r => (Convert.ToInt32(r["ACCID"]), Convert.ToDecimal(r["Db"]), Convert.ToDecimal(r["Cr"])));
+            Assert.Equal(new[] { (expense.Account_ID, 70m, 0m), (bank.Account_ID, 0m, 70m) }, rows.OrderByDescending(r => r.Item2));
+        }
+
+        [Fact]
+        public void A_VAT_expense_saves_with_its_VAT_and_an_empty_amount_is_refused()
+        {
+            cAccounts supplier = Account("VAT supplier", "-"), expense = Account("VAT expense", "+");
+            var hdDAL = new DAL.TransactionsHD();
+            var vatExp = (frmParent)MenuForm("GUI.Accounts.Vouchers.frmVATExp", 25);
+            vatExp.Show();
+            vatExp.FNew();
+            Field<Entity.TransactionsHD>(vatExp, "hdCr").Cr_Account_ID = supplier.Account_ID;
+            Field<TextBox>(vatExp, "txtCreditAcName").Text = supplier.Account_Name;
+            Field<Entity.TransactionsHD>(vatExp, "hdDb").Dt_Account_ID = expense.Account_ID;
+            Field<TextBox>(vatExp, "txtDebitAcName").Text = expense.Account_Name;
+            Field<TextBox>(vatExp, "txtAmount").Text = "";
+            vatExp.FSave();
+            Assert.Equal(0, hdDAL.getMaxMin(cUserCookie.Year, 25, 1, "1", 1).Max);
+
+            Field<TextBox>(vatExp, "txtAmount").Text = "100";
+            Field<TextBox>(vatExp, "txtVAT").Text = "15";
+            vatExp.FSave();
+            vatExp.Close();
+            var saved = hdDAL.getHDList(cUserCookie.Year, 25, 1, 1);
+            Assert.Equal((100m, 15m), (saved.Single(x => x.Cr_Account_ID == supplier.Account_ID).Transaction_Amount, saved.Single(x => x.Cr_Account_ID == supplier.Account_ID).VATLIN));
+            Assert.Equal(115m, saved.Single(x => x.Dt_Account_ID == expense.Account_ID).Transaction_Amount);
+        }
+    }
+}
