@@ -44,10 +44,10 @@ namespace ZalveRix
             pdReport.PrintPage += pdReport_PrintPage;
         }
 
-        /// <summary>Both dates of the period hold valid dates.</summary>
+        /// <summary>The date controls the report has (dtFrom, dtTo or both) hold valid dates.</summary>
         protected bool FValidate()
         {
-            return dtFrom.Validate() + dtTo.Validate() == 0;
+            return (dtFrom?.Validate() ?? 0) + (dtTo?.Validate() ?? 0) == 0;
         }
 
         private void pdReport_PrintPage(object sender, PrintPageEventArgs e)

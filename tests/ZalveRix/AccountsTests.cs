@@ -175,5 +175,43 @@ namespace Tests
             Assert.Equal((100m, 15m), (saved.Single(x => x.Cr_Account_ID == supplier.Account_ID).Transaction_Amount, saved.Single(x => x.Cr_Account_ID == supplier.Account_ID).VATLIN));
             Assert.Equal(115m, saved.Single(x => x.Dt_Account_ID == expense.Account_ID).Transaction_Amount);
         }
+    
+        [Fact]
+        public void The_account_statement_runs_the_balance_by_the_nature_of_the_account()
+        {
+            cAccounts customer = Account("Statement customer", "+"), sales = Account("Statement sales", "-");
+            Run(MenuForm("GUI.Accounts.PostJR", 1), 12, Voucher(12, customer, sales, 345));
+            Run(MenuForm("GUI.Accounts.PostJR", 1), 5, Voucher(5, sales, customer, 45));
+
+            foreach (var (acc, balance) in new[] { (customer, 300m), (sales, 300m) })
+                using (var statement = new global::ZalveRix.GUI.Accounts.Reports.frmAccountStatment { AccObj = acc, OldBalance = true })
+                {
+                    statement.Show();
+                    var rows = ((DataTable)Field<DataGridView>(statement, "dgResult").DataSource).Rows;
+                    Assert.Equal((3, balance), (rows.Count, (decimal)rows[2]["Balance"]));
+                }
+        }
+
+        [Fact]
+        public void The_daily_journal_of_the_cash_box_refuses_a_wrong_date_and_runs_the_balance_of_its_one_date()
+        {
+            cAccounts box = Account("Daily box", "+"), customer = Account("Daily customer", "+");
+            Voucher(5, box, customer, 150);
+            Voucher(6, customer, box, 40);
+            DBL.AppSetting.BOXACC = box;
+            var daily = MenuForm("GUI.Reports.rptDailyNote", 0);
+            daily.Show();
+            var date = Field<global::ZalveRix.CustomControl.DateControl>(daily, "dt");
+            date.CurrentDate();
+            Field<TextBox>(date, "txtDay").Text = "45";
+            Call(daily, "btnGenerate_Click", null, EventArgs.Empty);
+            Assert.Null(Field<DataGridView>(daily, "dgReport").DataSource);
+
+            date.CurrentDate();
+            Call(daily, "btnGenerate_Click", null, EventArgs.Empty);
+            var rows = ((DataTable)Field<DataGridView>(daily, "dgReport").DataSource).Rows;
+            daily.Close();
+            Assert.Equal((3, 110m), (rows.Count, decimal.Parse(rows[2]["Balance"].ToString())));
+        }
     }
 }

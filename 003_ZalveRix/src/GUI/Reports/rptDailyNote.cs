@@ -64,7 +64,7 @@ namespace ZalveRix.GUI.Reports
                 dtNotes = Tr.getDalyAccountNote(dt.getDateAsInt(), AppSetting.BOXACC.Account_Number);
                 _dtBalnce = Tr.getAccountBalance(AppSetting.BOXACC.Account_Number, dt.getDateAsInt(), cUserCookie.Year, AppSetting.ACCSYSTEM);
                 DAL.Accounting.Accounts ACC = new DAL.Accounting.Accounts();
-                AccountState = ACC.getAccoutnState(AppSetting.BOXACC.Account_Number);
+                AccountState = ACC.getAccoutnState(AppSetting.BOXACC.Account_ID);
             }
             else
                 dtNotes = Tr.getDailyNote(dt.getDateAsInt());

@@ -7,7 +7,8 @@ namespace ZalveRix.GUI.Accounts.Reports
 {
     /// <summary>
     /// The statement of AccObj from FDate to TDate (the current year when unset): one row a
-    /// journal line with the running balance, after the balance before FDate when OldBalance.
+    /// journal line with the running balance, after the balance before FDate when OldBalance; the
+    /// balance is by the account's nature (Account_State '+' debit less credit, else credit less debit).
     /// </summary>
     public class frmAccountStatment : BaseForm
     {
@@ -39,14 +40,19 @@ namespace ZalveRix.GUI.Accounts.Reports
             if (OldBalance)
             {
                 dal.getOldBalance(AccObj.Account_ID, FDate, DBL.AppSetting.ACCSYSTEM, cUserCookie.Year, out Cr, out Db);
-                dt.Rows.Add(FDate, "رصيد سابق", "", "", Cr, Db, Cr - Db);
+                dt.Rows.Add(FDate, "رصيد سابق", "", "", Cr, Db, Balance(Cr, Db));
             }
             foreach (AccountStatment x in dal.getAccountHistory(AccObj.Account_ID, FDate, TDate, DBL.AppSetting.ACCSYSTEM, cUserCookie.Year))
             {
                 Cr += x.Cr; Db += x.Db;
-                dt.Rows.Add(x.ISSDAT, x.MOVMNTDESC, x.TRNO, x.JRDESC, x.Cr, x.Db, Cr - Db);
+                dt.Rows.Add(x.ISSDAT, x.MOVMNTDESC, x.TRNO, x.JRDESC, x.Cr, x.Db, Balance(Cr, Db));
             }
             dgResult.DataSource = dt;
+        }
+
+        private decimal Balance(decimal Cr, decimal Db)
+        {
+            return AccObj.Account_State == "+" ? Db - Cr : Cr - Db;
         }
     }
 }
