@@ -3,9 +3,8 @@ using System.Collections.Generic;
 namespace DBL
 {
     /// <summary>
-    /// A journal voucher's lines and the transactions that keep them: the voucher grids show Credit as
-    /// the debit column (مدين), so a line with a Credit amount is a transaction on its Dt account, a line
-    /// with a Debit amount one on its Cr account.
+    /// A journal voucher's lines and the transactions that keep them: a line with a credit amount
+    /// is a transaction on its Cr account, a line with a debit amount one on its Dt account.
     /// </summary>
     public class AccVoucher
     {
@@ -23,12 +22,12 @@ namespace DBL
                 };
                 if (x.Credit != 0)
                 {
-                    hd.Dt_Account_ID = x.Account_ID; hd.Dt_Account_NO = x.Account_Numbber; hd.Dt_Account_Name = x.Account_Name;
+                    hd.Cr_Account_ID = x.Account_ID; hd.Cr_Account_NO = x.Account_Numbber; hd.Cr_Account_Name = x.Account_Name;
                     hd.Transaction_Amount = hd.Transaction_Total = x.Credit;
                 }
                 else
                 {
-                    hd.Cr_Account_ID = x.Account_ID; hd.Cr_Account_NO = x.Account_Numbber; hd.Cr_Account_Name = x.Account_Name;
+                    hd.Dt_Account_ID = x.Account_ID; hd.Dt_Account_NO = x.Account_Numbber; hd.Dt_Account_Name = x.Account_Name;
                     hd.Transaction_Amount = hd.Transaction_Total = x.Debit;
                 }
                 r.Add(hd);
@@ -41,7 +40,7 @@ namespace DBL
             List<Entity.AccVoucher> r = new List<Entity.AccVoucher>();
             foreach (Entity.TransactionsHD hd in Transactions)
             {
-                bool Dt = hd.Dt_Account_ID != 0;
+                bool Cr = hd.Cr_Account_ID != 0;
                 int.TryParse(hd.MCNO, out int MCNO);
                 r.Add(new Entity.AccVoucher
                 {
@@ -49,11 +48,11 @@ namespace DBL
                     BOOK = hd.Book_ID, ISSYEAR = hd.issyear, ISSDAT = hd.Transaction_Dates, TIM = hd.Tim, USRID = hd.User_ID,
                     Transaction_Desc = hd.Transaction_Title, REF = hd.yorref, CostCenterNo = hd.CostCenterNo, CostCenterDsc = hd.CostCenterDsc,
                     Customer_ID = hd.Customer_ID, MCNO = MCNO, Company_No = hd.Company_No, ISPOSTED = hd.IsPosted, VATNO = hd.VATNO, VATNAME = hd.VATNAME,
-                    Account_ID = Dt ? hd.Dt_Account_ID : hd.Cr_Account_ID,
-                    Account_Numbber = Dt ? hd.Dt_Account_NO : hd.Cr_Account_NO,
-                    Account_Name = Dt ? hd.Dt_Account_Name : hd.Cr_Account_Name,
-                    Credit = Dt ? hd.Transaction_Amount : 0,
-                    Debit = Dt ? 0 : hd.Transaction_Amount
+                    Account_ID = Cr ? hd.Cr_Account_ID : hd.Dt_Account_ID,
+                    Account_Numbber = Cr ? hd.Cr_Account_NO : hd.Dt_Account_NO,
+                    Account_Name = Cr ? hd.Cr_Account_Name : hd.Dt_Account_Name,
+                    Credit = Cr ? hd.Transaction_Amount : 0,
+                    Debit = Cr ? 0 : hd.Transaction_Amount
                 });
             }
             return r;

@@ -8,14 +8,15 @@ namespace DBL
 
         /// <summary>
         /// Sets the note's method and its two accounts: the user's box for cash (the bank account
-        /// for other methods) against Selectable_Account; a receipt (5) debits the box, a payment credits it.
+        /// for other methods) against Selectable_Account; a receipt (5) keeps the box on the Cr side and the
+        /// account on the Dt side, as frmNotes and frmSimpleNotes read them, a payment the other way round.
         /// </summary>
         public static void Set_Account_PaymentMethod(Entity.TransactionsHD hd, Entity.PaymentMethods.cPaymentMethods Method)
         {
             hd.Method_ID = Method.Method_ID;
             int Box = Method.Method_ID == 1 ? Default_User_BOX : AppSetting.BANKACC.Account_ID;
-            hd.Dt_Account_ID = hd.Operation_ID == 5 ? Box : Selectable_Account.Account_ID;
-            hd.Cr_Account_ID = hd.Operation_ID == 5 ? Selectable_Account.Account_ID : Box;
+            hd.Cr_Account_ID = hd.Operation_ID == 5 ? Box : Selectable_Account.Account_ID;
+            hd.Dt_Account_ID = hd.Operation_ID == 5 ? Selectable_Account.Account_ID : Box;
             Fill_Amount_ByPaymentType(hd);
         }
 

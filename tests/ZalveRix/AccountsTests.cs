@@ -78,13 +78,13 @@ namespace Tests
         [Fact]
         public void Vouchers_are_posted_to_the_journal_from_the_accounts_menu_and_one_is_unposted()
         {
-            cAccounts box = Account("Posting box", "+"), customer = Account("Posting customer", "+");
-            int receipt = Voucher(5, box, customer, 150), payment = Voucher(6, customer, box, 40);
+            cAccounts box = Account("Posting box", "-"), customer = Account("Posting customer", "-");
+            int receipt = Voucher(5, customer, box, 150), payment = Voucher(6, box, customer, 40);
 
             Run(MenuForm("GUI.Accounts.PostJR", 1), 5, receipt);
             Run(MenuForm("GUI.Accounts.PostJR", 1), 6, payment);
             var rows = Journal(5, receipt).Rows.Cast<DataRow>().Select(r => (Convert.ToInt32(r["ACCID"]), Convert.ToDecimal(r["Db"]), Convert.ToDecimal(r["Cr"])));
-            Assert.Equal(new[] { (box.Account_ID, 150m, 0m), (customer.Account_ID, 0m, 150m) }, rows.OrderByDescending(r => r.Item2));
+            Assert.Equal(new[] { (customer.Account_ID, 150m, 0m), (box.Account_ID, 0m, 150m) }, rows.OrderByDescending(r => r.Item2));
             Assert.Equal(2, Journal(6, payment).Rows.Count);
 
             Run(MenuForm("GUI.Accounts.PostJR", 2), 6, payment);
@@ -148,7 +148,7 @@ namespace Tests
 
             Run(MenuForm("GUI.Accounts.PostJR", 1), 12, TrNo);
             var rows = Journal(12, TrNo).Rows.Cast<DataRow>().Select(r => (Convert.ToInt32(r["ACCID"]), Convert.ToDecimal(r["Db"]), Convert.ToDecimal(r["Cr"])));
-            Assert.Equal(new[] { (expense.Account_ID, 70m, 0m), (bank.Account_ID, 0m, 70m) }, rows.OrderByDescending(r => r.Item2));
+            Assert.Equal(new[] { (bank.Account_ID, 70m, 0m), (expense.Account_ID, 0m, 70m) }, rows.OrderByDescending(r => r.Item2));
         }
 
         [Fact]
@@ -179,25 +179,25 @@ namespace Tests
         [Fact]
         public void The_account_statement_runs_the_balance_by_the_nature_of_the_account()
         {
-            cAccounts customer = Account("Statement customer", "+"), sales = Account("Statement sales", "-");
-            Run(MenuForm("GUI.Accounts.PostJR", 1), 12, Voucher(12, customer, sales, 345));
-            Run(MenuForm("GUI.Accounts.PostJR", 1), 5, Voucher(5, sales, customer, 45));
+            cAccounts customer = Account("Statement customer", "-"), sales = Account("Statement sales", "+"), box = Account("Statement box", "-");
+            Run(MenuForm("GUI.Accounts.PostJR", 1), 12, Voucher(12, sales, customer, 345));
+            Run(MenuForm("GUI.Accounts.PostJR", 1), 5, Voucher(5, customer, box, 45));
 
-            foreach (var (acc, balance) in new[] { (customer, 300m), (sales, 300m) })
+            foreach (var (acc, count, balance) in new[] { (customer, 3, 300m), (sales, 2, 345m) })
                 using (var statement = new global::ZalveRix.GUI.Accounts.Reports.frmAccountStatment { AccObj = acc, OldBalance = true })
                 {
                     statement.Show();
                     var rows = ((DataTable)Field<DataGridView>(statement, "dgResult").DataSource).Rows;
-                    Assert.Equal((3, balance), (rows.Count, (decimal)rows[2]["Balance"]));
+                    Assert.Equal((count, balance), (rows.Count, (decimal)rows[count - 1]["Balance"]));
                 }
         }
 
         [Fact]
         public void The_daily_journal_of_the_cash_box_refuses_a_wrong_date_and_runs_the_balance_of_its_one_date()
         {
-            cAccounts box = Account("Daily box", "+"), customer = Account("Daily customer", "+");
-            Voucher(5, box, customer, 150);
-            Voucher(6, customer, box, 40);
+            cAccounts box = Account("Daily box", "-"), customer = Account("Daily customer", "-");
+            Voucher(5, customer, box, 150);
+            Voucher(6, box, customer, 40);
             DBL.AppSetting.BOXACC = box;
             var daily = MenuForm("GUI.Reports.rptDailyNote", 0);
             daily.Show();
@@ -212,6 +212,24 @@ namespace Tests
             var rows = ((DataTable)Field<DataGridView>(daily, "dgReport").DataSource).Rows;
             daily.Close();
             Assert.Equal((3, 110m), (rows.Count, decimal.Parse(rows[2]["Balance"].ToString())));
+        }
+    
+        [Fact]
+        public void A_simple_receipt_keeps_the_users_box_on_the_Cr_side_and_the_chosen_account_on_the_Dt_side()
+        {
+            cAccounts box = Account("Simple box", "-"), customer = Account("Simple customer", "-");
+            cUserCookie.UserObj.Box_Acc_ID = box.Account_ID;
+            var receipt = (frmParent)MenuForm("GUI.Accounts.frmSimpleNotes", 5);
+            receipt.Show();
+            receipt.GetType().GetField("AccObj", Private).SetValue(receipt, customer);
+            Field<TextBox>(receipt, "txtAccountName").Text = customer.Account_Name;
+            Field<TextBox>(receipt, "txtAccount_Number").Text = customer.Account_Number.ToString();
+            Field<TextBox>(receipt, "txtAmount").Text = "80";
+            receipt.FSave();
+            var hd = Field<Entity.TransactionsHD>(receipt, "hdObj");
+            receipt.Close();
+            var saved = new DAL.TransactionsHD().getHD(cUserCookie.Year, 5, 1, hd.Transaction_No);
+            Assert.Equal((box.Account_ID, customer.Account_ID, 80m), (saved.Cr_Account_ID, saved.Dt_Account_ID, saved.Transaction_Amount));
         }
     }
 }
