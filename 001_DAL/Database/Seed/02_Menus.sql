@@ -21,7 +21,6 @@ INSERT INTO AppFormsTable (frmID, mnuID, frmName, frmAlise, frmEnAlise, frmOptio
     (11, 1, 'GUI.Supplier.frmFind', N'الموردين', N'Suppliers', 0, 11),
     (12, 3, 'GUI.Accounts.frmAccounts', N'دليل الحسابات', N'Chart of Accounts', 0, 12),
     (13, 6, 'GUI.Users.frmUsers', N'المستخدمين', N'Users', 0, 13),
-    (14, 6, 'GUI.Users.frmPermissions', N'الصلاحيات', N'Permissions', 0, 14),
     (15, 6, 'Settings.frmSettings', N'الإعدادات العامة', N'Settings', 0, 15),
     (2001, 201, 'frmTransactions', N'مبيعات نقدية', N'Cash Sales', 3, 1),
     (2002, 201, 'frmTransactions', N'مبيعات آجلة', N'Credit Sales', 7, 2),
@@ -41,14 +40,11 @@ INSERT INTO AppFormsTable (frmID, mnuID, frmName, frmAlise, frmEnAlise, frmOptio
     (18, 2, 'GUI.PROMO.frmItemsList', N'أصناف العروض', N'Promotion Items', 0, '', 18),
     (19, 2, 'GUI.PROMO.frmAdvPayProCusts', N'المستفيدين من العروض', N'Promotion Customers', 0, '', 19),
     (20, 7, 'Items.frmBarcodePrinting', N'طباعة الملصقات', N'Label Printing', 0, '', 20),
-    (21, 7, 'GUI.Groups.List', N'مجموعات الأصناف', N'Item Groups', 0, '', 21),
     (22, 7, 'Items.frmQty', N'المخزون', N'Stock', 0, '', 22),
     (23, 7, 'GUI.Items.frmCMITM', N'منشأ الأصناف', N'Item Origins', 0, '', 23),
-    (24, 7, 'GUI.wherehouse.frmlist', N'المستودعات', N'Warehouses', 0, '', 24),
     (25, 7, 'GUI.Transactions.frmTransfare', N'تحويل داخلي', N'Stock Transfer', 0, '', 25),
     (26, 7, 'inventory.frmInvObserver', N'مراقب الجرد', N'Stocktaking', 0, '', 26),
     (27, 7, 'inventory.frmFillInventory', N'الترصيد على محضر جرد', N'Stocktaking Balance', 0, '', 27),
-    (28, 7, 'Scales.frmList', N'الموازين', N'Scales', 0, '', 28),
     (29, 7, 'GUI.Items.frmItemValidity', N'ملصقات الصلاحية', N'Expiry Labels', 0, '', 29),
     (30, 7, 'GUI.Manufacturing.frmBOM', N'قوائم المواد', N'Bills of Materials', 0, '', 30),
     (31, 7, 'GUI.Manufacturing.frmProductionOrder', N'أوامر الإنتاج', N'Production Orders', 0, '', 31),
@@ -126,4 +122,8 @@ INSERT INTO AppFormsTable (frmID, mnuID, frmName, frmAlise, frmEnAlise, frmOptio
     (183, 3, 'AdvAccounting.Reports.frmReport2', N'قائمة الدخل', N'Income Statement', 2, 'A', 183)
 INSERT INTO UsersPerm (UserID, frmID, mnuID, Can_Save, Can_Edit, Can_Delete, Can_Search, Can_Print)
 SELECT u.ID, f.frmID, f.mnuID, 1, 1, 1, 1, 1 FROM AppFormsTable f, UsersTable u WHERE u.UserName = N'admin' AND f.frmID BETWEEN 171 AND 183
+INSERT INTO AppFormsTable (frmID, mnuID, frmName, frmAlise, frmEnAlise, frmOptions, mnuOrder) VALUES
+    (820, 6, 'FIX.frmMisedDet', N'الأسطر غير المرتبطة بفاتورة', N'Unlinked Invoice Lines', 0, 820)
+INSERT INTO UsersPerm (UserID, frmID, mnuID, Can_Save, Can_Edit, Can_Delete, Can_Search, Can_Print)
+SELECT u.ID, f.frmID, f.mnuID, 1, 1, 1, 1, 1 FROM AppFormsTable f, UsersTable u WHERE u.UserName = N'admin' AND f.frmID IN (820)
 UPDATE AppFormsTable SET mnuLevel = 1 WHERE mnuID IN (SELECT mnuID FROM mnuTables WHERE AppNo = 1)
