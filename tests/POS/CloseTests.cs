@@ -49,7 +49,7 @@ namespace Tests
         }
 
         /// <summary>Closes the message boxes that open while it is alive.</summary>
-        static Timer AnswerMessages()
+        internal static Timer AnswerMessages()
         {
             var t = new Timer { Interval = 100 };
             t.Tick += (s, e) => { foreach (Form m in Application.OpenForms.Cast<Form>().Where(x => x.Modal).ToList()) m.Close(); };

@@ -34,10 +34,10 @@ namespace DAL.Reports
 
                 l.Add(new
                 {
-                    Operation_Ar_Name = dr["Operation_Ar_Name"],
-                    Transaction_Dates =dr["Transaction_Dates"],
-                    Transaction_No = dr["Transaction_No"],
-                    Transaction_Amount = dr2,
+                    MOVMNT = dr["Operation_Ar_Name"],
+                    ISSDAT =dr["Transaction_Dates"],
+                    INVNO = dr["Transaction_No"],
+                    Amount = dr2,
                     TAX1AMT = tr
                 });
             }

@@ -76,7 +76,7 @@ namespace DAL.Reports
                     sales_Tax = sales_Tax * -1;
                     total = total * -1;
                 }
-                rows.Add(new { OPERATION = dr["Operation_Ar_Name"], TRANSNO = dr["Transaction_No"], ISSDAT = dr["Transaction_Dates"], amount, sales_Tax, VAT, total });
+                rows.Add(new { opertion = dr["Operation_Ar_Name"], INVNO = dr["Transaction_No"], ISSDAT = dr["Transaction_Dates"], TOTAL = amount, TAX1AMT = sales_Tax, VATLIN = VAT, NET = total });
             }
             return rows;
         }
@@ -237,7 +237,7 @@ namespace DAL.Reports
             foreach (DataRow dr in dt.Rows)
             {
                 decimal.TryParse(dr["Amount"].ToString(), out amount);
-                rows.Add(new { OPERNO = dr["MOVMNT"], OPERNAME = dr["MOVMNTDSC"].ToString(), ITEM_AMOUNT = amount });
+                rows.Add(new { MOVMNT = dr["MOVMNT"], MOVMNTDSC = dr["MOVMNTDSC"].ToString(), Amount = amount });
             }
             return rows;
         }

@@ -56,8 +56,8 @@ namespace ZalveRix.GUI.Reports.Analysis
                 if (cur != null)
                 {
                     t.Expenses = cur.Expenses;
-                    t.Total = t.NetSales - (t.NetPurchases + t.Expenses);
                 }
+                t.Total = t.NetSales - (t.NetPurchases + t.Expenses);
             }
             Series series = new Series("المبيعات")
             {
