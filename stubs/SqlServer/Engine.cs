@@ -466,6 +466,8 @@ public partial class Engine : IDisposable
                 parts.Add($"{Quote(cn)} INTEGER PRIMARY KEY AUTOINCREMENT");
                 continue;
             }
+            // REAL affinity for decimals: SQLite's NUMERIC would store 245.0 as the integer 245, and 245 * 15 / 100 would then divide as integers
+            if (TypeMap.Base(type) is "decimal" or "numeric" or "money" or "smallmoney") type = System.Text.RegularExpressions.Regex.Replace(type, @"^\s*\w+", "$0 float");
             var sb = new StringBuilder(Quote(cn) + " " + type);
             foreach (var c in col.Constraints)
             {

@@ -17,7 +17,7 @@ public static class TypeMap
     {
         if (string.IsNullOrEmpty(t)) return "";
         t = t.Trim().ToLowerInvariant();
-        int p = t.IndexOf('('); return (p >= 0 ? t[..p] : t).Trim();
+        int p = t.IndexOfAny(new[] { '(', ' ' }); return (p >= 0 ? t[..p] : t).Trim();
     }
 
     public static ColType Resolve(string sqlType, IEnumerable<object> values)
