@@ -273,11 +273,11 @@ namespace ZalveRix.BranchesService
             if (dtReport == null)
                 return;
             if(rdSummary.Checked)
-            pdSummary.Print();
+            DBL.Printing.PrintOut.Send(pdSummary);
             else if(rdDetails.Checked)
-            pdDetails.Print();
+            DBL.Printing.PrintOut.Send(pdDetails);
             else if (rdInvoices.Checked)
-                pdInvoices.Print();
+                DBL.Printing.PrintOut.Send(pdInvoices);
         }
 
         private void pdInvoices_PrintPage(object sender, PrintPageEventArgs e)

@@ -120,7 +120,6 @@ namespace ZalveRix.Transactions
         private void pd_BeginPrint(object sender, System.Drawing.Printing.PrintEventArgs e)
         {
             pd.DefaultPageSettings.PaperSize = lable.getSize();
-            pd.DefaultPageSettings.PrinterSettings.PrinterName = PrinterSettings.PrinterName;
         }
 
 
@@ -144,8 +143,7 @@ namespace ZalveRix.Transactions
             if (objResult_Class != null)
             {
                 lable = (DBL.Printing.Lables.cPrintLable)objResult_Class;
-                PrinterSettings.PrinterName = sPrinterName;
-                pd.Print(); // execute pd_BeginPrint first, the pd_printPage
+                DBL.Printing.PrintOut.Send(pd, sPrinterName); // execute pd_BeginPrint first, the pd_printPage
             }
         }
 

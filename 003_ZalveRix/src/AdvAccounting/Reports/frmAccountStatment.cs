@@ -530,7 +530,7 @@ namespace ZalveRix.AdvAccounting.Reports
         {
             try
             {
-                pdAccountReport.Print();
+                DBL.Printing.PrintOut.Send(pdAccountReport);
             }
             catch
             {

@@ -22,7 +22,7 @@ namespace ZalveRix.GUI.Items
                 using (var f = new Font("Tahoma", 10))
                     e.Graphics.DrawString(Item_Name + "\n" + txt.Text, f, Brushes.Black, e.MarginBounds, new StringFormat(StringFormatFlags.DirectionRightToLeft));
             };
-            btn.Click += (s, e) => new PrintPreviewDialog { Document = pd }.ShowDialog();
+            btn.Click += (s, e) => DBL.Printing.PrintOut.Send(pd);
             Controls.AddRange(new Control[] { txt, btn });
         }
     }
