@@ -1370,6 +1370,9 @@ namespace POS
                 dgInv.Columns["Expired"].DefaultCellStyle.Format = DBL.DateTools.getExpireationFormat();
             }
             else dgInv.Columns["Expired"].Visible = false;
+            // Mono keeps an AutoSize header row at its first height, too low for the scaled header font to show.
+            dgInv.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+            dgInv.ColumnHeadersHeight = (dgInv.ColumnHeadersDefaultCellStyle.Font ?? dgInv.Font).Height + 8;
         }
 
         /// <summary>

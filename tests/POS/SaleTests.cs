@@ -98,6 +98,8 @@ namespace Tests
             });
             Call(frm, "Disply_Other_Units");
             Assert.Equal(12, lines[0].Unit_Qty);
+            Assert.Equal(new[] { "INVLN", "Item_Code", "ItemDescription", "UnitName", "Item_qty", "Item_Price", "VATAMT", "Item_Total" },
+                Field<DataGridView>(frm, "dgInv").Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).Select(c => c.Name));
             OnDialog<frmTotals>(t =>
             {
                 Field<TextBox>(t, "txtDiscount").Text = "5";
