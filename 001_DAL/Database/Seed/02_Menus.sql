@@ -51,14 +51,11 @@ INSERT INTO AppFormsTable (frmID, mnuID, frmName, frmAlise, frmEnAlise, frmOptio
     (32, 3, 'Accounts.frmAccounts', N'بطاقات الحسابات', N'Accounts', 0, 'S', 32),
     (33, 3, 'Accounts.frmAccountList', N'قائمة الحسابات', N'Account List', 0, 'S', 33),
     (34, 3, 'GUI.Accounts.frmAccountTreeList', N'شجرة الحسابات', N'Account Tree', 0, 'A', 34),
-    (35, 3, 'GUI.Accounts.frmAccounts_Desc', N'وصف الحسابات', N'Account Types', 0, 'A', 35),
     (36, 3, 'GUI.Accounts.CostCenter.frmSearch', N'مراكز التكلفة', N'Cost Centers', 0, 'A', 36),
-    (37, 3, 'GUI.Accounts.Reports.frmAccountStatment', N'كشف حساب', N'Account Statement', 0, '', 37),
     (38, 3, 'GUI.Accounts.Reports.frmTrailBalance', N'ميزان المراجعة', N'Trial Balance', 0, '', 38),
     (39, 3, 'GUI.Accounts.Reports.frmAccountListBreif', N'ملخص الحسابات', N'Accounts Summary', 0, '', 39),
     (41, 3, 'GUI.Accounts.FinalReport.frmBalanceSheet', N'الميزانية العمومية', N'Balance Sheet', 0, 'A', 41),
     (42, 3, 'GUI.Accounts.Reports.frmTransactionStatus', N'العمليات غير المرحلة', N'Unposted Operations', 0, '', 42),
-    (43, 3, 'GUI.Books.frmlstBook', N'الدفاتر', N'Books', 0, '', 43),
     (44, 3, 'GUI.Accounts.frmPostATM', N'ترحيل نقاط البيع', N'Post POS Sales', 0, '', 44),
     (45, 3, 'GUI.Accounts.frmAccTransfare', N'إحلال حركة الحساب', N'Move Account Entries', 0, '', 45),
     (46, 4, 'Notes.frmNotes', N'سند قبض', N'Receipt Voucher', 5, '', 46),
@@ -74,7 +71,6 @@ INSERT INTO AppFormsTable (frmID, mnuID, frmName, frmAlise, frmEnAlise, frmOptio
     (56, 5, 'GUI.Reports.rptDailyNote', N'اليومية', N'Daily Journal', 0, '', 56),
     (57, 5, 'GUI.Reports.frmTransactionReport', N'تقرير العمليات', N'Operations Report', 0, '', 57),
     (58, 5, 'GUI.Reports.Sales.frmItemsSales', N'مبيعات الأصناف', N'Items Sales', 0, '', 58),
-    (59, 5, 'GUI.Reports.Sales.rptCatSales2', N'مبيعات المجموعات', N'Group Sales', 0, '', 59),
     (60, 5, 'GUI.Reports.Sales.rptCustomerSales', N'مسحوبات العملاء النقدية', N'Customer Cash Sales', 0, '', 60),
     (61, 5, 'GUI.Reports.TAX.rptTAX1', N'تقرير الضريبة', N'Tax Report', 0, '', 61),
     (62, 5, 'GUI.Reports.VAT.rptVAT', N'العمليات الضريبية', N'VAT Operations', 0, '', 62),
@@ -82,7 +78,6 @@ INSERT INTO AppFormsTable (frmID, mnuID, frmName, frmAlise, frmEnAlise, frmOptio
     (64, 5, 'GUI.Reports.Analysis.rptMonthlyFinancial', N'التقرير المالي', N'Financial Report', 0, '', 64),
     (65, 5, 'GUI.Reports.Accounting.findTransactions', N'البحث عن قيد', N'Find Entry', 0, '', 65),
     (66, 5, 'GUI.Reports.Accounting.rptAgingReport', N'أعمار الديون', N'Aging Report', 0, '', 66),
-    (67, 5, 'GUI.Reports.GUIPOS.rptworkers', N'أداء العاملين', N'Workers Performance', 0, '', 67),
     (68, 12, 'GUI.Branches.frmStatus', N'حالة الفروع', N'Branches Status', 0, '', 68),
     (69, 12, 'BranchesService.frmSalesReport', N'مبيعات الفروع', N'Branches Sales', 0, '', 69),
     (70, 12, 'GUI.Branch.Tools.frmCompHDDT', N'التحقق من الفواتير المزامنة', N'Synced Invoices Check', 0, '', 70),
@@ -111,6 +106,20 @@ INSERT INTO AppFormsTable (frmID, mnuID, frmName, frmAlise, frmEnAlise, frmOptio
     (612, 22, 'GUI.Fitness.Members.frmUpdateFP', N'تحديث البصمة', N'Update Fingerprint', 0, 612)
 INSERT INTO UsersPerm (UserID, frmID, mnuID, Can_Save, Can_Edit, Can_Delete, Can_Search, Can_Print)
 SELECT u.ID, f.frmID, f.mnuID, 1, 1, 1, 1, 1 FROM AppFormsTable f, UsersTable u WHERE u.UserName = N'admin' AND f.frmID IN (601, 602, 603, 611, 612)
+INSERT INTO AppFormsTable (frmID, mnuID, frmName, frmAlise, frmEnAlise, frmOptions, frmFilter, mnuOrder) VALUES
+    (171, 3, 'GUI.Accounts.PostJR', N'ترحيل القيود', N'Post Journal', 1, '', 171),
+    (172, 3, 'GUI.Accounts.PostJR', N'فك ترحيل القيود', N'Unpost Journal', 2, '', 172),
+    (173, 4, 'GUI.Accounts.Vouchers.frmAccVoacher', N'قيد يومية', N'Journal Voucher', 12, '', 173),
+    (174, 3, 'GUI.Accounts.Vouchers.frmAdvNotes', N'سند قبض', N'Receipt Voucher', 5, 'A', 174),
+    (175, 3, 'GUI.Accounts.Vouchers.frmAdvNotes', N'سند صرف', N'Payment Voucher', 6, 'A', 175),
+    (176, 3, 'GUI.Accounts.frmSimpleNotes', N'سند قبض مبسط', N'Simple Receipt', 5, 'A', 176),
+    (177, 3, 'GUI.Accounts.frmSimpleNotes', N'سند صرف مبسط', N'Simple Payment', 6, 'A', 177),
+    (178, 3, 'GUI.Accounts.frmSimpeAccount', N'بطاقة عميل', N'Customer Card', 2, 'A', 178),
+    (181, 3, 'GUI.Accounts.CostCenter.rpt.rptStatOp', N'كشف مركز تكلفة', N'Cost Centre Statement', 0, 'A', 181),
+    (182, 3, 'AdvAccounting.Reports.frmReport2', N'المركز المالي', N'Financial Position', 1, 'A', 182),
+    (183, 3, 'AdvAccounting.Reports.frmReport2', N'قائمة الدخل', N'Income Statement', 2, 'A', 183)
+INSERT INTO UsersPerm (UserID, frmID, mnuID, Can_Save, Can_Edit, Can_Delete, Can_Search, Can_Print)
+SELECT u.ID, f.frmID, f.mnuID, 1, 1, 1, 1, 1 FROM AppFormsTable f, UsersTable u WHERE u.UserName = N'admin' AND f.frmID BETWEEN 171 AND 183
 INSERT INTO AppFormsTable (frmID, mnuID, frmName, frmAlise, frmEnAlise, frmOptions, mnuOrder) VALUES
     (820, 6, 'FIX.frmMisedDet', N'الأسطر غير المرتبطة بفاتورة', N'Unlinked Invoice Lines', 0, 820)
 INSERT INTO UsersPerm (UserID, frmID, mnuID, Can_Save, Can_Edit, Can_Delete, Can_Search, Can_Print)
