@@ -15,12 +15,47 @@ INSERT INTO OperationsTable (Operation_ID, Operation_Ar_Name, Operation_Name, VA
     (7, N'مبيعات آجلة', N'Credit Sales', 1, -1, '+', '+', NULL),
     (8, N'مشتريات آجلة', N'Credit Purchase', 1, 1, '+', '+', NULL),
     (13, N'عروض الأسعار', N'Quotation', 0, NULL, NULL, NULL, NULL),
-    (20, N'مردود مبيعات آجلة', N'Credit Sales Return', 1, 1, '-', '-', NULL)
+    (20, N'مردود مبيعات آجلة', N'Credit Sales Return', 1, 1, '-', '-', NULL),
+    (5, N'سند قبض', N'Receipt Voucher', 0, NULL, NULL, '+', '+'),
+    (6, N'سند صرف', N'Payment Voucher', 0, NULL, NULL, '-', '-'),
+    (9, N'رصيد افتتاحي', N'Opening Balance', 0, NULL, NULL, NULL, NULL),
+    (10, N'بضاعة أول المدة', N'Opening Stock', 0, 1, NULL, '+', NULL),
+    (11, N'إشعار', N'Notice', 0, NULL, NULL, NULL, NULL),
+    (12, N'قيد يومي', N'Journal Entry', 0, NULL, NULL, NULL, NULL),
+    (14, N'أمر شراء', N'Purchase Order', 0, NULL, NULL, NULL, NULL),
+    (15, N'منشأ الأصناف', N'Item Conversion', 0, NULL, NULL, NULL, NULL),
+    (16, N'منشأ الأصناف - صرف', N'Item Conversion Out', 0, -1, NULL, '-', NULL),
+    (17, N'منشأ الأصناف - إضافة', N'Item Conversion In', 0, 1, NULL, '+', NULL),
+    (18, N'إضافة مخزنية', N'Stock Receipt', 0, 1, NULL, '+', NULL),
+    (19, N'صرف مخزني', N'Stock Issue', 0, -1, NULL, '-', NULL),
+    (21, N'مبيعات فرع', N'Branch Sales', 0, -1, NULL, '+', NULL),
+    (22, N'تحويل داخلي', N'Stock Transfer', 0, NULL, NULL, NULL, NULL),
+    (23, N'تحويل داخلي - صادر', N'Stock Transfer Out', 0, -1, NULL, '-', NULL),
+    (24, N'تحويل داخلي - وارد', N'Stock Transfer In', 0, 1, NULL, '+', NULL),
+    (25, N'مصروفات ضريبية', N'VAT Expenses', 1, NULL, '+', '+', '-'),
+    (26, N'مشتريات الصندوق', N'Box Purchase', 1, 1, '+', '+', '-'),
+    (27, N'مردود مشتريات الصندوق', N'Box Purchase Return', 1, -1, '-', '-', '+'),
+    (28, N'مبيعات الحجوزات', N'Reservation Sales', 0, -1, NULL, '+', NULL),
+    (29, N'طلبات التوصيل', N'Delivery Orders', 1, -1, '+', '+', '+'),
+    (30, N'مردود مصروفات ضريبية', N'VAT Expenses Return', 1, NULL, '-', '-', '+'),
+    (31, N'اشتراكات', N'Subscriptions', 1, NULL, '+', '+', '+'),
+    (32, N'مردود اشتراكات', N'Subscriptions Return', 1, NULL, '-', '-', '-'),
+    (33, N'اشتراكات آجلة', N'Credit Subscriptions', 1, NULL, '+', '+', NULL),
+    (34, N'مردود اشتراكات آجلة', N'Credit Subscriptions Return', 1, NULL, '-', '-', NULL),
+    (35, N'إشعار مدين', N'Debit Note', 1, NULL, '+', '+', NULL),
+    (98, N'محضر جرد', N'Stock Count', 0, NULL, NULL, NULL, NULL),
+    (99, N'الترصيد على محضر جرد', N'Stock Count Settlement', 0, 1, NULL, '+', NULL)
 INSERT INTO BooksTable (id, Operation_ID, book_name) SELECT 1, Operation_ID, N'الدفتر الرئيسي' FROM OperationsTable
 INSERT INTO UnitsTable (UnitName, En_UnitName, SmallestUnit) VALUES (N'حبة', N'Piece', 1)
 INSERT INTO AppSettings (SettingName, SettingValue) VALUES
     ('MAXFORM', '10'), ('MORINV', '0'), ('SIDEMNU', '1'), ('ISBLOCKED', '0'), ('BR_ID', '1'), ('WH_NO', '1'),
-    ('WH_DESC', N'المستودع الرئيسي'), ('DISCTYPE', '='), ('ROUNDING', '2')
+    ('WH_DESC', N'المستودع الرئيسي'), ('DISCTYPE', '='), ('ROUNDING', '2'), ('MaxSQty', '999'), ('MaxSPrice', '1000'),
+    ('MaxRmd', '500'), ('DatFT', 'yyyyMMdd'), ('TimFT', 'HH:mm:ss')
 INSERT INTO PaymentMethodsT (Method_ID, Method_Type) VALUES (1, N'نقدي'), (2, N'شبكة')
 INSERT INTO LogActions (ID, Action_Desc) VALUES
     (1, N'Login'), (2, N'Add'), (3, N'Edit'), (4, N'Delete'), (6, N'Logoff'), (7, N'Open form')
+INSERT INTO Accounts_Desc (Acc_Desc, Acc_Desc_En) VALUES (N'الموردين', N'Suppliers')
+INSERT INTO Accounts_Desc (Acc_Desc, Acc_Desc_En) VALUES (N'العملاء', N'Customers')
+INSERT INTO Accounts_Desc (Acc_Desc, Acc_Desc_En) VALUES (N'الصناديق', N'Cash Boxes')
+INSERT INTO Accounts_Desc (Acc_Desc, Acc_Desc_En) VALUES (N'الفروع', N'Branches')
+INSERT INTO AccountsType (ID, TypeName) VALUES (1, N'الميزانية العمومية'), (2, N'قائمة الدخل')

@@ -85,7 +85,7 @@ namespace ZalveRix.Items
                 dgSearchResults.Columns[stUnitColumns].HeaderText = stUnit;
                 dgSearchResults.Columns[stUnitColumns].Width = 50;
                 
-                dgSearchResults.Columns["QtyInUnite"].Visible = false;
+                dgSearchResults.Columns["QtyinUnite"].Visible = false;
              
                 dgSearchResults.Columns["ItemPrice"].Visible = false;
             }
@@ -139,14 +139,12 @@ namespace ZalveRix.Items
             if (stnObj.getBarCodeLabelNo() == 1)
             {
                 pdSmallLable.DefaultPageSettings.PaperSize = cPapers.getPaperSize('B');
-                pdSmallLable.DefaultPageSettings.PrinterSettings.PrinterName = stnObj.getPrinterName('B');
-                pdSmallLable.Print();
+                DBL.Printing.PrintOut.Send(pdSmallLable, stnObj.getPrinterName('B'));
             }
             else
             {
                 pdLable.DefaultPageSettings.PaperSize = cPapers.getPaperSize('R');
-                pdLable.DefaultPageSettings.PrinterSettings.PrinterName = stnObj.getPrinterName('B');
-                pdLable.Print();
+                DBL.Printing.PrintOut.Send(pdLable, stnObj.getPrinterName('B'));
             }
 
         }

@@ -210,7 +210,7 @@ namespace ZalveRix.Items
                     msger.Item_ID = (int)dgSearchResuts[0, dgSearchResuts.CurrentCell.RowIndex].Value;
                     msger.Item_Code = dgSearchResuts[1, dgSearchResuts.CurrentCell.RowIndex].Value.ToString();
                     msger.Item_Ar_Desc = dgSearchResuts["ItemDescription", dgSearchResuts.CurrentCell.RowIndex].Value.ToString();
-                    QtyinUnite = int.Parse(dgSearchResuts["QtyInUnite", dgSearchResuts.CurrentCell.RowIndex].Value.ToString());
+                    QtyinUnite = int.Parse(dgSearchResuts["QtyinUnite", dgSearchResuts.CurrentCell.RowIndex].Value.ToString());
                     try
                     {
                         msger.Expiration = int.Parse(dgSearchResuts["Expired", dgSearchResuts.CurrentCell.RowIndex].Value.ToString());
@@ -304,7 +304,7 @@ namespace ZalveRix.Items
 
                     txtCode.Text = dgSearchResuts["ItemCode", dgSearchResuts.CurrentCell.RowIndex].Value.ToString().Trim();
                     txtDescription.Text = dgSearchResuts["ItemDescription", dgSearchResuts.CurrentCell.RowIndex].Value.ToString().Trim();
-                    txtWHDesc.Text = dgSearchResuts["wh_desc", dgSearchResuts.CurrentCell.RowIndex].Value.ToString().Trim();
+                    txtWHDesc.Text = dgSearchResuts["WH_DESC", dgSearchResuts.CurrentCell.RowIndex].Value.ToString().Trim();
                     decimal qty = 0;
                     decimal whqty = 0;
                     decimal.TryParse(dgSearchResuts["stock", dgSearchResuts.CurrentCell.RowIndex].Value.ToString(), out whqty);
@@ -379,7 +379,7 @@ namespace ZalveRix.Items
                         msger.Item_ID = (int)dgSearchResuts[0, dgSearchResuts.CurrentCell.RowIndex].Value;
                         msger.Item_Code = dgSearchResuts[1, dgSearchResuts.CurrentCell.RowIndex].Value.ToString();
                         msger.Item_Ar_Desc = dgSearchResuts["ItemDescription", dgSearchResuts.CurrentCell.RowIndex].Value.ToString();
-                        decimal.TryParse(dgSearchResuts["QtyInUnite", dgSearchResuts.CurrentCell.RowIndex].Value.ToString(), out QtyinUnite);
+                        decimal.TryParse(dgSearchResuts["QtyinUnite", dgSearchResuts.CurrentCell.RowIndex].Value.ToString(), out QtyinUnite);
                         int.TryParse(dgSearchResuts["WH_NO", dgSearchResuts.CurrentCell.RowIndex].Value.ToString(), out whno);
                         msger.WHNO = whno;
                     }
@@ -492,7 +492,7 @@ namespace ZalveRix.Items
         private void btnPrint_Click(object sender, EventArgs e)
         {
             if(ToolObj.Ask_Dialog("سوف تقوم بطباعة قائمة الأصناف"))
-            pd.Print();
+            DBL.Printing.PrintOut.Send(pd);
         }
 
         private void pd_PrintPage(object sender, PrintPageEventArgs e)
@@ -622,7 +622,7 @@ namespace ZalveRix.Items
             try
             {
                 int.TryParse(dgSearchResuts[0, dgSearchResuts.CurrentCell.RowIndex].Value.ToString(), out ItemID);
-                int.TryParse(dgSearchResuts["QtyInUnite", dgSearchResuts.CurrentCell.RowIndex].Value.ToString(), out QtyInUnite);
+                int.TryParse(dgSearchResuts["QtyinUnite", dgSearchResuts.CurrentCell.RowIndex].Value.ToString(), out QtyInUnite);
 
                 if (ItemID > 0)
                 {
@@ -715,7 +715,6 @@ namespace ZalveRix.Items
 
         private void pdVLable_BeginPrint(object sender, PrintEventArgs e)
         {
-            pdVLable.DefaultPageSettings.PrinterSettings.PrinterName = PrinterSettings.PrinterName;
             pdVLable.DefaultPageSettings.PaperSize = VaLable.getSize();
         }
 
@@ -779,8 +778,7 @@ namespace ZalveRix.Items
                 object ob = DBL.LoadDll.Load("DBL", frm.Class);
                 if (ob != null)
                     lable = (DBL.Printing.Lables.cPrintLable)ob;
-                PrinterSettings.PrinterName = frm.Printer_Name.Trim();
-                pdLable.Print();
+                DBL.Printing.PrintOut.Send(pdLable, frm.Printer_Name.Trim());
             }
         }
 
@@ -798,14 +796,12 @@ namespace ZalveRix.Items
                 object ob = DBL.LoadDll.Load("DBL", frm.Class);
                 if (ob != null)
                     VaLable = new ValidityLables();
-                PrinterSettings.PrinterName = frm.Printer_Name.Trim();
-                pdVLable.Print();
+                DBL.Printing.PrintOut.Send(pdVLable, frm.Printer_Name.Trim());
             }
         }
 
         private void pdLable_BeginPrint(object sender, PrintEventArgs e)
         {
-            pdLable.DefaultPageSettings.PrinterSettings.PrinterName = PrinterSettings.PrinterName;
             pdLable.DefaultPageSettings.PaperSize = lable.getSize();
         }
 
