@@ -231,5 +231,33 @@ namespace Tests
             var saved = new DAL.TransactionsHD().getHD(cUserCookie.Year, 5, 1, hd.Transaction_No);
             Assert.Equal((box.Account_ID, customer.Account_ID, 80m), (saved.Cr_Account_ID, saved.Dt_Account_ID, saved.Transaction_Amount));
         }
+    
+        [Fact]
+        public void The_balance_sheet_of_the_account_tree_shows_each_final_account_by_its_nature_and_the_totals()
+        {
+            DBL.AppSetting.ACCSYSTEM = 'A';
+            cAccounts Tree(int Number, string Name, int Level, string State, bool isMain)
+            {
+                var acc = Account(Name, State);
+                fx.Execute("update AccountsTable set Account_Number = @n, levelid = @l, FinalAccount = 1, isMain = @m where Account_ID = @id",
+                    new System.Data.SqlClient.SqlParameter("@n", Number), new System.Data.SqlClient.SqlParameter("@l", Level),
+                    new System.Data.SqlClient.SqlParameter("@m", isMain), new System.Data.SqlClient.SqlParameter("@id", acc.Account_ID));
+                return acc;
+            }
+            Tree(100, "Assets", 1, "-", true);
+            cAccounts cash = Tree(110, "Cash", 2, "-", false);
+            Tree(200, "Liabilities", 1, "+", true);
+            cAccounts capital = Tree(210, "Capital", 2, "+", false);
+            Run(MenuForm("GUI.Accounts.PostJR", 1), 12, Voucher(12, capital, cash, 500));
+
+            var sheet = MenuForm("GUI.Accounts.FinalReport.frmBalanceSheet", 0);
+            sheet.Show();
+            Field<TextBox>(sheet, "txtLevel").Text = "2";
+            Call(sheet, "btnExecute_Click", null, EventArgs.Empty);
+            var rows = Field<DataGridView>(sheet, "dgReport").Rows.Cast<DataGridViewRow>().ToDictionary(r => r.Cells["Account_Name"].Value.ToString(), r => (decimal)r.Cells["Account_Balance"].Value);
+            sheet.Close();
+            Assert.Equal((500m, 500m, 500m), (rows["Cash"], rows["Capital"], rows["Assets"]));
+            Assert.Equal(500m + rows["مخزون آخر المــــدة"], rows["إجمــــــــالي الأصول"]);
+        }
     }
 }
