@@ -8,7 +8,7 @@ namespace ZalveRix.GUI.Accounts.Reports
     /// <summary>
     /// The statement of AccObj from FDate to TDate (the current year when unset): one row a
     /// journal line with the running balance, after the balance before FDate when OldBalance; the
-    /// balance is by the account's nature (Account_State '+' debit less credit, else credit less debit).
+    /// balance is by the account's nature as cReports.getBalance takes it (Account_State '+' Db less Cr, else Cr less Db).
     /// </summary>
     public class frmAccountStatment : BaseForm
     {
