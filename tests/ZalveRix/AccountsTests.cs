@@ -259,5 +259,41 @@ namespace Tests
             Assert.Equal((500m, 500m, 500m), (rows["Cash"], rows["Capital"], rows["Assets"]));
             Assert.Equal(500m + rows["مخزون آخر المــــدة"], rows["إجمــــــــالي الأصول"]);
         }
+    
+        [Fact]
+        public void The_aging_report_puts_what_a_customer_owes_of_this_month_in_its_first_period()
+        {
+            cAccounts customer = Account("Aging customer", "-"), sales = Account("Aging sales", "+"), box = Account("Aging box", "-");
+            fx.Execute("update AccountsTable set Acc_Desc = 2 where Account_ID = @id", new System.Data.SqlClient.SqlParameter("@id", customer.Account_ID));
+            Run(MenuForm("GUI.Accounts.PostJR", 1), 12, Voucher(12, sales, customer, 345));
+            Run(MenuForm("GUI.Accounts.PostJR", 1), 5, Voucher(5, customer, box, 45));
+
+            var aging = MenuForm("GUI.Reports.Accounting.rptAgingReport", 0);
+            aging.Show();
+            Call(aging, "btnGenerate_Click", null, EventArgs.Empty);
+            var dg = Field<DataGridView>(aging, "dg");
+            for (int i = 0; i < 200 && dg.DataSource == null; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+            var line = ((System.Collections.IEnumerable)dg.DataSource).Cast<DBL.Report.AgingReport.Line>().Single(l => l.AccountID == customer.Account_ID);
+            aging.Close();
+            Assert.Equal((300m, 0m, 300m), (line.P0_30, line.Over_90, line.Balance));
+        }
+    
+        [Fact]
+        public void The_accounts_summary_of_a_kind_shows_each_balance_by_its_nature_and_hides_the_zero_ones()
+        {
+            cAccounts owing = Account("Summary owing", "-"), settled = Account("Summary settled", "-"), box = Account("Summary box", "-");
+            fx.Execute("update AccountsTable set Acc_Desc = 2 where Account_ID in (@a, @b)", new System.Data.SqlClient.SqlParameter("@a", owing.Account_ID), new System.Data.SqlClient.SqlParameter("@b", settled.Account_ID));
+            Run(MenuForm("GUI.Accounts.PostJR", 1), 12, Voucher(12, box, owing, 120));
+            Run(MenuForm("GUI.Accounts.PostJR", 1), 12, Voucher(12, box, settled, 60));
+            Run(MenuForm("GUI.Accounts.PostJR", 1), 5, Voucher(5, settled, box, 60));
+
+            var summary = MenuForm("GUI.Accounts.Reports.frmAccountListBreif", 0);
+            summary.Show();
+            Field<FlowLayoutPanel>(summary, "flowLayoutPanel1").Controls.Cast<Button>().Single(b => (int)b.Tag == 2).PerformClick();
+            var rows = Field<System.Collections.Generic.List<global::ZalveRix.GUI.Accounts.Reports.RepObj>>(summary, "RepLst");
+            summary.Close();
+            Assert.Equal(120m, rows.Single(r => r.Account_Number == owing.Account_Number).Balance);
+            Assert.DoesNotContain(rows, r => r.Account_Number == settled.Account_Number);
+        }
     }
 }
