@@ -115,7 +115,6 @@ INSERT INTO AppFormsTable (frmID, mnuID, frmName, frmAlise, frmEnAlise, frmOptio
     (176, 3, 'GUI.Accounts.frmSimpleNotes', N'سند قبض مبسط', N'Simple Receipt', 5, 'A', 176),
     (177, 3, 'GUI.Accounts.frmSimpleNotes', N'سند صرف مبسط', N'Simple Payment', 6, 'A', 177),
     (178, 3, 'GUI.Accounts.frmSimpeAccount', N'بطاقة عميل', N'Customer Card', 2, 'A', 178),
-    (181, 3, 'GUI.Accounts.CostCenter.rpt.rptStatOp', N'كشف مركز تكلفة', N'Cost Centre Statement', 0, 'A', 181),
     (182, 3, 'AdvAccounting.Reports.frmReport2', N'المركز المالي', N'Financial Position', 1, 'A', 182),
     (183, 3, 'AdvAccounting.Reports.frmReport2', N'قائمة الدخل', N'Income Statement', 2, 'A', 183)
 INSERT INTO UsersPerm (UserID, frmID, mnuID, Can_Save, Can_Edit, Can_Delete, Can_Search, Can_Print)
