@@ -173,5 +173,20 @@ namespace Tests
             }
             Assert.Single(new DAL.TransactionsDT().getTransactionDetails(id));
         }
+
+        [Fact]
+        public void The_synced_invoices_check_lists_a_branch_invoice_whose_lines_differ_from_its_header()
+        {
+            Sale(704, 1, 70m, 70m);
+            Sale(705, 1, 90m, 60m);
+            using (var frm = new ZalveRix.GUI.Branch.Tools.frmCompHDDT())
+            {
+                frm.Show();
+                Click(frm, "btnShowDetails_Click");
+                DataGridView dg = Field<DataGridView>(frm, "dgResult");
+                for (int i = 0; i < 100 && dg.DataSource == null; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+                Assert.Equal((705, 90m, 60m), Field<System.Collections.Generic.List<ZalveRix.GUI.Branch.Tools.DiffObj>>(frm, "diffList").Where(d => d.InvNo == 704 || d.InvNo == 705).Select(d => (d.InvNo, d.HDTotal, d.DTTotal)).Single());
+            }
+        }
     }
 }
