@@ -442,6 +442,7 @@ namespace ZalveRix.Items
                 decimal MHP;
                 DataTable dtItem = dbItems.GetItemInfo(ItemID);
                 itmObj.ID = ItemID;
+                Item_ID = ItemID;
 
                 this.ButtonsState('S');
                 _Old_Item_Code = dtItem.Rows[0]["ItemCode"].ToString();
@@ -1310,8 +1311,7 @@ namespace ZalveRix.Items
                       if (LableObj != null)
                       {
                          lable = (cPrintLable)LableObj; 
-                          this.PrinterSettings.PrinterName = frm.Printer_Name.Trim();                         
-                          pdLable.Print();
+                          DBL.Printing.PrintOut.Send(pdLable, frm.Printer_Name.Trim());
                       }
                     }
                 }
@@ -1523,7 +1523,6 @@ namespace ZalveRix.Items
 
         private void pdLable_BeginPrint(object sender, System.Drawing.Printing.PrintEventArgs e)
         {
-            pdLable.DefaultPageSettings.PrinterSettings.PrinterName = PrinterSettings.PrinterName;
             pdLable.DefaultPageSettings.PaperSize = lable.getSize();
         }
 
@@ -2996,6 +2995,7 @@ namespace ZalveRix.Items
             ckQtyAlarm.TabStop = false;
             ckQtyAlarm.Text = "التنبيه على قرب إنتهاء الكمية";
             ckQtyAlarm.UseVisualStyleBackColor = true;
+            ckQtyAlarm.CheckedChanged += new EventHandler(ckQtyAlarm_CheckedChanged);
             // 
             // ckTAX1
             // 
