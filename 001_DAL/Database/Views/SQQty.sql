@@ -1,3 +1,3 @@
 CREATE VIEW SQQty AS
-SELECT Item_ID, WH_NO, Expired, Qty
+SELECT Item_ID, ItemCode AS itemcode, ItemDescription, WH_NO, Expired, Qty
 FROM QQty

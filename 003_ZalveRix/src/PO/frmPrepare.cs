@@ -222,12 +222,13 @@ namespace ZalveRix.PO
             /////
             DataColumn col2 = new DataColumn("Select", System.Type.GetType("System.Boolean"));
             dtItems.Columns.Add(col2);
+            if (!dgResult.Columns.Contains("Order")) { dgResult.DataSource = null; dgResult.DataSource = dtItems; } // Mono's grid makes no column for one added to its bound table
             /////////////////
             dgResult.Columns["Order"].HeaderText = "الطلب";
             dgResult.Columns["Order"].Width = 55;
             //
-            dgResult.Columns["select"].HeaderText = "تحديد";
-            dgResult.Columns["select"].Width = 55;    
+            dgResult.Columns["Select"].HeaderText = "تحديد";
+            dgResult.Columns["Select"].Width = 55;    
 
             decimal Stock, Purch, Sales, Proposal;
             Proposal = 0;

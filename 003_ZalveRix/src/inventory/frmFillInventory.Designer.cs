@@ -39,6 +39,8 @@ namespace ZalveRix.inventory
             this.btnManual = new System.Windows.Forms.Button();
             this.btnFromFile = new System.Windows.Forms.Button();
             this.btnCancelFilling = new System.Windows.Forms.Button();
+            this.btnNewInv = new System.Windows.Forms.Button();
+            this.btnPost = new System.Windows.Forms.Button();
             this.label5 = new System.Windows.Forms.Label();
             this.cmbWherehouse = new System.Windows.Forms.ComboBox();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
@@ -296,6 +298,26 @@ namespace ZalveRix.inventory
             this.btnFromFile.UseVisualStyleBackColor = false;
             this.btnFromFile.Click += new System.EventHandler(this.btnManual_Click_1);
             // 
+            // btnNewInv
+            // 
+            this.btnNewInv.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(222)))), ((int)(((byte)(208)))));
+            this.btnNewInv.Location = new System.Drawing.Point(460, 88);
+            this.btnNewInv.Name = "btnNewInv";
+            this.btnNewInv.Size = new System.Drawing.Size(146, 36);
+            this.btnNewInv.Text = "محضر جديد";
+            this.btnNewInv.UseVisualStyleBackColor = false;
+            this.btnNewInv.Click += new System.EventHandler(this.btnNewInv_Click);
+            // 
+            // btnPost
+            // 
+            this.btnPost.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(222)))), ((int)(((byte)(208)))));
+            this.btnPost.Location = new System.Drawing.Point(37, 88);
+            this.btnPost.Name = "btnPost";
+            this.btnPost.Size = new System.Drawing.Size(146, 36);
+            this.btnPost.Text = "اعتماد المحضر";
+            this.btnPost.UseVisualStyleBackColor = false;
+            this.btnPost.Click += new System.EventHandler(this.btnPost_Click);
+            // 
             // btnCancelFilling
             // 
             this.btnCancelFilling.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(222)))), ((int)(((byte)(208)))));
@@ -367,6 +389,8 @@ namespace ZalveRix.inventory
             this.Controls.Add(this.cmbWherehouse);
             this.Controls.Add(this.label5);
             this.Controls.Add(this.btnCancelFilling);
+            this.Controls.Add(this.btnNewInv);
+            this.Controls.Add(this.btnPost);
             this.Controls.Add(this.btnFromFile);
             this.Controls.Add(this.btnManual);
             this.Controls.Add(this.flowLayoutPanel1);
@@ -431,6 +455,8 @@ namespace ZalveRix.inventory
         private System.Windows.Forms.Button btnLoadManualInventory;
         private System.Windows.Forms.Label lblNote;
         private System.Windows.Forms.Button btnCancelFilling;
+        private System.Windows.Forms.Button btnNewInv;
+        private System.Windows.Forms.Button btnPost;
         private System.Windows.Forms.Label label5;
         private System.Windows.Forms.ComboBox cmbWherehouse;
         private System.Windows.Forms.GroupBox groupBox1;

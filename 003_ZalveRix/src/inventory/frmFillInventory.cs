@@ -235,11 +235,48 @@ namespace ZalveRix.inventory
             if (TooObj.Ask_Dialog("سوف تقوم بإلغاء الترصيد على المحضر الحالي"))
             {
                 int res = dal.CancelFiling(cUserCookie.Year, INVNO, Selected_Whererhouse);
+                dal.UnPost(cUserCookie.Year, ISSDAT, Selected_Whererhouse);
+                dal.changePost(cUserCookie.Year, INVNO, false, Selected_Whererhouse);
                 if (res > 0) DBL.User_Message.Show("تمت عملية إلغاء الترصيد السابق");
 
             }
         }
         DBL.Tools.cTools TooObj = new DBL.Tools.cTools();
+
+        private void btnNewInv_Click(object sender, EventArgs e)
+        {
+            int.TryParse(cmbWherehouse.SelectedValue.ToString(), out Selected_Whererhouse);
+            if (!dal.CheckIsCreated(Selected_Whererhouse, cUserCookie.CurrDate))
+            {
+                DBL.User_Message.Show("لم تتم العملية", type: DBL.ToastV2.ToastType.warning);
+                return;
+            }
+            dal.Create(new Entity.STBEG.STBEG { INVNO = dal.getNew(Selected_Whererhouse), ISSYEAR = cUserCookie.Year, ISSDAT = cUserCookie.CurrDate }, 'L', Selected_Whererhouse);
+            UpdateInvInfo();
+            btnLoadInv_Click(sender, e);
+        }
+
+        private void btnPost_Click(object sender, EventArgs e)
+        {
+            stbegList = dal.Load(cUserCookie.Year, INVNO, Selected_Whererhouse);
+            if (stbegList.Count == 0) return;
+            dal.UnPost(cUserCookie.Year, ISSDAT, Selected_Whererhouse);
+            int id = new DAL.TransactionsHD().Save(new Entity.TransactionsHD
+            {
+                Operation_ID = 99, Transaction_No = INVNO, Transaction_Dates = ISSDAT, issyear = cUserCookie.Year, Book_ID = 1, Br_ID = cUserCookie.BR_ID,
+                Tr_Note = Selected_Whererhouse.ToString(), IsPosted = true, Tim = DateTime.Now.ToString("HH:mm"), DISCTYPE = '=', MCNO = "1"
+            });
+            int ln = 1;
+            foreach (Entity.STBEG.STBEG s in stbegList.Where(s => s.INVQTY != 0 && s.INVQTY != s.CURQTY))
+                new DAL.TransactionsDT().Save(new Entity.TransactionDT
+                {
+                    Transaction_ID = id, Operation_ID = 99, INVNO = INVNO, INVLN = ln++, Item_ID = s.ITMID, Item_Code = s.ITMCODE, ItemDescription = "",
+                    Unit_Qty = 1, Item_qty = s.INVQTY - s.CURQTY, Item_Price = s.ITMCST, ISSYEAR = cUserCookie.Year, ISSDAT = ISSDAT, UnitName = "",
+                    WH_NO = Selected_Whererhouse, Expired = s.Expired
+                });
+            dal.changePost(cUserCookie.Year, INVNO, true, Selected_Whererhouse);
+            DBL.User_Message.Show("تم اعتماد المحضر");
+        }
         private void cmbWherehouse_TextChanged(object sender, EventArgs e)
         {
             UpdateInvInfo();

@@ -37,6 +37,7 @@ namespace ZalveRix.inventory
             this.groupBox2 = new System.Windows.Forms.GroupBox();
             this.btnAddToPapers = new System.Windows.Forms.Button();
             this.btnReport = new System.Windows.Forms.Button();
+            this.btmAmounts = new System.Windows.Forms.Button();
             this.btnChecked = new System.Windows.Forms.Button();
             this.btnExit = new System.Windows.Forms.Button();
             this.btnPrint = new System.Windows.Forms.Button();
@@ -302,6 +303,17 @@ namespace ZalveRix.inventory
             this.btnReport.UseVisualStyleBackColor = false;
             this.btnReport.Click += new System.EventHandler(this.btnReport_Click);
             // 
+            // btmAmounts
+            // 
+            this.btmAmounts.BackColor = System.Drawing.Color.FromArgb(226, 222, 208);
+            this.btmAmounts.Location = new System.Drawing.Point(170, 2);
+            this.btmAmounts.Name = "btmAmounts";
+            this.btmAmounts.Size = new System.Drawing.Size(130, 29);
+            this.btmAmounts.TabIndex = 46;
+            this.btmAmounts.Text = "قيمة الجرد";
+            this.btmAmounts.UseVisualStyleBackColor = false;
+            this.btmAmounts.Click += new System.EventHandler(this.btmAmounts_Click);
+            // 
             // btnChecked
             // 
             this.btnChecked.BackColor = System.Drawing.Color.FromArgb(226, 222, 208);
@@ -390,6 +402,7 @@ namespace ZalveRix.inventory
             this.panel1.Controls.Add(this.btnAddToPapers);
             this.panel1.Controls.Add(this.label3);
             this.panel1.Controls.Add(this.btnReport);
+            this.panel1.Controls.Add(this.btmAmounts);
             this.panel1.Controls.Add(this.txtItemsQty);
             this.panel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel1.Location = new System.Drawing.Point(3, 408);
@@ -444,6 +457,7 @@ namespace ZalveRix.inventory
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.TextBox txtPaperNo;
         private System.Windows.Forms.Button btnReport;
+        private System.Windows.Forms.Button btmAmounts;
         private System.Windows.Forms.Button btnChecked;
         private System.Windows.Forms.Button btnExit;
         private System.Windows.Forms.Button btnPrint;
