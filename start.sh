@@ -2,7 +2,8 @@
 # Starts one program: bash start.sh POS | bash start.sh ZalveRix
 # Builds the suite, starts the stand-in SQL Server on the program's App.config port when nothing listens there
 # (it creates the database from 001_DAL/Database on first use, data in ./data) and the e-invoice API stand-in on
-# the ZATCAURL port and the vendor API stand-in on the APIURL port, then runs the program under Mono.
+# the ZATCAURL port, the vendor API stand-in on the APIURL port, and the online store's API and the WhatsApp gateway
+# stand-ins on the SALLAURL and WAURL ports (ZalveRix), then runs the program under Mono.
 set -euo pipefail
 cd "$(dirname "$0")"
 prog=${1:?usage: start.sh POS|ZalveRix}
@@ -25,6 +26,10 @@ eport=$(get ZATCAURL | sed -E 's#.*:([0-9]+)/.*#\1#')
 serve "$eport" EInvoiceApi "$eport" data/einvoice
 vport=$(get APIURL | sed -E 's#.*:([0-9]+)/.*#\1#')
 serve "$vport" VendorApi "$vport" data/vendor
+sport=$(get SALLAURL | sed -E 's#.*:([0-9]+)/.*#\1#')
+[ -n "$sport" ] && serve "$sport" StoreApi "$sport" data/store
+wport=$(get WAURL | sed -E 's#.*:([0-9]+)/.*#\1#')
+[ -n "$wport" ] && serve "$wport" WhatsAppGateway "$wport" data/whatsapp
 export MONO_IOMAP=all
 x=""; [ -z "${DISPLAY:-}" ] && x="xvfb-run -a"
 cd "$dir/bin/Release/net48"

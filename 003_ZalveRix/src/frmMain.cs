@@ -602,6 +602,7 @@ namespace ZalveRix
         void Run_WhatsAppWeb()
         {
             _WHico.Visible = MCSetting.enWhatsapp;
+            cUserCookie.WhatsApp = WhatsAppTool.Client = MCSetting.enWhatsapp ? new WhatsApp.Baileys(AppSetting.waApi, AppSetting.waClientID, AppSetting.waSecKey) : null;
         }
         void PrepareAppMenu()
         {
@@ -1384,6 +1385,7 @@ namespace ZalveRix
         {
             DAL.Extra.SystemDAL dal = new DAL.Extra.SystemDAL();
             cUserCookie.Extra_System = dal.List_Active_System();
+            AppSetting.FitnessSystem = cUserCookie.Extra_System.ContainsKey(1); // Extra_Systems row 1: the fitness system
         }
 
         void Prepare_Rerervtion() {

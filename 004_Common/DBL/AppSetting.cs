@@ -32,7 +32,7 @@ namespace DBL
 
         public static string BKPATH = "", DGFONT = "", DatFT = "", DateFormat = "", EXLPTH = "", ExpACC = "",
             PurACC = "", MCustAcc = "", ManuleVATTITLE, ResDT = "", TimFT = "", WH_DESC = "", apiurl = "",
-            appid = "", seckey = "";
+            appid = "", seckey = "", waApi = "", waClientID = "", waSecKey = "";
 
         public static Entity.Accounting.cAccounts BOXACC = new Entity.Accounting.cAccounts(),
             BANKACC = new Entity.Accounting.cAccounts();

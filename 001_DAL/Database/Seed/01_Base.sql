@@ -59,3 +59,4 @@ INSERT INTO Accounts_Desc (Acc_Desc, Acc_Desc_En) VALUES (N'العملاء', N'C
 INSERT INTO Accounts_Desc (Acc_Desc, Acc_Desc_En) VALUES (N'الصناديق', N'Cash Boxes')
 INSERT INTO Accounts_Desc (Acc_Desc, Acc_Desc_En) VALUES (N'الفروع', N'Branches')
 INSERT INTO AccountsType (ID, TypeName) VALUES (1, N'الميزانية العمومية'), (2, N'قائمة الدخل')
+INSERT INTO Extra_Systems (System_ID, System_Name, System_State) VALUES (1, N'نظام اللياقة', 0)

@@ -9,5 +9,5 @@ CREATE TABLE ItemsGroupsTable (
     isOnline bit NOT NULL DEFAULT 0,
     gPic varbinary(max) NULL,
     DisiplyOrder int NULL,
-    Online_ID int NULL
+    Online_ID int NOT NULL DEFAULT 0
 )

@@ -1917,6 +1917,7 @@ namespace ZalveRix.Items
         private ToolStripStatusLabel lblMessage;
         private System.Drawing.Printing.PrintDocument pdLable;
         private Button btnPrintLable;
+        private Button button1;
         private Label lblVATPRIC;
         private TextBox txtBarcode;
         private Label label1;
@@ -3258,6 +3259,9 @@ namespace ZalveRix.Items
             tbOthers.Controls.Add(txtNote);
             tbOthers.Controls.Add(lblNotes);
             tbOthers.Controls.Add(btnPrintLable);
+            button1 = new Button { Location = new Point(12, 138), Size = new Size(129, 31), Text = "رفع للمتجر" };
+            button1.Click += new EventHandler(button1_Click_2);
+            tbOthers.Controls.Add(button1);
             tbOthers.Location = new Point(4, 22);
             tbOthers.Name = "tbOthers";
             tbOthers.Padding = new Padding(3);

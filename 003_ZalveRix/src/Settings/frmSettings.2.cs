@@ -210,6 +210,7 @@ namespace ZalveRix.Settings
             Save_App_Themes();
             switch (t.Name) {
                 case "tbGeneral":
+                case "tbOther":
                     Save_Exta_System();
                     break;
                 case "tbPOS":

@@ -6,6 +6,8 @@ namespace ZalveRix.Settings
 {
     public partial class frmSettings : frmParent
     {
+        private Button button9, button10;
+
         /// <summary>Adds the controls to the container one after another, from the right in rows that wrap at its width; a group box takes the height they need.</summary>
         private static void Place(Control parent, params Control[] children)
         {
@@ -311,11 +313,14 @@ namespace ZalveRix.Settings
             label268.Location = new Point(20, 330);
             txtWsApi.Location = new Point(130, 327);
             txtWsApi.Width = 323;
+            txtWsApi.Tag = "waApi";
+            txtWsApi.Text = System.Configuration.ConfigurationManager.AppSettings["WAURL"];
             label267.AutoSize = true;
             label267.Text = "Client ID :";
             label267.Location = new Point(20, 362);
             txtWsClientID.Location = new Point(130, 359);
             txtWsClientID.Width = 323;
+            txtWsClientID.Tag = "waClientID";
             txtWhatsApStatus.ReadOnly = true;
             txtWhatsApStatus.Location = new Point(20, 388);
             txtWhatsApStatus.Width = 433;
@@ -335,6 +340,12 @@ namespace ZalveRix.Settings
             tbSocial.Controls.Add(txtWaSecToken);
             tbSocial.Controls.Add(btnCheckWhatsApp);
             tbSocial.Controls.Add(btnWhatsappLink);
+            button9 = new Button { Text = "رسالة تجريبية", Location = new Point(20, 450), Width = 150 };
+            button9.Click += new EventHandler(this.button9_Click_1);
+            button10 = new Button { Text = "رسالة من الجلسة", Location = new Point(180, 450), Width = 150 };
+            button10.Click += new EventHandler(this.button10_Click);
+            tbSocial.Controls.Add(button9);
+            tbSocial.Controls.Add(button10);
         }
     }
 }
