@@ -11,7 +11,9 @@ namespace DBL
 
         public static void LoadSetting(string PCID)
         {
-            foreach (Entity.MCSettings s in new DAL.MCSettings().ListSetting("").Concat(new DAL.MCSettings().ListSetting(PCID)))
+            // the machines grid of the settings screen keeps the WhatsApp switch under the machine's number (PC_NO)
+            string PCNO = new AppSecurity.DBL.cHardware().FilterOnlyNumber(PCID);
+            foreach (Entity.MCSettings s in new DAL.MCSettings().ListSetting("").Concat(new DAL.MCSettings().ListSetting(PCNO)).Concat(new DAL.MCSettings().ListSetting(PCID)))
             {
                 string name = s.SettingName == "COMPNO" ? nameof(Company_NO) : s.SettingName == "EnWhatsUp" ? nameof(enWhatsapp) : s.SettingName;
                 AppSetting.Assign(typeof(MCSetting), name, s.SettingValue);

@@ -107,10 +107,11 @@ namespace Tests
                     Until(() => Field<PictureBox>(frm, "ptrWhatsappQR").Image != null);
                     Save(frm, "tbSocial");
                 }
-                cUserCookie.PCID = "PC-WA";
-                new DAL.MCSettings().Save(new Entity.MCSettings { PCID = "PC-WA", SettingName = "EnWhatsUp", SettingValue = "True" });
+                cUserCookie.PCID = "1A2B-3C4D";
+                // as the machines grid's double-click keeps it: under the machine's number
+                new DAL.MCSettings().Save(new Entity.MCSettings { PCID = "1234", SettingName = "EnWhatsUp", SettingValue = "True" });
                 DBL.AppSetting.Load_Settings();
-                DBL.MCSetting.LoadSetting("PC-WA");
+                DBL.MCSetting.LoadSetting(cUserCookie.PCID);
                 using (var main = new frmMain())
                     Call(main, "Run_WhatsAppWeb");
                 using (var frm = new frmSettings())
