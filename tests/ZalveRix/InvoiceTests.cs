@@ -1,5 +1,4 @@
 using System;
-using System.Data.SqlClient;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -20,14 +19,22 @@ namespace Tests
         {
             this.fx = fx;
             cUserCookie.db = fx.Db;
-            if (!cUserCookie.Authorized) Login();
+            if (!cUserCookie.Authorized) ZalveRixStartTests.Login("admin", "admin");
             cUserCookie.componyInfo = new DAL.Company().getCompany(1);
+            cUserCookie.MCNO = "1";
+            DBL.AppSetting.Load_Settings();
+            fx.Execute(@"delete from BooksAccountsTable where Cr_ID in (select Account_ID from AccountsTable where Account_Number in (9101, 9102));
+                delete from AccountsTable where Account_Number in (9101, 9102);
+                insert into AccountsTable (Account_Number, Account_Name) values (9101, N'Box'), (9102, N'Trade');
+                insert into BooksAccountsTable (Operation_ID, Book_ID, Company_no, Cr_ID, Db_ID)
+                select Operation_ID, 1, 1, (select Account_ID from AccountsTable where Account_Number = 9102), (select Account_ID from AccountsTable where Account_Number = 9101)
+                from OperationsTable where Operation_ID not in (select Operation_ID from BooksAccountsTable)");
         }
 
         static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, Private).GetValue(o);
         static object Call(object o, string name, params object[] args) => o.GetType().GetMethod(name, Private).Invoke(o, args);
 
-        /// <summary>Runs act while each modal dialog it opens is answered: the payment dialog posts, the others close.</summary>
+        /// <summary>Runs act while each payment dialog it opens is answered by saving and posting.</summary>
         static void Answering(Action act)
         {
             var t = new Timer { Interval = 100 };
@@ -36,22 +43,24 @@ namespace Tests
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
                 {
                     Button post = f.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>()).OfType<Button>().FirstOrDefault(b => b.Text == "حفظ وترحيل");
-                    if (post != null) post.PerformClick(); else f.Close();
+                    post?.PerformClick();
                 }
             };
             t.Start();
             try { act(); } finally { t.Dispose(); }
         }
 
-        static void Login()
+        static void AddLine(frmInvoices frm, int row, string code, decimal qty)
         {
-            using (var frm = new frmLogin())
-            {
-                Field<TextBox>(frm, "txtUserName").Text = "admin";
-                Field<TextBox>(frm, "txtPassword").Text = "admin";
-                Answering(() => Call(frm, "btnLogin_Click", null, EventArgs.Empty));
-            }
+            var dg = Field<DataGridView>(frm, "dgTransactionDetails");
+            dg.CurrentCell = dg["Item_Code", row];
+            dg["Item_Code", row].Value = code;
+            Call(frm, "dgTransactionDetails_CellEndEdit", dg, new DataGridViewCellEventArgs(1, row));
+            dg["Qty", row].Value = qty;
+            Call(frm, "dgTransactionDetails_CellEndEdit", dg, new DataGridViewCellEventArgs(4, row));
         }
+
+        static decimal Stock(int wh, string code) => new DAL.Item().getItemStock(wh, new DAL.Item().ItemQueryN(code, wh).ID);
 
         [Fact]
         public void Cash_purchase_opens_on_the_opening_stock_with_the_right_to_save()
@@ -61,6 +70,38 @@ namespace Tests
                 frm.Show();
                 Assert.Equal("1", Field<TextBox>(frm, "txtTransactionNo").Text);
                 Assert.True(Field<bool>(frm, "CanSave"));
+            }
+        }
+
+        [Theory]
+        [InlineData(3, -1), InlineData(7, -1), InlineData(4, 1), InlineData(20, 1)]
+        public void Sale_and_return_save_two_discounted_lines_moving_stock_by_their_sign_refuse_an_empty_invoice_and_reload(int op, int sign)
+        {
+            decimal before = Stock(1, "1001");
+            int id = 0, no = 0;
+            using (var frm = new frmInvoices(op))
+            {
+                frm.Show();
+                Answering(() =>
+                {
+                    Call(frm, "btnNew_Click", null, EventArgs.Empty);
+                    Call(frm, "btnSave_Click", null, EventArgs.Empty);
+                    Assert.Equal(0, Field<int>(frm, "Transaction_ID"));
+                    AddLine(frm, 0, "1001", 2);
+                    AddLine(frm, 1, "1002", 1);
+                    Field<TextBox>(frm, "txtDiscount").Text = "3";
+                    Call(frm, "btnSave_Click", null, EventArgs.Empty);
+                });
+                id = Field<int>(frm, "Transaction_ID");
+                no = int.Parse(Field<TextBox>(frm, "txtTransactionNo").Text);
+            }
+            Assert.True(id > 0);
+            Assert.Equal(before + sign * 2, Stock(1, "1001"));
+            Assert.Equal(36m, new DAL.TransactionsHD().getByTrID(id).Transaction_Amount);
+            using (var frm = new frmInvoices(op, no, 1))
+            {
+                frm.Show();
+                Assert.Equal(new object[] { "1001", "1002" }, Field<DataGridView>(frm, "dgTransactionDetails").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Item_Code"].Value).Where(v => v + "" != "").ToArray());
             }
         }
     }
