@@ -24,6 +24,7 @@ namespace Tests
             cUserCookie.Year = DateTime.Today.Year;
             cUserCookie.CurrDate = Today;
             cUserCookie.UserObj = new Entity.User { ID = 1 };
+            DBL.AppSetting.WH_NO = 1;
         }
 
         static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, Private).GetValue(o);
@@ -124,6 +125,33 @@ namespace Tests
                 Click(frm, "btnPost_Click");
             }
             Assert.Equal((95m, 7m), (Stock(counted), Stock(untouched)));
+        }
+
+        [Fact]
+        public void An_approved_production_order_issues_its_bom_components_and_receives_the_product()
+        {
+            int a = Bought("MF-A", 50), b = Bought("MF-B", 50), product = Bought("MF-P", 0);
+            using (var frm = new ZalveRix.GUI.Manufacturing.frmBOM())
+            {
+                frm.Show();
+                Field<TextBox>(frm, "txtItem").Text = "MF-P";
+                var dg = Field<DataGridView>(frm, "dgMaterials");
+                dg.Rows.Add("MF-A", 2, 0);
+                dg.Rows.Add("MF-B", 1, 0);
+                Click(frm, "btnSave_Click");
+            }
+            using (var frm = new ZalveRix.GUI.Manufacturing.frmProductionOrder())
+            {
+                frm.Show();
+                Field<ComboBox>(frm, "cmbBOM").SelectedValue = new DAL.Manufacturing.BOM().getHead(product).BOM_ID;
+                Field<NumericUpDown>(frm, "numQty").Value = 5;
+                Click(frm, "btnCalc_Click");
+                Click(frm, "btnSave_Click");
+                Click(frm, "btnApprove_Click");
+                Assert.Equal((40m, 45m, 5m), (Stock(a), Stock(b), Stock(product)));
+                Click(frm, "btnCancel_Click");
+            }
+            Assert.Equal((50m, 50m, 0m), (Stock(a), Stock(b), Stock(product)));
         }
     }
 }

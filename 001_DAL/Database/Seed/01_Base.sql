@@ -44,6 +44,8 @@ INSERT INTO OperationsTable (Operation_ID, Operation_Ar_Name, Operation_Name, VA
     (34, N'مردود اشتراكات آجلة', N'Credit Subscriptions Return', 1, NULL, '-', '-', NULL),
     (35, N'إشعار مدين', N'Debit Note', 1, NULL, '+', '+', NULL),
     (98, N'محضر جرد', N'Stock Count', 0, NULL, NULL, NULL, NULL),
+    (40, N'صرف مواد الإنتاج', N'Production Issue', 0, -1, NULL, '-', NULL),
+    (41, N'استلام الإنتاج', N'Production Receipt', 0, 1, NULL, '+', NULL),
     (99, N'الترصيد على محضر جرد', N'Stock Count Settlement', 0, 1, NULL, '+', NULL)
 INSERT INTO BooksTable (id, Operation_ID, book_name) SELECT 1, Operation_ID, N'الدفتر الرئيسي' FROM OperationsTable
 INSERT INTO UnitsTable (UnitName, En_UnitName, SmallestUnit) VALUES (N'حبة', N'Piece', 1)
