@@ -45,7 +45,6 @@ INSERT INTO AppFormsTable (frmID, mnuID, frmName, frmAlise, frmEnAlise, frmOptio
     (25, 7, 'GUI.Transactions.frmTransfare', N'تحويل داخلي', N'Stock Transfer', 0, '', 25),
     (26, 7, 'inventory.frmInvObserver', N'مراقب الجرد', N'Stocktaking', 0, '', 26),
     (27, 7, 'inventory.frmFillInventory', N'الترصيد على محضر جرد', N'Stocktaking Balance', 0, '', 27),
-    (29, 7, 'GUI.Items.frmItemValidity', N'ملصقات الصلاحية', N'Expiry Labels', 0, '', 29),
     (30, 7, 'GUI.Manufacturing.frmBOM', N'قوائم المواد', N'Bills of Materials', 0, '', 30),
     (31, 7, 'GUI.Manufacturing.frmProductionOrder', N'أوامر الإنتاج', N'Production Orders', 0, '', 31),
     (32, 3, 'Accounts.frmAccounts', N'بطاقات الحسابات', N'Accounts', 0, 'S', 32),
@@ -115,7 +114,6 @@ INSERT INTO AppFormsTable (frmID, mnuID, frmName, frmAlise, frmEnAlise, frmOptio
     (176, 3, 'GUI.Accounts.frmSimpleNotes', N'سند قبض مبسط', N'Simple Receipt', 5, 'A', 176),
     (177, 3, 'GUI.Accounts.frmSimpleNotes', N'سند صرف مبسط', N'Simple Payment', 6, 'A', 177),
     (178, 3, 'GUI.Accounts.frmSimpeAccount', N'بطاقة عميل', N'Customer Card', 2, 'A', 178),
-    (181, 3, 'GUI.Accounts.CostCenter.rpt.rptStatOp', N'كشف مركز تكلفة', N'Cost Centre Statement', 0, 'A', 181),
     (182, 3, 'AdvAccounting.Reports.frmReport2', N'المركز المالي', N'Financial Position', 1, 'A', 182),
     (183, 3, 'AdvAccounting.Reports.frmReport2', N'قائمة الدخل', N'Income Statement', 2, 'A', 183)
 INSERT INTO UsersPerm (UserID, frmID, mnuID, Can_Save, Can_Edit, Can_Delete, Can_Search, Can_Print)
