@@ -20,9 +20,9 @@ namespace ZalveRix.GUI.Manufacturing
         {
             Text = "قوائم المواد";
             Size = new System.Drawing.Size(700, 450);
-            var btnLoad = new Button { Text = "عرض" };
+            var btnLoad = new Button { Text = "عرض", AutoSize = true };
             btnLoad.Click += (s, e) => LoadBOM();
-            var btnSave = new Button { Text = "حفظ" };
+            var btnSave = new Button { Text = "حفظ", AutoSize = true };
             btnSave.Click += btnSave_Click;
             var top = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 32, RightToLeft = RightToLeft.Yes };
             top.Controls.AddRange(new Control[] { new Label { Text = "المنتج", AutoSize = true }, txtItem, btnLoad, btnSave });
