@@ -28,7 +28,7 @@ namespace Entity
         public decimal MinPrice { get; set; }
         public int Online_ID { get; set; }
         public int Online_Pic_ID { get; set; }
-        public decimal PurchasePrice { get; set; }
+        public decimal PurchasePrice { get => ItemLastCost; set => ItemLastCost = value; } // the last cost, as the invoice grid names it
         public decimal QtyinUnite { get; set; }
         public string RegisterNO { get; set; }
         public bool SCALE { get; set; }

@@ -34,7 +34,7 @@ namespace Tests
         static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, Private).GetValue(o);
         static object Call(object o, string name, params object[] args) => o.GetType().GetMethod(name, Private).Invoke(o, args);
 
-        /// <summary>Runs act while each payment dialog it opens is answered by saving and posting.</summary>
+        /// <summary>Runs act while each modal dialog it opens is answered: the payment dialog saves and posts, the others (first number) close.</summary>
         static void Answering(Action act)
         {
             var t = new Timer { Interval = 100 };
@@ -43,7 +43,7 @@ namespace Tests
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
                 {
                     Button post = f.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>()).OfType<Button>().FirstOrDefault(b => b.Text == "حفظ وترحيل");
-                    post?.PerformClick();
+                    if (post != null) post.PerformClick(); else f.Close();
                 }
             };
             t.Start();
@@ -74,8 +74,8 @@ namespace Tests
         }
 
         [Theory]
-        [InlineData(3, -1), InlineData(7, -1), InlineData(4, 1), InlineData(20, 1)]
-        public void Sale_and_return_save_two_discounted_lines_moving_stock_by_their_sign_refuse_an_empty_invoice_and_reload(int op, int sign)
+        [InlineData(3, -1, 36), InlineData(7, -1, 36), InlineData(4, 1, 36), InlineData(20, 1, 36), InlineData(1, 1, 27.4), InlineData(8, 1, 27.4), InlineData(2, -1, 27.4)]
+        public void Sale_purchase_and_their_returns_save_two_discounted_lines_moving_stock_by_their_sign_refuse_an_empty_invoice_and_reload(int op, int sign, double net)
         {
             decimal before = Stock(1, "1001");
             int id = 0, no = 0;
@@ -97,7 +97,7 @@ namespace Tests
             }
             Assert.True(id > 0);
             Assert.Equal(before + sign * 2, Stock(1, "1001"));
-            Assert.Equal(36m, new DAL.TransactionsHD().getByTrID(id).Transaction_Amount);
+            Assert.Equal((decimal)net, new DAL.TransactionsHD().getByTrID(id).Transaction_Amount);
             using (var frm = new frmInvoices(op, no, 1))
             {
                 frm.Show();
