@@ -231,5 +231,69 @@ namespace Tests
             var saved = new DAL.TransactionsHD().getHD(cUserCookie.Year, 5, 1, hd.Transaction_No);
             Assert.Equal((box.Account_ID, customer.Account_ID, 80m), (saved.Cr_Account_ID, saved.Dt_Account_ID, saved.Transaction_Amount));
         }
+    
+        [Fact]
+        public void The_balance_sheet_of_the_account_tree_shows_each_final_account_by_its_nature_and_the_totals()
+        {
+            DBL.AppSetting.ACCSYSTEM = 'A';
+            cAccounts Tree(int Number, string Name, int Level, string State, bool isMain)
+            {
+                var acc = Account(Name, State);
+                fx.Execute("update AccountsTable set Account_Number = @n, levelid = @l, FinalAccount = 1, isMain = @m where Account_ID = @id",
+                    new System.Data.SqlClient.SqlParameter("@n", Number), new System.Data.SqlClient.SqlParameter("@l", Level),
+                    new System.Data.SqlClient.SqlParameter("@m", isMain), new System.Data.SqlClient.SqlParameter("@id", acc.Account_ID));
+                return acc;
+            }
+            Tree(100, "Assets", 1, "-", true);
+            cAccounts cash = Tree(110, "Cash", 2, "-", false);
+            Tree(200, "Liabilities", 1, "+", true);
+            cAccounts capital = Tree(210, "Capital", 2, "+", false);
+            Run(MenuForm("GUI.Accounts.PostJR", 1), 12, Voucher(12, capital, cash, 500));
+
+            var sheet = MenuForm("GUI.Accounts.FinalReport.frmBalanceSheet", 0);
+            sheet.Show();
+            Field<TextBox>(sheet, "txtLevel").Text = "2";
+            Call(sheet, "btnExecute_Click", null, EventArgs.Empty);
+            var rows = Field<DataGridView>(sheet, "dgReport").Rows.Cast<DataGridViewRow>().ToDictionary(r => r.Cells["Account_Name"].Value.ToString(), r => (decimal)r.Cells["Account_Balance"].Value);
+            sheet.Close();
+            Assert.Equal((500m, 500m, 500m), (rows["Cash"], rows["Capital"], rows["Assets"]));
+            Assert.Equal(500m + rows["مخزون آخر المــــدة"], rows["إجمــــــــالي الأصول"]);
+        }
+    
+        [Fact]
+        public void The_aging_report_puts_what_a_customer_owes_of_this_month_in_its_first_period()
+        {
+            cAccounts customer = Account("Aging customer", "-"), sales = Account("Aging sales", "+"), box = Account("Aging box", "-");
+            fx.Execute("update AccountsTable set Acc_Desc = 2 where Account_ID = @id", new System.Data.SqlClient.SqlParameter("@id", customer.Account_ID));
+            Run(MenuForm("GUI.Accounts.PostJR", 1), 12, Voucher(12, sales, customer, 345));
+            Run(MenuForm("GUI.Accounts.PostJR", 1), 5, Voucher(5, customer, box, 45));
+
+            var aging = MenuForm("GUI.Reports.Accounting.rptAgingReport", 0);
+            aging.Show();
+            Call(aging, "btnGenerate_Click", null, EventArgs.Empty);
+            var dg = Field<DataGridView>(aging, "dg");
+            for (int i = 0; i < 200 && dg.DataSource == null; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+            var line = ((System.Collections.IEnumerable)dg.DataSource).Cast<DBL.Report.AgingReport.Line>().Single(l => l.AccountID == customer.Account_ID);
+            aging.Close();
+            Assert.Equal((300m, 0m, 300m), (line.P0_30, line.Over_90, line.Balance));
+        }
+    
+        [Fact]
+        public void The_accounts_summary_of_a_kind_shows_each_balance_by_its_nature_and_hides_the_zero_ones()
+        {
+            cAccounts owing = Account("Summary owing", "-"), settled = Account("Summary settled", "-"), box = Account("Summary box", "-");
+            fx.Execute("update AccountsTable set Acc_Desc = 2 where Account_ID in (@a, @b)", new System.Data.SqlClient.SqlParameter("@a", owing.Account_ID), new System.Data.SqlClient.SqlParameter("@b", settled.Account_ID));
+            Run(MenuForm("GUI.Accounts.PostJR", 1), 12, Voucher(12, box, owing, 120));
+            Run(MenuForm("GUI.Accounts.PostJR", 1), 12, Voucher(12, box, settled, 60));
+            Run(MenuForm("GUI.Accounts.PostJR", 1), 5, Voucher(5, settled, box, 60));
+
+            var summary = MenuForm("GUI.Accounts.Reports.frmAccountListBreif", 0);
+            summary.Show();
+            Field<FlowLayoutPanel>(summary, "flowLayoutPanel1").Controls.Cast<Button>().Single(b => (int)b.Tag == 2).PerformClick();
+            var rows = Field<System.Collections.Generic.List<global::ZalveRix.GUI.Accounts.Reports.RepObj>>(summary, "RepLst");
+            summary.Close();
+            Assert.Equal(120m, rows.Single(r => r.Account_Number == owing.Account_Number).Balance);
+            Assert.DoesNotContain(rows, r => r.Account_Number == settled.Account_Number);
+        }
     }
 }
