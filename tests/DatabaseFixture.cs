@@ -71,6 +71,17 @@ namespace Tests
             }
         }
 
+        public System.Data.DataTable Query(string sql, params SqlParameter[] prms)
+        {
+            var t = new System.Data.DataTable();
+            using (var a = new SqlDataAdapter(sql, Db.getConnectionString()))
+            {
+                a.SelectCommand.Parameters.AddRange(prms);
+                a.Fill(t);
+            }
+            return t;
+        }
+
         public void Dispose()
         {
             try { server.Kill(); } catch (InvalidOperationException) { }

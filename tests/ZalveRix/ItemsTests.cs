@@ -29,18 +29,7 @@ namespace Tests
         {
             fx.Execute("INSERT INTO ItemsTable (ItemCode, ItemDescription, UnitID, QtyinUnite, SalesPrice, MinPrice, ItemBPrice, ItemLastCost) VALUES (@c, @c, 1, 1, @p, @p, @k, @k)",
                 new SqlParameter("@c", code), new SqlParameter("@p", price), new SqlParameter("@k", cost));
-            return (int)Query("SELECT ID FROM ItemsTable WHERE ItemCode = @c", new SqlParameter("@c", code)).Rows[0][0];
-        }
-
-        DataTable Query(string sql, params SqlParameter[] prms)
-        {
-            var t = new DataTable();
-            using (var a = new SqlDataAdapter(sql, fx.Db.getConnectionString()))
-            {
-                a.SelectCommand.Parameters.AddRange(prms);
-                a.Fill(t);
-            }
-            return t;
+            return (int)fx.Query("SELECT ID FROM ItemsTable WHERE ItemCode = @c", new SqlParameter("@c", code)).Rows[0][0];
         }
 
         [Fact]
@@ -73,9 +62,9 @@ namespace Tests
                 Field<Button>(card, "btnSave").PerformClick();
             }
 
-            DataRow item = Query("SELECT * FROM ItemsTable WHERE ID = " + id).Rows[0];
+            DataRow item = fx.Query("SELECT * FROM ItemsTable WHERE ID = " + id).Rows[0];
             Assert.Equal((12m, 4m, 4m), ((decimal)item["SalesPrice"], (decimal)item["ItemBPrice"], (decimal)item["ItemLastCost"]));
-            DataRow log = Query("SELECT * FROM QstPriceLogs WHERE item_ID = " + id).Rows.Cast<DataRow>().Single();
+            DataRow log = fx.Query("SELECT * FROM QstPriceLogs WHERE item_ID = " + id).Rows.Cast<DataRow>().Single();
             Assert.Equal(("T-PRICE", "12", "مدير النظام"), (log["ItemDescription"].ToString(), log["newpric"].ToString(), log["Full_Name"].ToString()));
         }
 
@@ -152,7 +141,7 @@ namespace Tests
             }
             frm.FSave();
 
-            Func<int, decimal> stock = id => Convert.ToDecimal(Query("SELECT ISNULL(SUM(Qty), 0) FROM QQty WHERE Item_ID = " + id).Rows[0][0]);
+            Func<int, decimal> stock = id => Convert.ToDecimal(fx.Query("SELECT ISNULL(SUM(Qty), 0) FROM QQty WHERE Item_ID = " + id).Rows[0][0]);
             Assert.Equal((-3m, -2m, 4m), (stock(oil), stock(flour), stock(cake)));
             var print = new DBL.Printing.Invoice.CreateITM { TrHD = Field<Entity.TransactionsHD>(frm, "HDObj"), DITM = Field<System.Collections.Generic.List<Entity.TransactionDT>>(frm, "DLST") };
             var figures = new System.Collections.Generic.List<string>();

@@ -31,28 +31,17 @@ namespace Tests
 
         static void Click(object frm, string method) => frm.GetType().GetMethod(method, Private).Invoke(frm, new object[] { null, EventArgs.Empty });
 
-        DataTable Query(string sql, params SqlParameter[] prms)
-        {
-            var t = new DataTable();
-            using (var a = new SqlDataAdapter(sql, fx.Db.getConnectionString()))
-            {
-                a.SelectCommand.Parameters.AddRange(prms);
-                a.Fill(t);
-            }
-            return t;
-        }
-
         /// <summary>A new item with the given quantity bought into warehouse 1; returns its ID.</summary>
         int Bought(string code, decimal qty)
         {
             fx.Execute("INSERT INTO ItemsTable (ItemCode, ItemDescription, UnitID, QtyinUnite, SalesPrice, MinPrice, ItemBPrice, ItemLastCost) VALUES (@c, @c, 1, 1, 10, 10, 4, 4)", new SqlParameter("@c", code));
-            int item = (int)Query("SELECT ID FROM ItemsTable WHERE ItemCode = @c", new SqlParameter("@c", code)).Rows[0][0];
+            int item = (int)fx.Query("SELECT ID FROM ItemsTable WHERE ItemCode = @c", new SqlParameter("@c", code)).Rows[0][0];
             int id = new DAL.TransactionsHD().Save(new Entity.TransactionsHD { Operation_ID = 1, Transaction_No = item, Transaction_Dates = Today, issyear = Today / 10000, Book_ID = 1, Br_ID = 1, IsPosted = true, Tim = "10:00", DISCTYPE = '=', MCNO = "1" });
             new DAL.TransactionsDT().Save(new Entity.TransactionDT { Transaction_ID = id, Operation_ID = 1, INVNO = item, INVLN = 1, Item_ID = item, Item_Code = code, ItemDescription = code, Unit_Qty = 1, Item_qty = qty, Item_Price = 4, ISSYEAR = Today / 10000, ISSDAT = Today, UnitName = "", WH_NO = 1 });
             return item;
         }
 
-        decimal Stock(int item) => Convert.ToDecimal(Query("SELECT SUM(Qty) FROM SQQty WHERE Item_ID = " + item + " AND WH_NO = 1").Rows[0][0]);
+        decimal Stock(int item) => Convert.ToDecimal(fx.Query("SELECT SUM(Qty) FROM SQQty WHERE Item_ID = " + item + " AND WH_NO = 1").Rows[0][0]);
 
         /// <summary>Runs act, answering the first visible form of type T that it opens with answer.</summary>
         static void Answering<T>(Action<T> answer, Action act) where T : Form
@@ -80,7 +69,7 @@ namespace Tests
                 Field<Button>(frm, "btmAmounts").PerformClick();
                 using (var amounts = Application.OpenForms.OfType<ZalveRix.inventory.frmAounts>().Single())
                 {
-                    decimal cost = Convert.ToDecimal(Query("SELECT ItemBPrice FROM ItemsTable WHERE ItemCode = '1001'").Rows[0][0]);
+                    decimal cost = Convert.ToDecimal(fx.Query("SELECT ItemBPrice FROM ItemsTable WHERE ItemCode = '1001'").Rows[0][0]);
                     Assert.Contains((3 * cost).ToString("n"), amounts.Controls.OfType<Label>().Single().Text);
                 }
             }
