@@ -41,6 +41,16 @@ namespace Tests
             return acc;
         }
 
+        /// <summary>An account of the tree: its number, level, main or sub, and final account.</summary>
+        cAccounts Tree(int Number, string Name, int Level, string State, bool isMain, int FinalAccount)
+        {
+            var acc = Account(Name, State);
+            fx.Execute("update AccountsTable set Account_Number = @n, levelid = @l, FinalAccount = @f, isMain = @m where Account_ID = @id",
+                new System.Data.SqlClient.SqlParameter("@n", Number), new System.Data.SqlClient.SqlParameter("@l", Level), new System.Data.SqlClient.SqlParameter("@f", FinalAccount),
+                new System.Data.SqlClient.SqlParameter("@m", isMain), new System.Data.SqlClient.SqlParameter("@id", acc.Account_ID));
+            return acc;
+        }
+
         internal static int Voucher(int MOVMNT, cAccounts Dt, cAccounts Cr, decimal Amount)
         {
             var hd = new Entity.TransactionsHD
@@ -215,6 +225,44 @@ namespace Tests
         }
     
         [Fact]
+        public void The_trial_balance_of_the_period_shows_what_each_account_moved_and_its_closing_side()
+        {
+            cAccounts box = Account("Trial box", "-"), customer = Account("Trial customer", "-");
+            Run(MenuForm("GUI.Accounts.PostJR", 1), 12, Voucher(12, customer, box, 250));
+
+            var trial = MenuForm("GUI.Accounts.Reports.frmTrailBalance", 0);
+            trial.Show();
+            Call(trial, "btnExecute_Click", null, EventArgs.Empty);
+            var rows = (System.Collections.Generic.List<TrailBalance>)Field<DataGridView>(trial, "dgReport").DataSource;
+            trial.Close();
+            TrailBalance debtor = rows.Single(r => r.Account_ID == customer.Account_ID), creditor = rows.Single(r => r.Account_ID == box.Account_ID);
+            Assert.Equal((250m, 0m, 250m, 0m), (debtor.TDb, debtor.TCr, debtor.BDb, debtor.BCr));
+            Assert.Equal((0m, 250m, 0m, 250m), (creditor.TDb, creditor.TCr, creditor.BDb, creditor.BCr));
+        }
+
+        [Fact]
+        public void The_unposted_operations_list_a_saved_receipt_with_its_amount_until_it_is_posted()
+        {
+            cAccounts box = Account("Unposted box", "-"), customer = Account("Unposted customer", "-");
+            int receipt = Voucher(5, customer, box, 75);
+            decimal[] Listed()
+            {
+                var list = MenuForm("GUI.Accounts.Reports.frmTransactionStatus", 0);
+                list.Show();
+                Call(list, "btnExecute_Click", null, EventArgs.Empty);
+                var amounts = Field<DataGridView>(list, "dg").Rows.Cast<DataGridViewRow>()
+                    .Where(r => Convert.ToInt32(r.Cells["movmnt"].Value) == 5 && Convert.ToInt32(r.Cells["INVNO"].Value) == receipt)
+                    .Select(r => Convert.ToDecimal(r.Cells["TrAmount"].Value)).ToArray();
+                list.Close();
+                return amounts;
+            }
+            Assert.Equal(new[] { 75m }, Listed());
+
+            Run(MenuForm("GUI.Accounts.PostJR", 1), 5, receipt);
+            Assert.Empty(Listed());
+        }
+
+        [Fact]
         public void A_simple_receipt_keeps_the_users_box_on_the_Cr_side_and_the_chosen_account_on_the_Dt_side()
         {
             cAccounts box = Account("Simple box", "-"), customer = Account("Simple customer", "-");
@@ -236,18 +284,10 @@ namespace Tests
         public void The_balance_sheet_of_the_account_tree_shows_each_final_account_by_its_nature_and_the_totals()
         {
             DBL.AppSetting.ACCSYSTEM = 'A';
-            cAccounts Tree(int Number, string Name, int Level, string State, bool isMain)
-            {
-                var acc = Account(Name, State);
-                fx.Execute("update AccountsTable set Account_Number = @n, levelid = @l, FinalAccount = 1, isMain = @m where Account_ID = @id",
-                    new System.Data.SqlClient.SqlParameter("@n", Number), new System.Data.SqlClient.SqlParameter("@l", Level),
-                    new System.Data.SqlClient.SqlParameter("@m", isMain), new System.Data.SqlClient.SqlParameter("@id", acc.Account_ID));
-                return acc;
-            }
-            Tree(100, "Assets", 1, "-", true);
-            cAccounts cash = Tree(110, "Cash", 2, "-", false);
-            Tree(200, "Liabilities", 1, "+", true);
-            cAccounts capital = Tree(210, "Capital", 2, "+", false);
+            Tree(100, "Assets", 1, "-", true, 1);
+            cAccounts cash = Tree(110, "Cash", 2, "-", false, 1);
+            Tree(200, "Liabilities", 1, "+", true, 1);
+            cAccounts capital = Tree(210, "Capital", 2, "+", false, 1);
             Run(MenuForm("GUI.Accounts.PostJR", 1), 12, Voucher(12, capital, cash, 500));
 
             var sheet = MenuForm("GUI.Accounts.FinalReport.frmBalanceSheet", 0);
@@ -260,6 +300,39 @@ namespace Tests
             Assert.Equal(500m + rows["مخزون آخر المــــدة"], rows["إجمــــــــالي الأصول"]);
         }
     
+        [Fact]
+        public void The_income_statement_of_the_account_tree_shows_each_main_account_by_its_nature_to_the_chosen_level()
+        {
+            DBL.AppSetting.ACCSYSTEM = 'A';
+            cAccounts box = Account("Income box", "-");
+            Tree(300, "Revenues", 1, "-", true, 2);
+            Tree(310, "Sales revenue", 2, "-", true, 2);
+            cAccounts shop = Tree(311, "Shop sales", 3, "-", false, 2);
+            Tree(400, "Expenses", 1, "+", true, 2);
+            cAccounts rent = Tree(410, "Rent", 2, "+", false, 2);
+            Run(MenuForm("GUI.Accounts.PostJR", 1), 12, Voucher(12, box, shop, 900));
+            Run(MenuForm("GUI.Accounts.PostJR", 1), 12, Voucher(12, rent, box, 200));
+
+            var answer = new Timer { Interval = 200 };
+            answer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    if (f is global::ZalveRix.AdvAccounting.Reports.frmReportOption)
+                    {
+                        ((NumericUpDown)f.Controls[1]).Value = 2;
+                        ((Button)f.Controls[0]).PerformClick();
+                    }
+                    else f.Close();
+            };
+            answer.Start();
+            var income = MenuForm("AdvAccounting.Reports.frmReport2", 2);
+            income.Show();
+            answer.Dispose();
+            var rows = ((DataTable)Field<DataGridView>(income, "dg").DataSource).Rows.Cast<DataRow>().Where(r => r["Account_Name"] is string).ToDictionary(r => (string)r["Account_Name"] + r["MainAcc"]);
+            income.Close();
+            Assert.Equal((900m, 900m, 200m), ((decimal)rows["Revenues3"]["A1"], (decimal)rows["Sales revenue3"]["A2"], (decimal)rows["Expenses4"]["A1"]));
+        }
+
         [Fact]
         public void The_aging_report_puts_what_a_customer_owes_of_this_month_in_its_first_period()
         {
