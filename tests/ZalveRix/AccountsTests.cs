@@ -225,7 +225,7 @@ namespace Tests
         }
     
         [Fact]
-        public void The_trial_balance_of_the_period_shows_what_each_account_moved_and_its_closing_side()
+        public void The_trial_balance_of_the_period_shows_what_each_account_moved_and_its_closing_side_with_Cr_as_debit()
         {
             cAccounts box = Account("Trial box", "-"), customer = Account("Trial customer", "-");
             Run(MenuForm("GUI.Accounts.PostJR", 1), 12, Voucher(12, customer, box, 250));
@@ -233,8 +233,11 @@ namespace Tests
             var trial = MenuForm("GUI.Accounts.Reports.frmTrailBalance", 0);
             trial.Show();
             Call(trial, "btnExecute_Click", null, EventArgs.Empty);
-            var rows = (System.Collections.Generic.List<TrailBalance>)Field<DataGridView>(trial, "dgReport").DataSource;
+            var grid = Field<DataGridView>(trial, "dgReport");
+            var rows = (System.Collections.Generic.List<TrailBalance>)grid.DataSource;
+            string debitHeader = grid.Columns["TCr"].HeaderText;
             trial.Close();
+            Assert.Equal("حركة مدين", debitHeader);
             TrailBalance debtor = rows.Single(r => r.Account_ID == customer.Account_ID), creditor = rows.Single(r => r.Account_ID == box.Account_ID);
             Assert.Equal((250m, 0m, 250m, 0m), (debtor.TDb, debtor.TCr, debtor.BDb, debtor.BCr));
             Assert.Equal((0m, 250m, 0m, 250m), (creditor.TDb, creditor.TCr, creditor.BDb, creditor.BCr));

@@ -55,8 +55,8 @@ namespace DBL.Accounting
         {
             dg.Columns["Account_ID"].Visible = false;
             dg.Columns["ISMAIN"].Visible = false;
-            string[] Headers = { "Account_Number", "رقم الحساب", "Account_Name", "اسم الحساب", "FDb", "افتتاحي مدين", "FCr", "افتتاحي دائن",
-                "TDb", "حركة مدين", "TCr", "حركة دائن", "BDb", "رصيد مدين", "BCr", "رصيد دائن" };
+            string[] Headers = { "Account_Number", "رقم الحساب", "Account_Name", "اسم الحساب", "FCr", "افتتاحي مدين", "FDb", "افتتاحي دائن",
+                "TCr", "حركة مدين", "TDb", "حركة دائن", "BCr", "رصيد مدين", "BDb", "رصيد دائن" };
             for (int i = 0; i < Headers.Length; i += 2)
             {
                 dg.Columns[Headers[i]].HeaderText = Headers[i + 1];
