@@ -486,8 +486,14 @@ public partial class Engine : IDisposable
             if (u.IsPrimaryKey && identityCol != null) { parts.Add("UNIQUE (" + string.Join(", ", cols.Select(Quote)) + ")"); continue; }
             parts.Add((u.IsPrimaryKey ? "PRIMARY KEY (" : "UNIQUE (") + string.Join(", ", cols.Select(Quote)) + ")");
         }
-        string sql = (name.StartsWith("#") || name.StartsWith("@") ? "CREATE TEMP TABLE " : "CREATE TABLE ") + Quote(name) + " (\n  " + string.Join(",\n  ", parts) + "\n)";
+        string temp = name.StartsWith("#") || name.StartsWith("@") ? "TEMP " : "";
+        string sql = "CREATE " + temp + "TABLE " + Quote(name) + " (\n  " + string.Join(",\n  ", parts) + "\n)";
         Run(sql, new HashSet<string>(), sc, sink, inProc);
+        // a bit column given 'true' or 'false' holds 1 or 0, as SQL Server converts the string on insert and update
+        foreach (var col in def.ColumnDefinitions.Where(c => TypeMap.Base(TypeText(c.DataType)) == "bit").Select(c => Quote(c.ColumnIdentifier.Value)))
+            foreach (string ev in new[] { "INSERT", "UPDATE OF " + col })
+                Run($"CREATE {temp}TRIGGER {Quote(name + "_" + col.Trim('"') + "_" + ev[0])} AFTER {ev} ON {Quote(name)} WHEN typeof(NEW.{col}) = 'text' BEGIN " +
+                    $"UPDATE {Quote(name)} SET {col} = CASE WHEN lower(NEW.{col}) IN ('true', '1') THEN 1 ELSE 0 END WHERE rowid = NEW.rowid; END", new HashSet<string>(), sc, sink, inProc);
     }
 
     static string TypeText(TSqlFragment t)
