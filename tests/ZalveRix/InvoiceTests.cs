@@ -31,11 +31,11 @@ namespace Tests
                 from OperationsTable where Operation_ID not in (select Operation_ID from BooksAccountsTable)");
         }
 
-        static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, Private).GetValue(o);
-        static object Call(object o, string name, params object[] args) => o.GetType().GetMethod(name, Private).Invoke(o, args);
+        internal static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, Private).GetValue(o);
+        internal static object Call(object o, string name, params object[] args) => o.GetType().GetMethod(name, Private).Invoke(o, args);
 
         /// <summary>Runs act while each modal dialog it opens is answered: the payment dialog saves and posts, the others (first number) close.</summary>
-        static void Answering(Action act)
+        internal static void Answering(Action act)
         {
             var t = new Timer { Interval = 100 };
             t.Tick += (s, e) =>
@@ -50,7 +50,7 @@ namespace Tests
             try { act(); } finally { t.Dispose(); }
         }
 
-        static void AddLine(frmInvoices frm, int row, string code, decimal qty)
+        internal static void AddLine(frmInvoices frm, int row, string code, decimal qty)
         {
             var dg = Field<DataGridView>(frm, "dgTransactionDetails");
             dg.CurrentCell = dg["Item_Code", row];

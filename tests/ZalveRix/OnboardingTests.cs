@@ -18,7 +18,7 @@ namespace Tests
         readonly DatabaseFixture fx;
         readonly Process api;
         readonly string data = Path.Combine(Path.GetTempPath(), "onboarding-" + Guid.NewGuid().ToString("N"));
-        static readonly string[] vatSettings = { "ZATCA", "ISVAT", "VATNO", "VATPER" };
+        static readonly string[] vatSettings = { "ZATCA", "ISVAT", "VATNO", "VATPER", "SInvType" };
         readonly System.Collections.Generic.List<Entity.AppSetting> before = new DAL.AppSettings().List().FindAll(s => vatSettings.Contains(s.SettingName.Trim()));
 
         public OnboardingTests(DatabaseFixture fx)
@@ -29,10 +29,12 @@ namespace Tests
 
         public void Dispose()
         {
-            fx.Execute("delete from ZatcaCert where MCID = '7'; delete from ZatcaAPI where API_ID = 9; delete from AppSettings where SettingName in ('ZATCA', 'ISVAT', 'VATNO', 'VATPER')");
+            fx.Execute("delete from ZatcaCert where MCID = '7'; delete from ZatcaAPI where API_ID = 9; delete from AppSettings where SettingName in ('ZATCA', 'ISVAT', 'VATNO', 'VATPER', 'SInvType')");
             before.ForEach(new DAL.AppSettings().PAppSettings);
             DBL.AppSetting.Load_Settings();
             DBL.ZATCA.Cookies.zatcaAPI = null;
+            DBL.ZATCA.Cookies.ZCertificate = null;
+            global::ZalveRix.cUserCookie.MCNO = "1";
             try { api.Kill(); } catch (InvalidOperationException) { }
             api.WaitForExit(5000);
             try { Directory.Delete(data, true); } catch (IOException) { }
@@ -43,8 +45,8 @@ namespace Tests
             return (T)typeof(global::ZalveRix.Settings.frmSettings).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
 
-        [Fact]
-        public void Machine_gets_its_signing_certificate_after_the_sample_invoices_pass()
+        /// <summary>Turns VAT and e-invoicing on as the vendor's rows do, onboards machine 7 from the settings screen and returns its stored certificate.</summary>
+        Entity.Zatca.ZatcaCert Onboard()
         {
             fx.Execute("insert into ZatcaAPI (API_ID, API_Desc, IS_Active) values (9, N'developer portal', 1)");
             var settings = new DAL.AppSettings();
@@ -79,11 +81,52 @@ namespace Tests
                     Thread.Sleep(100);
                     cert = new DAL.ZATCA.ZatcaCert().LoadCerificate("7", 9);
                 }
-
-                Assert.False(string.IsNullOrEmpty(cert?.SECRET));
-                var sig = new Chilkat.XmlDSigGen();
-                Assert.True(sig.SetX509Cert(ZATCA.DBL.Certificate.Load(new ZATCA.Entity.CSR { Cer = cert.CERTIFICATE, pk = cert.PRIVATEKEY }), true), sig.LastErrorText);
+                return cert;
             }
+        }
+
+        [Fact]
+        public void Machine_gets_its_signing_certificate_after_the_sample_invoices_pass()
+        {
+            Entity.Zatca.ZatcaCert cert = Onboard();
+            Assert.False(string.IsNullOrEmpty(cert?.SECRET));
+            var sig = new Chilkat.XmlDSigGen();
+            Assert.True(sig.SetX509Cert(ZATCA.DBL.Certificate.Load(new ZATCA.Entity.CSR { Cer = cert.CERTIFICATE, pk = cert.PRIVATEKEY }), true), sig.LastErrorText);
+        }
+
+        [Fact]
+        public void A_simplified_sale_of_the_invoice_screen_is_reported_at_once_and_keeps_its_QR()
+        {
+            Onboard();
+            new InvoiceTests(fx); // logs in and books the sales accounts
+            new DAL.AppSettings().PAppSettings(new Entity.AppSetting { SettingName = "SInvType", SettingValue = "True" });
+            DBL.AppSetting.Load_Settings();
+            global::ZalveRix.cUserCookie.MCNO = "7";
+            DBL.ZATCA.Cookies.Load_Zatca_Setting("7"); // as the main window does at login
+            int id;
+            using (var frm = new global::ZalveRix.Transactions.frmInvoices(3))
+            {
+                frm.Show();
+                InvoiceTests.Answering(() =>
+                {
+                    InvoiceTests.Call(frm, "btnNew_Click", null, EventArgs.Empty);
+                    InvoiceTests.AddLine(frm, 0, "1001", 2);
+                    InvoiceTests.Call(frm, "btnSave_Click", null, EventArgs.Empty);
+                });
+                id = InvoiceTests.Field<int>(frm, "Transaction_ID");
+            }
+            Entity.TransactionsHD hd = new DAL.TransactionsHD().getByTrID(id);
+            Entity.Zatca.EInvoice einv = null;
+            for (int n = 0; n < 300 && einv?.STATUS != true; n++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(100);
+                einv = new DAL.ZATCA.EInvoice().getEInvoice(hd.issyear, 3, hd.Transaction_Dates, 7, hd.Transaction_No);
+            }
+
+            Assert.Equal((true, 'S', hd.UUID), (einv.STATUS, einv.INVTYPE, einv.UIID));
+            Assert.False(string.IsNullOrEmpty(einv.QR));
+            Assert.True(File.Exists(Path.Combine(data, "reported_" + hd.UUID + ".xml")));
         }
     }
 }

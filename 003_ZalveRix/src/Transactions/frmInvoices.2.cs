@@ -754,6 +754,7 @@ namespace ZalveRix.Transactions
                                     if (PrinterSettingObj.copies > 0)
                                     {
                                         getInvData();
+                                        InvoiceDoc.QR = E_INV?.QR;
                                         InvoiceDoc.Print(dgTransactionDetails);
                                     }
 

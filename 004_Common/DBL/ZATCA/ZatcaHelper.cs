@@ -15,12 +15,17 @@ namespace DBL.ZATCA
         static readonly HttpClient client = new HttpClient();
 
         /// <summary>
-        /// Clears a tax invoice ('T'); simplified ones are reported later and need no clearance.
-        /// True when the invoice is cleared; the API's messages are stored either way.
+        /// Clears a tax invoice ('T'); a simplified one needs no clearance and is reported at once,
+        /// or left unsent for the Reporter when that fails. True when the invoice is cleared or
+        /// simplified; the API's messages are stored either way.
         /// </summary>
         public static async Task<bool> do_Clearance(Entity.TransactionsHD hd, global::ZATCA.Entity.Invoice inv)
         {
-            if (hd.InvType != 'T') return true;
+            if (hd.InvType != 'T')
+            {
+                await Send("invoices/reporting/single", inv, hd.issyear, hd.Transaction_Dates, hd.MCNO, hd.Operation_ID, hd.Transaction_No);
+                return true;
+            }
             JObject res = await Send("invoices/clearance/single", inv, hd.issyear, hd.Transaction_Dates, hd.MCNO, hd.Operation_ID, hd.Transaction_No);
             if ((string)res?["clearanceStatus"] != "CLEARED") return false;
             new DAL.ZATCA.ClearedInvoice().Save(hd.issyear, hd.Operation_ID, int.Parse(hd.MCNO), hd.Transaction_Dates, hd.Transaction_No,

@@ -14,6 +14,7 @@ namespace ZalveRix.GUI.Settings.General
         public frmEInvoice()
         {
             Text = "الفاتورة الإلكترونية";
+            Size = new System.Drawing.Size(700, 500);
             Load += (s, e) =>
             {
                 Controls.Add(new TextBox { Dock = DockStyle.Fill, Multiline = true, ScrollBars = ScrollBars.Both, ReadOnly = true, Text = Encoding.UTF8.GetString(Convert.FromBase64String(EInvoice.invoice)) });

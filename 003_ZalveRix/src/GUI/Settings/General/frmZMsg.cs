@@ -12,6 +12,7 @@ namespace ZalveRix.GUI.Settings.General
         public frmZMsg()
         {
             Text = "نتيجة الفحص";
+            Size = new System.Drawing.Size(700, 500);
             Load += (s, e) => Controls.Add(new DataGridView
             {
                 Dock = DockStyle.Fill,
