@@ -1,6 +1,8 @@
+using System.ComponentModel;
+
 namespace Entity
 {
-    /// <summary>One line of a journal voucher: an account credited or debited, as shown in the voucher grid.</summary>
+    /// <summary>One line of a journal voucher: an account credited or debited, as shown in the voucher grid (its other members are not browsable, so the bound grid makes no column for them).</summary>
     public class AccVoucher
     {
         public int Account_Numbber { get; set; }
@@ -9,24 +11,24 @@ namespace Entity
         public decimal Debit { get; set; }
         public string Transaction_Desc { get; set; }
         public string REF { get; set; }
-        public string VATNO { get; set; }
-        public string VATNAME { get; set; }
+        [Browsable(false)] public string VATNO { get; set; }
+        [Browsable(false)] public string VATNAME { get; set; }
         public int CostCenterNo { get; set; }
         public string CostCenterDsc { get; set; }
-        public int Account_ID { get; set; }
-        public int Customer_ID { get; set; }
-        public int Transaction_ID { get; set; }
-        public int TRID { get; set; }
-        public int INVLN { get; set; }
-        public int MOVMNT { get; set; }
-        public int BOOK { get; set; }
-        public int TRNO { get; set; }
-        public int ISSYEAR { get; set; }
-        public int ISSDAT { get; set; }
-        public string TIM { get; set; }
-        public int USRID { get; set; }
-        public int MCNO { get; set; }
-        public int Company_No { get; set; }
-        public bool ISPOSTED { get; set; }
+        [Browsable(false)] public int Account_ID { get; set; }
+        [Browsable(false)] public int Customer_ID { get; set; }
+        [Browsable(false)] public int Transaction_ID { get; set; }
+        [Browsable(false)] public int TRID { get; set; }
+        [Browsable(false)] public int INVLN { get; set; }
+        [Browsable(false)] public int MOVMNT { get; set; }
+        [Browsable(false)] public int BOOK { get; set; }
+        [Browsable(false)] public int TRNO { get; set; }
+        [Browsable(false)] public int ISSYEAR { get; set; }
+        [Browsable(false)] public int ISSDAT { get; set; }
+        [Browsable(false)] public string TIM { get; set; }
+        [Browsable(false)] public int USRID { get; set; }
+        [Browsable(false)] public int MCNO { get; set; }
+        [Browsable(false)] public int Company_No { get; set; }
+        [Browsable(false)] public bool ISPOSTED { get; set; }
     }
 }

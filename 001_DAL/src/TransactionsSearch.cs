@@ -26,7 +26,7 @@ namespace DAL
            DataTable dt = helper.executeTableProcedure("TransactionSearch",parms);
             foreach (DataRow dr in dt.Rows)
             {
-                result.Add(new { TNO = int.Parse(dr["Transaction_NO"].ToString()), TDATE = dr["Transaction_Dates"].ToString().Trim(), ACCNAME = dr["Account_Name"].ToString().Trim(), TITLE = dr["Transaction_Title"].ToString().Trim(), AMOUNT = dr["Transaction_Amount"].ToString().Trim() });
+                result.Add(new { TrNO = int.Parse(dr["Transaction_NO"].ToString()), TrDate = dr["Transaction_Dates"].ToString().Trim(), AccountName = dr["Account_Name"].ToString().Trim(), TrTitle = dr["Transaction_Title"].ToString().Trim(), TrAmount = dr["Transaction_Amount"].ToString().Trim() });
             }
             return result;
         }

@@ -30,6 +30,7 @@ public partial class Engine
         string TextAt(int i) => i <= last && i >= 0 ? t[i].Text : "";
         var adds = new AddCollector(); f.Accept(adds);
         var pre = new Dictionary<int, int>(); var post = new Dictionary<int, int>(); var comma = new HashSet<int>();
+        var bits = adds.Bools.Where(b => IsBit(b.table, b.col)).Select(b => b.tok).ToHashSet();
         foreach (var b in adds.Found)
         {
             int op = b.FirstExpression.LastTokenIndex + 1;
@@ -74,7 +75,7 @@ public partial class Engine
             {
                 string lit = x.TrimStart('N', 'n').Trim('\'').ToLowerInvariant();
                 int p = i - 1; while (p >= f.FirstTokenIndex && IsWs(t[p])) p--;
-                if ((lit == "true" || lit == "false") && p >= f.FirstTokenIndex && t[p].Text is "=" or "<>" or "!=") { sb.Append(lit == "true" ? "1" : "0"); return; }
+                if ((lit == "true" || lit == "false") && (bits.Contains(i) || p >= f.FirstTokenIndex && t[p].Text is "=" or "<>" or "!=")) { sb.Append(lit == "true" ? "1" : "0"); return; }
             }
             switch (tok.TokenType)
             {
@@ -196,6 +197,24 @@ public partial class Engine
             if (node.ColumnName == null && node.Expression is ColumnReferenceExpression { ColumnType: ColumnType.Regular } c)
                 Names[node.LastTokenIndex] = c.MultiPartIdentifier.Identifiers[^1].Value;
         }
+        // SQL Server stores a 'true' or 'false' inserted into a bit column as 1 or 0, SQLite keeps the text.
+        public List<(int tok, string table, string col)> Bools = new();
+        public override void Visit(InsertSpecification node)
+        {
+            if (node.InsertSource is not ValuesInsertSource v || node.Target is not NamedTableReference n) return;
+            foreach (var row in v.RowValues)
+                for (int k = 0; k < row.ColumnValues.Count && k < node.Columns.Count; k++)
+                    if (row.ColumnValues[k] is StringLiteral s && s.Value.ToLowerInvariant() is "true" or "false")
+                        Bools.Add((s.FirstTokenIndex, n.SchemaObject.BaseIdentifier.Value, node.Columns[k].MultiPartIdentifier.Identifiers[^1].Value));
+        }
+    }
+
+    bool IsBit(string table, string col)
+    {
+        using var c = Conn.CreateCommand();
+        c.CommandText = "SELECT type FROM pragma_table_info($t) WHERE name = $c COLLATE NOCASE";
+        c.Parameters.AddWithValue("$t", table); c.Parameters.AddWithValue("$c", col);
+        return (c.ExecuteScalar() as string)?.Trim().StartsWith("bit", StringComparison.OrdinalIgnoreCase) == true;
     }
 
     static object Add(object a, object b)

@@ -152,6 +152,33 @@ namespace Tests
         }
 
         [Fact]
+        public void An_account_card_saves_its_opening_balance_which_the_journal_posting_takes()
+        {
+            int number = new Random().Next(100000, 999999);
+            var card = MenuForm("Accounts.frmAccounts", 0);
+            card.Show();
+            Call(card, "FNew");
+            Field<TextBox>(card, "txtAcNo").Text = number.ToString();
+            Field<TextBox>(card, "txtAcName").Text = "Opening customer";
+            Field<TextBox>(card, "txtAmount").Text = "500";
+            Call(card, "FSave");
+            card.Close();
+            int id = new DAL.Accounting.Accounts().getAccount(number, false).Account_ID;
+
+            var post = MenuForm("GUI.Accounts.PostJR", 1);
+            post.Show();
+            Field<RadioButton>(post, "rdByMOVMNT").Checked = true;
+            Field<ComboBox>(post, "cmbOperations").SelectedValue = 9;
+            Field<global::ZalveRix.CustomControl.DateControl>(post, "dtFrom").setDateAdInt(cUserCookie.Year * 10000 + 101);
+            Call(post, "bgP_DoWork", null, null);
+            post.Close();
+            var rows = new DALHelper.cSQLHelper(DAL.cSingletone.db).executeQuery($"select Db, Cr from JRACC where MOVMNT = 9 and ACCID = {id}").Rows;
+            // an entry on the year's first day would end the trial of the database the other tests share
+            fx.Execute("delete from TransactionsTable where Operation_ID = 9 and Dt_Account_ID = @id", new System.Data.SqlClient.SqlParameter("@id", id));
+            Assert.Equal((1, 500m, 0m), (rows.Count, Convert.ToDecimal(rows[0]["Db"]), Convert.ToDecimal(rows[0]["Cr"])));
+        }
+
+        [Fact]
         public void A_VAT_expense_saves_with_its_VAT_and_an_empty_amount_is_refused()
         {
             cAccounts supplier = Account("VAT supplier", "-"), expense = Account("VAT expense", "+");
@@ -174,6 +201,14 @@ namespace Tests
             var saved = hdDAL.getHDList(cUserCookie.Year, 25, 1, 1);
             Assert.Equal((100m, 15m), (saved.Single(x => x.Cr_Account_ID == supplier.Account_ID).Transaction_Amount, saved.Single(x => x.Cr_Account_ID == supplier.Account_ID).VATLIN));
             Assert.Equal(115m, saved.Single(x => x.Dt_Account_ID == expense.Account_ID).Transaction_Amount);
+
+            var search = new global::ZalveRix.GUI.Accounts.Vouchers.frmVATExpSearch(25);
+            search.Show();
+            Field<TextBox>(search, "txtInvNo").Text = saved[0].Transaction_No.ToString();
+            Call(search, "btnExecute_Click", null, EventArgs.Empty);
+            var found = (System.Collections.IList)Field<DataGridView>(search, "dgResult").DataSource;
+            search.Close();
+            Assert.Equal((1, supplier.Account_Name), (found.Count, found[0].GetType().GetProperty("AccountName").GetValue(found[0])));
         }
     
         [Fact]

@@ -3,7 +3,7 @@ CREATE PROCEDURE TransactionSearch
 AS
     SELECT t.Transaction_No AS Transaction_NO, t.Transaction_Dates, a.Account_Name, t.Transaction_Title, t.Transaction_Amount
     FROM TransactionsTable t
-    LEFT JOIN AccountsTable a ON a.Account_ID = CASE WHEN @AccType = 'D' THEN t.Dt_Account_ID ELSE t.Cr_Account_ID END
+    JOIN AccountsTable a ON a.Account_ID = CASE WHEN @AccType = 'D' THEN t.Dt_Account_ID ELSE t.Cr_Account_ID END
     WHERE t.issyear = @issyear AND t.Operation_ID = @MOVMNT
       AND (@TrNO = 0 OR t.Transaction_No = @TrNO)
       AND (ISNULL(@TrTitle, '') = '' OR t.Transaction_Title LIKE '%' + @TrTitle + '%')
