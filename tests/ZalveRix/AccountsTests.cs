@@ -179,6 +179,31 @@ namespace Tests
         }
 
         [Fact]
+        public void Posting_the_POS_sales_of_a_day_pays_their_card_amount_from_the_box_to_the_bank_once()
+        {
+            cAccounts box = Account("ATM box", "-"), bank = Account("ATM bank", "-");
+            DBL.AppSetting.BOXACC = box; DBL.AppSetting.BANKACC = bank;
+            int day = int.Parse(DateTime.Today.AddDays(DateTime.Today.DayOfYear > 1 ? -1 : 0).ToString("yyyyMMdd"));
+            fx.Execute("insert into TransactionsTable (Operation_ID, Transaction_Dates, issyear, Book_ID, Transaction_No, Transaction_Amount, Card_Amount, IsPosted) values (3, @d, @y, 1, 0, 100, 60, 1)",
+                new System.Data.SqlClient.SqlParameter("@d", day), new System.Data.SqlClient.SqlParameter("@y", cUserCookie.Year));
+            var yes = new Timer { Interval = 200 };
+            yes.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) f.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes")?.PerformClick(); };
+            yes.Start();
+            var atm = MenuForm("GUI.Accounts.frmPostATM", 0);
+            atm.Show();
+            Field<global::ZalveRix.CustomControl.DateControl>(atm, "dt").setDateAdInt(day);
+            for (int i = 0; i < 2; i++)
+            {
+                Call(atm, "btnGenerate_Click", null, EventArgs.Empty);
+                Call(atm, "btnPost_Click", null, EventArgs.Empty);
+            }
+            yes.Dispose();
+            atm.Close();
+            var paid = fx.Query("select Cr_Account_ID, Dt_Account_ID, Transaction_Amount from TransactionsTable where Operation_ID = 6 and Transaction_Dates = @d", new System.Data.SqlClient.SqlParameter("@d", day)).Rows;
+            Assert.Equal((1, bank.Account_ID, box.Account_ID, 60m), (paid.Count, Convert.ToInt32(paid[0][0]), Convert.ToInt32(paid[0][1]), Convert.ToDecimal(paid[0][2])));
+        }
+
+        [Fact]
         public void A_VAT_expense_saves_with_its_VAT_and_an_empty_amount_is_refused()
         {
             cAccounts supplier = Account("VAT supplier", "-"), expense = Account("VAT expense", "+");
