@@ -43,6 +43,23 @@ namespace Tests
             return files[0];
         }
 
+        static void Call(object o, string name) =>
+            o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, new object[] { null, EventArgs.Empty });
+
+        /// <summary>Runs act, answering Yes to each message box it shows.</summary>
+        static void SayingYes(Action act)
+        {
+            var t = new Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Name == "MessageBoxForm").ToList())
+                    f.DialogResult = DialogResult.Yes;
+            };
+            t.Start();
+            try { act(); }
+            finally { t.Dispose(); }
+        }
+
         static object Printing(int type, string pcid, Entity.Printing.cPrinterSettings sett) =>
             new DBL.Printing.cPrinterSettings { SettObj = Set(sett, type, pcid) }.Fill_Printer_Settngs();
 
@@ -117,6 +134,27 @@ namespace Tests
                 voucher.TRNO = "12";
                 Printed(() => voucher.Print());
             }
+        }
+
+        [Fact]
+        public void A_printed_stocktaking_sheet_is_marked_printed_and_can_then_be_checked()
+        {
+            global::ZalveRix.cUserCookie.componyInfo = new DAL.Company().getCompany(1);
+            fx.Execute("INSERT INTO InvTable (SN, BARCODE, QTY, USID, LOCATION, ISSDAT, UTIME) VALUES (1, '1001', 7, 1, 'PRT', @d, 1)", new SqlParameter("d", int.Parse(DateTime.Today.ToString("yyyyMMdd"))));
+            using (var f = new global::ZalveRix.inventory.frmInvObserver())
+            {
+                f.Show();
+                Field<ListBox>(f, "lstLocation").SelectedItem = "PRT";
+                Call(f, "lstLocation_DoubleClick");
+                var users = Field<DataGridView>(f, "dgPerTime");
+                users.CurrentCell = users["Full_NAME", 0];
+                Call(f, "dgPerTime_DoubleClick");
+                Printed(() => SayingYes(() => Call(f, "btnPrint_Click")));
+                SayingYes(() => Call(f, "btnChecked_Click"));
+            }
+            object[] state = fx.Query("SELECT PRINTED, CHECKED FROM InvTable WHERE LOCATION = 'PRT'").Rows[0].ItemArray;
+            fx.Execute("DELETE FROM InvTable WHERE LOCATION = 'PRT'");
+            Assert.Equal(new[] { true, true }, state.Select(Convert.ToBoolean));
         }
 
         [Fact]

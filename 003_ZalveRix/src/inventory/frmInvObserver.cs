@@ -246,6 +246,7 @@ namespace ZalveRix.inventory
                 if (MessageBox.Show("هل تمت الطباعة", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
                 {
                     invDAL.ChangePrintState(InvPaper[0], true);
+                    InvPaper[0].PRINTED = true;
                 }
             }
         }
