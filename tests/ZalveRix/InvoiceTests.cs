@@ -104,5 +104,83 @@ namespace Tests
                 Assert.Equal(new object[] { "1001", "1002" }, Field<DataGridView>(frm, "dgTransactionDetails").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Item_Code"].Value).Where(v => v + "" != "").ToArray());
             }
         }
+
+        [Fact]
+        public void Optical_measurements_typed_in_their_grid_save_and_reload_with_the_sale()
+        {
+            int no;
+            using (var frm = new frmInvoices(3))
+            {
+                frm.Show();
+                Answering(() =>
+                {
+                    Call(frm, "btnNew_Click", null, EventArgs.Empty);
+                    AddLine(frm, 0, "1001", 1);
+                    AddLine(frm, 1, "1002", 1);
+                });
+                var t = new Timer { Interval = 100 };
+                t.Tick += (s, e) =>
+                {
+                    var opt = Application.OpenForms.OfType<ZalveRix.GUI.Extra.Optical.frmOpticalData>().FirstOrDefault();
+                    if (opt == null) return;
+                    t.Stop();
+                    var dg = opt.Controls.OfType<DataGridView>().Single();
+                    dg.CurrentCell = dg["R_Axis", 1];
+                    dg.BeginEdit(true);
+                    dg.EditingControl.Text = "85";
+                    dg.EndEdit();
+                    opt.Close();
+                };
+                t.Start();
+                Call(frm, "mnuOpticalMesures_Click", null, EventArgs.Empty);
+                t.Dispose();
+                Answering(() => Call(frm, "btnSave_Click", null, EventArgs.Empty));
+                no = int.Parse(Field<TextBox>(frm, "txtTransactionNo").Text);
+            }
+            using (var frm = new frmInvoices(3, no, 1))
+            {
+                frm.Show();
+                Assert.Equal("85", frm.opticaldatalist.Single(l => l.Data_Type == 2).R_Axis.Trim());
+            }
+        }
+
+        [Fact]
+        public void A_return_loads_the_lines_of_its_sale_found_by_number()
+        {
+            int no;
+            using (var frm = new frmInvoices(3))
+            {
+                frm.Show();
+                Answering(() =>
+                {
+                    Call(frm, "btnNew_Click", null, EventArgs.Empty);
+                    AddLine(frm, 0, "1001", 2);
+                    AddLine(frm, 1, "1002", 1);
+                    Call(frm, "btnSave_Click", null, EventArgs.Empty);
+                });
+                no = int.Parse(Field<TextBox>(frm, "txtTransactionNo").Text);
+            }
+            using (var frm = new frmInvoices(4))
+            {
+                frm.Show();
+                Answering(() => Call(frm, "btnNew_Click", null, EventArgs.Empty));
+                var t = new Timer { Interval = 100 };
+                t.Tick += (s, e) =>
+                {
+                    var load = Application.OpenForms.OfType<ZalveRix.GUI.Transactions.LoadInvoice>().FirstOrDefault();
+                    if (load == null) return;
+                    t.Stop();
+                    Field<TextBox>(load, "txtInvoce").Text = no.ToString();
+                    Call(load, "btnLoad_Click", null, EventArgs.Empty);
+                    Field<CheckBox>(load, "ckAll").Checked = true;
+                    Call(load, "btnSelect_Click", null, EventArgs.Empty);
+                };
+                t.Start();
+                Call(frm, "Load_Sales_Invoice");
+                t.Dispose();
+                Assert.Equal(no.ToString(), Field<TextBox>(frm, "txtOurref").Text);
+                Assert.Equal(new object[] { "1001", "1002" }, Field<DataGridView>(frm, "dgTransactionDetails").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Item_Code"].Value).Where(v => v + "" != "").ToArray());
+            }
+        }
     }
 }

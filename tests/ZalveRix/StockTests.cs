@@ -142,5 +142,45 @@ namespace Tests
             }
             Assert.Equal((50m, 50m, 0m), (Stock(a), Stock(b), Stock(product)));
         }
+
+        [Fact]
+        public void A_transfer_of_two_lines_moves_their_stock_to_a_new_warehouse_refuses_an_empty_one_and_reloads()
+        {
+            if (!cUserCookie.Authorized) ZalveRixStartTests.Login("admin", "admin");
+            cUserCookie.componyInfo = new DAL.Company().getCompany(1);
+            int a = Bought("TR-A", 10), b = Bought("TR-B", 10);
+            new DAL.wherehouses().FSave(new Entity.wherehouses { wh_desc = "TR-WH" });
+            int to = new DAL.wherehouses().getList().Single(w => w.wh_desc == "TR-WH").wh_no;
+            int no;
+            using (var frm = new ZalveRix.GUI.Transactions.frmTransfare())
+            {
+                frm.Show();
+                frm.FNew();
+                foreach (var (box, wh) in new[] { ("txtSWHNO", 1), ("txtDWHNO", to) })
+                {
+                    Field<TextBox>(frm, box).Text = wh.ToString();
+                    frm.GetType().GetMethod("Fill_Wherehouse", Private).Invoke(frm, new object[] { Field<TextBox>(frm, box), new KeyEventArgs(Keys.Return) });
+                }
+                frm.FSave();
+                Assert.Equal(0, Field<Entity.TransactionsHD>(frm, "HDObj").Transaction_ID);
+                foreach (var (code, qty) in new[] { ("TR-A", "3"), ("TR-B", "1") })
+                {
+                    Field<TextBox>(frm, "txtITMCODE").Text = code;
+                    frm.GetType().GetMethod("findITM", Private).Invoke(frm, new object[] { Field<TextBox>(frm, "txtITMCODE") });
+                    Field<TextBox>(frm, "txtITMQTY").Text = qty;
+                    frm.GetType().GetMethod("AddItem", Private).Invoke(frm, null);
+                }
+                frm.FSave();
+                no = Field<Entity.TransactionsHD>(frm, "HDObj").Transaction_No;
+            }
+            var item = new DAL.Item();
+            Assert.Equal((7m, 3m, 9m, 1m), (item.getItemStock(1, a), item.getItemStock(to, a), item.getItemStock(1, b), item.getItemStock(to, b)));
+            using (var frm = new ZalveRix.GUI.Transactions.frmTransfare())
+            {
+                frm.GetType().GetMethod("Fill_Transaction", Private).Invoke(frm, new object[] { no });
+                Assert.Equal(new[] { "TR-A", "TR-B" }, Field<System.Collections.Generic.List<Entity.TransactionDT>>(frm, "SLST").Select(d => d.Item_Code.Trim()));
+                Assert.Equal((1, to), (Field<Entity.wherehouses>(frm, "sourceWH").wh_no, Field<Entity.wherehouses>(frm, "DistWH").wh_no));
+            }
+        }
     }
 }

@@ -62,3 +62,4 @@ INSERT INTO Accounts_Desc (Acc_Desc, Acc_Desc_En) VALUES (N'الصناديق', N
 INSERT INTO Accounts_Desc (Acc_Desc, Acc_Desc_En) VALUES (N'الفروع', N'Branches')
 INSERT INTO AccountsType (ID, TypeName) VALUES (1, N'الميزانية العمومية'), (2, N'قائمة الدخل')
 INSERT INTO Extra_Systems (System_ID, System_Name, System_State) VALUES (1, N'نظام اللياقة', 0)
+INSERT INTO Optical_Type (Type_ID, Type_Desc) VALUES (1, N'بعيد'), (2, N'قريب'), (3, N'عدسات لاصقة')

@@ -774,6 +774,7 @@ namespace ZalveRix.Transactions
             isLoadedInvoice = false;
             LoadedInvoice = new List<TransactionDT>();
             ReturnedItems = new List<TransactionsReturns>();
+            opticaldatalist = new List<Entity.Extra.Optical.cOpticalData>();
 
             
             _CarObj = new Cars();

@@ -400,6 +400,14 @@ namespace ZalveRix.GUI.Transactions
             }
         }
 
+        public override void FSearch()
+        {
+            frmSearch frm = new frmSearch { Operation_ID = MOVMNT };
+            frm.ShowDialog();
+            if (frm.TrHD?.Transaction_No > 0)
+                Fill_Transaction(frm.TrHD.Transaction_No);
+        }
+
         public override void FEdit()
         {
             FControl(true);
@@ -454,7 +462,7 @@ namespace ZalveRix.GUI.Transactions
             int VCount = 0;
             if (DLST == null && DLST.Count == 0)
                 VCount++;
-            if (SLST == null && SLST.Count == 0)
+            if (SLST == null || SLST.Count == 0)
                 VCount++;
             if (sourceWH == null || sourceWH.wh_no == 0)
                 VCount++;
