@@ -27,15 +27,19 @@ namespace Tests
                 delete from AccountsTable where Account_Number in (9101, 9102);
                 insert into AccountsTable (Account_Number, Account_Name) values (9101, N'Box'), (9102, N'Trade');
                 insert into BooksAccountsTable (Operation_ID, Book_ID, Company_no, Cr_ID, Db_ID)
-                select Operation_ID, 1, 1, (select Account_ID from AccountsTable where Account_Number = 9102), (select Account_ID from AccountsTable where Account_Number = 9101)
+                select Operation_ID, 1, 1, (select Account_ID from AccountsTable where Account_Number = case when Operation_ID in (2, 4, 20) then 9101 else 9102 end),
+                    (select Account_ID from AccountsTable where Account_Number = case when Operation_ID in (2, 4, 20) then 9102 else 9101 end)
                 from OperationsTable where Operation_ID not in (select Operation_ID from BooksAccountsTable)");
         }
 
         static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, Private).GetValue(o);
         static object Call(object o, string name, params object[] args) => o.GetType().GetMethod(name, Private).Invoke(o, args);
 
-        /// <summary>Runs act while each modal dialog it opens is answered: the payment dialog saves and posts, the others (first number) close.</summary>
-        static void Answering(Action act)
+        /// <summary>
+        /// Runs act while each modal dialog it opens is answered: the payment dialog saves and posts, the unit list picks the
+        /// carton, the search and the sale to return take number no, the others (first number) close.
+        /// </summary>
+        static void Answering(Action act, int no = 0)
         {
             var t = new Timer { Interval = 100 };
             t.Tick += (s, e) =>
@@ -43,7 +47,23 @@ namespace Tests
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
                 {
                     Button post = f.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>()).OfType<Button>().FirstOrDefault(b => b.Text == "حفظ وترحيل");
-                    if (post != null) post.PerformClick(); else f.Close();
+                    if (post != null) post.PerformClick();
+                    else if (f is frmBarcodeList || f is ZalveRix.GUI.Transactions.frmSearch)
+                    {
+                        Field<TextBox>(f, "txtKeyword").Text = no.ToString();
+                        Call(f, "FSearch");
+                        var dg = Field<DataGridView>(f, "dgResults");
+                        if (f is frmBarcodeList) dg.CurrentCell = dg.Rows.Cast<DataGridViewRow>().First(r => ((Entity.Barcode)r.DataBoundItem).untrate == 12).Cells[0];
+                        Call(f, "SelectObject");
+                    }
+                    else if (f is ZalveRix.GUI.Transactions.LoadInvoice)
+                    {
+                        Field<TextBox>(f, "txtInvoce").Text = no.ToString();
+                        Call(f, "btnLoad_Click", null, EventArgs.Empty);
+                        Field<CheckBox>(f, "ckAll").Checked = true;
+                        Call(f, "btnSelect_Click", null, EventArgs.Empty);
+                    }
+                    else f.Close();
                 }
             };
             t.Start();
@@ -73,36 +93,80 @@ namespace Tests
             }
         }
 
+        /// <summary>Saves a new invoice of two lines, 1001 changed to its carton, and a discount of 3 (an empty one first, which is refused).</summary>
+        static void SaveTwoLines(frmInvoices frm)
+        {
+            Answering(() =>
+            {
+                Call(frm, "btnNew_Click", null, EventArgs.Empty);
+                Call(frm, "btnSave_Click", null, EventArgs.Empty);
+                Assert.Equal(0, Field<int>(frm, "Transaction_ID"));
+                AddLine(frm, 0, "1001", 2);
+                Call(frm, "Change_Unit");
+                AddLine(frm, 1, "1002", 1);
+                Field<TextBox>(frm, "txtDiscount").Text = "3";
+                Call(frm, "btnSave_Click", null, EventArgs.Empty);
+            });
+        }
+
+        static object[] Codes(frmInvoices frm) => Field<DataGridView>(frm, "dgTransactionDetails").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Item_Code"].Value).Where(v => v + "" != "").ToArray();
+
         [Theory]
-        [InlineData(3, -1, 36), InlineData(7, -1, 36), InlineData(4, 1, 36), InlineData(20, 1, 36), InlineData(1, 1, 27.4), InlineData(8, 1, 27.4), InlineData(2, -1, 27.4)]
-        public void Sale_purchase_and_their_returns_save_two_discounted_lines_moving_stock_by_their_sign_refuse_an_empty_invoice_and_reload(int op, int sign, double net)
+        [InlineData(3, -1, 72), InlineData(7, -1, 72), InlineData(4, 1, 72), InlineData(20, 1, 72), InlineData(1, 1, 65), InlineData(8, 1, 65), InlineData(2, -1, 65), InlineData(13, 0, 72)]
+        public void Each_kind_saves_two_discounted_lines_one_in_cartons_moving_stock_by_its_sign_refuses_an_empty_invoice_and_reloads_by_search_and_number(int op, int sign, double net)
         {
             decimal before = Stock(1, "1001");
             int id = 0, no = 0;
+            var codes = new object[] { "6281001000128", "1002" };
             using (var frm = new frmInvoices(op))
+            {
+                frm.Show();
+                SaveTwoLines(frm);
+                id = Field<int>(frm, "Transaction_ID");
+                no = int.Parse(Field<TextBox>(frm, "txtTransactionNo").Text);
+                string account = Field<TextBox>(frm, "txtACNo").Text;
+                Field<DataGridView>(frm, "dgTransactionDetails").Rows.Clear();
+                Answering(() => Call(frm, "FSearch"), no);
+                Assert.Equal(codes, Codes(frm));
+                Assert.Equal(account, Field<TextBox>(frm, "txtACNo").Text);
+            }
+            Assert.True(id > 0);
+            Assert.Equal(before + sign * 24, Stock(1, "1001"));
+            Assert.Equal((decimal)net, new DAL.TransactionsHD().getByTrID(id).Transaction_Amount);
+            using (var frm = new frmInvoices(op, no, 1))
+            {
+                frm.Show();
+                Assert.Equal(codes, Codes(frm));
+            }
+        }
+
+        [Fact]
+        public void A_sales_return_loads_its_sale_and_is_kept_against_it()
+        {
+            int saleID, saleNo;
+            using (var frm = new frmInvoices(3))
+            {
+                frm.Show();
+                SaveTwoLines(frm);
+                saleID = Field<int>(frm, "Transaction_ID");
+                saleNo = int.Parse(Field<TextBox>(frm, "txtTransactionNo").Text);
+            }
+            decimal before = Stock(1, "1001");
+            using (var frm = new frmInvoices(4))
             {
                 frm.Show();
                 Answering(() =>
                 {
                     Call(frm, "btnNew_Click", null, EventArgs.Empty);
+                    Call(frm, "mnuLoadSalesInvoice_Click_1", null, EventArgs.Empty);
                     Call(frm, "btnSave_Click", null, EventArgs.Empty);
-                    Assert.Equal(0, Field<int>(frm, "Transaction_ID"));
-                    AddLine(frm, 0, "1001", 2);
-                    AddLine(frm, 1, "1002", 1);
-                    Field<TextBox>(frm, "txtDiscount").Text = "3";
-                    Call(frm, "btnSave_Click", null, EventArgs.Empty);
-                });
-                id = Field<int>(frm, "Transaction_ID");
-                no = int.Parse(Field<TextBox>(frm, "txtTransactionNo").Text);
+                }, saleNo);
+                Assert.Equal(saleNo.ToString(), Field<TextBox>(frm, "txtOurref").Text);
+                Assert.Equal(new object[] { "6281001000128", "1002" }, Codes(frm));
+                Assert.Equal(72m, new DAL.TransactionsHD().getByTrID(Field<int>(frm, "Transaction_ID")).Transaction_Amount);
             }
-            Assert.True(id > 0);
-            Assert.Equal(before + sign * 2, Stock(1, "1001"));
-            Assert.Equal((decimal)net, new DAL.TransactionsHD().getByTrID(id).Transaction_Amount);
-            using (var frm = new frmInvoices(op, no, 1))
-            {
-                frm.Show();
-                Assert.Equal(new object[] { "1001", "1002" }, Field<DataGridView>(frm, "dgTransactionDetails").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Item_Code"].Value).Where(v => v + "" != "").ToArray());
-            }
+            Assert.Equal(before + 24, Stock(1, "1001"));
+            Assert.Equal(2, new DAL.TransactionsReturns().getItemBySalesID(saleID).Count);
         }
     }
 }

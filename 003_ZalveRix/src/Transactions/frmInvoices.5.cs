@@ -436,14 +436,14 @@ namespace ZalveRix.Transactions
                         }
                     }
                 }
-                decimal TotalWithVAT = 0;
-                decimal.TryParse(txtTotalWithVAT.Text, out TotalWithVAT);
-                if (TotalWithVAT < 0.1M)
-                {
-                    ErrID++;
-                    if (tmpMessage.Length > 0) tmpMessage += "\n\r";
-                    tmpMessage = "يجب ان يكون الإجمالي أعلى من الصفر";
-                }
+            }
+            decimal TotalWithVAT = 0;
+            decimal.TryParse(txtTotalWithVAT.Text, out TotalWithVAT);
+            if (TotalWithVAT < 0.1M)
+            {
+                ErrID++;
+                if (tmpMessage.Length > 0) tmpMessage += "\n\r";
+                tmpMessage = "يجب ان يكون الإجمالي أعلى من الصفر";
             }
 
             if (Invoice_Type_ID == 7 && AppSetting.CRBLC)
@@ -483,9 +483,6 @@ namespace ZalveRix.Transactions
                 }
                 else
                 {
-                    decimal TotalWithVAT = 0;
-                    decimal.TryParse(txtTotalWithVAT.Text, out TotalWithVAT);
-
                     cAccounts AccRow = AccountObj.getAccount(Cr_Ac_ID);
                     decimal CurrBalance = new DAL.Accounting.cReports().getBalance(new cAccounts() { Account_ID = AccRow.Account_ID, Account_State = AccRow.Account_State }, AppSetting.ACCSYSTEM, cUserCookie.Year);
 

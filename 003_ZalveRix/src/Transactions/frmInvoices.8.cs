@@ -592,8 +592,8 @@ namespace ZalveRix.Transactions
             try
             {
                 grid.CurrentCell = grid[columnName, rowIndex];
-                grid.BeginEdit(true);
                 grid[columnName, rowIndex].Value = value;
+                grid.BeginEdit(true);
                 grid.EndEdit();
             }
             finally

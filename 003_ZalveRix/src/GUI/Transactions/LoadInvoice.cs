@@ -262,7 +262,7 @@ namespace ZalveRix.GUI.Transactions
             DAL.cYear yDAL=new DAL.cYear();
             cmbYear.DataSource = yDAL.lstAllYears();
             cmbYear.DisplayMember = "year";
-           cmbYear.SelectedItem= cUserCookie.Year.ToString();
+           cmbYear.Text= cUserCookie.Year.ToString();
         }
 
         private void cmbYear_KeyPress(object sender, KeyPressEventArgs e)
