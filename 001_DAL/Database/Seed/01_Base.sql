@@ -63,3 +63,8 @@ INSERT INTO Accounts_Desc (Acc_Desc, Acc_Desc_En) VALUES (N'الفروع', N'Bra
 INSERT INTO AccountsType (ID, TypeName) VALUES (1, N'الميزانية العمومية'), (2, N'قائمة الدخل')
 INSERT INTO Extra_Systems (System_ID, System_Name, System_State) VALUES (1, N'نظام اللياقة', 0)
 INSERT INTO Optical_Type (Type_ID, Type_Desc) VALUES (1, N'بعيد'), (2, N'قريب'), (3, N'عدسات لاصقة')
+-- the main accounts under the company, which the tree of ACCSYSTEM 'A' can't make (frmAccounts refuses children of level 0);
+-- '-' is debit nature (مدين) and '+' credit nature (دائن), as the account screen tags them
+INSERT INTO AccountsTable (Account_Number, Account_Name, Account_Name_En, levelid, parentid, FinalAccount, Account_State, isMain) VALUES
+    (10, N'الأصول', N'Assets', 1, 0, 1, '-', 1), (20, N'الخصوم وحقوق الملكية', N'Liabilities and Equity', 1, 0, 1, '+', 1),
+    (30, N'المصروفات', N'Expenses', 1, 0, 2, '-', 1), (40, N'الإيرادات', N'Revenues', 1, 0, 2, '+', 1)
