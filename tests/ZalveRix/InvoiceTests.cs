@@ -37,7 +37,7 @@ namespace Tests
 
         /// <summary>
         /// Runs act while each modal dialog it opens is answered: the payment dialog saves and posts, the unit list picks the
-        /// carton, the search and the sale to return take number no, the others (first number) close.
+        /// carton, the search and the sale to return take number no; each then closes.
         /// </summary>
         static void Answering(Action act, int no = 0)
         {
@@ -47,8 +47,8 @@ namespace Tests
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
                 {
                     Button post = f.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>()).OfType<Button>().FirstOrDefault(b => b.Text == "حفظ وترحيل");
-                    if (post != null) post.PerformClick();
-                    else if (f is frmBarcodeList || f is ZalveRix.GUI.Transactions.frmSearch)
+                    if (post != null) { post.PerformClick(); continue; }
+                    if (f is frmBarcodeList || f is ZalveRix.GUI.Transactions.frmSearch)
                     {
                         Field<TextBox>(f, "txtKeyword").Text = no.ToString();
                         Call(f, "FSearch");
@@ -63,7 +63,7 @@ namespace Tests
                         Field<CheckBox>(f, "ckAll").Checked = true;
                         Call(f, "btnSelect_Click", null, EventArgs.Empty);
                     }
-                    else f.Close();
+                    f.Close();
                 }
             };
             t.Start();
