@@ -32,14 +32,14 @@ namespace Tests
                 from OperationsTable where Operation_ID not in (select Operation_ID from BooksAccountsTable)");
         }
 
-        static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, Private).GetValue(o);
-        static object Call(object o, string name, params object[] args) => o.GetType().GetMethod(name, Private).Invoke(o, args);
+        internal static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, Private).GetValue(o);
+        internal static object Call(object o, string name, params object[] args) => o.GetType().GetMethod(name, Private).Invoke(o, args);
 
         /// <summary>
         /// Runs act while each modal dialog it opens is answered: the payment dialog saves and posts, the unit list picks the
         /// carton, the search and the sale to return take number no; each then closes.
         /// </summary>
-        static void Answering(Action act, int no = 0)
+        internal static void Answering(Action act, int no = 0)
         {
             var t = new Timer { Interval = 100 };
             t.Tick += (s, e) =>
@@ -70,7 +70,7 @@ namespace Tests
             try { act(); } finally { t.Dispose(); }
         }
 
-        static void AddLine(frmInvoices frm, int row, string code, decimal qty)
+        internal static void AddLine(frmInvoices frm, int row, string code, decimal qty)
         {
             var dg = Field<DataGridView>(frm, "dgTransactionDetails");
             dg.CurrentCell = dg["Item_Code", row];
@@ -168,5 +168,45 @@ namespace Tests
             Assert.Equal(before + 24, Stock(1, "1001"));
             Assert.Equal(2, new DAL.TransactionsReturns().getItemBySalesID(saleID).Count);
         }
+
+        [Fact]
+        public void Optical_measurements_typed_in_their_grid_save_and_reload_with_the_sale()
+        {
+            int no;
+            using (var frm = new frmInvoices(3))
+            {
+                frm.Show();
+                Answering(() =>
+                {
+                    Call(frm, "btnNew_Click", null, EventArgs.Empty);
+                    AddLine(frm, 0, "1001", 1);
+                    AddLine(frm, 1, "1002", 1);
+                });
+                var t = new Timer { Interval = 100 };
+                t.Tick += (s, e) =>
+                {
+                    var opt = Application.OpenForms.OfType<ZalveRix.GUI.Extra.Optical.frmOpticalData>().FirstOrDefault();
+                    if (opt == null) return;
+                    t.Stop();
+                    var dg = opt.Controls.OfType<DataGridView>().Single();
+                    dg.CurrentCell = dg["R_Axis", 1];
+                    dg.BeginEdit(true);
+                    dg.EditingControl.Text = "85";
+                    dg.EndEdit();
+                    opt.Close();
+                };
+                t.Start();
+                Call(frm, "mnuOpticalMesures_Click", null, EventArgs.Empty);
+                t.Dispose();
+                Answering(() => Call(frm, "btnSave_Click", null, EventArgs.Empty));
+                no = int.Parse(Field<TextBox>(frm, "txtTransactionNo").Text);
+            }
+            using (var frm = new frmInvoices(3, no, 1))
+            {
+                frm.Show();
+                Assert.Equal("85", frm.opticaldatalist.Single(l => l.Data_Type == 2).R_Axis.Trim());
+            }
+        }
+
     }
 }
