@@ -41,6 +41,7 @@ namespace ZalveRix.Transactions
         {
 
         hdObj.Transaction_No = hdDAL.getNewTransactionNO(hdObj);
+        if (hdObj.Transaction_No == 1 && InvoiceNo > 1) hdObj.Transaction_No = InvoiceNo;
         txtTransactionNo.Text = hdObj.Transaction_No.ToString();
 
 

@@ -535,6 +535,7 @@ namespace ZalveRix.Transactions
                     }
 
                 }
+                RecalcolateAllRowsTotal();
             }
         }
         private void Load_Sales_Invoice()

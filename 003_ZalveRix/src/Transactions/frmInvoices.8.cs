@@ -474,6 +474,7 @@ namespace ZalveRix.Transactions
 
                 dgTransactionDetails.BeginEdit(true);
                 dgTransactionDetails[columnName, rowIndex].Value = value;
+                dgTransactionDetails.RefreshEdit();
                 dgTransactionDetails.EndEdit();
             }
             finally
@@ -594,6 +595,7 @@ namespace ZalveRix.Transactions
                 grid.CurrentCell = grid[columnName, rowIndex];
                 grid.BeginEdit(true);
                 grid[columnName, rowIndex].Value = value;
+                grid.RefreshEdit();
                 grid.EndEdit();
             }
             finally

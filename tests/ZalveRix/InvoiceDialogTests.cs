@@ -1,0 +1,180 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+using ZalveRix.Transactions;
+
+namespace Tests
+{
+    /// <summary>The dialogs the invoice screen opens, each answered as a user would, on a cash sale of two lines.</summary>
+    [Collection("Database")]
+    public class InvoiceDialogTests
+    {
+        const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+        readonly DatabaseFixture fx;
+
+        public InvoiceDialogTests(DatabaseFixture fx)
+        {
+            this.fx = fx;
+            new InvoiceTests(fx);
+        }
+
+        static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, Private).GetValue(o);
+        static object Call(object o, string name, params object[] args) => o.GetType().GetMethod(name, Private).Invoke(o, args);
+        static Control[] All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x))).ToArray();
+        static Button Button(Form f, string text) => All(f).OfType<Button>().First(b => b.Text == text);
+
+        /// <summary>Runs act while the first modal dialog of type T that opens is answered by answer; any other closes.</summary>
+        static void Answering<T>(Action<T> answer, Action act) where T : Form
+        {
+            var t = new Timer { Interval = 100 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    if (f is T d) { t.Stop(); answer(d); } else f.Close();
+            };
+            t.Start();
+            try { act(); } finally { t.Dispose(); }
+        }
+
+        /// <summary>Picks, in the list dialog that act opens, the row whose bound item satisfies pick.</summary>
+        static void Picking<T>(Func<object, bool> pick, Action act) where T : Form => Answering<T>(f =>
+        {
+            var res = Field<DataGridView>(f, "dgResults");
+            res.CurrentCell = res.Rows.Cast<DataGridViewRow>().First(r => pick(r.DataBoundItem)).Cells[0];
+            Call(f, "SelectObject");
+        }, act);
+
+        static void Amount(Form f, decimal value)
+        {
+            All(f).OfType<NumericUpDown>().First().Value = value;
+            Button(f, "موافق").PerformClick();
+        }
+
+        static frmInvoices NewSale()
+        {
+            var frm = new frmInvoices(3);
+            frm.Show();
+            Answering<Form>(f => f.Close(), () => Call(frm, "btnNew_Click", null, EventArgs.Empty));
+            var dg = Field<DataGridView>(frm, "dgTransactionDetails");
+            foreach (var (row, code, qty) in new[] { (0, "1001", 2m), (1, "1002", 1m) })
+            {
+                dg.CurrentCell = dg["Item_Code", row];
+                dg["Item_Code", row].Value = code;
+                Call(frm, "dgTransactionDetails_CellEndEdit", dg, new DataGridViewCellEventArgs(1, row));
+                dg["Qty", row].Value = qty;
+                Call(frm, "dgTransactionDetails_CellEndEdit", dg, new DataGridViewCellEventArgs(4, row));
+            }
+            return frm;
+        }
+
+        [Fact]
+        public void Price_unit_and_discount_dialogs_change_the_lines_and_the_totals()
+        {
+            var last = new DAL.Item().ListItemsPrices("'1001','1002'").Rows.Cast<System.Data.DataRow>().ToDictionary(r => r["ItemCode"].ToString().Trim(), r => decimal.Parse(r["LastPurchase"].ToString()));
+            using (var frm = NewSale())
+            {
+                var dg = Field<DataGridView>(frm, "dgTransactionDetails");
+                Answering<frmChageInvoicePrice>(f => Button(f, "آخر سعر شراء").PerformClick(), () => Call(frm, "Change_Sales_Price"));
+                Assert.Equal(last["1001"], Convert.ToDecimal(dg["Price", 0].Value));
+                Assert.Equal(decimal.Round(2 * last["1001"] + last["1002"], 2), Field<decimal>(frm, "Total_Invoice"));
+
+                Answering<frmAutoDiscount>(f => Amount(f, 25), () => Call(frm, "Cal_Auto_Discount"));
+                Assert.Equal(25m, Field<decimal>(frm, "Net_Invoice"));
+
+                dg.CurrentCell = dg["Item_Code", 0];
+                Picking<frmBarcodeList>(o => ((Entity.Barcode)o).untrate > 1, () => Call(frm, "Change_Unit"));
+                Assert.Equal("6281001000128", dg["Item_Code", 0].Value.ToString().Trim());
+                Assert.Equal(20m, Convert.ToDecimal(dg["Price", 0].Value));
+
+                dg.CurrentCell = dg["Item_Code", 1];
+                Answering<frmCalSalesPrice>(f => Amount(f, 46), () => Call(frm, "Open_Price_Cal"));
+                Assert.Equal(decimal.Round(DBL.VAT.getPriceBeforeVAT(46), 4), Convert.ToDecimal(dg["Price", 1].Value));
+
+                dg.CurrentCell = dg["Item_Code", 2];
+                dg["Item_Code", 2].Value = "1003";
+                Call(frm, "dgTransactionDetails_CellEndEdit", dg, new DataGridViewCellEventArgs(1, 2));
+                dg.CurrentCell = dg["Item_Code", 2];
+                object expired = null;
+                Answering<frmItemExpireation>(f =>
+                {
+                    var res = Field<DataGridView>(f, "dgResults");
+                    res.CurrentCell = res.Rows.Cast<DataGridViewRow>().Last().Cells[0];
+                    expired = res.CurrentRow.Cells["Expired"].Value;
+                    Call(f, "SelectObject");
+                }, () => Call(frm, "Change_Date"));
+                Assert.True(Convert.ToInt32(expired) > 0);
+                Assert.Equal(Convert.ToInt32(expired), Convert.ToInt32(dg["Expired", 2].Value));
+            }
+            using (var frm = new frmInvoices(1))
+            {
+                frm.Show();
+                Answering<Form>(f => f.Close(), () => Call(frm, "btnNew_Click", null, EventArgs.Empty));
+                var dg = Field<DataGridView>(frm, "dgTransactionDetails");
+                dg.CurrentCell = dg["Item_Code", 0];
+                dg["Item_Code", 0].Value = "1001";
+                Call(frm, "dgTransactionDetails_CellEndEdit", dg, new DataGridViewCellEventArgs(1, 0));
+                dg["Qty", 0].Value = 4m;
+                Call(frm, "dgTransactionDetails_CellEndEdit", dg, new DataGridViewCellEventArgs(4, 0));
+                Answering<frmCalPrice>(f => Amount(f, 10), () => Call(frm, "Open_Price_Cal"));
+                Assert.Equal(2.5m, Convert.ToDecimal(dg["Price", 0].Value));
+            }
+        }
+
+        [Fact]
+        public void Payment_dialog_saves_the_split_of_cash_and_transfer_and_the_car_and_driver_picked_with_the_invoice()
+        {
+            int car = new DAL.Cars().PCars(new Entity.Cars { CarType = "Van", CarNumber = "T-" + Environment.TickCount, Notes = "" });
+            int driver = new DAL.Drivers().PDriver(new Entity.Drivers { DriverName = "Driver " + Environment.TickCount, Notes = "" });
+            int id;
+            using (var frm = NewSale())
+            {
+                Picking<ZalveRix.GUI.frmCarDriverList>(o => ((Entity.Cars)o).CarID == car, () => Call(frm, "btnCar_Click", null, EventArgs.Empty));
+                Picking<ZalveRix.GUI.frmCarDriverList>(o => ((Entity.Drivers)o).DriverID == driver, () => Call(frm, "btnDriver_Click", null, EventArgs.Empty));
+                Answering<frmSaveInvocie2>(f =>
+                {
+                    var boxes = All(f).OfType<TextBox>().ToArray();
+                    boxes[1].Text = "20";
+                    boxes[3].Text = "19";
+                    boxes[4].Text = "T-1";
+                    Button(f, "حفظ وترحيل").PerformClick();
+                }, () => Call(frm, "btnSave_Click", null, EventArgs.Empty));
+                id = Field<int>(frm, "Transaction_ID");
+            }
+            Assert.True(id > 0);
+            var row = fx.Query("select Cash_Amount, Card_Amount, Transfare_Amount, PAID, Transfare_Ref, CarID, DriverID from TransactionsTable where Transaction_ID = " + id).Rows[0];
+            Assert.Equal(new[] { 20m, 0m, 19m, 39m }, Enumerable.Range(0, 4).Select(i => Convert.ToDecimal(row[i])).ToArray());
+            Assert.Equal("T-1", row[4].ToString().Trim());
+            Assert.Equal(new[] { car, driver }, new[] { Convert.ToInt32(row[5]), Convert.ToInt32(row[6]) });
+        }
+
+        [Fact]
+        public void First_number_of_a_book_is_the_one_asked_for_and_the_note_of_a_quotation_is_kept()
+        {
+            fx.Execute("delete from TransactionsDetailsTable where Transaction_ID in (select Transaction_ID from TransactionsTable where Operation_ID = 13); delete from TransactionsTable where Operation_ID = 13");
+            int id;
+            using (var frm = new frmInvoices(13))
+            {
+                frm.Show();
+                Answering<frmStartNumber>(f => { Field<TextBox>(f, "txtStartNumber").Text = "500"; Field<Button>(f, "btnOk").PerformClick(); },
+                    () => Call(frm, "btnNew_Click", null, EventArgs.Empty));
+                var dg = Field<DataGridView>(frm, "dgTransactionDetails");
+                dg.CurrentCell = dg["Item_Code", 0];
+                dg["Item_Code", 0].Value = "1002";
+                Call(frm, "dgTransactionDetails_CellEndEdit", dg, new DataGridViewCellEventArgs(1, 0));
+                Answering<frmSaveInvocie2>(f => Button(f, "حفظ").PerformClick(), () => Call(frm, "btnSave_Click", null, EventArgs.Empty));
+                id = Field<int>(frm, "Transaction_ID");
+            }
+            Assert.Equal(500, Convert.ToInt32(fx.Query("select Transaction_No from TransactionsTable where Transaction_ID = " + id).Rows[0][0]));
+            using (var frm = new frmInvoices(13, 500, 1))
+            {
+                frm.Show();
+                Call(frm, "FEdit");
+                Answering<frmExNote>(f => { All(f).OfType<TextBox>().First().Text = "Deliver by Sunday"; Button(f, "موافق").PerformClick(); },
+                    () => Call(frm, "btnExtNote_Click", null, EventArgs.Empty));
+            }
+            Assert.Equal("Deliver by Sunday", fx.Query("select ExNote from TransactionsTable where Transaction_ID = " + id).Rows[0][0].ToString());
+        }
+    }
+}
