@@ -162,6 +162,58 @@ namespace Tests
         }
 
         [Fact]
+        public void An_account_card_saves_its_opening_balance_which_the_journal_posting_takes()
+        {
+            int number = new Random().Next(100000, 999999);
+            var card = MenuForm("Accounts.frmAccounts", 0);
+            card.Show();
+            Call(card, "FNew");
+            Field<TextBox>(card, "txtAcNo").Text = number.ToString();
+            Field<TextBox>(card, "txtAcName").Text = "Opening customer";
+            Field<TextBox>(card, "txtAmount").Text = "500";
+            Call(card, "FSave");
+            card.Close();
+            int id = new DAL.Accounting.Accounts().getAccount(number, false).Account_ID;
+
+            var post = MenuForm("GUI.Accounts.PostJR", 1);
+            post.Show();
+            Field<RadioButton>(post, "rdByMOVMNT").Checked = true;
+            Field<ComboBox>(post, "cmbOperations").SelectedValue = 9;
+            Field<global::ZalveRix.CustomControl.DateControl>(post, "dtFrom").setDateAdInt(cUserCookie.Year * 10000 + 101);
+            Call(post, "bgP_DoWork", null, null);
+            post.Close();
+            var rows = new DALHelper.cSQLHelper(DAL.cSingletone.db).executeQuery($"select Db, Cr from JRACC where MOVMNT = 9 and ACCID = {id}").Rows;
+            // an entry on the year's first day would end the trial of the database the other tests share
+            fx.Execute("delete from TransactionsTable where Operation_ID = 9 and Dt_Account_ID = @id", new System.Data.SqlClient.SqlParameter("@id", id));
+            Assert.Equal((1, 500m, 0m), (rows.Count, Convert.ToDecimal(rows[0]["Db"]), Convert.ToDecimal(rows[0]["Cr"])));
+        }
+
+        [Fact]
+        public void Posting_the_POS_sales_of_a_day_pays_their_card_amount_from_the_box_to_the_bank_once()
+        {
+            cAccounts box = Account("ATM box", "-"), bank = Account("ATM bank", "-");
+            DBL.AppSetting.BOXACC = box; DBL.AppSetting.BANKACC = bank;
+            int day = int.Parse(DateTime.Today.AddDays(DateTime.Today.DayOfYear > 1 ? -1 : 0).ToString("yyyyMMdd"));
+            fx.Execute("insert into TransactionsTable (Operation_ID, Transaction_Dates, issyear, Book_ID, Transaction_No, Transaction_Amount, Card_Amount, IsPosted) values (3, @d, @y, 1, 0, 100, 60, 1)",
+                new System.Data.SqlClient.SqlParameter("@d", day), new System.Data.SqlClient.SqlParameter("@y", cUserCookie.Year));
+            var yes = new Timer { Interval = 200 };
+            yes.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) f.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes")?.PerformClick(); };
+            yes.Start();
+            var atm = MenuForm("GUI.Accounts.frmPostATM", 0);
+            atm.Show();
+            Field<global::ZalveRix.CustomControl.DateControl>(atm, "dt").setDateAdInt(day);
+            for (int i = 0; i < 2; i++)
+            {
+                Call(atm, "btnGenerate_Click", null, EventArgs.Empty);
+                Call(atm, "btnPost_Click", null, EventArgs.Empty);
+            }
+            yes.Dispose();
+            atm.Close();
+            var paid = fx.Query("select Cr_Account_ID, Dt_Account_ID, Transaction_Amount from TransactionsTable where Operation_ID = 6 and Transaction_Dates = @d", new System.Data.SqlClient.SqlParameter("@d", day)).Rows;
+            Assert.Equal((1, bank.Account_ID, box.Account_ID, 60m), (paid.Count, Convert.ToInt32(paid[0][0]), Convert.ToInt32(paid[0][1]), Convert.ToDecimal(paid[0][2])));
+        }
+
+        [Fact]
         public void A_VAT_expense_saves_with_its_VAT_and_an_empty_amount_is_refused()
         {
             cAccounts supplier = Account("VAT supplier", "-"), expense = Account("VAT expense", "+");
@@ -184,6 +236,14 @@ namespace Tests
             var saved = hdDAL.getHDList(cUserCookie.Year, 25, 1, 1);
             Assert.Equal((100m, 15m), (saved.Single(x => x.Cr_Account_ID == supplier.Account_ID).Transaction_Amount, saved.Single(x => x.Cr_Account_ID == supplier.Account_ID).VATLIN));
             Assert.Equal(115m, saved.Single(x => x.Dt_Account_ID == expense.Account_ID).Transaction_Amount);
+
+            var search = new global::ZalveRix.GUI.Accounts.Vouchers.frmVATExpSearch(25);
+            search.Show();
+            Field<TextBox>(search, "txtInvNo").Text = saved[0].Transaction_No.ToString();
+            Call(search, "btnExecute_Click", null, EventArgs.Empty);
+            var found = (System.Collections.IList)Field<DataGridView>(search, "dgResult").DataSource;
+            search.Close();
+            Assert.Equal((1, supplier.Account_Name), (found.Count, found[0].GetType().GetProperty("AccountName").GetValue(found[0])));
         }
     
         [Fact]
@@ -225,7 +285,7 @@ namespace Tests
         }
     
         [Fact]
-        public void The_trial_balance_of_the_period_shows_what_each_account_moved_and_its_closing_side()
+        public void The_trial_balance_of_the_period_shows_what_each_account_moved_and_its_closing_side_with_Cr_as_debit()
         {
             cAccounts box = Account("Trial box", "-"), customer = Account("Trial customer", "-");
             Run(MenuForm("GUI.Accounts.PostJR", 1), 12, Voucher(12, customer, box, 250));
@@ -233,8 +293,11 @@ namespace Tests
             var trial = MenuForm("GUI.Accounts.Reports.frmTrailBalance", 0);
             trial.Show();
             Call(trial, "btnExecute_Click", null, EventArgs.Empty);
-            var rows = (System.Collections.Generic.List<TrailBalance>)Field<DataGridView>(trial, "dgReport").DataSource;
+            var grid = Field<DataGridView>(trial, "dgReport");
+            var rows = (System.Collections.Generic.List<TrailBalance>)grid.DataSource;
+            string debitHeader = grid.Columns["TCr"].HeaderText;
             trial.Close();
+            Assert.Equal("حركة مدين", debitHeader);
             TrailBalance debtor = rows.Single(r => r.Account_ID == customer.Account_ID), creditor = rows.Single(r => r.Account_ID == box.Account_ID);
             Assert.Equal((250m, 0m, 250m, 0m), (debtor.TDb, debtor.TCr, debtor.BDb, debtor.BCr));
             Assert.Equal((0m, 250m, 0m, 250m), (creditor.TDb, creditor.TCr, creditor.BDb, creditor.BCr));

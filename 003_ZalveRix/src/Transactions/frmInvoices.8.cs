@@ -472,9 +472,8 @@ namespace ZalveRix.Transactions
                 dgTransactionDetails.CurrentCell =
                     dgTransactionDetails[columnName, rowIndex];
 
-                dgTransactionDetails.BeginEdit(true);
                 dgTransactionDetails[columnName, rowIndex].Value = value;
-                dgTransactionDetails.RefreshEdit();
+                dgTransactionDetails.BeginEdit(true);
                 dgTransactionDetails.EndEdit();
             }
             finally
@@ -593,9 +592,8 @@ namespace ZalveRix.Transactions
             try
             {
                 grid.CurrentCell = grid[columnName, rowIndex];
-                grid.BeginEdit(true);
                 grid[columnName, rowIndex].Value = value;
-                grid.RefreshEdit();
+                grid.BeginEdit(true);
                 grid.EndEdit();
             }
             finally
