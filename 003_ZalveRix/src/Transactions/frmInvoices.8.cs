@@ -472,8 +472,8 @@ namespace ZalveRix.Transactions
                 dgTransactionDetails.CurrentCell =
                     dgTransactionDetails[columnName, rowIndex];
 
-                dgTransactionDetails.BeginEdit(true);
                 dgTransactionDetails[columnName, rowIndex].Value = value;
+                dgTransactionDetails.BeginEdit(true);
                 dgTransactionDetails.EndEdit();
             }
             finally
