@@ -2,7 +2,7 @@ using System.Windows.Forms;
 
 namespace ZalveRix.Books
 {
-    /// <summary>The credit and debit accounts and the price field of a book of an operation.</summary>
+    /// <summary>The accounts of a book of an operation, its Cr account labelled debit (مدين) as the journal's screens label it, and its price field.</summary>
     public class frmBooksAccounts : BaseForm
     {
         public frmBooksAccounts(int Operation_ID, int Book_ID)
@@ -24,7 +24,7 @@ namespace ZalveRix.Books
                 Close();
             };
             var pnl = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, RightToLeft = RightToLeft.Yes };
-            pnl.Controls.AddRange(new Control[] { new Label { Text = "الدائن" }, txtCr, new Label { Text = "المدين" }, txtDb, new Label { Text = "السعر" }, cmbPric, btnSave });
+            pnl.Controls.AddRange(new Control[] { new Label { Text = "المدين" }, txtCr, new Label { Text = "الدائن" }, txtDb, new Label { Text = "السعر" }, cmbPric, btnSave });
             Controls.Add(pnl);
         }
     }
