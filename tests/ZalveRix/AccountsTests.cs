@@ -139,26 +139,54 @@ namespace Tests
             Call(Voucher, "Add_Rows");
         }
 
+        /// <summary>A journal voucher of two lines saved from its menu row by the save dialog's button SaveButton (0 save, 1 save and post); its number.</summary>
+        static string Journal_Voucher(cAccounts Dt, cAccounts Cr, string Amount, int SaveButton)
+        {
+            var voucher = (frmParent)MenuForm("GUI.Accounts.Vouchers.frmAccVoacher", 12);
+            voucher.Show();
+            voucher.FNew();
+            Line(voucher, Dt, Amount, "0");
+            Line(voucher, Cr, "0", Amount);
+            var save = new Timer { Interval = 200 };
+            save.Tick += (s, e) => { foreach (Form f in Application.OpenForms.OfType<global::ZalveRix.GUI.Accounts.Vouchers.frmSaveTrans>().ToList()) ((Button)f.Controls[SaveButton]).PerformClick(); };
+            save.Start();
+            voucher.FSave();
+            save.Dispose();
+            string TrNo = Field<TextBox>(voucher, "txtTransactionNo").Text;
+            voucher.Close();
+            return TrNo;
+        }
+
         [Fact]
         public void A_journal_voucher_of_two_lines_saves_and_posts_its_debit_and_credit()
         {
             cAccounts expense = Account("Journal expense", "+"), bank = Account("Journal bank", "+");
-            var voucher = (frmParent)MenuForm("GUI.Accounts.Vouchers.frmAccVoacher", 12);
-            voucher.Show();
-            voucher.FNew();
-            Line(voucher, expense, "70", "0");
-            Line(voucher, bank, "0", "70");
-            var saveAndPost = new Timer { Interval = 200 };
-            saveAndPost.Tick += (s, e) => { foreach (Form f in Application.OpenForms.OfType<global::ZalveRix.GUI.Accounts.Vouchers.frmSaveTrans>().ToList()) ((Button)f.Controls[1]).PerformClick(); };
-            saveAndPost.Start();
-            voucher.FSave();
-            saveAndPost.Dispose();
-            int TrNo = int.Parse(Field<TextBox>(voucher, "txtTransactionNo").Text);
-            voucher.Close();
+            int TrNo = int.Parse(Journal_Voucher(expense, bank, "70", 1));
 
             Run(MenuForm("GUI.Accounts.PostJR", 1), 12, TrNo);
             var rows = Journal(12, TrNo).Rows.Cast<DataRow>().Select(r => (Convert.ToInt32(r["ACCID"]), Convert.ToDecimal(r["Db"]), Convert.ToDecimal(r["Cr"])));
             Assert.Equal(new[] { (bank.Account_ID, 70m, 0m), (expense.Account_ID, 0m, 70m) }, rows.OrderByDescending(r => r.Item2));
+        }
+
+        [Fact]
+        public void Double_clicking_an_unposted_journal_voucher_in_the_unposted_invoices_opens_it()
+        {
+            cAccounts expense = Account("Unposted journal expense", "+"), bank = Account("Unposted journal bank", "+");
+            string TrNo = Journal_Voucher(expense, bank, "40", 0);
+
+            var list = MenuForm("FIX.frmTransactionStatus", 0);
+            list.Show();
+            Field<CheckBox>(list, "ckAll").Checked = true;
+            Call(list, "btnFindInv_Click", null, EventArgs.Empty);
+            var dg = Field<DataGridView>(list, "dgResult");
+            dg.CurrentCell = dg.Rows.Cast<DataGridViewRow>().First(r => r.Cells["MOVMNT"].Value.ToString() == "12" && r.Cells["INVNO"].Value.ToString() == TrNo).Cells["INVNO"];
+            Call(list, "dgResult_DoubleClick", dg, EventArgs.Empty);
+            var opened = Application.OpenForms.OfType<global::ZalveRix.Notes.frmVoucher>().Single();
+            Assert.True(opened.Visible);
+            Assert.Equal(TrNo, Field<TextBox>(opened, "txtTransactionNo").Text);
+            Assert.Equal("40.00", Field<TextBox>(opened, "txtTDb").Text);
+            opened.Close();
+            list.Close();
         }
 
         [Fact]

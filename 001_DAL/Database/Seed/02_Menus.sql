@@ -124,4 +124,8 @@ INSERT INTO AppFormsTable (frmID, mnuID, frmName, frmAlise, frmEnAlise, frmOptio
     (14, 1, 'Transactions.frmInvoices', N'أمر شراء', N'Purchase Order', 14, 14)
 INSERT INTO UsersPerm (UserID, frmID, mnuID, Can_Save, Can_Edit, Can_Delete, Can_Search, Can_Print)
 SELECT u.ID, f.frmID, f.mnuID, 1, 1, 1, 1, 1 FROM AppFormsTable f, UsersTable u WHERE u.UserName = N'admin' AND f.frmID IN (14)
+INSERT INTO AppFormsTable (frmID, mnuID, frmName, frmAlise, frmEnAlise, frmOptions, mnuOrder) VALUES
+    (179, 4, 'Notes.frmVoucher', N'إشعار', N'Notice', 11, 179)
+INSERT INTO UsersPerm (UserID, frmID, mnuID, Can_Save, Can_Edit, Can_Delete, Can_Search, Can_Print)
+SELECT u.ID, f.frmID, f.mnuID, 1, 1, 1, 1, 1 FROM AppFormsTable f, UsersTable u WHERE u.UserName = N'admin' AND f.frmID IN (179)
 UPDATE AppFormsTable SET mnuLevel = 1 WHERE mnuID IN (SELECT mnuID FROM mnuTables WHERE AppNo = 1)
