@@ -100,7 +100,7 @@ namespace Tests
         }
 
         [Fact]
-        public void An_invoice_of_a_pc_with_no_printer_row_prints_with_the_default_class_and_one_copy()
+        public void An_invoice_of_a_pc_with_no_printer_row_prints_its_figures_with_the_default_class_and_one_copy()
         {
             var sett = new Entity.Printing.cPrinterSettings();
             var inv = Assert.IsType<DBL.Printing.Invoice.cPrintInvoice>(Printing(1, "PC-NEW", sett));
@@ -109,6 +109,15 @@ namespace Tests
             inv.copies = sett.copies;
             string file = Printed(() => inv.Print(new List<Entity.TransactionDT> { new Entity.TransactionDT { ItemDescription = "Rice", Item_qty = 2, Item_Price = 50, Item_Total = 100 } }));
             Assert.StartsWith("Invoice_4711_", Path.GetFileName(file));
+            Func<string> figures = () =>
+            {
+                var pairs = new List<string>();
+                typeof(DBL.Printing.Invoice.cPrintInvoice).GetMethod("Totals", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(inv, new object[] { new Action<string, string>((label, value) => pairs.Add(value)) });
+                return string.Join(" ", pairs.Skip(1));
+            };
+            Assert.Equal("100.00 0.00 15.00 115.00", figures());
+            inv.TrHD = new Entity.TransactionsHD { Transaction_Total = 43, DISCTYPE = '=', Transaction_Discount = 6, VATLIN = 5.55m, Transaction_Amount = 42.55m };
+            Assert.Equal("43.00 6.00 5.55 42.55", figures());
 
             fx.Execute("INSERT INTO PrinterSetting (MOVMNT, BOOKNO, PrDcID, PrinterName, PCID, copies, otherOption) VALUES (3, 1, 1, @p, 'PC-OWN', 2, 0)", new SqlParameter("p", "Counter printer"));
             sett = new Entity.Printing.cPrinterSettings();

@@ -103,9 +103,11 @@ namespace DBL.Printing.Invoice
         {
             Pair("عدد الأصناف", Items_Qty.ToString("0.##"));
             Pair("الإجمالي", TrHD.Transaction_Total.ToString("n"));
-            Pair("الخصم", (TrHD.Transaction_Total - TrHD.Transaction_Amount).ToString("n"));
+            decimal disc = InvoiceTools.getDiscAmount(TrHD.DISCTYPE, TrHD.Transaction_Total, TrHD.Transaction_Discount);
+            Pair("الخصم", disc.ToString("n"));
             Pair("ضريبة القيمة المضافة", TrHD.VATLIN.ToString("n"));
-            Pair("الصافي", (TrHD.Transaction_Amount + TrHD.VATLIN).ToString("n"));
+            // POS saves the amount before VAT; the invoice screen saves it with VAT and TAX1 added.
+            Pair("الصافي", (TrHD.Transaction_Amount + (TrHD.Transaction_Amount == TrHD.Transaction_Total - disc ? TrHD.VATLIN : 0)).ToString("n"));
             if (FirstPayment != 0 || BALANCE != 0)
             {
                 Pair("المدفوع", FirstPayment.ToString("n"));
