@@ -372,6 +372,25 @@ namespace Tests
         }
     
         [Fact]
+        public void The_account_tree_of_a_fresh_database_makes_a_sub_account_under_its_main_assets_account()
+        {
+            DBL.AppSetting.ACCSYSTEM = 'A';
+            var chart = MenuForm("GUI.Accounts.frmAccounts", 0);
+            chart.Show();
+            var tree = Field<TreeView>(chart, "trAccount");
+            Call(chart, "Select_Account", tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => ((cAccounts)n.Tag).Account_Number == 10));
+            Call(chart, "mnuNewAccount_Click", null, EventArgs.Empty);
+            Field<TextBox>(chart, "txtAccount_Name").Text = "Petty box";
+            Field<ComboBox>(chart, "cmbAcc_Desc").SelectedIndex = 2;
+            ((frmParent)chart).FSave();
+            chart.Close();
+            var made = fx.Query("select Account_Number, levelid, isMain from AccountsTable where Account_Name = 'Petty box' and parentid = (select Account_ID from AccountsTable where Account_Number = 10)");
+            fx.Execute("delete from AccountsTable where Account_Name = 'Petty box'");
+            Assert.Equal(2, Convert.ToInt32(made.Rows[0]["levelid"]));
+            Assert.StartsWith("10", made.Rows[0]["Account_Number"].ToString());
+        }
+
+        [Fact]
         public void The_balance_sheet_of_the_account_tree_shows_each_final_account_by_its_nature_and_the_totals()
         {
             DBL.AppSetting.ACCSYSTEM = 'A';
