@@ -9,6 +9,7 @@ using System.Security.Cryptography.X509Certificates;
 using System.Text;
 using System.Text.Json;
 using System.Xml.Linq;
+using static HttpReply;
 
 int port = args.Length > 0 ? int.Parse(args[0]) : 5080;
 string data = args.Length > 1 ? args[1] : "einvoice-data";
@@ -123,12 +124,3 @@ static string Text(JsonElement e, string name) => e.TryGetProperty(name, out var
 static string Value(XDocument d, string name) => d.Root.Elements().FirstOrDefault(e => e.Name.LocalName == name)?.Value;
 static decimal Amount(XElement parent, string name) =>
     decimal.Parse(parent.Elements().FirstOrDefault(e => e.Name.LocalName == name)?.Value ?? "0", System.Globalization.CultureInfo.InvariantCulture);
-
-static void Reply(HttpListenerContext ctx, int status, object body)
-{
-    byte[] bytes = JsonSerializer.SerializeToUtf8Bytes(body);
-    ctx.Response.StatusCode = status;
-    ctx.Response.ContentType = "application/json";
-    ctx.Response.OutputStream.Write(bytes);
-    ctx.Response.Close();
-}

@@ -12,6 +12,7 @@ using System.Text;
 using System.Text.Json;
 using System.Text.Json.Nodes;
 using System.Web;
+using static HttpReply;
 
 int port = args.Length > 0 ? int.Parse(args[0]) : 5083;
 string data = args.Length > 1 ? args[1] : "store-data";
@@ -105,12 +106,3 @@ static byte[] FilePart(byte[] body, string contentType)
 }
 
 static JsonNode Load(string file, JsonNode empty) => File.Exists(file) ? JsonNode.Parse(File.ReadAllText(file)) : empty;
-
-static void Reply(HttpListenerContext ctx, int status, object body)
-{
-    byte[] bytes = Encoding.UTF8.GetBytes(JsonSerializer.Serialize(body));
-    ctx.Response.StatusCode = status;
-    ctx.Response.ContentType = "application/json";
-    ctx.Response.OutputStream.Write(bytes);
-    ctx.Response.Close();
-}

@@ -10,6 +10,7 @@ using System.Net.WebSockets;
 using System.Text;
 using System.Text.Json;
 using System.Text.Json.Nodes;
+using static HttpReply;
 
 int port = args.Length > 0 ? int.Parse(args[0]) : 5081;
 string data = args.Length > 1 ? args[1] : "vendor-data";
@@ -95,12 +96,3 @@ async Task Hub(HttpListenerContext ctx)
 static bool Same(JsonNode a, string b) => string.Equals((string)a, b, StringComparison.OrdinalIgnoreCase);
 
 static JsonArray Load(string file) => File.Exists(file) ? JsonNode.Parse(File.ReadAllText(file)).AsArray() : new JsonArray();
-
-static void Reply(HttpListenerContext ctx, int status, object body)
-{
-    byte[] bytes = Encoding.UTF8.GetBytes(JsonSerializer.Serialize(body));
-    ctx.Response.StatusCode = status;
-    ctx.Response.ContentType = "application/json";
-    ctx.Response.OutputStream.Write(bytes);
-    ctx.Response.Close();
-}

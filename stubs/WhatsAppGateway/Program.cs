@@ -10,6 +10,7 @@ using System.Net;
 using System.Text;
 using System.Text.Json;
 using System.Text.Json.Nodes;
+using static HttpReply;
 
 int port = args.Length > 0 ? int.Parse(args[0]) : 5084;
 string data = args.Length > 1 ? args[1] : "whatsapp-data";
@@ -86,12 +87,3 @@ void Handle(HttpListenerContext ctx)
 }
 
 static JsonNode Load(string file) => File.Exists(file) ? JsonNode.Parse(File.ReadAllText(file)) : file.EndsWith("messages.json") ? new JsonArray() : new JsonObject();
-
-static void Reply(HttpListenerContext ctx, int status, object body)
-{
-    byte[] bytes = Encoding.UTF8.GetBytes(JsonSerializer.Serialize(body));
-    ctx.Response.StatusCode = status;
-    ctx.Response.ContentType = "application/json";
-    ctx.Response.OutputStream.Write(bytes);
-    ctx.Response.Close();
-}
