@@ -122,6 +122,49 @@ namespace Tests
         }
 
         [Fact]
+        public void The_item_card_refuses_an_item_with_no_description()
+        {
+            using (var card = new frmAddItem())
+            {
+                card.Show();
+                Field<Button>(card, "btnNew").PerformClick();
+                Field<TextBox>(card, "txtItemCode").Text = "T-NONAME";
+                Field<TextBox>(card, "txtSalesPrice").Text = "3";
+                Field<TextBox>(card, "txtMinPrice").Text = "2";
+                Field<Button>(card, "btnSave").PerformClick();
+                Assert.Equal(0, card.itmObj.ID);
+            }
+            Assert.Empty(fx.Query("SELECT ID FROM ItemsTable WHERE ItemCode = 'T-NONAME'").Rows);
+        }
+
+        [Fact]
+        public void An_item_edited_right_after_it_is_added_logs_its_id_and_its_old_price_and_description()
+        {
+            int id;
+            using (var card = new frmAddItem())
+            {
+                card.Show();
+                Field<Button>(card, "btnNew").PerformClick();
+                Field<TextBox>(card, "txtItemCode").Text = "T-LOG";
+                Field<TextBox>(card, "txtDescriptions").Text = "Tea";
+                Field<TextBox>(card, "txtSalesPrice").Text = "5";
+                Field<TextBox>(card, "txtMinPrice").Text = "4";
+                Field<Button>(card, "btnSave").PerformClick();
+                id = card.itmObj.ID;
+                Field<Button>(card, "btnEdit").PerformClick();
+                Field<TextBox>(card, "txtDescriptions").Text = "Green tea";
+                Field<TextBox>(card, "txtSalesPrice").Text = "6";
+                Field<Button>(card, "btnSave").PerformClick();
+            }
+
+            Assert.True(id > 0);
+            DataRow price = fx.Query("SELECT * FROM stPricLogs WHERE itmcode = 'T-LOG'").Rows.Cast<DataRow>().Single();
+            Assert.Equal((id, 5m, 6m, 4m), (Convert.ToInt32(price["item_ID"]), decimal.Parse(price["oldpric"].ToString()), decimal.Parse(price["newpric"].ToString()), decimal.Parse(price["oldmpric"].ToString())));
+            DataRow desc = fx.Query("SELECT * FROM stDescLogs WHERE itmcode = 'T-LOG'").Rows.Cast<DataRow>().Single();
+            Assert.Equal((id, "Tea", "Green tea"), (Convert.ToInt32(desc["item_ID"]), desc["Old_Desc"].ToString(), desc["New_Desc"].ToString()));
+        }
+
+        [Fact]
         public void Converting_two_items_into_a_third_moves_their_stock_and_prints_the_conversions_cost()
         {
             int oil = NewItem("T-OIL", 10, 2), flour = NewItem("T-FLOUR", 10, 5), cake = NewItem("T-CAKE", 30, 0);

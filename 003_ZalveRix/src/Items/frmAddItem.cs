@@ -115,12 +115,12 @@ namespace ZalveRix.Items
         {
             int Error_Cnt = 0;
 
-            _TooObj.Validate_Control(this.txtItemCode);
+            Error_Cnt += _TooObj.Validate_Control(this.txtItemCode);
 
-            _TooObj.Validate_Control(this.txtDescriptions);
+            Error_Cnt += _TooObj.Validate_Control(this.txtDescriptions);
            
-            _TooObj.Validate_Control(this.txtSalesPrice);
-            _TooObj.Validate_Control(this.txtItemCode);
+            Error_Cnt += _TooObj.Validate_Control(this.txtSalesPrice);
+            Error_Cnt += _TooObj.Validate_Control(this.txtItemCode);
 
             decimal MinPrice = 0;
             decimal SalesPrice = 0;
@@ -1027,6 +1027,11 @@ namespace ZalveRix.Items
                             if (dbItems.CheckItemCode(txtItemCode.Text.Trim()) == 0)
                             {
                                 itmObj.ID=itmDAL.Save(itmObj);
+                                Item_ID = itmObj.ID;
+                                _Old_Item_Code = itmObj.ItemCode;
+                                _Old_Desc = itmObj.ItemDescription;
+                                _Old_SPrice = Price;
+                                _Old_MSPrice = MinPrice;
                                 Save_SubItems();
 
                                 TooObj.Show_Done_Msg();
