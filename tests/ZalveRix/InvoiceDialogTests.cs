@@ -150,6 +150,34 @@ namespace Tests
         }
 
         [Fact]
+        public void Book_accounts_dialog_refuses_a_main_account_with_a_message_and_keeps_real_ones()
+        {
+            fx.Execute("delete from BooksAccountsTable where Operation_ID = 3 and Book_ID = 1");
+            bool openAfterRefusal = false, told = false;
+            int rowsAfterRefusal = -1;
+            using (var frm = new frmInvoices(3))
+            {
+                frm.Show();
+                Answering<ZalveRix.Books.frmBooksAccounts>(f =>
+                {
+                    var boxes = All(f).OfType<TextBox>().ToArray();
+                    boxes[0].Text = "40";
+                    boxes[1].Text = "9101";
+                    Button(f, "حفظ").PerformClick();
+                    openAfterRefusal = f.Visible;
+                    told = Application.OpenForms.Cast<Form>().Any(t => All(t).OfType<Label>().Any(l => l.Text == "تأكد من رقم الحساب"));
+                    rowsAfterRefusal = fx.Query("select * from BooksAccountsTable where Operation_ID = 3 and Book_ID = 1").Rows.Count;
+                    boxes[0].Text = "9102";
+                    Button(f, "حفظ").PerformClick();
+                }, () => Call(frm, "Display_Account_Settings"));
+            }
+            Assert.Equal((true, true, 0), (openAfterRefusal, told, rowsAfterRefusal));
+            var row = fx.Query("select Cr_ID, Db_ID from BooksAccountsTable where Operation_ID = 3 and Book_ID = 1").Rows[0];
+            Func<int, int> id = no => Convert.ToInt32(fx.Query("select Account_ID from AccountsTable where Account_Number = " + no).Rows[0][0]);
+            Assert.Equal((id(9102), id(9101)), (Convert.ToInt32(row[0]), Convert.ToInt32(row[1])));
+        }
+
+        [Fact]
         public void First_number_of_a_book_is_the_one_asked_for_and_the_note_of_a_quotation_is_kept()
         {
             fx.Execute("delete from TransactionsDetailsTable where Transaction_ID in (select Transaction_ID from TransactionsTable where Operation_ID = 13); delete from TransactionsTable where Operation_ID = 13");

@@ -20,7 +20,15 @@ namespace ZalveRix.Books
                 var acc = new DAL.Accounting.Accounts();
                 int.TryParse(txtCr.Text, out int cr);
                 int.TryParse(txtDb.Text, out int db);
-                new DB.cBooks().Add_Books_Accounts(Operation_ID, Book_ID, acc.getAccount(cr, false)?.Account_ID ?? 0, acc.getAccount(db, false)?.Account_ID ?? 0, cmbPric.Text.Trim(), DBL.MCSetting.Company_NO);
+                int crID = acc.getAccount(cr, false)?.Account_ID ?? 0, dbID = acc.getAccount(db, false)?.Account_ID ?? 0;
+                txtCr.BackColor = crID == 0 ? System.Drawing.Color.MistyRose : System.Drawing.SystemColors.Window;
+                txtDb.BackColor = dbID == 0 ? System.Drawing.Color.MistyRose : System.Drawing.SystemColors.Window;
+                if (crID == 0 || dbID == 0)
+                {
+                    DBL.User_Message.Show("تأكد من رقم الحساب", (string)null, DBL.ToastV2.ToastType.Error);
+                    return;
+                }
+                new DB.cBooks().Add_Books_Accounts(Operation_ID, Book_ID, crID, dbID, cmbPric.Text.Trim(), DBL.MCSetting.Company_NO);
                 Close();
             };
             var pnl = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, RightToLeft = RightToLeft.Yes };
