@@ -3,7 +3,7 @@ CREATE PROCEDURE UnPostJR
     @FDAT int = 0, @TDAT int = 0
 AS
 BEGIN
-    SELECT Transaction_ID, issyear, Operation_ID, Book_ID, MCNO, Transaction_No INTO #T FROM TransactionsTable
+    SELECT Transaction_ID, ISNULL(issyear, Transaction_Dates / 10000) AS issyear, Operation_ID, Book_ID, MCNO, Transaction_No INTO #T FROM TransactionsTable
     WHERE jl_post = 1
       AND ((@FDAT > 0 AND Transaction_Dates BETWEEN @FDAT AND @TDAT AND (@TrMOVMNT = 0 OR Operation_ID = @TrMOVMNT)
             AND (@TrNumber = 0 OR Transaction_No = @TrNumber))
