@@ -312,8 +312,8 @@ namespace ZalveRix.DB
         public void AddNewAccount(int AcNo, string AcName, string PhoneNo, string MobileNo, string Address, string Note,int Acc_Desc,bool ISVAT,string VATNO)
         {
             Connect();
-            string sql = "insert into AccountsTable (Account_Number,Account_Name,Phone_Number,Mobile_Number,Address,Account_Note,Acc_Desc,ISVAT,VATNO) values ";
-            sql += "(@AcNo,@AcName,@PhoneNo,@MobileNo,@Address,@Note,@Acc_Desc,@ISVAT,@VATNO)";
+            string sql = "insert into AccountsTable (Account_Number,Account_Name,Phone_Number,Mobile_Number,Address,Account_Note,Acc_Desc,ISVAT,VATNO,Account_State) values ";
+            sql += "(@AcNo,@AcName,@PhoneNo,@MobileNo,@Address,@Note,@Acc_Desc,@ISVAT,@VATNO,case @Acc_Desc when 1 then '+' else '-' end)";
             SqlParameter p_AcNo = new SqlParameter("@AcNo", SqlDbType.Int);
             p_AcNo.Value = AcNo;
             SqlParameter p_AcName = new SqlParameter("@AcName", SqlDbType.VarChar);
