@@ -99,6 +99,7 @@ namespace ZalveRix.Notes
             this.ISSYEAR = ISSYEAR;
             this.Book_No = Book_No;
             InitializeComponent();
+            ChangeLayout(Lang);
             compInfo = new ZalveRix.DB.cComponyInfo();
             // Check who is calling
             Operation_ID = OpID;
@@ -845,6 +846,7 @@ namespace ZalveRix.Notes
             {
                 Load_Printing_Setting();
                 notePrint.MOVMNT = Operation_ID;
+                notePrint.TTitle = lblNoteType.Text;
                 notePrint.INVNO = Int32.Parse(txtTransactionNo.Text);
                 notePrint.BOOKNO = Int32.Parse(txtBook.Text);
                 notePrint.CrAccNo = txtCrAccountNo.Text;

@@ -4,7 +4,8 @@ using System.Drawing;
 namespace DBL.Printing.Notice
 {
     /// <summary>
-    /// A receipt or payment voucher: one amount between two accounts, or the lines of lst when set.
+    /// A receipt or payment voucher under its title TTitle: one amount from the Db account (the credit side in this suite)
+    /// to the Cr account (the debit side), or the lines of lst when set.
     /// The printing settings name this class or one that draws another layout.
     /// </summary>
     public class cNoticePrinting
@@ -35,8 +36,8 @@ namespace DBL.Printing.Notice
                 Line("رقم السند : " + INVNO + "    التاريخ : " + DATE.ToString("####/##/##"), body);
                 if (lst == null)
                 {
-                    Line("من حساب : " + CrAccNo + " - " + CrAccName, body);
-                    Line("إلى حساب : " + DbAccNo + " - " + DbAccName, body);
+                    Line("من حساب : " + DbAccNo + " - " + DbAccName, body);
+                    Line("إلى حساب : " + CrAccNo + " - " + CrAccName, body);
                     Line("المبلغ : " + Amount.ToString("n"), bold);
                     if (Customer != null) Line("العميل : " + Customer.Customer_Name, body);
                     if (PaymentMethod != "") Line("طريقة الدفع : " + PaymentMethod, body);
