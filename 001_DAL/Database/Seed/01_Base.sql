@@ -68,3 +68,11 @@ INSERT INTO Optical_Type (Type_ID, Type_Desc) VALUES (1, N'بعيد'), (2, N'ق�
 INSERT INTO AccountsTable (Account_Number, Account_Name, Account_Name_En, levelid, parentid, FinalAccount, Account_State, isMain) VALUES
     (10, N'الأصول', N'Assets', 1, 0, 1, '-', 1), (20, N'الخصوم وحقوق الملكية', N'Liabilities and Equity', 1, 0, 1, '+', 1),
     (30, N'المصروفات', N'Expenses', 1, 0, 2, '-', 1), (40, N'الإيرادات', N'Revenues', 1, 0, 2, '+', 1)
+-- the main accounts of customers (under assets) and suppliers (under liabilities), each with one account of its kind, from which
+-- the customer and supplier card (frmSimpeAccount) takes the level, parent, final account and nature of the accounts it makes
+INSERT INTO AccountsTable (Account_Number, Account_Name, Account_Name_En, levelid, parentid, FinalAccount, Account_State, isMain)
+SELECT 120, N'العملاء', N'Customers', 2, Account_ID, 1, '-', 1 FROM AccountsTable WHERE Account_Number = 10
+UNION ALL SELECT 220, N'الموردين', N'Suppliers', 2, Account_ID, 1, '+', 1 FROM AccountsTable WHERE Account_Number = 20
+INSERT INTO AccountsTable (Account_Number, Account_Name, Account_Name_En, Acc_Desc, levelid, parentid, FinalAccount, Account_State, isMain)
+SELECT 1201, N'عميل نقدي', N'Cash Customer', 2, 3, Account_ID, 1, '-', 0 FROM AccountsTable WHERE Account_Number = 120
+UNION ALL SELECT 2201, N'مورد نقدي', N'Cash Supplier', 1, 3, Account_ID, 1, '+', 0 FROM AccountsTable WHERE Account_Number = 220
