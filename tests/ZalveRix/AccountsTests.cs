@@ -189,31 +189,90 @@ namespace Tests
             list.Close();
         }
 
-        [Fact]
-        public void An_account_card_saves_its_opening_balance_which_the_journal_posting_takes()
+        /// <summary>An account made on the 'S' account card with its kind, and an opening balance on its debit side (مدين) when one is given.</summary>
+        static cAccounts Card(string Name, int Kind, string Opening = "")
         {
             int number = new Random().Next(100000, 999999);
             var card = MenuForm("Accounts.frmAccounts", 0);
             card.Show();
             Call(card, "FNew");
             Field<TextBox>(card, "txtAcNo").Text = number.ToString();
-            Field<TextBox>(card, "txtAcName").Text = "Opening customer";
-            Field<TextBox>(card, "txtAmount").Text = "500";
+            Field<TextBox>(card, "txtAcName").Text = Name;
+            Field<ComboBox>(card, "cmbAccDesc").SelectedValue = Kind;
+            Field<TextBox>(card, "txtAmount").Text = Opening;
+            Field<RadioButton>(card, "rdCredit").Checked = true;
             Call(card, "FSave");
             card.Close();
-            int id = new DAL.Accounting.Accounts().getAccount(number, false).Account_ID;
+            return new DAL.Accounting.Accounts().getAccount(number, false);
+        }
 
-            var post = MenuForm("GUI.Accounts.PostJR", 1);
+        /// <summary>Posts (Options 1) or unposts (2) the opening balances from the year's first day on.</summary>
+        static void Openings(int Options)
+        {
+            var post = MenuForm("GUI.Accounts.PostJR", Options);
             post.Show();
             Field<RadioButton>(post, "rdByMOVMNT").Checked = true;
             Field<ComboBox>(post, "cmbOperations").SelectedValue = 9;
             Field<global::ZalveRix.CustomControl.DateControl>(post, "dtFrom").setDateAdInt(cUserCookie.Year * 10000 + 101);
             Call(post, "bgP_DoWork", null, null);
             post.Close();
-            var rows = new DALHelper.cSQLHelper(DAL.cSingletone.db).executeQuery($"select Db, Cr from JRACC where MOVMNT = 9 and ACCID = {id}").Rows;
+        }
+
+        [Fact]
+        public void An_opening_balance_posts_in_its_year_so_the_statement_the_aging_and_unposting_take_it()
+        {
+            cAccounts customer = Card("Opening customer", 2, "500"), sales = Account("Opening sales", "+"), box = Account("Opening box", "-");
+            Openings(1);
+            Run(MenuForm("GUI.Accounts.PostJR", 1), 12, Voucher(12, sales, customer, 200));
+            Run(MenuForm("GUI.Accounts.PostJR", 1), 5, Voucher(5, customer, box, 300));
+            string Rows() => string.Join(";", fx.Query("select ISSYEAR, ISSDAT, MOVMNT, BOOK, MCNO, TRNO, Db, Cr from JRACC where ACCID = @id order by MOVMNT, TRNO",
+                new System.Data.SqlClient.SqlParameter("@id", customer.Account_ID)).Rows.Cast<DataRow>().Select(r => string.Join(",", r.ItemArray)));
+            string posted = Rows();
+            Openings(2);
+            Openings(1);
+            string reposted = Rows();
+            DataRowCollection lines;
+            using (var statement = new global::ZalveRix.GUI.Accounts.Reports.frmAccountStatment { AccObj = customer, OldBalance = true })
+            {
+                statement.Show();
+                lines = ((DataTable)Field<DataGridView>(statement, "dgResult").DataSource).Rows;
+            }
+            var aging = MenuForm("GUI.Reports.Accounting.rptAgingReport", 0);
+            aging.Show();
+            Call(aging, "btnGenerate_Click", null, EventArgs.Empty);
+            var dg = Field<DataGridView>(aging, "dg");
+            for (int i = 0; i < 200 && dg.DataSource == null; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+            decimal owed = ((System.Collections.IEnumerable)dg.DataSource).Cast<DBL.Report.AgingReport.Line>().Single(l => l.AccountID == customer.Account_ID).Balance;
+            aging.Close();
             // an entry on the year's first day would end the trial of the database the other tests share
-            fx.Execute("delete from TransactionsTable where Operation_ID = 9 and Dt_Account_ID = @id", new System.Data.SqlClient.SqlParameter("@id", id));
-            Assert.Equal((1, 500m, 0m), (rows.Count, Convert.ToDecimal(rows[0]["Db"]), Convert.ToDecimal(rows[0]["Cr"])));
+            fx.Execute("delete from TransactionsTable where Operation_ID = 9 and Cr_Account_ID = @id", new System.Data.SqlClient.SqlParameter("@id", customer.Account_ID));
+            Assert.Equal(("رصيد افتتاحي", 500m), ((string)lines[1]["MOVMNTDESC"], (decimal)lines[1]["Balance"]));
+            Assert.Equal(new[] { 0m, 500m, 700m, 400m }, lines.Cast<DataRow>().Select(r => (decimal)r["Balance"]));
+            Assert.Equal(400m, owed);
+            Assert.Equal(posted, reposted);
+            Assert.Contains(cUserCookie.Year + "," + cUserCookie.Year + "0101,9,0,0,0,0,500", posted);
+        }
+
+        [Fact]
+        public void Card_accounts_take_the_nature_of_their_kind_so_a_customer_owing_and_a_box_holding_cash_show_positive_balances()
+        {
+            cAccounts customer = Card("Nature customer", 2), box = Card("Nature box", 3), supplier = Card("Nature supplier", 1), sales = Account("Nature sales", "+");
+            Run(MenuForm("GUI.Accounts.PostJR", 1), 12, Voucher(12, sales, customer, 120));
+            Run(MenuForm("GUI.Accounts.PostJR", 1), 5, Voucher(5, customer, box, 50));
+
+            var summary = MenuForm("GUI.Accounts.Reports.frmAccountListBreif", 0);
+            summary.Show();
+            Field<FlowLayoutPanel>(summary, "flowLayoutPanel1").Controls.Cast<Button>().Single(b => (int)b.Tag == 2).PerformClick();
+            decimal listed = Field<System.Collections.Generic.List<global::ZalveRix.GUI.Accounts.Reports.RepObj>>(summary, "RepLst").Single(r => r.Account_Number == customer.Account_Number).Balance;
+            summary.Close();
+            decimal stated;
+            using (var statement = new global::ZalveRix.GUI.Accounts.Reports.frmAccountStatment { AccObj = customer })
+            {
+                statement.Show();
+                stated = ((DataTable)Field<DataGridView>(statement, "dgResult").DataSource).Rows.Cast<DataRow>().Select(r => (decimal)r["Balance"]).Last();
+            }
+            decimal home = new DAL.Accounting.cReports().getAccountBalance(box, cUserCookie.Year, DBL.AppSetting.ACCSYSTEM);
+            Assert.Equal((70m, 70m, 50m, "+"), (listed, stated, home, supplier.Account_State));
         }
 
         [Fact]
@@ -242,17 +301,18 @@ namespace Tests
         }
 
         [Fact]
-        public void A_VAT_expense_saves_with_its_VAT_and_an_empty_amount_is_refused()
+        public void A_VAT_expense_saves_with_its_VAT_posts_the_VAT_to_the_VAT_account_and_an_empty_amount_is_refused()
         {
-            cAccounts supplier = Account("VAT supplier", "-"), expense = Account("VAT expense", "+");
+            cAccounts expense = Account("VAT expense", "-"), box = Account("VAT box", "-"), vat = Account("VAT account", "-");
+            fx.Execute("insert into AppSettings (SettingName, SettingValue) values ('VATACC', @n)", new System.Data.SqlClient.SqlParameter("@n", vat.Account_Number.ToString()));
             var hdDAL = new DAL.TransactionsHD();
             var vatExp = (frmParent)MenuForm("GUI.Accounts.Vouchers.frmVATExp", 25);
             vatExp.Show();
             vatExp.FNew();
-            Field<Entity.TransactionsHD>(vatExp, "hdCr").Cr_Account_ID = supplier.Account_ID;
-            Field<TextBox>(vatExp, "txtCreditAcName").Text = supplier.Account_Name;
-            Field<Entity.TransactionsHD>(vatExp, "hdDb").Dt_Account_ID = expense.Account_ID;
-            Field<TextBox>(vatExp, "txtDebitAcName").Text = expense.Account_Name;
+            Field<Entity.TransactionsHD>(vatExp, "hdCr").Cr_Account_ID = expense.Account_ID;
+            Field<TextBox>(vatExp, "txtCreditAcName").Text = expense.Account_Name;
+            Field<Entity.TransactionsHD>(vatExp, "hdDb").Dt_Account_ID = box.Account_ID;
+            Field<TextBox>(vatExp, "txtDebitAcName").Text = box.Account_Name;
             Field<TextBox>(vatExp, "txtAmount").Text = "";
             vatExp.FSave();
             Assert.Equal(0, hdDAL.getMaxMin(cUserCookie.Year, 25, 1, "1", 1).Max);
@@ -262,8 +322,13 @@ namespace Tests
             vatExp.FSave();
             vatExp.Close();
             var saved = hdDAL.getHDList(cUserCookie.Year, 25, 1, 1);
-            Assert.Equal((100m, 15m), (saved.Single(x => x.Cr_Account_ID == supplier.Account_ID).Transaction_Amount, saved.Single(x => x.Cr_Account_ID == supplier.Account_ID).VATLIN));
-            Assert.Equal(115m, saved.Single(x => x.Dt_Account_ID == expense.Account_ID).Transaction_Amount);
+            Assert.Equal((100m, 15m), (saved.Single(x => x.Cr_Account_ID == expense.Account_ID).Transaction_Amount, saved.Single(x => x.Cr_Account_ID == expense.Account_ID).VATLIN));
+            Assert.Equal(115m, saved.Single(x => x.Dt_Account_ID == box.Account_ID).Transaction_Amount);
+
+            Run(MenuForm("GUI.Accounts.PostJR", 1), 25, saved[0].Transaction_No);
+            fx.Execute("delete from AppSettings where SettingName = 'VATACC'");
+            var rows = Journal(25, saved[0].Transaction_No).Rows.Cast<DataRow>().Select(r => (Convert.ToInt32(r["ACCID"]), Convert.ToDecimal(r["Db"]), Convert.ToDecimal(r["Cr"])));
+            Assert.Equal(new[] { (box.Account_ID, 115m, 0m), (expense.Account_ID, 0m, 100m), (vat.Account_ID, 0m, 15m) }, rows.OrderByDescending(r => r.Item2).ThenByDescending(r => r.Item3));
 
             var search = new global::ZalveRix.GUI.Accounts.Vouchers.frmVATExpSearch(25);
             search.Show();
@@ -271,9 +336,56 @@ namespace Tests
             Call(search, "btnExecute_Click", null, EventArgs.Empty);
             var found = (System.Collections.IList)Field<DataGridView>(search, "dgResult").DataSource;
             search.Close();
-            Assert.Equal((1, supplier.Account_Name), (found.Count, found[0].GetType().GetProperty("AccountName").GetValue(found[0])));
+            Assert.Equal((1, expense.Account_Name), (found.Count, found[0].GetType().GetProperty("AccountName").GetValue(found[0])));
         }
     
+        [Fact]
+        public void A_receipt_prints_its_title_and_from_the_customer_to_the_box()
+        {
+            cAccounts customer = Account("Printed receipt customer", "-"), box = Account("Printed receipt box", "-");
+            int TrNo = Voucher(5, customer, box, 90);
+            var receipt = new global::ZalveRix.Notes.frmNotes(cUserCookie.Year, 5, TrNo, 1);
+            receipt.Show();
+            string prints = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Prints"), pattern = "Notice_5_" + TrNo + "_*.png";
+            receipt.FPrint();
+            var note = Field<DBL.Printing.Notice.cNoticePrinting>(receipt, "notePrint");
+            receipt.Close();
+            Assert.Single(System.IO.Directory.GetFiles(prints, pattern));
+            foreach (string f in System.IO.Directory.GetFiles(prints, pattern)) System.IO.File.Delete(f);
+            Assert.Equal(("سند قبض", customer.Account_Name, box.Account_Name), (note.TTitle, note.DbAccName, note.CrAccName));
+            // the account the amount is from (its first account line) is the Db one: changing it changes the print higher up than changing the Cr one
+            System.Drawing.Bitmap Render(string Db, string Cr)
+            {
+                note.DbAccName = Db; note.CrAccName = Cr;
+                var bmp = new System.Drawing.Bitmap(560, 300);
+                using (var g = System.Drawing.Graphics.FromImage(bmp))
+                    note.GetType().GetMethod("Draw", Private).Invoke(note, new object[] { g });
+                return bmp;
+            }
+            var printed = Render(customer.Account_Name, box.Account_Name);
+            int FirstChange(System.Drawing.Bitmap b) => Enumerable.Range(0, b.Height).First(y => Enumerable.Range(0, b.Width).Any(x => b.GetPixel(x, y) != printed.GetPixel(x, y)));
+            Assert.True(FirstChange(Render("Another", box.Account_Name)) < FirstChange(Render(customer.Account_Name, "Another")));
+        }
+
+        [Fact]
+        public void The_account_statement_shows_the_headers_of_the_statements_and_prints()
+        {
+            cAccounts customer = Account("Printed statement customer", "-"), box = Account("Printed statement box", "-");
+            Run(MenuForm("GUI.Accounts.PostJR", 1), 5, Voucher(5, customer, box, 60));
+            string prints = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Prints");
+            using (var statement = new global::ZalveRix.GUI.Accounts.Reports.frmAccountStatment { AccObj = customer })
+            {
+                statement.Show();
+                Assert.Equal(new[] { "التاريخ", "العملية", "الرقم", "البيــــــان", "مدين", "دائن", "الرصيد" },
+                    Field<DataGridView>(statement, "dgResult").Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText));
+                var before = System.IO.Directory.Exists(prints) ? System.IO.Directory.GetFiles(prints) : new string[0];
+                Field<Button>(statement, "btnPrint").PerformClick();
+                var printed = System.IO.Directory.GetFiles(prints).Except(before).ToArray();
+                foreach (string f in printed) System.IO.File.Delete(f);
+                Assert.Single(printed);
+            }
+        }
+
         [Fact]
         public void The_account_statement_runs_the_balance_by_the_nature_of_the_account()
         {
@@ -388,6 +500,23 @@ namespace Tests
             fx.Execute("delete from AccountsTable where Account_Name = 'Petty box'");
             Assert.Equal(2, Convert.ToInt32(made.Rows[0]["levelid"]));
             Assert.StartsWith("10", made.Rows[0]["Account_Number"].ToString());
+        }
+
+        [Fact]
+        public void The_customer_card_of_the_account_tree_places_a_customer_under_the_seeded_customers_main_account()
+        {
+            DBL.AppSetting.ACCSYSTEM = 'A';
+            // the customers other tests made on the 'S' card, with no place in the tree, stand aside as on a fresh database
+            fx.Execute("update AccountsTable set Acc_Desc = -2 where Acc_Desc = 2 and isnull(parentid, 0) = 0");
+            var card = (frmParent)MenuForm("GUI.Accounts.frmSimpeAccount", 2);
+            card.Show();
+            card.FNew();
+            Field<TextBox>(card, "txtAccount_Name").Text = "Tree customer";
+            card.FSave();
+            card.Close();
+            fx.Execute("update AccountsTable set Acc_Desc = 2 where Acc_Desc = -2");
+            var made = fx.Query("select a.levelid, a.Account_State, p.Account_Number from AccountsTable a join AccountsTable p on p.Account_ID = a.parentid where a.Account_Name = 'Tree customer'").Rows[0];
+            Assert.Equal((3, "-", 120L), (Convert.ToInt32(made[0]), (string)made[1], Convert.ToInt64(made[2])));
         }
 
         [Fact]
