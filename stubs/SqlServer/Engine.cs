@@ -304,7 +304,7 @@ public partial class Engine : IDisposable
                 {
                     string sql = Translate(s, sc, out var used);
                     if (sql.Trim().Length == 0) return;
-                    Run(sql, used, sc, sink, inProc);
+                    Run(sql, used, sc, sink, inProc, s is SelectStatement { QueryExpression: QuerySpecification q } ? ArgumentTypes(q, sc) : null);
                     return;
                 }
         }
@@ -412,7 +412,25 @@ public partial class Engine : IDisposable
         null => DBNull.Value, DateTime d => d.ToString("yyyy-MM-dd HH:mm:ss.fff"), decimal m => (double)m, bool b => b ? 1L : 0L, _ => v
     };
 
-    void Run(string sql, HashSet<string> used, Scope sc, Sink sink, bool inProc)
+    /// <summary>The declared type of the column that each MAX or MIN of the select list takes, as SQL Server types them, rows or none;
+    /// SQLite declares no type for an aggregate.</summary>
+    string[] ArgumentTypes(QuerySpecification q, Scope sc)
+    {
+        if (q.FromClause == null || q.SelectElements.Any(e => e is SelectStarExpression)) return null;
+        var types = new string[q.SelectElements.Count];
+        for (int i = 0; i < types.Length; i++)
+        {
+            if (q.SelectElements[i] is not SelectScalarExpression { Expression: FunctionCall { Parameters.Count: 1 } f } || f.Parameters[0] is not ColumnReferenceExpression
+                || f.FunctionName.Value.ToUpperInvariant() is not ("MAX" or "MIN")) continue;
+            string sql = "SELECT " + Translate(f.Parameters[0], sc, out var used) + " " + Translate(q.FromClause, sc, out var fromUsed) + " LIMIT 0";
+            used.UnionWith(fromUsed);
+            try { using var c = Command(sql, used, sc); using var r = c.ExecuteReader(); types[i] = DeclType(r, 0); }
+            catch (SqliteException) { }
+        }
+        return types;
+    }
+
+    void Run(string sql, HashSet<string> used, Scope sc, Sink sink, bool inProc, string[] types = null)
     {
         using var c = Command(sql, used, sc);
         using var r = c.ExecuteReader();
@@ -422,7 +440,7 @@ public partial class Engine : IDisposable
             {
                 var cols = new List<ColInfo>();
                 var rows = new List<object[]>();
-                for (int i = 0; i < r.FieldCount; i++) cols.Add(new ColInfo { Name = r.GetName(i), SqlType = DeclType(r, i) });
+                for (int i = 0; i < r.FieldCount; i++) cols.Add(new ColInfo { Name = r.GetName(i), SqlType = DeclType(r, i) is "" && types?.Length > i ? types[i] ?? "" : DeclType(r, i) });
                 while (r.Read())
                 {
                     var row = new object[r.FieldCount];

@@ -29,7 +29,10 @@ public class ColInfo
 public class TdsWriter : Sink
 {
     public MemoryStream Buf = new MemoryStream();
-    public static readonly byte[] Collation = { 0x09, 0x04, 0xD0, 0x00, 0x34 };
+    // the server's and every database's collation, Arabic_CI_AS (LCID 0x0401, sort id 0): varchar and char hold code page 1256,
+    // which the client encodes its varchar parameters with once the login's environment change announces it
+    public static readonly byte[] Collation = { 0x01, 0x04, 0xD0, 0x00, 0x00 };
+    public static readonly Encoding Ansi = CodePagesEncodingProvider.Instance.GetEncoding(1256);
     public void B(byte b) => Buf.WriteByte(b);
     public void U16(int v) { B((byte)v); B((byte)(v >> 8)); }
     public void I32(int v) { U16(v & 0xFFFF); U16((v >> 16) & 0xFFFF); }
@@ -361,7 +364,7 @@ public class TdsReader
                 {
                     int max = I.U16(); I.Take(5); bool uni = t == 0xE7 || t == 0xEF; sqlType = uni ? "nvarchar" : "varchar";
                     byte[] b; if (max == 0xFFFF) b = Plp(); else { int n = U16(); b = n == 0xFFFF ? null : Take(n); }
-                    if (b != null) value = uni ? Encoding.Unicode.GetString(b) : Encoding.Latin1.GetString(b); break;
+                    if (b != null) value = uni ? Encoding.Unicode.GetString(b) : TdsWriter.Ansi.GetString(b); break;
                 }
             case 0xA5: case 0xAD:
                 {
@@ -372,7 +375,7 @@ public class TdsReader
                 {
                     I.I32(); if (t != 0x22) I.Take(5); sqlType = t == 0x22 ? "varbinary" : "nvarchar";
                     int tp = B(); if (tp == 0) break; Take(tp); Take(8); int n = I32(); var b = Take(n);
-                    value = t == 0x63 ? Encoding.Unicode.GetString(b) : t == 0x23 ? Encoding.Latin1.GetString(b) : b; break;
+                    value = t == 0x63 ? Encoding.Unicode.GetString(b) : t == 0x23 ? TdsWriter.Ansi.GetString(b) : b; break;
                 }
             case 0x24: { I.B(); sqlType = "uniqueidentifier"; int n = B(); if (n == 16) value = new Guid(Take(16)).ToString().ToUpperInvariant(); break; }
             case 0x38: sqlType = "int"; value = (long)I32(); break;
