@@ -478,5 +478,40 @@ namespace Tests
             Assert.Equal(120m, rows.Single(r => r.Account_Number == owing.Account_Number).Balance);
             Assert.DoesNotContain(rows, r => r.Account_Number == settled.Account_Number);
         }
+
+        [Fact]
+        public void An_account_card_saved_with_an_Arabic_name_shows_the_name_in_the_account_list_and_the_accounts_summary()
+        {
+            DBL.AppSetting.ACCSYSTEM = 'S';
+            const string Name = "صندوق الفرع";
+            int Number = new Random().Next(100000, 999999);
+            using (CloseTests.AnswerMessages())
+            using (var card = MenuForm("Accounts.frmAccounts", 0))
+            {
+                card.Show();
+                Call(card, "FNew");
+                Field<TextBox>(card, "txtAcNo").Text = Number.ToString();
+                Field<TextBox>(card, "txtAcName").Text = Name;
+                Field<ComboBox>(card, "cmbAccDesc").SelectedValue = 1;
+                Call(card, "FSave");
+            }
+            cAccounts supplier = new DAL.Accounting.Accounts().ListAll().Single(a => a.Account_Number == Number);
+            Run(MenuForm("GUI.Accounts.PostJR", 1), 5, Voucher(5, supplier, Account("Arabic name box", "-"), 80));
+
+            using (var list = MenuForm("Accounts.frmAccountList", 0))
+            {
+                list.Show();
+                Field<RadioButton>(list, "rdSupplier").Checked = true;
+                Field<Button>(list, "btnFind").PerformClick();
+                Assert.Contains(Field<DataGridView>(list, "dgResult").Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells["Account_Name"].Value) == Name);
+            }
+            using (var summary = MenuForm("GUI.Accounts.Reports.frmAccountListBreif", 0))
+            {
+                summary.Show();
+                Field<FlowLayoutPanel>(summary, "flowLayoutPanel1").Controls.Cast<Button>().Single(b => (int)b.Tag == 1).PerformClick();
+                var rows = Field<System.Collections.Generic.List<global::ZalveRix.GUI.Accounts.Reports.RepObj>>(summary, "RepLst");
+                Assert.Equal(Name, rows.Single(r => r.Account_Number == Number).Account_Name);
+            }
+        }
     }
 }

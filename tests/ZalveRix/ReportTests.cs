@@ -173,6 +173,21 @@ namespace Tests
         }
 
         [Fact]
+        public void Items_sales_total_each_item_and_price_of_the_period_less_its_returns_and_list_none_for_a_day_without_sales()
+        {
+            Func<Form, string[]> items = f =>
+            {
+                var rows = ((System.Data.DataTable)Find<DataGridView>(f, "dgResult").DataSource).Rows.Cast<System.Data.DataRow>().ToList();
+                return rows.Take(rows.Count - 1) // the last is the total
+                    .Select(r => $"{r["Item_Code"]} {r["ItemDescription"]} {Convert.ToDecimal(r["NetQty"]):0.##} {Convert.ToDecimal(r["NetAmount"]):0.##}").ToArray();
+            };
+            using (var f = Show(() => new global::ZalveRix.GUI.Reports.Sales.frmItemsSales(), "btnShow", Day1, Day1))
+                Assert.Equal(new[] { "1001 1001 5 10", "1002 1002 3 105" }, items(f));
+            using (var f = Show(() => new global::ZalveRix.GUI.Reports.Sales.frmItemsSales(), "btnShow", Day2 + 1, Day2 + 1))
+                Assert.Empty(items(f));
+        }
+
+        [Fact]
         public void Monthly_financial_report_gives_each_month_its_profit()
         {
             using (var f = new global::ZalveRix.GUI.Reports.Analysis.rptMonthlyFinancial())
