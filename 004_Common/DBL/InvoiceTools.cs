@@ -137,10 +137,10 @@ namespace DBL
             return acc;
         }
 
-        /// <summary>The purchase price on purchases; on other invoices the item's price named by the book's price field, else its sales price.</summary>
+        /// <summary>The purchase price on purchases and purchase orders (14); on other invoices the item's price named by the book's price field, else its sales price.</summary>
         public decimal getInvoicePirce(Entity.item itm, int MOVMNT, string PricFieldName)
         {
-            if (ISPURCHASEINVOICE(MOVMNT)) return itm.PurchasePrice;
+            if (ISPURCHASEINVOICE(MOVMNT) || MOVMNT == 14) return itm.PurchasePrice;
             var p = string.IsNullOrWhiteSpace(PricFieldName) ? null : typeof(Entity.item).GetProperty(PricFieldName.Trim());
             return p != null && p.PropertyType == typeof(decimal) ? (decimal)p.GetValue(itm) : itm.SalesPrice;
         }

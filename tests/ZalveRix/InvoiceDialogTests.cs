@@ -176,5 +176,32 @@ namespace Tests
             }
             Assert.Equal("Deliver by Sunday", fx.Query("select ExNote from TransactionsTable where Transaction_ID = " + id).Rows[0][0].ToString());
         }
+
+        [Fact]
+        public void The_note_of_a_saved_sale_is_typed_without_editing_the_sale_kept_alone_and_shown_again()
+        {
+            int id, no;
+            using (var frm = NewSale())
+            {
+                Answering<frmSaveInvocie2>(f => Button(f, "حفظ وترحيل").PerformClick(), () => Call(frm, "btnSave_Click", null, EventArgs.Empty));
+                id = Field<int>(frm, "Transaction_ID");
+                no = int.Parse(Field<TextBox>(frm, "txtTransactionNo").Text);
+            }
+            decimal amount = new DAL.TransactionsHD().getByTrID(id).Transaction_Amount;
+            string shown = null;
+            using (var frm = new frmInvoices(3, no, 1))
+            {
+                frm.Show();
+                Answering<frmExNote>(f => { All(f).OfType<TextBox>().First().AppendText("Gift wrap"); Button(f, "موافق").PerformClick(); },
+                    () => Call(frm, "btnExtNote_Click", null, EventArgs.Empty));
+            }
+            using (var frm = new frmInvoices(3, no, 1))
+            {
+                frm.Show();
+                Answering<frmExNote>(f => { shown = All(f).OfType<TextBox>().First().Text; f.Close(); }, () => Call(frm, "btnExtNote_Click", null, EventArgs.Empty));
+            }
+            Assert.Equal("Gift wrap", shown);
+            Assert.Equal(amount, new DAL.TransactionsHD().getByTrID(id).Transaction_Amount);
+        }
     }
 }

@@ -83,14 +83,83 @@ namespace Tests
         static decimal Stock(int wh, string code) => new DAL.Item().getItemStock(wh, new DAL.Item().ItemQueryN(code, wh).ID);
 
         [Fact]
-        public void Cash_purchase_opens_on_the_opening_stock_with_the_right_to_save()
+        public void Cash_purchase_opens_on_the_opening_stock_with_its_item_names_and_units_and_the_right_to_save()
         {
             using (var frm = new frmInvoices(1))
             {
                 frm.Show();
                 Assert.Equal("1", Field<TextBox>(frm, "txtTransactionNo").Text);
                 Assert.True(Field<bool>(frm, "CanSave"));
+                var lines = Field<DataGridView>(frm, "dgTransactionDetails").Rows.Cast<DataGridViewRow>().Where(r => r.Cells["Item_Code"].Value + "" != "")
+                    .Select(r => (r.Cells["Item_Code"].Value.ToString(), r.Cells["Description"].Value.ToString(), r.Cells["UnitName"].Value.ToString())).ToArray();
+                Assert.Equal(new[] { ("1001", "مياه 330 مل", "حبة"), ("1002", "أرز 5 كجم", "حبة"), ("1003", "حليب 1 لتر", "حبة"), ("1003", "حليب 1 لتر", "حبة") }, lines);
             }
+        }
+
+        [Fact]
+        public void A_sale_is_kept_at_the_time_it_is_saved_not_the_time_an_earlier_sale_left_on_the_screen()
+        {
+            int id;
+            DateTime start = DateTime.Now.AddSeconds(-1);
+            using (var frm = new frmInvoices(3))
+            {
+                frm.Show();
+                Field<ZalveRix.CustomControl.DateTimeControl>(frm, "dtDate").setTime("01:02:03");
+                Answering(() =>
+                {
+                    Call(frm, "btnNew_Click", null, EventArgs.Empty);
+                    AddLine(frm, 0, "1002", 1);
+                    Call(frm, "btnSave_Click", null, EventArgs.Empty);
+                });
+                id = Field<int>(frm, "Transaction_ID");
+            }
+            Entity.TransactionsHD hd = new DAL.TransactionsHD().getByTrID(id);
+            DateTime saved = DateTime.ParseExact(hd.Transaction_Dates + " " + hd.Tim.Trim(), "yyyyMMdd " + DBL.AppSetting.TimFT, System.Globalization.CultureInfo.InvariantCulture);
+            Assert.InRange(saved, start, DateTime.Now);
+        }
+
+        [Fact]
+        public void A_sale_of_50_80_is_kept_and_paid_at_50_80_on_a_fresh_database()
+        {
+            int id;
+            using (var frm = new frmInvoices(3))
+            {
+                frm.Show();
+                Answering(() =>
+                {
+                    Call(frm, "btnNew_Click", null, EventArgs.Empty);
+                    AddLine(frm, 0, "1002", 1);
+                    AddLine(frm, 1, "1003", 2);
+                    AddLine(frm, 2, "1001", 2);
+                    Field<TextBox>(frm, "txtDiscount").Text = "1.20";
+                    Call(frm, "btnSave_Click", null, EventArgs.Empty);
+                });
+                id = Field<int>(frm, "Transaction_ID");
+            }
+            var row = fx.Query("select Transaction_Amount, PAID from TransactionsTable where Transaction_ID = " + id).Rows[0];
+            Assert.Equal((50.80m, 50.80m), (Convert.ToDecimal(row[0]), Convert.ToDecimal(row[1])));
+        }
+
+        [Fact]
+        public void A_purchase_order_prices_its_lines_at_the_cost_and_moves_no_stock()
+        {
+            decimal before = Stock(1, "1002"), cost = Convert.ToDecimal(fx.Query("select ItemLastCost from ItemsTable where ItemCode = '1002'").Rows[0][0]);
+            int id;
+            using (var frm = new frmInvoices(14))
+            {
+                frm.Show();
+                Answering(() =>
+                {
+                    Call(frm, "btnNew_Click", null, EventArgs.Empty);
+                    AddLine(frm, 0, "1002", 2);
+                    Assert.Equal(cost, Convert.ToDecimal(Field<DataGridView>(frm, "dgTransactionDetails")["Price", 0].Value));
+                    Call(frm, "btnSave_Click", null, EventArgs.Empty);
+                });
+                id = Field<int>(frm, "Transaction_ID");
+            }
+            Assert.NotEqual(35m, cost);
+            Assert.Equal(2 * cost, new DAL.TransactionsHD().getByTrID(id).Transaction_Amount);
+            Assert.Equal(before, Stock(1, "1002"));
         }
 
         /// <summary>Saves a new invoice of two lines, 1001 changed to its carton, and a discount of 3 (an empty one first, which is refused).</summary>

@@ -29,7 +29,7 @@ namespace Tests
 
         public void Dispose()
         {
-            fx.Execute("delete from ZatcaCert where MCID = '7'; delete from ZatcaAPI where API_ID = 9; delete from AppSettings where SettingName in ('ZATCA', 'ISVAT', 'VATNO', 'VATPER', 'SInvType')");
+            fx.Execute("delete from ZatcaCert where API = 9; delete from ZatcaAPI where API_ID = 9; delete from AppSettings where SettingName in ('ZATCA', 'ISVAT', 'VATNO', 'VATPER', 'SInvType')");
             before.ForEach(new DAL.AppSettings().PAppSettings);
             DBL.AppSetting.Load_Settings();
             DBL.ZATCA.Cookies.zatcaAPI = null;
@@ -51,7 +51,7 @@ namespace Tests
             fx.Execute("insert into ZatcaAPI (API_ID, API_Desc, IS_Active) values (9, N'developer portal', 1)");
             var settings = new DAL.AppSettings();
             settings.PAppSettings(new Entity.AppSetting { SettingName = "ZATCA", SettingValue = "True" });
-            settings.PAppSettings(new Entity.AppSetting { SettingName = "ISVAT", SettingValue = "1" });
+            settings.PAppSettings(new Entity.AppSetting { SettingName = "ISVAT", SettingValue = "True" });
             settings.PAppSettings(new Entity.AppSetting { SettingName = "VATNO", SettingValue = "300000000000003" });
             settings.PAppSettings(new Entity.AppSetting { SettingName = "VATPER", SettingValue = "15" });
             DBL.AppSetting.Load_Settings();
@@ -68,27 +68,37 @@ namespace Tests
                 frm.Show();
                 Field<TabControl>(frm, "SetMnu").SelectedTab = Field<TabPage>(frm, "tbZatca");
                 Field<Button>(frm, "button8").PerformClick();
-                var machines = Field<System.Collections.Generic.List<Entity.Machines>>(frm, "McLst");
-                int i = machines.FindIndex(m => m.MCNO == "7");
-                TextBox otp = Field<FlowLayoutPanel>(frm, "pnlZatcaOTP").Controls.OfType<TextBox>().ElementAt(i);
-                otp.Text = "123456";
-                typeof(global::ZalveRix.Settings.frmSettings).GetMethod("StartOnBoarding", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { machines[i], otp.Text, otp });
-
-                Entity.Zatca.ZatcaCert cert = null;
-                for (int n = 0; n < 300 && string.IsNullOrEmpty(cert?.CERTIFICATE); n++)
+                foreach (TextBox otp in Field<FlowLayoutPanel>(frm, "pnlZatcaOTP").Controls.OfType<TextBox>())
+                    otp.Text = "123456";
+                // the button waits on its own thread, past its "please wait" message, until each machine's certificate is stored;
+                // should it wait for ever, a certificate marked as the watchdog's is stored after a minute to end its wait
+                bool done = false;
+                var watchdog = new Thread(() =>
                 {
-                    Application.DoEvents();
-                    Thread.Sleep(100);
-                    cert = new DAL.ZATCA.ZatcaCert().LoadCerificate("7", 9);
-                }
-                return cert;
+                    for (int n = 0; n < 600 && !Volatile.Read(ref done); n++) Thread.Sleep(100);
+                    if (!Volatile.Read(ref done))
+                        fx.Execute(@"update ZatcaCert set CERTIFICATE = 'watchdog' where API = 9 and coalesce(CERTIFICATE, '') = '';
+                            insert into ZatcaCert (MCID, API, CERTIFICATE) select MCNO, 9, 'watchdog' from MachinesTable where MCNO not in (select MCID from ZatcaCert where API = 9)");
+                }) { IsBackground = true };
+                watchdog.Start();
+                var t = new System.Windows.Forms.Timer { Interval = 50 };
+                t.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Name == "MessageBoxForm").ToList())
+                        f.DialogResult = DialogResult.OK;
+                };
+                t.Start();
+                try { Field<Button>(frm, "btnStartOnBoarding").PerformClick(); }
+                finally { Volatile.Write(ref done, true); t.Dispose(); }
+                return new DAL.ZATCA.ZatcaCert().LoadCerificate("7", 9);
             }
         }
 
         [Fact]
-        public void Machine_gets_its_signing_certificate_after_the_sample_invoices_pass()
+        public void Machine_gets_its_signing_certificate_from_the_settings_button_after_the_sample_invoices_pass()
         {
             Entity.Zatca.ZatcaCert cert = Onboard();
+            Assert.NotEqual("watchdog", cert?.CERTIFICATE);
             Assert.False(string.IsNullOrEmpty(cert?.SECRET));
             var sig = new Chilkat.XmlDSigGen();
             Assert.True(sig.SetX509Cert(ZATCA.DBL.Certificate.Load(new ZATCA.Entity.CSR { Cer = cert.CERTIFICATE, pk = cert.PRIVATEKEY }), true), sig.LastErrorText);

@@ -51,7 +51,7 @@ INSERT INTO BooksTable (id, Operation_ID, book_name) SELECT 1, Operation_ID, N'�
 INSERT INTO UnitsTable (UnitName, En_UnitName, SmallestUnit) VALUES (N'حبة', N'Piece', 1)
 INSERT INTO AppSettings (SettingName, SettingValue) VALUES
     ('MAXFORM', '10'), ('MORINV', '0'), ('SIDEMNU', '1'), ('ISBLOCKED', '0'), ('BR_ID', '1'), ('WH_NO', '1'),
-    ('WH_DESC', N'المستودع الرئيسي'), ('DISCTYPE', '='), ('ROUNDING', '2'), ('MaxSQty', '999'), ('MaxSPrice', '1000'),
+    ('WH_DESC', N'المستودع الرئيسي'), ('DISCTYPE', '='), ('ROUNDING', '2'), ('TROUND', '2'), ('MaxSQty', '999'), ('MaxSPrice', '1000'),
     ('MaxRmd', '500'), ('DatFT', 'yyyyMMdd'), ('TimFT', 'HH:mm:ss')
 INSERT INTO PaymentMethodsT (Method_ID, Method_Type) VALUES (1, N'نقدي'), (2, N'شبكة')
 INSERT INTO LogActions (ID, Action_Desc) VALUES

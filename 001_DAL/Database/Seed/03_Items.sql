@@ -12,13 +12,13 @@ DECLARE @d int = CONVERT(int, CONVERT(char(8), GETDATE(), 112)) -- the day the d
 INSERT INTO TransactionsTable (Operation_ID, Transaction_No, Transaction_Dates, issyear, Transaction_Title, Transaction_Total,
     Transaction_Amount, User_ID, Book_ID, Br_ID, IsPosted, MCNO, Company_No)
 VALUES (1, 1, @d, YEAR(GETDATE()), N'رصيد افتتاحي', 3170, 3170, 1, 1, 1, 1, 0, 1)
-INSERT INTO TransactionsDetailsTable (Transaction_ID, Operation_ID, INVNO, INVLN, Item_ID, Item_Code, Unit_Qty, Item_qty, Item_Price,
-    Item_Cost, Expired, ISSYEAR, ISSDAT, WH_NO)
-SELECT t.Transaction_ID, 1, 1, i.ID, i.ID, i.ItemCode, 1, CASE i.ItemCode WHEN '1003' THEN 20 ELSE 100 END, i.ItemBPrice, i.ItemBPrice,
+INSERT INTO TransactionsDetailsTable (Transaction_ID, Operation_ID, INVNO, INVLN, Item_ID, Item_Code, ITMNAME, UNTNAME, Unit_Qty, Item_qty,
+    Item_Price, Item_Cost, Expired, ISSYEAR, ISSDAT, WH_NO)
+SELECT t.Transaction_ID, 1, 1, i.ID, i.ID, i.ItemCode, i.ItemDescription, u.UnitName, 1, CASE i.ItemCode WHEN '1003' THEN 20 ELSE 100 END, i.ItemBPrice, i.ItemBPrice,
     CASE i.ItemCode WHEN '1003' THEN YEAR(GETDATE()) * 10000 + 10131 ELSE 0 END, YEAR(GETDATE()), @d, 1
-FROM ItemsTable i CROSS JOIN TransactionsTable t WHERE t.Operation_ID = 1 AND t.Transaction_No = 1
-INSERT INTO TransactionsDetailsTable (Transaction_ID, Operation_ID, INVNO, INVLN, Item_ID, Item_Code, Unit_Qty, Item_qty, Item_Price,
-    Item_Cost, Expired, ISSYEAR, ISSDAT, WH_NO)
-SELECT t.Transaction_ID, 1, 1, 4, i.ID, i.ItemCode, 1, 30, i.ItemBPrice, i.ItemBPrice, YEAR(GETDATE()) * 10000 + 10630, YEAR(GETDATE()), @d, 1
-FROM ItemsTable i CROSS JOIN TransactionsTable t WHERE t.Operation_ID = 1 AND t.Transaction_No = 1 AND i.ItemCode = '1003'
+FROM ItemsTable i JOIN UnitsTable u ON u.ID = i.UnitID CROSS JOIN TransactionsTable t WHERE t.Operation_ID = 1 AND t.Transaction_No = 1
+INSERT INTO TransactionsDetailsTable (Transaction_ID, Operation_ID, INVNO, INVLN, Item_ID, Item_Code, ITMNAME, UNTNAME, Unit_Qty, Item_qty,
+    Item_Price, Item_Cost, Expired, ISSYEAR, ISSDAT, WH_NO)
+SELECT t.Transaction_ID, 1, 1, 4, i.ID, i.ItemCode, i.ItemDescription, u.UnitName, 1, 30, i.ItemBPrice, i.ItemBPrice, YEAR(GETDATE()) * 10000 + 10630, YEAR(GETDATE()), @d, 1
+FROM ItemsTable i JOIN UnitsTable u ON u.ID = i.UnitID CROSS JOIN TransactionsTable t WHERE t.Operation_ID = 1 AND t.Transaction_No = 1 AND i.ItemCode = '1003'
 INSERT INTO CustomerT (Customer_Name, Customer_Mobile, Customer_Address, CityName) VALUES (N'عميل تجريبي', '0500000001', N'الرياض', N'الرياض')

@@ -26,7 +26,7 @@ namespace ZalveRix.CustomControl
         public DateTime Date { get => dtDate.Date; set => dtDate.Date = value; }
         public bool ValidateStatus { get => dtDate.ValidateStatus; set => dtDate.ValidateStatus = value; }
 
-        public void CurrentDate() => dtDate.CurrentDate();
+        public void CurrentDate() => Display(DateTime.Now);
         public DateTime GetDate() => dtDate.GetDate();
         public int getDateAsInt() => dtDate.getDateAsInt();
         public string GetYear() => (getDateAsInt() / 10000).ToString();

@@ -2,7 +2,10 @@ using System.Windows.Forms;
 
 namespace ZalveRix.Transactions
 {
-    /// <summary>The extra note of an invoice, read-only unless isEnabled; when enabled it is kept on the saved invoice as it closes.</summary>
+    /// <summary>
+    /// The extra note of a saved invoice: typed while the invoice is being edited (isEnabled), or by a user who may edit the
+    /// invoices of its operation, else read-only; when typed it is kept on the saved invoice, alone, as the dialog closes.
+    /// </summary>
     public class frmExNote : BaseForm
     {
         public string ExNote = "";
@@ -20,6 +23,7 @@ namespace ZalveRix.Transactions
             {
                 Text = "ملاحظات الفاتورة " + TrNO + " / " + ISSYEAR;
                 txt.Text = ExNote;
+                isEnabled = isEnabled || MayEdit();
                 txt.ReadOnly = !isEnabled;
             };
             FormClosing += (s, e) =>
@@ -29,6 +33,12 @@ namespace ZalveRix.Transactions
                 new DAL.TransactionsHD().Edit_ExNote(MOVMNT, TrNO, ISSYEAR, ExNote);
             };
             Controls.AddRange(new Control[] { txt, btn });
+        }
+
+        /// <summary>The user's edit right on the invoice screen of MOVMNT, as the screen reads its permission row.</summary>
+        bool MayEdit()
+        {
+            return DBL.cPermissionsTool.UserPermissionList?.Exists(p => (p.frmName ?? "").Trim().EndsWith("frmInvoices") && p.frmOptions == MOVMNT && p.Can_Edit) == true;
         }
     }
 }

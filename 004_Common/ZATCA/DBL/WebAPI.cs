@@ -15,12 +15,16 @@ namespace ZATCA.DBL
         static readonly HttpClient client = new HttpClient();
         public static Entity.ComplianceResult Msg;
 
-        /// <summary>Asks a compliance certificate for the CSR with the OTP; it is kept in cCookies.CCSID.</summary>
-        public static async Task<bool> CCSIDAsync(string csr, string OTP)
+        /// <summary>
+        /// Asks a compliance certificate for the CSR with the OTP; it is kept in cCookies.CCSID. The task is complete when it
+        /// returns, so its caller's await goes on at once: the settings screen waits on its own thread for the certificate that
+        /// the rest of its onboarding stores.
+        /// </summary>
+        public static Task<bool> CCSIDAsync(string csr, string OTP)
         {
-            JObject res = await Post("compliance", new JObject { ["csr"] = csr }, r => r.Headers.Add("OTP", OTP)).ConfigureAwait(false);
+            JObject res = Post("compliance", new JObject { ["csr"] = csr }, r => r.Headers.Add("OTP", OTP)).Result;
             cCookies.CCSID = res?.ToObject<Entity.ResponseObject>() ?? new Entity.ResponseObject();
-            return !string.IsNullOrEmpty(cCookies.CCSID.binarySecurityToken);
+            return Task.FromResult(!string.IsNullOrEmpty(cCookies.CCSID.binarySecurityToken));
         }
 
         /// <summary>Sends a sample invoice to the compliance check with the compliance certificate; true when it passes.</summary>
