@@ -52,7 +52,8 @@ INSERT INTO UnitsTable (UnitName, En_UnitName, SmallestUnit) VALUES (N'حبة', 
 INSERT INTO AppSettings (SettingName, SettingValue) VALUES
     ('MAXFORM', '10'), ('MORINV', '0'), ('SIDEMNU', '1'), ('ISBLOCKED', '0'), ('BR_ID', '1'), ('WH_NO', '1'),
     ('WH_DESC', N'المستودع الرئيسي'), ('DISCTYPE', '='), ('ROUNDING', '2'), ('MaxSQty', '999'), ('MaxSPrice', '1000'),
-    ('MaxRmd', '500'), ('DatFT', 'yyyyMMdd'), ('TimFT', 'HH:mm:ss')
+    ('MaxRmd', '500'), ('DatFT', 'yyyyMMdd'), ('TimFT', 'HH:mm:ss'),
+    ('ItmImgSz', '1024')
 INSERT INTO PaymentMethodsT (Method_ID, Method_Type) VALUES (1, N'نقدي'), (2, N'شبكة')
 INSERT INTO LogActions (ID, Action_Desc) VALUES
     (1, N'Login'), (2, N'Add'), (3, N'Edit'), (4, N'Delete'), (6, N'Logoff'), (7, N'Open form')
@@ -68,3 +69,9 @@ INSERT INTO Optical_Type (Type_ID, Type_Desc) VALUES (1, N'بعيد'), (2, N'ق�
 INSERT INTO AccountsTable (Account_Number, Account_Name, Account_Name_En, levelid, parentid, FinalAccount, Account_State, isMain) VALUES
     (10, N'الأصول', N'Assets', 1, 0, 1, '-', 1), (20, N'الخصوم وحقوق الملكية', N'Liabilities and Equity', 1, 0, 1, '+', 1),
     (30, N'المصروفات', N'Expenses', 1, 0, 2, '-', 1), (40, N'الإيرادات', N'Revenues', 1, 0, 2, '+', 1)
+-- the buyer identification types of the e-invoice (an account's and a member's ID) and the nationalities a member takes
+INSERT INTO BuyerIdentification (code, DescAr, DescEn) VALUES
+    ('TIN', N'الرقم الضريبي', N'Tax Identification Number'), ('CRN', N'السجل التجاري', N'Commercial Registration'),
+    ('NAT', N'الهوية الوطنية', N'National ID'), ('IQA', N'الإقامة', N'Iqama'), ('PAS', N'جواز السفر', N'Passport'),
+    ('OTH', N'أخرى', N'Other ID')
+INSERT INTO EMPNationlities (Nationality_Desc, nationality_En_Desc) VALUES (N'سعودي', N'Saudi'), (N'يمني', N'Yemeni'), (N'مصري', N'Egyptian')

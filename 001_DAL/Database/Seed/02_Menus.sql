@@ -99,10 +99,11 @@ INSERT INTO AppFormsTable (frmID, mnuID, frmName, frmAlise, frmEnAlise, frmOptio
     (601, 11, 'GUI.Reservation.frmReservation', N'الحجوزات', N'Reservations', 0, 601),
     (602, 11, 'GUI.Reservation.frmFinishing', N'تسليم طلبية', N'Deliver Reservation', 1, 602),
     (603, 11, 'GUI.Reservation.frmFinishing', N'إلغاء طلبية', N'Cancel Reservation', 2, 603),
+    (610, 22, 'Transactions.frmInvoices', N'اشتراكات', N'Subscriptions', 31, 610),
     (611, 22, 'GUI.Fitness.Subscription.frmTransfare', N'نقل اشتراك', N'Subscription Transfer', 0, 611),
     (612, 22, 'GUI.Fitness.Members.frmUpdateFP', N'تحديث البصمة', N'Update Fingerprint', 0, 612)
 INSERT INTO UsersPerm (UserID, frmID, mnuID, Can_Save, Can_Edit, Can_Delete, Can_Search, Can_Print)
-SELECT u.ID, f.frmID, f.mnuID, 1, 1, 1, 1, 1 FROM AppFormsTable f, UsersTable u WHERE u.UserName = N'admin' AND f.frmID IN (601, 602, 603, 611, 612)
+SELECT u.ID, f.frmID, f.mnuID, 1, 1, 1, 1, 1 FROM AppFormsTable f, UsersTable u WHERE u.UserName = N'admin' AND f.frmID IN (601, 602, 603, 610, 611, 612)
 INSERT INTO AppFormsTable (frmID, mnuID, frmName, frmAlise, frmEnAlise, frmOptions, frmFilter, mnuOrder) VALUES
     (171, 3, 'GUI.Accounts.PostJR', N'ترحيل القيود', N'Post Journal', 1, '', 171),
     (172, 3, 'GUI.Accounts.PostJR', N'فك ترحيل القيود', N'Unpost Journal', 2, '', 172),

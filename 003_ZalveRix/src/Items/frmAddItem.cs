@@ -3259,7 +3259,7 @@ namespace ZalveRix.Items
             tbOthers.Controls.Add(txtNote);
             tbOthers.Controls.Add(lblNotes);
             tbOthers.Controls.Add(btnPrintLable);
-            button1 = new Button { Location = new Point(12, 138), Size = new Size(129, 31), Text = "رفع للمتجر" };
+            button1 = new Button { Location = new Point(282, 138), Size = new Size(129, 31), Text = "رفع للمتجر" };
             button1.Click += new EventHandler(button1_Click_2);
             tbOthers.Controls.Add(button1);
             tbOthers.Location = new Point(4, 22);

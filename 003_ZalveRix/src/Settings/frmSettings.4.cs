@@ -719,7 +719,7 @@ namespace ZalveRix.Settings
             {
                 try
                 {
-                    var _PCID = _Row.Cells["PCID"].Value.ToString().Trim();
+                    var _PCID = _Row.Cells["PC_NO"].Value.ToString().Trim();
 
                     var _SetVal = McWhatSetting.Find(w => w.PCID == _PCID);
 

@@ -293,6 +293,11 @@ namespace ZalveRix.Transactions
 
 
             if (dgTransactionDetails["RegisterNO", rowID].Value != null) trDT.RegisterNO = dgTransactionDetails["RegisterNO", rowID].Value.ToString(); else trDT.RegisterNO = "";
+            if (Invoice_Type_ID == 31) // a subscription runs from the invoice date for its quantity of days in the line's unit
+              {
+              trDT.S_Date = dtDate.GetDate().Date;
+              trDT.E_Date = trDT.S_Date.AddDays((double)(trDT.Item_qty * trDT.Unit_Qty));
+              }
             TrDts.Add(trDT);
             }
           catch (Exception E)

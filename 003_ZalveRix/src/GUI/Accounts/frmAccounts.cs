@@ -41,7 +41,7 @@ namespace ZalveRix.GUI.Accounts {
             Identification = IdenDAL.List(false);
             cmbIdentificaiton.DataSource = Identification;
             cmbIdentificaiton.DisplayMember = "DescAr";
-            cmbIdentificaiton.ValueMember = "CODE";
+            cmbIdentificaiton.ValueMember = "code";
             cmbIdentificaiton.SelectedItem = Identification.FirstOrDefault(x => x.code == "TIN");
             ckCR_ALLOW.Enabled = cUserCookie.UserObj.AllowCreditSales;
 

@@ -51,7 +51,7 @@ namespace ZalveRix.GUI.Accounts
             Identification = IdenDAL.List(false);
             cmbIdentificaiton.DataSource = Identification;
             cmbIdentificaiton.DisplayMember = ("DescAr");
-            cmbIdentificaiton.ValueMember = ("CODE");
+            cmbIdentificaiton.ValueMember = ("code");
 
             cmbIdentificaiton.SelectedItem = Identification.FirstOrDefault(x => x.code == "TIN");
 

@@ -228,7 +228,7 @@ ptrDMembers.Image = new DBL.Tools.Images().getImage(pic);
             {
                 cmbIdentificaiton.DataSource = Identification;
                 cmbIdentificaiton.DisplayMember = "DescAr";
-                cmbIdentificaiton.ValueMember = "CODE";
+                cmbIdentificaiton.ValueMember = "code";
                 cmbIdentificaiton.SelectedItem = Identification.Find(x => x.code.Trim() == "NAT");
             }
 
