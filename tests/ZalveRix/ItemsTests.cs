@@ -169,5 +169,34 @@ namespace Tests
         }
 
         static System.Collections.Generic.IEnumerable<Control> AllControls(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(AllControls(x)));
+
+        [Fact]
+        public void The_item_card_keeps_a_picture_of_a_few_hundred_kilobytes()
+        {
+            int id = NewItem("T-PIC", 5, 2);
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "item-" + Guid.NewGuid().ToString("N") + ".bmp");
+            new System.Drawing.Bitmap(320, 320).Save(file, System.Drawing.Imaging.ImageFormat.Bmp); // 400 KB
+            DBL.AppSetting.Load_Settings();
+            using (var card = new frmAddItem(id))
+            {
+                card.Show();
+                Field<Button>(card, "btnEdit").PerformClick();
+                var dialog = Field<OpenFileDialog>(card, "openFileDialogImage");
+                Func<string, object> part = name => typeof(FileDialog).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
+                var pick = new Timer { Interval = 100 };
+                pick.Tick += (s, e) => // the picture dialog, Mono's own form, takes the file's path and opens it
+                {
+                    if (!Application.OpenForms.Cast<Form>().Any(f => f.Modal)) return;
+                    pick.Stop();
+                    ((ComboBox)part("fileNameComboBox")).Text = file;
+                    ((Button)part("openSaveButton")).PerformClick();
+                };
+                pick.Start();
+                card.GetType().GetMethod("ptrItemImage_DoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(card, new object[] { null, EventArgs.Empty });
+                pick.Dispose();
+                Field<Button>(card, "btnSave").PerformClick();
+            }
+            Assert.Equal(new System.IO.FileInfo(file).Length, ((byte[])fx.Query("SELECT ItemPic FROM ItemsTable WHERE ID = " + id).Rows[0][0]).Length);
+        }
     }
 }

@@ -76,7 +76,7 @@ namespace Tests
                     Call(main, "Extra_System");
                     Call(main, "PrepareAppMenu");
                     ToolStripMenuItem fitness = Field<MenuStrip>(main, "AppMnu").Items.OfType<ToolStripMenuItem>().Single(m => m.Text == "اللياقة");
-                    Assert.Equal(new[] { "نقل اشتراك", "تحديث البصمة" }, fitness.DropDownItems.Cast<ToolStripItem>().Select(m => m.Text));
+                    Assert.Equal(new[] { "اشتراكات", "نقل اشتراك", "تحديث البصمة" }, fitness.DropDownItems.Cast<ToolStripItem>().Select(m => m.Text));
                 }
             }
             finally
@@ -165,7 +165,10 @@ namespace Tests
                     card.Show();
                     TabPage others = Field<TabPage>(card, "tbOthers");
                     ((TabControl)others.Parent).SelectedTab = others;
-                    Field<Button>(card, "button1").PerformClick();
+                    Button upload = Field<Button>(card, "button1");
+                    // pressed where it stands: a click on its middle reaches the topmost control there, the first in z-order
+                    var middle = new System.Drawing.Point(upload.Left + upload.Width / 2, upload.Top + upload.Height / 2);
+                    ((Button)others.Controls.Cast<Control>().First(c => c.Bounds.Contains(middle))).PerformClick();
                     Until(() => File.Exists(Path.Combine(data, "products.json")));
                     Until(() => File.Exists(Path.Combine(data, "images.json")));
                 }
@@ -178,6 +181,21 @@ namespace Tests
                 store.Kill();
                 fx.Execute("DELETE FROM SALLA_Oauth2Info");
                 cUserCookie.SallOaut = null;
+            }
+        }
+
+        [Fact]
+        public void The_machines_grid_shows_the_machine_with_whatsapp_on_in_green()
+        {
+            new DAL.Machines().FSave(new Entity.Machines { MCNO = "8", PC_NO = "PC-WA", MC_Name = "Till 8" });
+            new DAL.MCSettings().Save(new Entity.MCSettings { PCID = "PC-WA", SettingName = "EnWhatsUp", SettingValue = "True" });
+            using (var frm = new frmSettings())
+            {
+                frm.Show();
+                Field<TabControl>(frm, "SetMnu").SelectedTab = Field<TabPage>(frm, "tbSocial");
+                Field<Button>(frm, "btnWhatsStasRefresh").PerformClick();
+                DataGridViewRow row = Field<DataGridView>(frm, "dgMcList").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["PC_NO"].Value.ToString() == "PC-WA");
+                Assert.Equal(System.Drawing.Color.LightGreen, row.DefaultCellStyle.BackColor);
             }
         }
     }

@@ -1,12 +1,38 @@
 using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using Xunit;
+using ZalveRix;
+using ZalveRix.GUI.Fitness.Subscription;
+using ZalveRix.Transactions;
 
 namespace Tests
 {
     [Collection("Database")]
     public class SubscriptionTransfareTests
     {
-        public SubscriptionTransfareTests(DatabaseFixture db) { }
+        readonly DatabaseFixture fx;
+
+        public SubscriptionTransfareTests(DatabaseFixture db)
+        {
+            fx = db;
+            cUserCookie.db = db.Db;
+            if (!cUserCookie.Authorized) ZalveRixStartTests.Login("admin", "admin");
+            cUserCookie.componyInfo = new DAL.Company().getCompany(1);
+            cUserCookie.MCNO = "1";
+            DBL.AppSetting.Load_Settings();
+        }
+
+        static T Field<T>(object o, string name) => InvoiceTests.Field<T>(o, name);
+
+        /// <summary>Types the mobile into the transfer screen's source box and presses Enter.</summary>
+        static void Find(frmTransfare frm, string Mobile)
+        {
+            TextBox txt = Field<TextBox>(frm, "txtSKeyword");
+            txt.Text = Mobile;
+            InvoiceTests.Call(frm, "txtDKeyword_KeyDown", txt, new KeyEventArgs(Keys.Return));
+        }
 
         static int Member(string Name, string Mobile) => new global::DAL.cCuostomer().PCustomer(new Entity.Customer { Customer_Name = Name, Customer_Mobile = Mobile, Birth_Date = DateTime.Today });
 
@@ -29,6 +55,57 @@ namespace Tests
             Assert.Equal(0, members.Find_Member("0522222221").ID);
             var dst = members.Find_Member("0522222222");
             Assert.Equal((901, new DateTime(2027, 1, 1)), (dst.INVNO, dst.E_Date));
+        }
+
+        [Fact]
+        public void A_subscription_sold_from_the_fitness_menu_runs_its_days_from_the_invoice_date_and_the_transfer_screen_finds_it_by_mobile()
+        {
+            fx.Execute(@"insert into AccountsTable (Account_Number, Account_Name) values (9131, N'Gym box'), (9132, N'Gym revenue');
+                insert into BooksAccountsTable (Operation_ID, Book_ID, Company_no, Cr_ID, Db_ID) select 31, 1, 1,
+                    (select Account_ID from AccountsTable where Account_Number = 9131), (select Account_ID from AccountsTable where Account_Number = 9132)
+                where not exists (select 1 from BooksAccountsTable where Operation_ID = 31)");
+            int member = Member("Sold member", "0533333331");
+            using (var frm = (frmInvoices)AccountsTests.MenuForm("Transactions.frmInvoices", 31))
+            {
+                frm.Show();
+                InvoiceTests.Answering(() =>
+                {
+                    InvoiceTests.Call(frm, "btnNew_Click", null, EventArgs.Empty);
+                    typeof(frmInvoices).GetField("CustomerObj", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(frm, new DAL.cCuostomer().Find(new Entity.Customer { Customer_ID = member }));
+                    InvoiceTests.AddLine(frm, 0, "1001", 30);
+                    InvoiceTests.Call(frm, "btnSave_Click", null, EventArgs.Empty);
+                });
+            }
+            using (var frm = (frmTransfare)AccountsTests.MenuForm("GUI.Fitness.Subscription.frmTransfare", 0))
+            {
+                frm.Show();
+                Find(frm, "0599999990");
+                Assert.Equal(("", false), (Field<TextBox>(frm, "txtSName").Text, Field<Panel>(frm, "pnlOptions").Visible));
+                Find(frm, "0533333331");
+                Assert.Equal(("Sold member", DateTime.Today.ToString("yyyy-MM-dd"), DateTime.Today.AddDays(30).ToString("yyyy-MM-dd")),
+                    (Field<TextBox>(frm, "txtSName").Text, Field<TextBox>(frm, "txtSStart").Text, Field<TextBox>(frm, "txtSEnd").Text));
+            }
+        }
+
+        [Fact]
+        public void The_transfer_screen_hands_the_subscription_to_a_new_member_it_saves_and_logs_the_move()
+        {
+            int from = Member("Leaving member", "0533333332");
+            Subscribe(from, 950, new DateTime(2026, 12, 5));
+            using (var frm = (frmTransfare)AccountsTests.MenuForm("GUI.Fitness.Subscription.frmTransfare", 0))
+            {
+                frm.Show();
+                Find(frm, "0533333332");
+                Field<Button>(frm, "btnNew").PerformClick();
+                Field<TextBox>(frm, "txtName").Text = "Joining member";
+                Field<TextBox>(frm, "txtMobileNo").Text = "0533333333";
+                Field<TextBox>(frm, "txtIdentificaitonNo").Text = "1012345678";
+                ((frmParent)frm).FSave();
+            }
+            var to = new DAL.Fitness.Members().Find_Member("0533333333");
+            Assert.Equal((950, new DateTime(2027, 1, 5)), (to.INVNO, to.E_Date));
+            Assert.Equal("NAT", fx.Query("select IdentificationCode from CustomerT where Customer_ID = " + to.ID).Rows[0][0].ToString().Trim());
+            Assert.Equal(1, fx.Query($"select * from SubscriptionTransfareLog where S_Member = {from} and D_Member = {to.ID} and INVNO = 950").Rows.Count);
         }
     }
 }
