@@ -52,7 +52,8 @@ INSERT INTO UnitsTable (UnitName, En_UnitName, SmallestUnit) VALUES (N'حبة', 
 INSERT INTO AppSettings (SettingName, SettingValue) VALUES
     ('MAXFORM', '10'), ('MORINV', '0'), ('SIDEMNU', '1'), ('ISBLOCKED', '0'), ('BR_ID', '1'), ('WH_NO', '1'),
     ('WH_DESC', N'المستودع الرئيسي'), ('DISCTYPE', '='), ('ROUNDING', '2'), ('TROUND', '2'), ('MaxSQty', '999'), ('MaxSPrice', '1000'),
-    ('MaxRmd', '500'), ('DatFT', 'yyyyMMdd'), ('TimFT', 'HH:mm:ss')
+    ('MaxRmd', '500'), ('DatFT', 'yyyyMMdd'), ('TimFT', 'HH:mm:ss'),
+    ('ItmImgSz', '1024')
 INSERT INTO PaymentMethodsT (Method_ID, Method_Type) VALUES (1, N'نقدي'), (2, N'شبكة')
 INSERT INTO LogActions (ID, Action_Desc) VALUES
     (1, N'Login'), (2, N'Add'), (3, N'Edit'), (4, N'Delete'), (6, N'Logoff'), (7, N'Open form')
@@ -76,3 +77,9 @@ UNION ALL SELECT 220, N'الموردين', N'Suppliers', 2, Account_ID, 1, '+', 
 INSERT INTO AccountsTable (Account_Number, Account_Name, Account_Name_En, Acc_Desc, levelid, parentid, FinalAccount, Account_State, isMain)
 SELECT 1201, N'عميل نقدي', N'Cash Customer', 2, 3, Account_ID, 1, '-', 0 FROM AccountsTable WHERE Account_Number = 120
 UNION ALL SELECT 2201, N'مورد نقدي', N'Cash Supplier', 1, 3, Account_ID, 1, '+', 0 FROM AccountsTable WHERE Account_Number = 220
+-- the buyer identification types of the e-invoice (an account's and a member's ID) and the nationalities a member takes
+INSERT INTO BuyerIdentification (code, DescAr, DescEn) VALUES
+    ('TIN', N'الرقم الضريبي', N'Tax Identification Number'), ('CRN', N'السجل التجاري', N'Commercial Registration'),
+    ('NAT', N'الهوية الوطنية', N'National ID'), ('IQA', N'الإقامة', N'Iqama'), ('PAS', N'جواز السفر', N'Passport'),
+    ('OTH', N'أخرى', N'Other ID')
+INSERT INTO EMPNationlities (Nationality_Desc, nationality_En_Desc) VALUES (N'سعودي', N'Saudi'), (N'يمني', N'Yemeni'), (N'مصري', N'Egyptian')
