@@ -19,6 +19,7 @@ namespace DAL
 
             sqlParams.Add(new SqlParameter("@DriverID", Drivers.DriverID));
             sqlParams.Add(new SqlParameter("@DriverName", Drivers.DriverName));
+            sqlParams.Add(new SqlParameter("@Phone", Drivers.Phone));
             sqlParams.Add(new SqlParameter("@Notes", Drivers.Notes));
             
 
