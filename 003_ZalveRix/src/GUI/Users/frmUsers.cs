@@ -193,6 +193,7 @@ public class frmUsers : frmParent
         cmbMnu.DataSource = appMnu.ListAppMnu(UserObj.AppNo);
         cmbMnu.DisplayMember = "mnuName";
         cmbMnu.ValueMember = "mnuID";
+        List_Permisions();
     }
 
     private void Fill_Forms()
