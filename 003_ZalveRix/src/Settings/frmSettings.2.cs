@@ -701,6 +701,16 @@ namespace ZalveRix.Settings
 
         }
 
+        private void btnWHDelete_Click(object sender, EventArgs e)
+        {
+            if (CurrWherehouse != null && CurrWherehouse.wh_no > 0)
+            {
+                whDAL.FDelete(CurrWherehouse);
+                FClearWherehouse();
+                LoadWherehosue();
+            }
+        }
+
         private void LoadWherehosue()
         {
             whlst = whDAL.getList();

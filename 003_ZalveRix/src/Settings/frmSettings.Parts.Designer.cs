@@ -63,6 +63,7 @@ namespace ZalveRix.Settings
             btnWHNew.Text = "جديد";
             btnWHNew.Click += new EventHandler(this.btnWHNew_Click);
             btnWHDelete.Text = "حذف";
+            btnWHDelete.Click += new EventHandler(this.btnWHDelete_Click);
             btnWHSave.Text = "حفظ";
             btnWHSave.Click += new EventHandler(this.btnWHSave_Click);
             Place(groupBox34, label76, txtWHNO, label75, txtWHDESC, btnWHNew, btnWHDelete, btnWHSave);
