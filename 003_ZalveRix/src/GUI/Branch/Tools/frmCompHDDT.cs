@@ -3,7 +3,7 @@
  * listing those that differ from the stored header amount. Load prepares the database settings and
  * fills the branch list. The start button runs bkg, whose DoWork reads the date, the branch at
  * BINX and the cloud checkbox, then fetches headers and lines either locally or from the remote
- * source. Mismatches accumulate in diffList, progress is reported per invoice, and
+ * source. Mismatches accumulate in diffList, made afresh each run, progress is reported per invoice, and
  * RunWorkerCompleted binds diffList to the grid.
  */
 using System;
@@ -85,6 +85,7 @@ namespace ZalveRix.GUI.Branch.Tools
         private void bkg_DoWork(object sender, DoWorkEventArgs e)
         { 
         
+            diffList = new List<DiffObj>();
             DAL.TransactionsDT dalTrDT = new DAL.TransactionsDT();
             Entity.TransactionsHD TrHD = new Entity.TransactionsHD();
             // The header object only carries the filter for the query: the date as an integer and
