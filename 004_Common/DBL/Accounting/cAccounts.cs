@@ -27,9 +27,8 @@ namespace DBL.Accounting
 
         public List<Account> getAccountsByLevel(int Level)
         {
-            List<Account> r = All.FindAll(x => x.levelid == Level);
-            if (Level == 0 && r.Count == 0) r.Add(Root);
-            return r;
+            if (Level == 0) return new List<Account> { Root };
+            return All.FindAll(x => x.levelid == Level);
         }
 
         public List<Account> getAccountsByParent(int Parent_ID)
