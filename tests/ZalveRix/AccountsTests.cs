@@ -372,13 +372,17 @@ namespace Tests
         }
     
         [Fact]
-        public void The_account_tree_of_a_fresh_database_makes_a_sub_account_under_its_main_assets_account()
+        public void The_account_tree_keeps_the_company_its_one_root_beside_card_accounts_and_makes_a_sub_account_under_its_main_assets_account()
         {
+            Account("Main Box", "-");
+            Account("Bank Riyad", "-");
             DBL.AppSetting.ACCSYSTEM = 'A';
             var chart = MenuForm("GUI.Accounts.frmAccounts", 0);
             chart.Show();
-            var tree = Field<TreeView>(chart, "trAccount");
-            Call(chart, "Select_Account", tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => ((cAccounts)n.Tag).Account_Number == 10));
+            TreeNode company = Assert.Single(Field<TreeView>(chart, "trAccount").Nodes.Cast<TreeNode>());
+            Assert.Equal(0, ((cAccounts)company.Tag).Account_ID);
+            Assert.Superset(new System.Collections.Generic.HashSet<int> { 10, 20, 30, 40 }, company.Nodes.Cast<TreeNode>().Select(n => ((cAccounts)n.Tag).Account_Number).ToHashSet());
+            Call(chart, "Select_Account", company.Nodes.Cast<TreeNode>().Single(n => ((cAccounts)n.Tag).Account_Number == 10));
             Call(chart, "mnuNewAccount_Click", null, EventArgs.Empty);
             Field<TextBox>(chart, "txtAccount_Name").Text = "Petty box";
             Field<ComboBox>(chart, "cmbAcc_Desc").SelectedIndex = 2;

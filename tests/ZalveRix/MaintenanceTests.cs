@@ -125,6 +125,46 @@ namespace Tests
         }
 
         [Fact]
+        public void The_synced_invoice_check_run_again_lists_each_differing_invoice_once()
+        {
+            Sale(801, 1, 999m, 120m);
+            using (var frm = new ZalveRix.GUI.Branch.Tools.frmCompHDDT())
+            {
+                frm.Show();
+                Func<int[]> run = () =>
+                {
+                    Field<Button>(frm, "btnShowDetails").PerformClick();
+                    while (Field<System.ComponentModel.BackgroundWorker>(frm, "bkg").IsBusy) Application.DoEvents();
+                    return Field<DataGridView>(frm, "dgResult").Rows.Cast<DataGridViewRow>().Select(r => (int)r.Cells["InvNo"].Value).OrderBy(n => n).ToArray();
+                };
+                int[] first = run();
+                Sale(802, 1, 999m, 120m);
+                Assert.Contains(801, first);
+                Assert.Equal(first.Append(802).OrderBy(n => n), run());
+            }
+        }
+
+        [Fact]
+        public void A_drivers_phone_is_saved_and_shown_when_the_screen_opens_again()
+        {
+            using (var frm = new ZalveRix.GUI.frmCarDriverMng())
+            {
+                frm.Show();
+                Field<TabControl>(frm, "mntb").SelectedIndex = 1;
+                frm.FNew();
+                Field<TextBox>(frm, "txtDriverName").Text = "Khalid";
+                Field<TextBox>(frm, "txtPhone").Text = "0501234567";
+                frm.FSave();
+            }
+            using (var frm = new ZalveRix.GUI.frmCarDriverMng())
+            {
+                frm.Show();
+                DataGridViewRow row = Field<DataGridView>(frm, "dgDrivers").Rows.Cast<DataGridViewRow>().Last(r => (string)r.Cells["DriverName"].Value == "Khalid");
+                Assert.Equal("0501234567", row.Cells["Phone"].Value);
+            }
+        }
+
+        [Fact]
         public void Fix_invoices_lists_a_posted_invoice_whose_header_differs_from_its_lines()
         {
             int id = Sale(701, 1, 999m, 120m, 80m);

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -32,6 +33,25 @@ namespace Tests
                 Field<TabControl>(frm, "SetMnu").SelectedTab = Field<TabPage>(frm, "tbBackup");
                 Assert.Equal("/srv/backup", Field<TextBox>(frm, "txtBackupPath").Text);
             }
+        }
+
+        [Fact]
+        public void A_warehouse_with_no_stock_is_deleted_and_leaves_the_list()
+        {
+            using (var frm = new global::ZalveRix.Settings.frmSettings())
+            {
+                frm.Show();
+                Field<TabControl>(frm, "SetMnu").SelectedTab = Field<TabPage>(frm, "tbWherehouse");
+                Field<Button>(frm, "btnWHNew").PerformClick();
+                Field<TextBox>(frm, "txtWHDESC").Text = "Spare store";
+                Field<Button>(frm, "btnWHSave").PerformClick();
+                var list = Field<ListBox>(frm, "lstWherehouse");
+                list.SelectedIndex = list.Items.Cast<Entity.wherehouses>().ToList().FindIndex(w => w.wh_desc == "Spare store");
+                typeof(global::ZalveRix.Settings.frmSettings).GetMethod("lstWherehouse_DoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { null, System.EventArgs.Empty });
+                Field<Button>(frm, "btnWHDelete").PerformClick();
+                Assert.DoesNotContain(list.Items.Cast<Entity.wherehouses>(), w => w.wh_desc == "Spare store");
+            }
+            Assert.DoesNotContain(new DAL.wherehouses().getList(), w => w.wh_desc == "Spare store");
         }
 
         [Fact]

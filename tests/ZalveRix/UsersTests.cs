@@ -29,6 +29,18 @@ namespace Tests
         }
 
         [Fact]
+        public void The_users_screen_shows_the_rights_of_the_first_menu_when_it_opens()
+        {
+            using (var frm = new frmUsers())
+            {
+                frm.Show();
+                var rights = Field<DataGridView>(frm, "dgMenuPermisions").Rows.Cast<DataGridViewRow>().Select(r => (Entity.UserPermissions)r.DataBoundItem).ToList();
+                Assert.NotEmpty(rights);
+                Assert.All(rights, p => Assert.Equal(Field<ComboBox>(frm, "cmbMnu").SelectedValue, p.mnuID));
+            }
+        }
+
+        [Fact]
         public void A_new_user_logs_in_with_the_two_forms_ticked_and_a_taken_name_is_refused_naming_its_holder()
         {
             using (var frm = NewUser("Sara", "sara"))
