@@ -2,7 +2,7 @@ using System.Windows.Forms;
 
 namespace ZalveRix.inventory
 {
-    /// <summary>Adds counted lines (barcode, quantity, expiry) to the user's inventory paper of a location.</summary>
+    /// <summary>Adds counted lines (barcode, quantity, expiry) to the user's inventory paper of a location; with no location given, the first line starts the user's next paper of the location typed.</summary>
     public class frmAdd : BaseForm
     {
         public int ISSDAT, USID, UTIME;
@@ -12,7 +12,8 @@ namespace ZalveRix.inventory
         {
             Text = "إضافة جرد";
             StartPosition = FormStartPosition.CenterScreen;
-            ClientSize = new System.Drawing.Size(280, 130);
+            ClientSize = new System.Drawing.Size(280, 160);
+            var txtLoc = new TextBox();
             var txtCode = new TextBox();
             var numQty = new NumericUpDown { Maximum = 100000000, DecimalPlaces = 3 };
             var numExp = new NumericUpDown { Maximum = 99999999 };
@@ -20,15 +21,23 @@ namespace ZalveRix.inventory
             btn.Click += (s, e) =>
             {
                 if (txtCode.Text.Trim() == "") return;
-                var inv = new Entity.Inventory.InvTable { ISSDAT = ISSDAT, USID = USID, UTIME = UTIME, LOCATION = LOCATION, BARCODE = txtCode.Text.Trim(), QTY = numQty.Value, EXPIRED = (int)numExp.Value };
                 var dal = new DAL.Inventory.InvTable();
+                if (UTIME == 0)
+                {
+                    if (txtLoc.Text.Trim() == "") return;
+                    LOCATION = txtLoc.Text.Trim();
+                    UTIME = dal.getUTIME(ISSDAT, LOCATION, USID);
+                    txtLoc.Enabled = false;
+                }
+                var inv = new Entity.Inventory.InvTable { ISSDAT = ISSDAT, USID = USID, UTIME = UTIME, LOCATION = LOCATION, BARCODE = txtCode.Text.Trim(), QTY = numQty.Value, EXPIRED = (int)numExp.Value };
                 inv.SN = dal.getNewSN(inv);
                 dal.FSAVE(inv);
                 txtCode.Clear();
                 txtCode.Focus();
             };
             var pnl = new FlowLayoutPanel { Dock = DockStyle.Fill, FlowDirection = FlowDirection.TopDown, RightToLeft = RightToLeft.Yes };
-            pnl.Controls.AddRange(new Control[] { txtCode, numQty, numExp, btn });
+            pnl.Controls.AddRange(new Control[] { txtLoc, txtCode, numQty, numExp, btn });
+            Load += (s, e) => txtLoc.Visible = UTIME == 0;
             Controls.Add(pnl);
             AcceptButton = btn;
         }

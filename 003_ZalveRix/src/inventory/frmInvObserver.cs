@@ -339,6 +339,15 @@ namespace ZalveRix.inventory
                 frm.UTIME = UTIME;
                 frm.ShowDialog();
             }
+            else
+            {
+                frmAdd frm = new frmAdd();
+                getDate();
+                frm.ISSDAT = issdat;
+                frm.USID = cUserCookie.UserObj.ID;
+                frm.ShowDialog();
+                FSearch();
+            }
 
         }
 
