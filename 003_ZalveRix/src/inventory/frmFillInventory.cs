@@ -259,7 +259,11 @@ namespace ZalveRix.inventory
         private void btnPost_Click(object sender, EventArgs e)
         {
             stbegList = dal.Load(cUserCookie.Year, INVNO, Selected_Whererhouse);
-            if (stbegList.Count == 0) return;
+            if (!stbegList.Any(s => s.INVQTY != 0))
+            {
+                DBL.User_Message.Show("لم تتم العملية", type: DBL.ToastV2.ToastType.warning);
+                return;
+            }
             dal.UnPost(cUserCookie.Year, ISSDAT, Selected_Whererhouse);
             int id = new DAL.TransactionsHD().Save(new Entity.TransactionsHD
             {
