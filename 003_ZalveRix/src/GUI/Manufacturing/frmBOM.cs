@@ -56,11 +56,17 @@ namespace ZalveRix.GUI.Manufacturing
         {
             int item = itemDAL.ItemQuery(txtItem.Text.Trim()).ID;
             if (item == 0) return;
-            var rows = dgMaterials.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow);
+            var materials = dgMaterials.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+                .Select(r => new BOM_Details { Material_Item_ID = itemDAL.ItemQuery(r.Cells["ItemCode"].Value?.ToString()).ID, Qty = Cell(r, "Qty"), WastePercent = Cell(r, "WastePercent") }).ToList();
+            if (materials.Count == 0 || materials.Any(m => m.Material_Item_ID == 0))
+            {
+                DBL.User_Message.Show("لم تتم العملية", type: DBL.ToastV2.ToastType.warning);
+                return;
+            }
             BOM_ID = dal.Save(new BOM_Header
             {
                 BOM_ID = BOM_ID, Item_ID = item, VersionNo = 1, IsActive = true,
-                Materials = rows.Select(r => new BOM_Details { Material_Item_ID = itemDAL.ItemQuery(r.Cells["ItemCode"].Value?.ToString()).ID, Qty = Cell(r, "Qty"), WastePercent = Cell(r, "WastePercent") }).ToList(),
+                Materials = materials,
                 DefaultExpenses = dgExpenses.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
                     .Select(r => new BOM_DefaultExpense { Account_ID = (int)Cell(r, "Account_ID"), DefaultAmount = Cell(r, "DefaultAmount") }).ToList()
             });

@@ -67,6 +67,11 @@ namespace ZalveRix.GUI.Manufacturing
         private void btnSave_Click(object sender, EventArgs e)
         {
             if (order == null) return;
+            if (order.Header.Qty <= 0)
+            {
+                DBL.User_Message.Show("لم تتم العملية", type: DBL.ToastV2.ToastType.warning);
+                return;
+            }
             order.Header.ProductionOrder_ID = dal.Save(order);
             dgList.DataSource = dal.Search();
         }
