@@ -37,6 +37,12 @@ namespace ZalveRix.DB
             {
                 disConnect();
             }
+            // the views hold a row per warehouse and expiry: the preparation takes one row per item, its stock summed
+            foreach (var rows in dt.Rows.Cast<DataRow>().GroupBy(r => r["Item_ID"]).Where(g => g.Count() > 1).ToList())
+            {
+                rows.First()["Stock"] = rows.Sum(r => System.Convert.ToDecimal(r["Stock"]));
+                foreach (DataRow r in rows.Skip(1)) dt.Rows.Remove(r);
+            }
             return dt;
         }
         public DataTable ListItemsSales(char filter,int ID,int FDate,int TDate)
