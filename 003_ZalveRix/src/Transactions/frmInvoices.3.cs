@@ -650,11 +650,12 @@ namespace ZalveRix.Transactions
                     ItmCode = Pre.selectedItems.Rows[i]["itmcode"].ToString();
                     Decimal.TryParse(Pre.selectedItems.Rows[i]["itmqty"].ToString(), out ItmQty);
                     Decimal.TryParse(Pre.selectedItems.Rows[i]["itmpric"].ToString(), out ItmPrice);
-                    dgTransactionDetails["Item_Code", i].Value = ItmCode;
+                    SetCellValueSafe(dgTransactionDetails, i, "Item_Code", ItmCode);
                     dgTransactionDetails["Qty", i].Value = ItmQty;
                     dgTransactionDetails["Price", i].Value = ItmPrice;
                     dgTransactionDetails["Total", i].Value = (ItmPrice * ItmQty);
                 }
+                Calc_Total();
             }
 
         }
