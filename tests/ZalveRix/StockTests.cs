@@ -31,31 +31,193 @@ namespace Tests
 
         static void Click(object frm, string method) => frm.GetType().GetMethod(method, Private).Invoke(frm, new object[] { null, EventArgs.Empty });
 
-        /// <summary>A new item with the given quantity bought into warehouse 1; returns its ID.</summary>
-        int Bought(string code, decimal qty)
+        /// <summary>A new item (or a new lot of it, by its expiry) with the given quantity bought into a warehouse; returns its ID.</summary>
+        int Bought(string code, decimal qty, int wh = 1, int expired = 0)
         {
-            fx.Execute("INSERT INTO ItemsTable (ItemCode, ItemDescription, UnitID, QtyinUnite, SalesPrice, MinPrice, ItemBPrice, ItemLastCost) VALUES (@c, @c, 1, 1, 10, 10, 4, 4)", new SqlParameter("@c", code));
+            if (expired == 0) fx.Execute("INSERT INTO ItemsTable (ItemCode, ItemDescription, UnitID, QtyinUnite, SalesPrice, MinPrice, ItemBPrice, ItemLastCost) VALUES (@c, @c, 1, 1, 10, 10, 4, 4)", new SqlParameter("@c", code));
             int item = (int)fx.Query("SELECT ID FROM ItemsTable WHERE ItemCode = @c", new SqlParameter("@c", code)).Rows[0][0];
             int id = new DAL.TransactionsHD().Save(new Entity.TransactionsHD { Operation_ID = 1, Transaction_No = item, Transaction_Dates = Today, issyear = Today / 10000, Book_ID = 1, Br_ID = 1, IsPosted = true, Tim = "10:00", DISCTYPE = '=', MCNO = "1" });
-            new DAL.TransactionsDT().Save(new Entity.TransactionDT { Transaction_ID = id, Operation_ID = 1, INVNO = item, INVLN = 1, Item_ID = item, Item_Code = code, ItemDescription = code, Unit_Qty = 1, Item_qty = qty, Item_Price = 4, ISSYEAR = Today / 10000, ISSDAT = Today, UnitName = "", WH_NO = 1 });
+            new DAL.TransactionsDT().Save(new Entity.TransactionDT { Transaction_ID = id, Operation_ID = 1, INVNO = item, INVLN = 1, Item_ID = item, Item_Code = code, ItemDescription = code, Unit_Qty = 1, Item_qty = qty, Item_Price = 4, ISSYEAR = Today / 10000, ISSDAT = Today, UnitName = "", WH_NO = wh, Expired = expired });
             return item;
         }
 
-        decimal Stock(int item) => Convert.ToDecimal(fx.Query("SELECT SUM(Qty) FROM SQQty WHERE Item_ID = " + item + " AND WH_NO = 1").Rows[0][0]);
+        decimal Stock(int item, int wh = 1) => Convert.ToDecimal(fx.Query("SELECT SUM(Qty) FROM SQQty WHERE Item_ID = " + item + " AND WH_NO = " + wh).Rows[0][0]);
 
-        /// <summary>Runs act, answering the first visible form of type T that it opens with answer.</summary>
-        static void Answering<T>(Action<T> answer, Action act) where T : Form
+        /// <summary>A new warehouse, so that a test makes the day's only count sheet of it.</summary>
+        static int Warehouse(string name)
+        {
+            new DAL.wherehouses().FSave(new Entity.wherehouses { wh_desc = name });
+            return new DAL.wherehouses().getList().Single(w => w.wh_desc == name).wh_no;
+        }
+
+        /// <summary>A count sheet screen on warehouse wh.</summary>
+        static ZalveRix.inventory.frmFillInventory Sheet(int wh)
+        {
+            var frm = new ZalveRix.inventory.frmFillInventory();
+            frm.Show();
+            Field<ComboBox>(frm, "cmbWherehouse").SelectedValue = wh;
+            return frm;
+        }
+
+        /// <summary>Runs act, answering the first visible form of type T that it opens, if any, with answer.</summary>
+        static void Answering<T>(Action<T> answer, Action act) where T : Form => Answering(f => f is T, f => answer((T)f), act);
+
+        static void Answering(Func<Form, bool> which, Action<Form> answer, Action act)
         {
             var t = new Timer { Interval = 50 };
             t.Tick += (s, e) =>
             {
-                T f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
+                Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && which(x));
                 if (f == null) return;
                 t.Dispose();
                 answer(f);
             };
             t.Start();
-            act();
+            try { act(); } finally { t.Dispose(); }
+        }
+
+        static System.Collections.Generic.IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
+
+        /// <summary>Runs act, answering the open or save file dialog that it shows with path.</summary>
+        static void Choosing(string path, Action act) => Answering(f => f.GetType().Name == "DialogForm", f =>
+        {
+            All(f).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown && c.GetType() == typeof(ComboBox)).Text = path;
+            ((Button)f.AcceptButton).PerformClick();
+        }, act);
+
+        [Fact]
+        public void A_location_counted_from_the_observer_is_listed_as_its_paper_and_its_count_file_settles_the_count_sheet()
+        {
+            int wh = Warehouse("IC-WH"), a = Bought("IC-A", 10, wh), b = Bought("IC-B", 10, wh);
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".txt");
+            using (var frm = new ZalveRix.inventory.frmInvObserver())
+            {
+                frm.Show();
+                Answering<ZalveRix.inventory.frmAdd>(add =>
+                {
+                    var boxes = add.Controls[0].Controls;
+                    boxes[0].Text = "IC-LOC";
+                    foreach (var (code, qty) in new[] { ("IC-A", 4m), ("IC-B", 12m) })
+                    {
+                        boxes[1].Text = code;
+                        ((NumericUpDown)boxes[2]).Value = qty;
+                        ((Button)boxes[4]).PerformClick();
+                    }
+                    add.Close();
+                }, () => Click(frm, "btnAddToPapers_Click"));
+                Field<ListBox>(frm, "lstLocation").SelectedItem = "IC-LOC";
+                Click(frm, "lstLocation_DoubleClick");
+                var users = Field<DataGridView>(frm, "dgPerTime");
+                users.CurrentCell = users["Full_NAME", 0];
+                Click(frm, "dgPerTime_DoubleClick");
+                Assert.Equal(new[] { "IC-A", "IC-B" }, Field<System.Collections.Generic.List<Entity.Inventory.InvTable>>(frm, "InvPaper").Select(l => l.BARCODE));
+                Answering<ZalveRix.inventory.frmReports>(r =>
+                {
+                    Choosing(file, () => r.Controls.OfType<Button>().Single().PerformClick());
+                    r.Close();
+                }, () => Click(frm, "btnReport_Click"));
+            }
+            using (var frm = Sheet(wh))
+            {
+                Click(frm, "btnNewInv_Click");
+                Choosing(file, () => Click(frm, "button1_Click"));
+                frm.GetType().GetMethod("btnManual_Click_1", Private).Invoke(frm, new object[] { Field<Button>(frm, "btnFromFile"), EventArgs.Empty });
+                Click(frm, "btnCreate_Click");
+                while (Field<System.ComponentModel.BackgroundWorker>(frm, "bgw").IsBusy) Application.DoEvents();
+                Click(frm, "btnPost_Click");
+            }
+            fx.Execute("DELETE FROM InvTable WHERE LOCATION = 'IC-LOC'");
+            Assert.Equal((4m, 12m), (Stock(a, wh), Stock(b, wh)));
+        }
+
+        [Fact]
+        public void Settling_a_count_sheet_with_nothing_counted_is_refused()
+        {
+            int wh = Warehouse("ES-WH");
+            Bought("ES-A", 5, wh);
+            using (var frm = Sheet(wh))
+            {
+                Click(frm, "btnNewInv_Click");
+                Click(frm, "btnPost_Click");
+            }
+            Assert.Empty(fx.Query("SELECT * FROM TransactionsTable WHERE Operation_ID = 99 AND Tr_Note = '" + wh + "'").Rows);
+            Assert.False(Convert.ToBoolean(fx.Query("SELECT MAX(CAST(POSTED AS int)) FROM stbeg WHERE WH_NO = " + wh).Rows[0][0]));
+        }
+
+        [Fact]
+        public void A_bom_with_no_or_an_unknown_component_and_a_production_order_of_quantity_zero_are_refused()
+        {
+            Bought("MZ-A", 5);
+            int product = Bought("MZ-P", 0);
+            using (var frm = new ZalveRix.GUI.Manufacturing.frmBOM())
+            {
+                frm.Show();
+                Field<TextBox>(frm, "txtItem").Text = "MZ-P";
+                Click(frm, "btnSave_Click");
+                Assert.Null(new DAL.Manufacturing.BOM().getHead(product));
+                var dg = Field<DataGridView>(frm, "dgMaterials");
+                dg.Rows.Add("MZ-NONE", 1, 0);
+                Click(frm, "btnSave_Click");
+                Assert.Null(new DAL.Manufacturing.BOM().getHead(product));
+                dg.Rows.Clear();
+                dg.Rows.Add("MZ-A", 1, 0);
+                Click(frm, "btnSave_Click");
+            }
+            using (var frm = new ZalveRix.GUI.Manufacturing.frmProductionOrder())
+            {
+                frm.Show();
+                Field<ComboBox>(frm, "cmbBOM").SelectedValue = new DAL.Manufacturing.BOM().getHead(product).BOM_ID;
+                Click(frm, "btnCalc_Click");
+                Click(frm, "btnSave_Click");
+                Assert.Equal(0, Field<Entity.Manufacturing.ViewModels.ProductionOrderFull>(frm, "order").Header.ProductionOrder_ID);
+            }
+        }
+
+        [Fact]
+        public void Purchase_preparation_lists_an_item_of_two_lots_once_with_their_stock()
+        {
+            int item = Bought("PL-A", 3);
+            Bought("PL-A", 5, 1, 20300101);
+            using (var frm = new ZalveRix.PO.frmPrepare())
+            {
+                frm.Show();
+                Field<CheckBox>(frm, "ckStockPurchase").Checked = true;
+                Click(frm, "btnFindInv_Click");
+                var rows = Field<DataTable>(frm, "dtItems").Rows.Cast<DataRow>().Where(r => (int)r["Item_ID"] == item).ToList();
+                Assert.Equal(8m, Convert.ToDecimal(rows.Single()["Stock"]));
+            }
+        }
+
+        [Fact]
+        public void The_items_chosen_in_purchase_preparation_become_the_saved_lines_of_a_purchase_order()
+        {
+            if (!cUserCookie.Authorized) ZalveRixStartTests.Login("admin", "admin");
+            cUserCookie.componyInfo = new DAL.Company().getCompany(1);
+            cUserCookie.MCNO = "1";
+            DBL.AppSetting.Load_Settings();
+            Bought("PO-LOW", 1);
+            int id;
+            using (var frm = new ZalveRix.Transactions.frmInvoices(14))
+            {
+                frm.Show();
+                Answering<ZalveRix.Transactions.frmStartNumber>(f => Field<Button>(f, "btnOk").PerformClick(), () => Click(frm, "btnNew_Click"));
+                Answering<ZalveRix.PO.frmPrepare>(p =>
+                {
+                    Field<CheckBox>(p, "ckStockPurchase").Checked = true;
+                    Click(p, "btnFindInv_Click");
+                    var dt = Field<DataTable>(p, "dtItems");
+                    DataRow low = dt.Rows.Cast<DataRow>().Single(r => r["itemcode"].ToString() == "PO-LOW");
+                    low["Select"] = true;
+                    low["Order"] = 6;
+                    Click(p, "btnSelect_Click");
+                }, () => Click(frm, "btnItemsPropose_Click"));
+                Answering<ZalveRix.Transactions.frmSaveInvocie2>(f => All(f).OfType<Button>().First(b => b.Text == "حفظ").PerformClick(), () => Click(frm, "btnSave_Click"));
+                id = Field<int>(frm, "Transaction_ID");
+            }
+            var line = fx.Query("SELECT Item_Code, ITMNAME, UNTNAME, Item_qty FROM TransactionsDetailsTable WHERE Transaction_ID = " + id).Rows.Cast<DataRow>().Single();
+            Assert.Equal(("PO-LOW", "PO-LOW", 6m), (line["Item_Code"].ToString().Trim(), line["ITMNAME"].ToString().Trim(), Convert.ToDecimal(line["Item_qty"])));
+            Assert.NotEqual("", line["UNTNAME"].ToString().Trim());
+            Assert.Equal(24m, new DAL.TransactionsHD().getByTrID(id).Transaction_Amount);
         }
 
         [Fact]
