@@ -26,6 +26,19 @@ namespace ZalveRix
             dgResults.KeyDown += (s, e) => { if (e.KeyCode == Keys.Return) { e.Handled = true; SelectObject(); } };
         }
 
+        /// <summary>Puts a button over the keyword box that hands its text to add, then searches again.</summary>
+        protected void Add_Button(string text, System.Action<string> add)
+        {
+            Button btnAdd = new Button { Text = text, Dock = DockStyle.Top, AutoSize = true };
+            btnAdd.Click += (s, e) =>
+            {
+                if (txtKeyword.Text.Trim() == "") return;
+                add(txtKeyword.Text.Trim());
+                FSearch();
+            };
+            Controls.Add(btnAdd);
+        }
+
         protected virtual void FSearch() { }
         protected virtual void SelectObject() { }
         protected virtual void FFormat() { }

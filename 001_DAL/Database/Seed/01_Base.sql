@@ -62,6 +62,8 @@ INSERT INTO Accounts_Desc (Acc_Desc, Acc_Desc_En) VALUES (N'الصناديق', N
 INSERT INTO Accounts_Desc (Acc_Desc, Acc_Desc_En) VALUES (N'الفروع', N'Branches')
 INSERT INTO AccountsType (ID, TypeName) VALUES (1, N'الميزانية العمومية'), (2, N'قائمة الدخل')
 INSERT INTO Extra_Systems (System_ID, System_Name, System_State) VALUES (1, N'نظام اللياقة', 0)
+-- the reservation system's accounts (System_ID 2), set on the settings page الحجوزات: its vouchers take the box (1) and the customers' account (4)
+INSERT INTO SystemsAccountSettings (ID, System_ID, AccDesc) VALUES (1, 2, N'الصندوق'), (2, 2, N'المبيعات'), (3, 2, N'مردود المبيعات'), (4, 2, N'العملاء')
 INSERT INTO Optical_Type (Type_ID, Type_Desc) VALUES (1, N'بعيد'), (2, N'قريب'), (3, N'عدسات لاصقة')
 -- the main accounts under the company, which the tree of ACCSYSTEM 'A' can't make (frmAccounts refuses children of level 0);
 -- '-' is debit nature (مدين) and '+' credit nature (دائن), as the account screen tags them

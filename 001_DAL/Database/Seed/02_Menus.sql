@@ -37,7 +37,7 @@ INSERT INTO mnuTables (mnuID, mnuName, mnuEnName, AppNo, mnuOrder) VALUES
 INSERT INTO AppFormsTable (frmID, mnuID, frmName, frmAlise, frmEnAlise, frmOptions, frmFilter, mnuOrder) VALUES
     (16, 2, 'Transactions.frmInvoices', N'مردود مبيعات آجلة', N'Credit Sales Return', 20, '', 16),
     (17, 2, 'GUI.SALESMAN.frmList', N'المندوبين', N'Salesmen', 0, '', 17),
-    (18, 2, 'GUI.PROMO.frmItemsList', N'أصناف العروض', N'Promotion Items', 0, '', 18),
+    (18, 2, 'GUI.PROMO.frmPromo', N'العروض', N'Promotions', 0, '', 18),
     (19, 2, 'GUI.PROMO.frmAdvPayProCusts', N'المستفيدين من العروض', N'Promotion Customers', 0, '', 19),
     (20, 7, 'Items.frmBarcodePrinting', N'طباعة الملصقات', N'Label Printing', 0, '', 20),
     (22, 7, 'Items.frmQty', N'المخزون', N'Stock', 0, '', 22),

@@ -2,7 +2,7 @@ using System.Windows.Forms;
 
 namespace ZalveRix.AdvAccounting
 {
-    /// <summary>Searches the accounts by name or number and hands the chosen one back in the messenger.</summary>
+    /// <summary>Lists the accounts, narrowed by name or number as they are typed, and hands the chosen one back in the messenger.</summary>
     public class frmAccountSearch : BaseForm
     {
         public frmAccountSearch(ref cMessenger msgr)
@@ -13,9 +13,10 @@ namespace ZalveRix.AdvAccounting
             var txtKeyword = new TextBox { Dock = DockStyle.Top };
             var lst = new ListBox { Dock = DockStyle.Fill, DisplayMember = "Account_Name" };
             txtKeyword.TextChanged += (s, e) => lst.DataSource = new DAL.Accounting.Accounts().Search(txtKeyword.Text.Trim(), DBL.AppSetting.ACCSYSTEM);
+            lst.DataSource = new DAL.Accounting.Accounts().Search("", DBL.AppSetting.ACCSYSTEM);
             lst.DoubleClick += (s, e) =>
             {
-                var acc = (Entity.Accounting.cAccounts)lst.SelectedItem;
+                if (!(lst.SelectedItem is Entity.Accounting.cAccounts acc)) return;
                 message.Account_ID = acc.Account_ID;
                 message.Account_Name = acc.Account_Name;
                 message.Account_Number = acc.Account_Number;

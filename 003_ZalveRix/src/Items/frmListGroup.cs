@@ -1,6 +1,6 @@
 namespace ZalveRix.Items
 {
-    /// <summary>Picks an item group.</summary>
+    /// <summary>Picks an item group, or adds the one named in the keyword box.</summary>
     public class frmListGroup : frmSearchParent
     {
         public int Group_ID;
@@ -11,6 +11,7 @@ namespace ZalveRix.Items
         {
             Text = "المجموعات";
             Load += (s, e) => FSearch();
+            Add_Button("إضافة مجموعة", name => new DAL.ItemGroup().PSave(new Entity.ItemGroup { ItemGroupName = name, GStatus = true }));
         }
 
         protected override void FSearch()
