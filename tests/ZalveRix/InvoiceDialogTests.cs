@@ -21,12 +21,12 @@ namespace Tests
         }
 
         static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, Private).GetValue(o);
-        static object Call(object o, string name, params object[] args) => o.GetType().GetMethod(name, Private).Invoke(o, args);
-        static Control[] All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x))).ToArray();
-        static Button Button(Form f, string text) => All(f).OfType<Button>().First(b => b.Text == text);
+        internal static object Call(object o, string name, params object[] args) => o.GetType().GetMethod(name, Private).Invoke(o, args);
+        internal static Control[] All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x))).ToArray();
+        internal static Button Button(Form f, string text) => All(f).OfType<Button>().First(b => b.Text == text);
 
         /// <summary>Runs act while the first modal dialog of type T that opens is answered by answer; any other closes.</summary>
-        static void Answering<T>(Action<T> answer, Action act) where T : Form
+        internal static void Answering<T>(Action<T> answer, Action act) where T : Form
         {
             var t = new Timer { Interval = 100 };
             t.Tick += (s, e) =>
@@ -39,7 +39,7 @@ namespace Tests
         }
 
         /// <summary>Picks, in the list dialog that act opens, the row whose bound item satisfies pick.</summary>
-        static void Picking<T>(Func<object, bool> pick, Action act) where T : Form => Answering<T>(f =>
+        internal static void Picking<T>(Func<object, bool> pick, Action act) where T : Form => Answering<T>(f =>
         {
             var res = Field<DataGridView>(f, "dgResults");
             res.CurrentCell = res.Rows.Cast<DataGridViewRow>().First(r => pick(r.DataBoundItem)).Cells[0];
@@ -147,6 +147,26 @@ namespace Tests
             Assert.Equal(new[] { 20m, 0m, 19m, 39m }, Enumerable.Range(0, 4).Select(i => Convert.ToDecimal(row[i])).ToArray());
             Assert.Equal("T-1", row[4].ToString().Trim());
             Assert.Equal(new[] { car, driver }, new[] { Convert.ToInt32(row[5]), Convert.ToInt32(row[6]) });
+        }
+
+        [Fact]
+        public void A_salesman_added_in_the_salesmen_list_is_chosen_on_a_sale_and_saved_with_it()
+        {
+            using (var list = new ZalveRix.GUI.SALESMAN.frmList())
+            {
+                list.Show();
+                Field<TextBox>(list, "txtKeyword").Text = "Salesman T";
+                Button(list, "إضافة مندوب").PerformClick();
+            }
+            int id;
+            using (var frm = NewSale())
+            {
+                Picking<ZalveRix.GUI.SALESMAN.frmList>(o => ((Entity.SALESMAN)o).SALNAME == "Salesman T", () => Call(frm, "button1_Click_2", null, EventArgs.Empty));
+                Answering<frmSaveInvocie2>(f => Button(f, "حفظ").PerformClick(), () => Call(frm, "btnSave_Click", null, EventArgs.Empty));
+                id = Field<int>(frm, "Transaction_ID");
+            }
+            var row = fx.Query("select SALCODE, SALNAME from TransactionsTable where Transaction_ID = " + id).Rows[0];
+            Assert.Equal((new global::DAL.SALCODE().List().Single(s => s.SALNAME == "Salesman T").SALCODE, "Salesman T"), (Convert.ToInt32(row[0]), row[1].ToString().Trim()));
         }
 
         [Fact]

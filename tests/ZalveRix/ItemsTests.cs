@@ -33,6 +33,37 @@ namespace Tests
         }
 
         [Fact]
+        public void A_group_added_in_the_group_list_is_given_to_an_item_in_the_item_card_and_filters_items_sales()
+        {
+            DBL.MCSetting.Company_NO = 1;
+            int id = NewItem("T-GRP", 8, 5);
+            ReportTests.Save(3, 20311201, 0, (id, "T-GRP", 2, 8), (2, "1002", 1, 35));
+            using (var card = new frmAddItem(id))
+            {
+                card.Show();
+                Field<Button>(card, "btnEdit").PerformClick();
+                InvoiceDialogTests.Answering<ZalveRix.GUI.Groups.List>(l =>
+                {
+                    InvoiceDialogTests.All(l).OfType<TextBox>().Single().Text = "Juices";
+                    InvoiceDialogTests.Button(l, "إضافة مجموعة").PerformClick();
+                    var lst = InvoiceDialogTests.All(l).OfType<ListBox>().Single();
+                    lst.SelectedItem = lst.Items.Cast<Entity.ItemGroup>().Single(g => g.ItemGroupName == "Juices");
+                    typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(lst, new object[] { EventArgs.Empty });
+                }, () => InvoiceDialogTests.Call(card, "btnGroupSearch_Click", null, EventArgs.Empty));
+                Field<Button>(card, "btnSave").PerformClick();
+            }
+            using (var rpt = new ZalveRix.GUI.Reports.Sales.frmItemsSales())
+            {
+                rpt.Show();
+                foreach (var (field, date) in new[] { ("dtFrom", 20311201), ("dtTo", 20311201) })
+                    ((ZalveRix.CustomControl.DateControl)typeof(rptParent).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(rpt)).setDateAdInt(date);
+                InvoiceDialogTests.Picking<frmListGroup>(o => ((Entity.ItemGroup)o).ItemGroupName == "Juices", () => InvoiceDialogTests.Call(rpt, "btnGroupsList_Click", null, EventArgs.Empty));
+                Field<Button>(rpt, "btnShow").PerformClick();
+                Assert.Equal(new[] { "T-GRP", "الإجمـــــــــــالي" }, Field<DataGridView>(rpt, "dgResult").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["Item_Code"].Value.ToString().Trim()));
+            }
+        }
+
+        [Fact]
         public void F7_finds_an_item_by_its_code_and_hands_it_to_the_item_card()
         {
             var msger = new cMessenger();

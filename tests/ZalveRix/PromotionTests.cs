@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -8,7 +10,49 @@ namespace Tests
     [Collection("Database")]
     public class PromotionTests
     {
-        public PromotionTests(DatabaseFixture db) { }
+        readonly DatabaseFixture db;
+        public PromotionTests(DatabaseFixture db) { this.db = db; }
+
+        static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+
+        [Fact]
+        public void A_promotion_of_the_items_picked_is_saved_found_by_its_number_and_sold_at_its_price_on_the_POS()
+        {
+            db.Execute("INSERT INTO ItemsGroupsTable (ItemGroupName) VALUES (N'Promo group')");
+            db.Execute(@"INSERT INTO ItemsTable (ItemCode, ItemDescription, UnitID, QtyinUnite, SalesPrice, MinPrice, ItemBPrice, ItemLastCost, GroupID, ISVAT)
+                SELECT c.code, c.code, 1, 1, c.price, 1, 1, 1, g.ID, 0 FROM (SELECT 'T-PRO1' AS code, 10 AS price UNION ALL SELECT 'T-PRO2', 20) c, ItemsGroupsTable g WHERE g.ItemGroupName = N'Promo group'");
+            global::ZalveRix.cUserCookie.UserObj = new Entity.User { ID = 1 };
+            DBL.cPermissionsTool.UserPermissionList = new global::DAL.UserPermissions().getUserPer(new Entity.User { ID = 1, AppNo = global::ZalveRix.cUserCookie.AppNO });
+            int no;
+            using (var frm = new global::ZalveRix.GUI.PROMO.frmPromo())
+            {
+                frm.Show();
+                InvoiceDialogTests.Answering<global::ZalveRix.GUI.PROMO.frmItemsList>(l =>
+                {
+                    Field<FlowLayoutPanel>(l, "pnlGroups").Controls.OfType<Button>().Single(b => b.Text == "Promo group").PerformClick();
+                    Field<TextBox>(l, "txtAmount").Text = "10";
+                    Field<Button>(l, "button1").PerformClick();
+                }, () => InvoiceDialogTests.Call(frm, "Add_Items"));
+                frm.FSave();
+                no = Field<int>(frm, "PRONO");
+                frm.FNew();
+                InvoiceDialogTests.Call(frm, "Show_Promo", no);
+                Assert.Equal(new[] { ("T-PRO1", 10m, 9m), ("T-PRO2", 20m, 18m) },
+                    Field<List<Entity.PROMO.STPRODT>>(frm, "Lines").Select(l => (l.ITMCODE, l.ITMPRIC, l.PROPRIC)).OrderBy(l => l.ITMCODE));
+            }
+            Assert.Equal(DateTime.Today, new global::DAL.PROMO.STPROHD().getProHD(no).PROSTART);
+
+            new SaleTests(db);
+            DBL.AppSetting.ZEROSTOCK = false;
+            var pos = new POS.frmTransactions(3);
+            pos.Show();
+            Field<TextBox>(pos, "txtCode").Text = "T-PRO2";
+            pos.QueryItem();
+            var lines = Field<List<Entity.TransactionDT>>(pos, "dtList");
+            Assert.Equal(18m, lines.Single().Item_Price);
+            lines.Clear();
+            pos.Close();
+        }
 
         [Fact]
         public void All_items_reach_the_promotion_list_by_their_codes()

@@ -36,7 +36,7 @@ namespace Tests
         }
 
         /// <summary>Saves and posts an invoice as frmInvoices does: its header, then its lines, then the post.</summary>
-        static void Save(int op, int date, int customer, params (int id, string code, decimal qty, decimal price)[] lines)
+        internal static void Save(int op, int date, int customer, params (int id, string code, decimal qty, decimal price)[] lines)
         {
             var hdDAL = new global::DAL.TransactionsHD();
             decimal amount = lines.Sum(l => l.qty * l.price);

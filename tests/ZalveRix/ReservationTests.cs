@@ -48,6 +48,41 @@ namespace Tests
         }
 
         [Fact]
+        public void Reservation_accounts_set_on_the_settings_page_receive_the_earnest_and_its_refund()
+        {
+            db.Execute("INSERT INTO AccountsTable (Account_Number, Account_Name, levelid, parentid, FinalAccount, Account_State, isMain) VALUES (901, N'Res box', 2, 10, 1, '-', 0), (902, N'Res customers', 2, 10, 1, '-', 0)");
+            var ids = db.Query("SELECT Account_Number, Account_ID FROM AccountsTable WHERE Account_Number IN (901, 902)").Rows.Cast<System.Data.DataRow>().ToDictionary(r => Convert.ToInt32(r[0]), r => Convert.ToInt32(r[1]));
+            global::ZalveRix.cUserCookie.db = db.Db;
+            global::ZalveRix.cUserCookie.UserObj = new Entity.User { ID = 1 };
+            var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            using (var frm = new global::ZalveRix.Settings.frmSettings())
+            {
+                frm.Show();
+                var accounts = (List<Entity.Settings.SystemsAccountSettings>)frm.GetType().GetField("AccList", flags).GetValue(frm);
+                var list = (System.Windows.Forms.ListBox)frm.GetType().GetField("lstResAccSetting", flags).GetValue(frm);
+                foreach (var (row, number) in new[] { (1, 901), (4, 902) })
+                {
+                    list.SelectedIndex = accounts.FindIndex(a => a.ID == row);
+                    InvoiceDialogTests.Answering<global::ZalveRix.Accounts.frmAccountSearch>(f =>
+                    {
+                        var dg = (System.Windows.Forms.DataGridView)f.GetType().GetField("dgSearchResult", flags).GetValue(f);
+                        dg.CurrentCell = dg.Rows.Cast<System.Windows.Forms.DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["Account_Number"].Value) == number).Cells["Account_Name"];
+                        InvoiceDialogTests.Call(f, "Select_Account");
+                    }, () => InvoiceDialogTests.Call(frm, "btnFindAccount_Click", null, EventArgs.Empty));
+                }
+                ((System.Windows.Forms.TabControl)frm.GetType().GetField("SetMnu", flags).GetValue(frm)).SelectedTab = (System.Windows.Forms.TabPage)frm.GetType().GetField("tbReservation", flags).GetValue(frm);
+                ((System.Windows.Forms.Button)frm.GetType().GetField("btnSave", flags).GetValue(frm)).PerformClick();
+            }
+
+            DBL.ReservationsTools.Prepare_Rerervtion();
+            var hd = new cReservationsHD { Reservation_No = 99, Customer = new Entity.Customer(), Reservation_Earnest = 40, Cash_Amount = 40 };
+            var received = new global::DAL.TransactionsHD().getByTrID(Notes().Create_Reservation_Note(hd, true));
+            var paidBack = new global::DAL.TransactionsHD().getByTrID(Notes().Create_Reservation_Note(hd, false));
+            Assert.Equal((ids[901], ids[902]), (received.Dt_Account_ID, received.Cr_Account_ID));
+            Assert.Equal((ids[902], ids[901]), (paidBack.Dt_Account_ID, paidBack.Cr_Account_ID));
+        }
+
+        [Fact]
         public void Delivery_books_what_is_left_after_the_earnest_by_the_chosen_method()
         {
             var hd = new cReservationsHD { Reservation_No = 77, Customer = new Entity.Customer(), Reservation_Amount = 200, VATLIN = 30, Reservation_Earnest = 50, Cash_Amount = 50, Card_Amount = 180 };

@@ -35,6 +35,7 @@ namespace ZalveRix.GUI.PROMO
             Controls.Add(dgLines);
             Controls.Add(pnlHead);
             Controls.SetChildIndex(dgLines, 0);
+            dgLines.DataBindingComplete += (s, e) => { if (dgLines.DataSource != null) Format_DG(); };
             FNew();
         }
 
@@ -71,6 +72,10 @@ namespace ZalveRix.GUI.PROMO
         {
             dgLines.DataSource = null;
             dgLines.DataSource = Lines;
+        }
+
+        void Format_DG()
+        {
             dgLines.Columns["PRONO"].Visible = dgLines.Columns["LK"].Visible = false;
             dgLines.Columns["PROLN"].HeaderText = "السطر";
             dgLines.Columns["ITMCODE"].HeaderText = "الكود";
