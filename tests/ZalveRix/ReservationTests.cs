@@ -83,6 +83,26 @@ namespace Tests
         }
 
         [Fact]
+        public void The_account_tree_picker_of_those_accounts_lists_the_sub_accounts_on_opening_and_hands_back_the_one_double_clicked()
+        {
+            db.Execute("INSERT INTO AccountsTable (Account_Number, Account_Name, levelid, parentid, FinalAccount, Account_State, isMain) VALUES (903, N'Res tree box', 2, 10, 1, '-', 0)");
+            char accSystem = DBL.AppSetting.ACCSYSTEM;
+            DBL.AppSetting.ACCSYSTEM = 'A';
+            var msgr = new global::ZalveRix.AdvAccounting.cMessenger();
+            using (var f = new global::ZalveRix.AdvAccounting.frmAccountSearch(ref msgr))
+            {
+                f.Show();
+                var lst = InvoiceDialogTests.All(f).OfType<System.Windows.Forms.ListBox>().Single();
+                var accounts = lst.Items.Cast<Entity.Accounting.cAccounts>().ToList();
+                Assert.DoesNotContain(accounts, a => a.isMain);
+                lst.SelectedItem = accounts.Single(a => a.Account_Number == 903);
+                typeof(System.Windows.Forms.Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(lst, new object[] { EventArgs.Empty });
+            }
+            DBL.AppSetting.ACCSYSTEM = accSystem;
+            Assert.Equal("Res tree box", msgr.Account_Name);
+        }
+
+        [Fact]
         public void Delivery_books_what_is_left_after_the_earnest_by_the_chosen_method()
         {
             var hd = new cReservationsHD { Reservation_No = 77, Customer = new Entity.Customer(), Reservation_Amount = 200, VATLIN = 30, Reservation_Earnest = 50, Cash_Amount = 50, Card_Amount = 180 };
