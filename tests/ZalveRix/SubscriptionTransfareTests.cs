@@ -57,14 +57,13 @@ namespace Tests
             Assert.Equal((901, new DateTime(2027, 1, 1)), (dst.INVNO, dst.E_Date));
         }
 
-        [Fact]
-        public void A_subscription_sold_from_the_fitness_menu_runs_its_days_from_the_invoice_date_and_the_transfer_screen_finds_it_by_mobile()
+        /// <summary>Sells item 1001 for 30 days to the member on the fitness menu's invoice screen; gives the invoice's ID.</summary>
+        int Sell(int member)
         {
             fx.Execute(@"insert into AccountsTable (Account_Number, Account_Name) values (9131, N'Gym box'), (9132, N'Gym revenue');
                 insert into BooksAccountsTable (Operation_ID, Book_ID, Company_no, Cr_ID, Db_ID) select 31, 1, 1,
                     (select Account_ID from AccountsTable where Account_Number = 9131), (select Account_ID from AccountsTable where Account_Number = 9132)
                 where not exists (select 1 from BooksAccountsTable where Operation_ID = 31)");
-            int member = Member("Sold member", "0533333331");
             using (var frm = (frmInvoices)AccountsTests.MenuForm("Transactions.frmInvoices", 31))
             {
                 frm.Show();
@@ -75,7 +74,14 @@ namespace Tests
                     InvoiceTests.AddLine(frm, 0, "1001", 30);
                     InvoiceTests.Call(frm, "btnSave_Click", null, EventArgs.Empty);
                 });
+                return Field<int>(frm, "Transaction_ID");
             }
+        }
+
+        [Fact]
+        public void A_subscription_sold_from_the_fitness_menu_runs_its_days_from_the_invoice_date_and_the_transfer_screen_finds_it_by_mobile()
+        {
+            Sell(Member("Sold member", "0533333331"));
             using (var frm = (frmTransfare)AccountsTests.MenuForm("GUI.Fitness.Subscription.frmTransfare", 0))
             {
                 frm.Show();
@@ -84,6 +90,18 @@ namespace Tests
                 Find(frm, "0533333331");
                 Assert.Equal(("Sold member", DateTime.Today.ToString("yyyy-MM-dd"), DateTime.Today.AddDays(30).ToString("yyyy-MM-dd")),
                     (Field<TextBox>(frm, "txtSName").Text, Field<TextBox>(frm, "txtSStart").Text, Field<TextBox>(frm, "txtSEnd").Text));
+            }
+        }
+
+        [Fact]
+        public void A_subscription_reopened_by_its_number_gets_back_its_accounts()
+        {
+            var hd = new DAL.TransactionsHD().getByTrID(Sell(Member("Reopened member", "0533333334")));
+            using (var frm = new frmInvoices(31, hd.Transaction_No, 1))
+            {
+                frm.Show();
+                Assert.Equal((hd.Cr_Account_ID, hd.Dt_Account_ID, new DAL.Accounting.Accounts().getAccount(hd.Cr_Account_ID).Account_Number.ToString()),
+                    (Field<int>(frm, "Cr_Ac_ID"), Field<int>(frm, "Db_Ac_ID"), Field<TextBox>(frm, "txtACNo").Text));
             }
         }
 

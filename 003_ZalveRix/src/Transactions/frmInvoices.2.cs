@@ -39,6 +39,7 @@ namespace ZalveRix.Transactions
                 switch (Invoice_Type_ID)
                 {
                     case 3:
+                    case 31:
                     {
                         pntPayment.Visible = true;
                         Cr_Ac_ID = int.Parse(TransTable.Rows[0]["Cr_Account_ID"].ToString());
