@@ -119,6 +119,36 @@ namespace Tests
         }
 
         [Fact]
+        public void A_sale_reopened_shows_its_saved_time_in_the_time_format()
+        {
+            int id, no;
+            using (var frm = new frmInvoices(3))
+            {
+                frm.Show();
+                Answering(() =>
+                {
+                    Call(frm, "btnNew_Click", null, EventArgs.Empty);
+                    AddLine(frm, 0, "1002", 1);
+                    Call(frm, "btnSave_Click", null, EventArgs.Empty);
+                });
+                id = Field<int>(frm, "Transaction_ID");
+                no = int.Parse(Field<TextBox>(frm, "txtTransactionNo").Text);
+            }
+            fx.Execute("update TransactionsTable set Tim = '23:55:00' where Transaction_ID = " + id);
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            DBL.AppCulture.Apply(); // the program's culture, as its start sets it
+            try
+            {
+                using (var frm = new frmInvoices(3, no, 1))
+                {
+                    frm.Show();
+                    Assert.Equal("23:55:00", Field<DateTimePicker>(Field<ZalveRix.CustomControl.DateTimeControl>(frm, "dtDate"), "dtpTime").Text);
+                }
+            }
+            finally { System.Globalization.CultureInfo.DefaultThreadCurrentCulture = null; System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+        }
+
+        [Fact]
         public void A_sale_of_50_80_is_kept_and_paid_at_50_80_on_a_fresh_database()
         {
             int id;

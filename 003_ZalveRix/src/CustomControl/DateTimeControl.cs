@@ -8,7 +8,7 @@ namespace ZalveRix.CustomControl
     public class DateTimeControl : UserControl
     {
         private readonly DateControl dtDate = new DateControl { Dock = DockStyle.Fill };
-        private readonly DateTimePicker dtpTime = new DateTimePicker { Format = DateTimePickerFormat.Time, ShowUpDown = true, Dock = DockStyle.Right, Width = 90 };
+        private readonly DateTimePicker dtpTime = new DateTimePicker { Format = DateTimePickerFormat.Custom, CustomFormat = global::DBL.AppSetting.TimFT, ShowUpDown = true, Dock = DockStyle.Right, Width = 90 };
 
         public DateTimeControl()
         {
