@@ -145,7 +145,7 @@ namespace Tests
         }
 
         [Fact]
-        public void A_drivers_phone_is_saved_and_shown_when_the_screen_opens_again()
+        public void A_driver_saved_twice_is_kept_once_and_shown_with_its_phone_under_the_screens_headers_when_it_opens_again()
         {
             using (var frm = new ZalveRix.GUI.frmCarDriverMng())
             {
@@ -155,12 +155,16 @@ namespace Tests
                 Field<TextBox>(frm, "txtDriverName").Text = "Khalid";
                 Field<TextBox>(frm, "txtPhone").Text = "0501234567";
                 frm.FSave();
+                frm.FSave();
             }
             using (var frm = new ZalveRix.GUI.frmCarDriverMng())
             {
                 frm.Show();
-                DataGridViewRow row = Field<DataGridView>(frm, "dgDrivers").Rows.Cast<DataGridViewRow>().Last(r => (string)r.Cells["DriverName"].Value == "Khalid");
+                DataGridView dg = Field<DataGridView>(frm, "dgDrivers");
+                DataGridViewRow row = dg.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["DriverName"].Value == "Khalid");
                 Assert.Equal("0501234567", row.Cells["Phone"].Value);
+                Field<TabControl>(frm, "mntb").SelectedIndex = 1;
+                Assert.Equal((false, "الإسم"), (dg.Columns["DriverID"].Visible, dg.Columns["DriverName"].HeaderText));
             }
         }
 

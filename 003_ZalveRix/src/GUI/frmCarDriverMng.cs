@@ -52,6 +52,7 @@ namespace ZalveRix.GUI
         public frmCarDriverMng()
         {
             InitializeComponent();
+            dgDrivers.DataBindingComplete += (s, e) => RefreshDriverDG();
             ki = false;
         }
         private void Do_Operations(object sender, EventArgs e)
@@ -161,7 +162,7 @@ namespace ZalveRix.GUI
             _CarObj.CarNumber = txtCarNumber.Text;
             _CarObj.Notes = txtCarNote.Text;
 
-            _CarDAL.PCars(_CarObj);
+            _CarObj.CarID = _CarDAL.PCars(_CarObj);
             Load_List('C');
         }
         private void Save_Driver()
@@ -171,7 +172,7 @@ namespace ZalveRix.GUI
             _Driver.Phone = txtPhone.Text;
             _Driver.Notes = txtDriverNote.Text;
 
-            _DriverDAL.PDriver(_Driver);
+            _Driver.DriverID = _DriverDAL.PDriver(_Driver);
             Load_List('D');
         }
 
