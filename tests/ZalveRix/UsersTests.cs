@@ -41,6 +41,19 @@ namespace Tests
         }
 
         [Fact]
+        public void Rights_ticked_in_the_grid_right_after_new_are_saved_with_the_new_user()
+        {
+            using (var frm = NewUser("Huda", "huda"))
+            {
+                DataGridViewRow row = Field<DataGridView>(frm, "dgMenuPermisions").Rows[0];
+                row.Cells["Can_Search"].Value = true;
+                frm.FSave();
+                var saved = new DAL.UserPermissions().ListUserPer(new Entity.User { ID = Field<Entity.cUsers>(frm, "UserObj").UserID });
+                Assert.Equal(new[] { ((Entity.UserPermissions)row.DataBoundItem).frmID }, saved.Select(p => p.frmID));
+            }
+        }
+
+        [Fact]
         public void A_new_user_logs_in_with_the_two_forms_ticked_and_a_taken_name_is_refused_naming_its_holder()
         {
             using (var frm = NewUser("Sara", "sara"))

@@ -350,6 +350,7 @@ public class frmUsers : frmParent
     public override void FNew()
     {
         FClear();
+        List_Permisions();
         FControl(State: true);
     }
 
