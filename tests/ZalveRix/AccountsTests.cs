@@ -507,6 +507,33 @@ namespace Tests
         }
 
         [Fact]
+        public void Main_accounts_made_in_the_chart_end_in_0_apart_from_the_sub_accounts_so_the_balance_sheet_runs_with_them()
+        {
+            DBL.AppSetting.ACCSYSTEM = 'A';
+            var chart = MenuForm("GUI.Accounts.frmAccounts", 0);
+            chart.Show();
+            TreeNode company = Field<TreeView>(chart, "trAccount").Nodes[0];
+            string Propose(int Parent, string Menu)
+            {
+                Call(chart, "Select_Account", company.Nodes.Cast<TreeNode>().Single(n => ((cAccounts)n.Tag).Account_Number == Parent));
+                Call(chart, Menu, null, EventArgs.Empty);
+                return Field<TextBox>(chart, "txtAccount_Number").Text;
+            }
+            string sub = Propose(30, "mnuNewAccount_Click"), main30 = Propose(30, "mnuNewMain_Click"), main = Propose(10, "mnuNewMain_Click");
+            Field<TextBox>(chart, "txtAccount_Name").Text = "Fixed assets";
+            Field<ComboBox>(chart, "cmbAcc_Desc").SelectedIndex = 0;
+            ((frmParent)chart).FSave();
+            chart.Close();
+            var sheet = MenuForm("GUI.Accounts.FinalReport.frmBalanceSheet", 0);
+            sheet.Show();
+            Field<TextBox>(sheet, "txtLevel").Text = "2";
+            Exception thrown = Record.Exception(() => Call(sheet, "btnExecute_Click", null, EventArgs.Empty));
+            sheet.Close();
+            fx.Execute("delete from AccountsTable where Account_Name = 'Fixed assets'");
+            Assert.Equal(("0", true, null), (main.Substring(2), main30 != sub, thrown));
+        }
+
+        [Fact]
         public void The_customer_card_of_the_account_tree_places_a_customer_under_the_seeded_customers_main_account()
         {
             DBL.AppSetting.ACCSYSTEM = 'A';

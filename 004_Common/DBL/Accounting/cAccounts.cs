@@ -7,7 +7,8 @@ namespace DBL.Accounting
     /// <summary>
     /// The chart of accounts as a tree, read once and again on ReloadAccounts. Level 0 is the
     /// company itself; an account's number begins with its parent's, a main account one digit
-    /// longer than its parent, a sub account TrAccLn digits long.
+    /// longer than its parent and ending in 0 (the reports take a main account's number less its
+    /// trailing zeros as its children's prefix), a sub account TrAccLn digits long.
     /// </summary>
     public class cAccounts
     {
@@ -52,9 +53,10 @@ namespace DBL.Accounting
             long Max = 0;
             foreach (Account x in getAccountsByParent(Parent_ID))
                 if (x.isMain == isMain) Max = Math.Max(Max, x.Account_Number);
-            if (Max > 0) return Max + 1;
+            int Step = isMain ? 10 : 1;
+            if (Max > 0) return Max + Step;
             int Len = isMain ? ParentNo.Length + 1 : Math.Max(AppSetting.TrAccLn, ParentNo.Length + 1);
-            return long.Parse(ParentNo.PadRight(Len, '0')) + 1;
+            return long.Parse(ParentNo.PadRight(Len, '0')) + Step;
         }
     }
 }
