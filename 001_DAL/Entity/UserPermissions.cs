@@ -1,3 +1,5 @@
+using System.ComponentModel;
+
 namespace Entity
 {
     public class UserPermissions
@@ -20,7 +22,7 @@ namespace Entity
         public int frmID { get; set; }
         public string frmName { get; set; }
         public int frmOptions { get; set; }
-        public bool isFavorite { get; set; }
+        [Browsable(false)] public bool isFavorite { get; set; }
         public int mnuID { get; set; }
         public string mnuIcon { get; set; }
         public int mnuLevel { get; set; }

@@ -41,6 +41,17 @@ namespace Tests
         }
 
         [Fact]
+        public void The_rights_grid_shows_only_the_columns_the_screen_names()
+        {
+            using (var frm = new frmUsers())
+            {
+                frm.Show();
+                var shown = Field<DataGridView>(frm, "dgMenuPermisions").Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.DataPropertyName);
+                Assert.Equal(new[] { "Can_Delete", "Can_Edit", "Can_Print", "Can_Save", "Can_Search", "frmAlise" }, shown.OrderBy(n => n, System.StringComparer.Ordinal));
+            }
+        }
+
+        [Fact]
         public void Rights_ticked_in_the_grid_right_after_new_are_saved_with_the_new_user()
         {
             using (var frm = NewUser("Huda", "huda"))
