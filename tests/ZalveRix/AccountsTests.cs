@@ -484,6 +484,25 @@ namespace Tests
         }
     
         [Fact]
+        public void A_simple_receipt_prints_from_the_chosen_account_to_the_users_box()
+        {
+            cAccounts box = Account("Printed box", "-"), customer = Account("Printed customer", "-");
+            cUserCookie.UserObj.Box_Acc_ID = box.Account_ID;
+            var receipt = (frmParent)MenuForm("GUI.Accounts.frmSimpleNotes", 5);
+            receipt.Show();
+            receipt.GetType().GetField("AccObj", Private).SetValue(receipt, customer);
+            Field<TextBox>(receipt, "txtAccount_Number").Text = customer.Account_Number.ToString();
+            Field<TextBox>(receipt, "txtAccountName").Text = customer.Account_Name;
+            Field<TextBox>(receipt, "txtAmount").Text = "30";
+            Field<ZalveRix.CustomControl.DateTimeControl>(receipt, "dt").CurrentDate();
+            receipt.FSave();
+            receipt.FPrint();
+            var print = Field<DBL.Printing.Notice.cNoticePrinting>(receipt, "notePrint");
+            receipt.Close();
+            Assert.Equal((customer.Account_Number.ToString(), customer.Account_Name, box.Account_Number.ToString(), box.Account_Name), (print.DbAccNo, print.DbAccName, print.CrAccNo, print.CrAccName));
+        }
+
+        [Fact]
         public void The_account_tree_keeps_the_company_its_one_root_beside_card_accounts_and_makes_a_sub_account_under_its_main_assets_account()
         {
             Account("Main Box", "-");

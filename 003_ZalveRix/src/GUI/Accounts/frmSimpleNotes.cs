@@ -364,10 +364,11 @@ namespace ZalveRix.GUI.Accounts
                 notePrint.INVNO = int.Parse(txtTransactionNo.Text);
                 notePrint.BOOKNO = BOOKNO;
                 notePrint.DATE = hdObj.Transaction_Dates;
-                notePrint.CrAccNo = this.txtAccount_Number.Text;
-                notePrint.CrAccName =this.txtAccountName.Text;
-                notePrint.DbAccNo = this.txtAccount_Number.Text;
-                notePrint.DbAccName = this.txtAccountName.Text;
+                Entity.TransactionsHD saved = hdDAL.getHD(hdObj.issyear, MOVMNT, BOOKNO, hdObj.Transaction_No);
+                notePrint.CrAccNo = saved.Cr_Account_NO.ToString();
+                notePrint.CrAccName = saved.Cr_Account_Name;
+                notePrint.DbAccNo = saved.Dt_Account_NO.ToString();
+                notePrint.DbAccName = saved.Dt_Account_Name;
                 notePrint.Amount = decimal.Parse(this.txtAmount.Text);
                 notePrint.Note = txtTitle.Text;
                 notePrint.AccountState = this.AccountState;
