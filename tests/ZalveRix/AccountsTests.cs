@@ -465,18 +465,26 @@ namespace Tests
             Assert.Empty(Listed());
         }
 
-        [Fact]
-        public void A_simple_receipt_keeps_the_users_box_on_the_Cr_side_and_the_chosen_account_on_the_Dt_side()
+        /// <summary>A simple receipt of Amount from the chosen account into the user's box, saved on the screen of the Accounts menu.</summary>
+        static frmParent SimpleReceipt(cAccounts customer, cAccounts box, string Amount)
         {
-            cAccounts box = Account("Simple box", "-"), customer = Account("Simple customer", "-");
             cUserCookie.UserObj.Box_Acc_ID = box.Account_ID;
             var receipt = (frmParent)MenuForm("GUI.Accounts.frmSimpleNotes", 5);
             receipt.Show();
             receipt.GetType().GetField("AccObj", Private).SetValue(receipt, customer);
             Field<TextBox>(receipt, "txtAccountName").Text = customer.Account_Name;
             Field<TextBox>(receipt, "txtAccount_Number").Text = customer.Account_Number.ToString();
-            Field<TextBox>(receipt, "txtAmount").Text = "80";
+            Field<TextBox>(receipt, "txtAmount").Text = Amount;
+            Field<ZalveRix.CustomControl.DateTimeControl>(receipt, "dt").CurrentDate();
             receipt.FSave();
+            return receipt;
+        }
+
+        [Fact]
+        public void A_simple_receipt_keeps_the_users_box_on_the_Cr_side_and_the_chosen_account_on_the_Dt_side()
+        {
+            cAccounts box = Account("Simple box", "-"), customer = Account("Simple customer", "-");
+            var receipt = SimpleReceipt(customer, box, "80");
             var hd = Field<Entity.TransactionsHD>(receipt, "hdObj");
             receipt.Close();
             var saved = new DAL.TransactionsHD().getHD(cUserCookie.Year, 5, 1, hd.Transaction_No);
@@ -487,15 +495,7 @@ namespace Tests
         public void A_simple_receipt_prints_from_the_chosen_account_to_the_users_box()
         {
             cAccounts box = Account("Printed box", "-"), customer = Account("Printed customer", "-");
-            cUserCookie.UserObj.Box_Acc_ID = box.Account_ID;
-            var receipt = (frmParent)MenuForm("GUI.Accounts.frmSimpleNotes", 5);
-            receipt.Show();
-            receipt.GetType().GetField("AccObj", Private).SetValue(receipt, customer);
-            Field<TextBox>(receipt, "txtAccount_Number").Text = customer.Account_Number.ToString();
-            Field<TextBox>(receipt, "txtAccountName").Text = customer.Account_Name;
-            Field<TextBox>(receipt, "txtAmount").Text = "30";
-            Field<ZalveRix.CustomControl.DateTimeControl>(receipt, "dt").CurrentDate();
-            receipt.FSave();
+            var receipt = SimpleReceipt(customer, box, "30");
             receipt.FPrint();
             var print = Field<DBL.Printing.Notice.cNoticePrinting>(receipt, "notePrint");
             receipt.Close();
