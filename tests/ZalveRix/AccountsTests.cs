@@ -465,24 +465,43 @@ namespace Tests
             Assert.Empty(Listed());
         }
 
-        [Fact]
-        public void A_simple_receipt_keeps_the_users_box_on_the_Cr_side_and_the_chosen_account_on_the_Dt_side()
+        /// <summary>A simple receipt of Amount from the chosen account into the user's box, saved on the screen of the Accounts menu.</summary>
+        static frmParent SimpleReceipt(cAccounts customer, cAccounts box, string Amount)
         {
-            cAccounts box = Account("Simple box", "-"), customer = Account("Simple customer", "-");
             cUserCookie.UserObj.Box_Acc_ID = box.Account_ID;
             var receipt = (frmParent)MenuForm("GUI.Accounts.frmSimpleNotes", 5);
             receipt.Show();
             receipt.GetType().GetField("AccObj", Private).SetValue(receipt, customer);
             Field<TextBox>(receipt, "txtAccountName").Text = customer.Account_Name;
             Field<TextBox>(receipt, "txtAccount_Number").Text = customer.Account_Number.ToString();
-            Field<TextBox>(receipt, "txtAmount").Text = "80";
+            Field<TextBox>(receipt, "txtAmount").Text = Amount;
+            Field<ZalveRix.CustomControl.DateTimeControl>(receipt, "dt").CurrentDate();
             receipt.FSave();
+            return receipt;
+        }
+
+        [Fact]
+        public void A_simple_receipt_keeps_the_users_box_on_the_Cr_side_and_the_chosen_account_on_the_Dt_side()
+        {
+            cAccounts box = Account("Simple box", "-"), customer = Account("Simple customer", "-");
+            var receipt = SimpleReceipt(customer, box, "80");
             var hd = Field<Entity.TransactionsHD>(receipt, "hdObj");
             receipt.Close();
             var saved = new DAL.TransactionsHD().getHD(cUserCookie.Year, 5, 1, hd.Transaction_No);
             Assert.Equal((box.Account_ID, customer.Account_ID, 80m), (saved.Cr_Account_ID, saved.Dt_Account_ID, saved.Transaction_Amount));
         }
     
+        [Fact]
+        public void A_simple_receipt_prints_from_the_chosen_account_to_the_users_box()
+        {
+            cAccounts box = Account("Printed box", "-"), customer = Account("Printed customer", "-");
+            var receipt = SimpleReceipt(customer, box, "30");
+            receipt.FPrint();
+            var print = Field<DBL.Printing.Notice.cNoticePrinting>(receipt, "notePrint");
+            receipt.Close();
+            Assert.Equal((customer.Account_Number.ToString(), customer.Account_Name, box.Account_Number.ToString(), box.Account_Name), (print.DbAccNo, print.DbAccName, print.CrAccNo, print.CrAccName));
+        }
+
         [Fact]
         public void The_account_tree_keeps_the_company_its_one_root_beside_card_accounts_and_makes_a_sub_account_under_its_main_assets_account()
         {
