@@ -492,14 +492,14 @@ namespace Tests
         }
     
         [Fact]
-        public void A_simple_receipt_prints_from_the_chosen_account_to_the_users_box()
+        public void A_simple_receipt_prints_its_title_and_from_the_chosen_account_to_the_users_box()
         {
             cAccounts box = Account("Printed box", "-"), customer = Account("Printed customer", "-");
             var receipt = SimpleReceipt(customer, box, "30");
             receipt.FPrint();
             var print = Field<DBL.Printing.Notice.cNoticePrinting>(receipt, "notePrint");
             receipt.Close();
-            Assert.Equal((customer.Account_Number.ToString(), customer.Account_Name, box.Account_Number.ToString(), box.Account_Name), (print.DbAccNo, print.DbAccName, print.CrAccNo, print.CrAccName));
+            Assert.Equal(("سند قبض", customer.Account_Number.ToString(), customer.Account_Name, box.Account_Number.ToString(), box.Account_Name), (print.TTitle, print.DbAccNo, print.DbAccName, print.CrAccNo, print.CrAccName));
         }
 
         [Fact]

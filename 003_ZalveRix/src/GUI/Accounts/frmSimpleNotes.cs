@@ -361,6 +361,7 @@ namespace ZalveRix.GUI.Accounts
             {
                 Entity.Printing.cPrinterSettings MySetting = new Entity.Printing.cPrinterSettings();
                 notePrint.MOVMNT = hdObj.Operation_ID;
+                notePrint.TTitle = lblTitle.Text;
                 notePrint.INVNO = int.Parse(txtTransactionNo.Text);
                 notePrint.BOOKNO = BOOKNO;
                 notePrint.DATE = hdObj.Transaction_Dates;
