@@ -440,7 +440,11 @@ public partial class Engine : IDisposable
             {
                 var cols = new List<ColInfo>();
                 var rows = new List<object[]>();
-                for (int i = 0; i < r.FieldCount; i++) cols.Add(new ColInfo { Name = r.GetName(i), SqlType = DeclType(r, i) is "" && types?.Length > i ? types[i] ?? "" : DeclType(r, i) });
+                for (int i = 0; i < r.FieldCount; i++)
+                {
+                    string type = DeclType(r, i);
+                    cols.Add(new ColInfo { Name = r.GetName(i), SqlType = type is "" && types?.Length > i ? types[i] ?? "" : type });
+                }
                 while (r.Read())
                 {
                     var row = new object[r.FieldCount];
