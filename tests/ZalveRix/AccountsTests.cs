@@ -340,6 +340,23 @@ namespace Tests
         }
     
         [Fact]
+        public void The_account_picker_hands_back_the_account_found_by_part_of_its_name_under_the_headers_of_the_whole_list()
+        {
+            cAccounts acc = Account("Found by keyword", "-");
+            var msgr = new ZalveRix.Accounts.cMessenger();
+            using (var picker = new ZalveRix.Accounts.frmAccountSearch(ref msgr))
+            {
+                picker.Show();
+                Field<TextBox>(picker, "txtKeyword").Text = "by keyw";
+                var dg = Field<DataGridView>(picker, "dgSearchResult");
+                Assert.Equal(("رقم الحساب", false), (dg.Columns[1].HeaderText, dg.Columns[4].Visible));
+                dg.CurrentCell = dg.Rows[0].Cells[2];
+                Call(picker, "dgSearchResult_CellDoubleClick", null, new DataGridViewCellEventArgs(2, 0));
+            }
+            Assert.Equal((acc.Account_ID, acc.Account_Number, "Found by keyword"), (msgr.Account_ID, msgr.Account_Number, msgr.Account_Name));
+        }
+
+        [Fact]
         public void A_receipt_prints_its_title_and_from_the_customer_to_the_box()
         {
             cAccounts customer = Account("Printed receipt customer", "-"), box = Account("Printed receipt box", "-");

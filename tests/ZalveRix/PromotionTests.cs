@@ -15,24 +15,31 @@ namespace Tests
 
         static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
 
+        /// <summary>The promotion screen, shown to the admin, with the items of the group picked at 10% off.</summary>
+        static global::ZalveRix.GUI.PROMO.frmPromo Promo(string group)
+        {
+            global::ZalveRix.cUserCookie.UserObj = new Entity.User { ID = 1 };
+            DBL.cPermissionsTool.UserPermissionList = new global::DAL.UserPermissions().getUserPer(new Entity.User { ID = 1, AppNo = global::ZalveRix.cUserCookie.AppNO });
+            var frm = new global::ZalveRix.GUI.PROMO.frmPromo();
+            frm.Show();
+            InvoiceDialogTests.Answering<global::ZalveRix.GUI.PROMO.frmItemsList>(l =>
+            {
+                Field<FlowLayoutPanel>(l, "pnlGroups").Controls.OfType<Button>().Single(b => b.Text == group).PerformClick();
+                Field<TextBox>(l, "txtAmount").Text = "10";
+                Field<Button>(l, "button1").PerformClick();
+            }, () => InvoiceDialogTests.Call(frm, "Add_Items"));
+            return frm;
+        }
+
         [Fact]
         public void A_promotion_of_the_items_picked_is_saved_found_by_its_number_and_sold_at_its_price_on_the_POS()
         {
             db.Execute("INSERT INTO ItemsGroupsTable (ItemGroupName) VALUES (N'Promo group')");
             db.Execute(@"INSERT INTO ItemsTable (ItemCode, ItemDescription, UnitID, QtyinUnite, SalesPrice, MinPrice, ItemBPrice, ItemLastCost, GroupID, ISVAT)
                 SELECT c.code, c.code, 1, 1, c.price, 1, 1, 1, g.ID, 0 FROM (SELECT 'T-PRO1' AS code, 10 AS price UNION ALL SELECT 'T-PRO2', 20) c, ItemsGroupsTable g WHERE g.ItemGroupName = N'Promo group'");
-            global::ZalveRix.cUserCookie.UserObj = new Entity.User { ID = 1 };
-            DBL.cPermissionsTool.UserPermissionList = new global::DAL.UserPermissions().getUserPer(new Entity.User { ID = 1, AppNo = global::ZalveRix.cUserCookie.AppNO });
             int no;
-            using (var frm = new global::ZalveRix.GUI.PROMO.frmPromo())
+            using (var frm = Promo("Promo group"))
             {
-                frm.Show();
-                InvoiceDialogTests.Answering<global::ZalveRix.GUI.PROMO.frmItemsList>(l =>
-                {
-                    Field<FlowLayoutPanel>(l, "pnlGroups").Controls.OfType<Button>().Single(b => b.Text == "Promo group").PerformClick();
-                    Field<TextBox>(l, "txtAmount").Text = "10";
-                    Field<Button>(l, "button1").PerformClick();
-                }, () => InvoiceDialogTests.Call(frm, "Add_Items"));
                 frm.FSave();
                 no = Field<int>(frm, "PRONO");
                 frm.FNew();
@@ -52,6 +59,28 @@ namespace Tests
             Assert.Equal(18m, lines.Single().Item_Price);
             lines.Clear();
             pos.Close();
+        }
+
+        [Fact]
+        public void A_promotion_of_three_items_loses_its_last_line_and_another_and_reloads_with_the_one_left()
+        {
+            db.Execute("INSERT INTO ItemsGroupsTable (ItemGroupName) VALUES (N'Promo three')");
+            db.Execute(@"INSERT INTO ItemsTable (ItemCode, ItemDescription, UnitID, QtyinUnite, SalesPrice, MinPrice, ItemBPrice, ItemLastCost, GroupID, ISVAT)
+                SELECT c.code, c.code, 1, 1, 10, 1, 1, 1, g.ID, 0 FROM (SELECT 'T-PRD1' AS code UNION ALL SELECT 'T-PRD2' UNION ALL SELECT 'T-PRD3') c, ItemsGroupsTable g WHERE g.ItemGroupName = N'Promo three'");
+            using (var frm = Promo("Promo three"))
+            {
+                var dg = Field<DataGridView>(frm, "dgLines");
+                foreach (int row in new[] { 2, 0 })
+                {
+                    dg.CurrentCell = dg.Rows[row].Cells["ITMCODE"];
+                    InvoiceDialogTests.Call(frm, "Delete_Line");
+                }
+                frm.FSave();
+                int no = Field<int>(frm, "PRONO");
+                frm.FNew();
+                InvoiceDialogTests.Call(frm, "Show_Promo", no);
+                Assert.Equal(new[] { "T-PRD2" }, dg.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["ITMCODE"].Value));
+            }
         }
 
         [Fact]

@@ -57,6 +57,7 @@ namespace ZalveRix.Accounts
         {
             DataTable dt = null;
             dt = dbObj.SearchAccount(txtKeyword.Text);
+            dt.Columns["ISMAIN"].ColumnName = "isMain";
             return dt;
         }
         #endregion

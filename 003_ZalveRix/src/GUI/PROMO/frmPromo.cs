@@ -71,7 +71,7 @@ namespace ZalveRix.GUI.PROMO
         void Fill()
         {
             dgLines.DataSource = null;
-            dgLines.DataSource = Lines;
+            dgLines.DataSource = Lines.ToList();
         }
 
         void Format_DG()
