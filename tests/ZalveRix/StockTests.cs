@@ -96,12 +96,12 @@ namespace Tests
                 Answering<ZalveRix.inventory.frmAdd>(add =>
                 {
                     var boxes = add.Controls[0].Controls;
-                    boxes[0].Text = "IC-LOC";
+                    boxes[1].Text = "IC-LOC";
                     foreach (var (code, qty) in new[] { ("IC-A", 4m), ("IC-B", 12m) })
                     {
-                        boxes[1].Text = code;
-                        ((NumericUpDown)boxes[2]).Value = qty;
-                        ((Button)boxes[4]).PerformClick();
+                        boxes[3].Text = code;
+                        ((NumericUpDown)boxes[5]).Value = qty;
+                        ((Button)boxes[8]).PerformClick();
                     }
                     add.Close();
                 }, () => Click(frm, "btnAddToPapers_Click"));

@@ -17,6 +17,14 @@ namespace ZalveRix.Items
         protected override void FSearch()
         {
             dgResults.DataSource = new DAL.ItemGroup().Find(txtKeyword.Text.Trim());
+            FFormat();
+        }
+
+        protected override void FFormat()
+        {
+            foreach (System.Windows.Forms.DataGridViewColumn c in dgResults.Columns) c.Visible = c.Name == "ItemGroupName";
+            dgResults.Columns["ItemGroupName"].HeaderText = "اسم المجموعة";
+            dgResults.Columns["ItemGroupName"].Width = 200;
         }
 
         protected override void SelectObject()

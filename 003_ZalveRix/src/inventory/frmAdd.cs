@@ -35,9 +35,10 @@ namespace ZalveRix.inventory
                 txtCode.Clear();
                 txtCode.Focus();
             };
-            var pnl = new FlowLayoutPanel { Dock = DockStyle.Fill, FlowDirection = FlowDirection.TopDown, RightToLeft = RightToLeft.Yes };
-            pnl.Controls.AddRange(new Control[] { txtLoc, txtCode, numQty, numExp, btn });
-            Load += (s, e) => txtLoc.Visible = UTIME == 0;
+            var lblLoc = new Label { Text = "الموقع" };
+            var pnl = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, RightToLeft = RightToLeft.Yes };
+            pnl.Controls.AddRange(new Control[] { lblLoc, txtLoc, new Label { Text = "الباركود" }, txtCode, new Label { Text = "الكمية" }, numQty, new Label { Text = "تاريخ الانتهاء" }, numExp, btn });
+            Load += (s, e) => lblLoc.Visible = txtLoc.Visible = UTIME == 0;
             Controls.Add(pnl);
             AcceptButton = btn;
         }
