@@ -167,15 +167,27 @@ namespace Tests
         }
 
         [Fact]
-        public void Labels_print_each_item_and_the_label_printers_list_the_default_classes()
+        public void Labels_print_each_item_its_quantity_typed_with_Return_times_and_the_label_printers_list_the_default_classes()
         {
             var list = new DAL.cPrinterSettings().listPrinters(Set(new Entity.Printing.cPrinterSettings(), 2, "PC-NEW"));
             Assert.Equal(new[] { "Printing.Lables.cPrintLable", "Printing.Lables.ValidityLables" }, list.Rows.Cast<DataRow>().Select(r => r["Class"].ToString()));
             using (var f = new global::ZalveRix.Items.frmBarcodePrinting())
             {
                 f.Show();
-                Field<DataTable>(f, "dtItems").Rows.Add("1001", "Water", 2, 1.5);
+                var found = Field<DataGridView>(f, "dgSearchResults");
+                var labels = Field<DataGridView>(f, "dgItemToPrint");
+                Field<Button>(f, "btnSearch").PerformClick();
+                foreach (var (row, qty) in new[] { (0, "3"), (1, "2") })
+                {
+                    found.CurrentCell = found["ItemCode", row];
+                    Field<Button>(f, "btnAddToList").PerformClick();
+                    labels.CurrentCell = labels["LableQty", row];
+                    labels.BeginEdit(true);
+                    labels.EditingControl.Text = qty;
+                    typeof(DataGridView).GetMethod("ProcessDialogKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(labels, new object[] { Keys.Enter });
+                }
                 Printed(() => Field<Button>(f, "btnPrint").PerformClick());
+                Assert.Equal(new[] { "1001", "1001", "1001", "1002", "1002" }, Field<DataTable>(f, "dtItemToPrint").Rows.Cast<DataRow>().Select(r => r["ItemCode"].ToString()));
             }
         }
     }

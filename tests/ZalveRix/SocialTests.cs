@@ -185,7 +185,7 @@ namespace Tests
         }
 
         [Fact]
-        public void The_machines_grid_shows_the_machine_with_whatsapp_on_in_green()
+        public void The_machines_grid_shows_just_its_two_named_columns_and_the_machine_with_whatsapp_on_in_green()
         {
             new DAL.Machines().FSave(new Entity.Machines { MCNO = "8", PC_NO = "PC-WA", MC_Name = "Till 8" });
             new DAL.MCSettings().Save(new Entity.MCSettings { PCID = "PC-WA", SettingName = "EnWhatsUp", SettingValue = "True" });
@@ -193,9 +193,9 @@ namespace Tests
             {
                 frm.Show();
                 Field<TabControl>(frm, "SetMnu").SelectedTab = Field<TabPage>(frm, "tbSocial");
-                Field<Button>(frm, "btnWhatsStasRefresh").PerformClick();
                 DataGridViewRow row = Field<DataGridView>(frm, "dgMcList").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["PC_NO"].Value.ToString() == "PC-WA");
                 Assert.Equal(System.Drawing.Color.LightGreen, row.DefaultCellStyle.BackColor);
+                Assert.Equal(new[] { "الرقم", "الجهاز" }, Field<DataGridView>(frm, "dgMcList").Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.HeaderText));
             }
         }
     }

@@ -58,6 +58,7 @@ namespace ZalveRix.Items
             // 
             // dgItemToPrint
             // 
+            this.dgItemToPrint.AllowUserToAddRows = false;
             this.dgItemToPrint.BackgroundColor = System.Drawing.Color.FromArgb(226, 222, 208);
             this.dgItemToPrint.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dgItemToPrint.Location = new System.Drawing.Point(12, 214);

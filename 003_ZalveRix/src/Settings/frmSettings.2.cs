@@ -47,6 +47,7 @@ namespace ZalveRix.Settings
         public frmSettings()
         {
             InitializeComponent();
+            dgMcList.DataBindingComplete += (s, e) => { Format_McList(); List_WhatsApp_Enable(); };
         }
 
         private void frmSettings_Load(object sender, EventArgs e)

@@ -686,10 +686,17 @@ namespace ZalveRix.Settings
             }
 
             dgMcList.DataSource = _OnMachiene;
+            Format_McList();
+        }
 
+        /// <summary>
+        /// Set again whenever the grid binds (with the rows' colours), as Mono regenerates its columns and rows when the hidden tab's grid is created.
+        /// </summary>
+        private void Format_McList()
+        {
             // Columns are set up only when the list has rows; PC_NO and PC_ID stay bound but
             // hidden.
-            if (_OnMachiene?.Count > 0)
+            if (dgMcList.Rows.Count > 0)
             {
                 dgMcList.Columns["PC_NO"].Visible = false;
                 dgMcList.Columns["PC_ID"].Visible = false;
