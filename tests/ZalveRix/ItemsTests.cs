@@ -196,6 +196,26 @@ namespace Tests
         }
 
         [Fact]
+        public void Two_edits_in_a_row_log_each_edits_own_old_price_and_description()
+        {
+            int id = NewItem("T-TWICE", 27, 4);
+            using (var card = new frmAddItem(id))
+            {
+                card.Show();
+                foreach (var (price, desc) in new[] { ("30", "Tea"), ("31", "Green tea") })
+                {
+                    Field<Button>(card, "btnEdit").PerformClick();
+                    Field<TextBox>(card, "txtDescriptions").Text = desc;
+                    Field<TextBox>(card, "txtSalesPrice").Text = price;
+                    Field<Button>(card, "btnSave").PerformClick();
+                }
+            }
+
+            Assert.Equal(new[] { "27>30", "30>31" }, fx.Query("SELECT oldpric, newpric FROM stPricLogs WHERE item_ID = " + id + " ORDER BY ID").Rows.Cast<DataRow>().Select(r => $"{decimal.Parse(r[0].ToString()):0}>{decimal.Parse(r[1].ToString()):0}"));
+            Assert.Equal(new[] { "T-TWICE>Tea", "Tea>Green tea" }, fx.Query("SELECT Old_Desc, New_Desc FROM stDescLogs WHERE item_ID = " + id + " ORDER BY ID").Rows.Cast<DataRow>().Select(r => r[0] + ">" + r[1]));
+        }
+
+        [Fact]
         public void Converting_two_items_into_a_third_moves_their_stock_and_prints_the_conversions_cost()
         {
             int oil = NewItem("T-OIL", 10, 2), flour = NewItem("T-FLOUR", 10, 5), cake = NewItem("T-CAKE", 30, 0);

@@ -1081,6 +1081,10 @@ namespace ZalveRix.Items
 
                                     if (this._Old_Desc!=txtDescriptions.Text.Trim())
                                         Add_Desc_Log();
+                                    _Old_Item_Code = itmObj.ItemCode;
+                                    _Old_Desc = itmObj.ItemDescription;
+                                    _Old_SPrice = Price;
+                                    _Old_MSPrice = MinPrice;
                                 }
                                 else
                                 System.Windows.Forms.MessageBox.Show(msgItemCode, "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);

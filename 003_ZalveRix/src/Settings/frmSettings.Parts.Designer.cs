@@ -198,11 +198,11 @@ namespace ZalveRix.Settings
             SetupTab(tbSala, "tbSala", "سلة");
             groupBox85.Text = "بيانات الربط";
             label205.Text = "Client ID :";
-            txtClientID.Width = 400;
+            txtClientID.Width = 480;
             label206.Text = "Client Secret :";
-            txtClientSecKey.Width = 400;
+            txtClientSecKey.Width = 480;
             label207.Text = "Redirect URI :";
-            txtRedirect_uri.Width = 400;
+            txtRedirect_uri.Width = 480;
             txtSecToken.Width = 400;
             btnSalaToken.Text = "طلب الرمز";
             btnSalaToken.Click += new EventHandler(this.btnSalaToken_Click);
