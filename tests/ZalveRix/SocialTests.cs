@@ -160,6 +160,8 @@ namespace Tests
                     con.Open();
                     id = (int)cmd.ExecuteScalar();
                 }
+                cUserCookie.UserObj = new Entity.User { ID = 1 }; // the card shows its tabs by the user's rights
+                DBL.cPermissionsTool.UserPermissionList = new DAL.UserPermissions().getUserPer(new Entity.User { ID = 1, AppNo = cUserCookie.AppNO });
                 using (var card = new ZalveRix.Items.frmAddItem(id))
                 {
                     card.Show();
