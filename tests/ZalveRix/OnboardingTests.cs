@@ -5,6 +5,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -104,8 +105,8 @@ namespace Tests
             Assert.True(sig.SetX509Cert(ZATCA.DBL.Certificate.Load(new ZATCA.Entity.CSR { Cer = cert.CERTIFICATE, pk = cert.PRIVATEKEY }), true), sig.LastErrorText);
         }
 
-        [Fact]
-        public void A_simplified_sale_of_the_invoice_screen_is_reported_at_once_and_keeps_its_QR()
+        /// <summary>Onboards machine 7 and logs in on it as the main window does, the invoices simplified.</summary>
+        void OnboardTill7()
         {
             Onboard();
             new InvoiceTests(fx); // logs in and books the sales accounts
@@ -113,30 +114,83 @@ namespace Tests
             DBL.AppSetting.Load_Settings();
             global::ZalveRix.cUserCookie.MCNO = "7";
             DBL.ZATCA.Cookies.Load_Zatca_Setting("7"); // as the main window does at login
-            int id;
-            using (var frm = new global::ZalveRix.Transactions.frmInvoices(3))
+        }
+
+        /// <summary>Saves and posts a new invoice of the operation on the invoice screen, of 1001×2 or, given a sale's number, returning it; returns its header and the QR its print took.</summary>
+        static (Entity.TransactionsHD hd, string qr) Save(int op, int sale = 0)
+        {
+            string prints = Directory.CreateDirectory(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Prints")).FullName;
+            int printed = Directory.GetFiles(prints).Length;
+            using (var frm = new global::ZalveRix.Transactions.frmInvoices(op))
             {
                 frm.Show();
                 InvoiceTests.Answering(() =>
                 {
                     InvoiceTests.Call(frm, "btnNew_Click", null, EventArgs.Empty);
-                    InvoiceTests.AddLine(frm, 0, "1001", 2);
+                    if (sale > 0) InvoiceTests.Call(frm, "mnuLoadSalesInvoice_Click_1", null, EventArgs.Empty);
+                    else InvoiceTests.AddLine(frm, 0, "1001", 2);
                     InvoiceTests.Call(frm, "btnSave_Click", null, EventArgs.Empty);
-                });
-                id = InvoiceTests.Field<int>(frm, "Transaction_ID");
+                }, sale);
+                // a reported invoice prints once the stand-in has answered
+                for (int n = 0; n < 300 && Directory.GetFiles(prints).Length == printed; n++) { Application.DoEvents(); Thread.Sleep(100); }
+                return (new DAL.TransactionsHD().getByTrID(InvoiceTests.Field<int>(frm, "Transaction_ID")), InvoiceTests.Field<DBL.Printing.Invoice.cPrintInvoice>(frm, "InvoiceDoc").QR);
             }
-            Entity.TransactionsHD hd = new DAL.TransactionsHD().getByTrID(id);
+        }
+
+        /// <summary>The e-invoice row of the saved invoice once the stand-in has it (or after 30 s).</summary>
+        static Entity.Zatca.EInvoice Reported(Entity.TransactionsHD hd)
+        {
             Entity.Zatca.EInvoice einv = null;
             for (int n = 0; n < 300 && einv?.STATUS != true; n++)
             {
                 Application.DoEvents();
                 Thread.Sleep(100);
-                einv = new DAL.ZATCA.EInvoice().getEInvoice(hd.issyear, 3, hd.Transaction_Dates, 7, hd.Transaction_No);
+                einv = new DAL.ZATCA.EInvoice().getEInvoice(hd.issyear, hd.Operation_ID, hd.Transaction_Dates, 7, hd.Transaction_No);
             }
+            return einv;
+        }
+
+        [Fact]
+        public void A_simplified_sale_of_the_invoice_screen_is_reported_at_once_and_keeps_its_QR()
+        {
+            OnboardTill7();
+            var (hd, _) = Save(3);
+            Entity.Zatca.EInvoice einv = Reported(hd);
 
             Assert.Equal((true, 'S', hd.UUID), (einv.STATUS, einv.INVTYPE, einv.UIID));
             Assert.False(string.IsNullOrEmpty(einv.QR));
             Assert.True(File.Exists(Path.Combine(data, "reported_" + hd.UUID + ".xml")));
+        }
+
+        [Fact]
+        public void Purchases_are_not_reported_and_the_sales_around_them_chain_their_ICVs_and_hashes()
+        {
+            OnboardTill7();
+            var sale = Save(3);
+            var purchase = Save(1);
+            var credit = Save(7);
+            var purchaseReturn = Save(2);
+            var saleReturn = Save(4, sale.hd.Transaction_No);
+
+            foreach (var (hd, qr) in new[] { purchase, purchaseReturn })
+            {
+                Assert.True(hd.IsPosted);
+                Assert.Null(new DAL.ZATCA.EInvoice().getEInvoice(hd.issyear, hd.Operation_ID, hd.Transaction_Dates, 7, hd.Transaction_No));
+                Assert.True(string.IsNullOrEmpty(qr));
+            }
+            Entity.Zatca.EInvoice prev = null;
+            foreach (var (hd, qr) in new[] { sale, credit, saleReturn })
+            {
+                Entity.Zatca.EInvoice einv = Reported(hd);
+                Assert.Equal((true, hd.UUID, einv.QR), (einv.STATUS, einv.UIID, qr));
+                if (prev != null)
+                {
+                    Assert.Equal(prev.ICV + 1, einv.ICV);
+                    Assert.Contains(prev.INVHASH, Encoding.UTF8.GetString(Convert.FromBase64String(einv.INVOICE)));
+                }
+                prev = einv;
+            }
+            Assert.Empty(Directory.GetFiles(data).Where(f => f.Contains(purchase.hd.UUID) || f.Contains(purchaseReturn.hd.UUID)));
         }
     }
 }

@@ -15,13 +15,17 @@ namespace DBL.ZATCA
             cac = "urn:oasis:names:specification:ubl:schema:xsd:CommonAggregateComponents-2",
             cbc = "urn:oasis:names:specification:ubl:schema:xsd:CommonBasicComponents-2";
 
+        /// <summary>The documents the company issues as seller: the sales, their returns and the debit note, whose invoices the Reporter sends (DAL ListVATINVOICE).</summary>
+        static readonly int[] SellerDocuments = { 3, 7, 4, 20, 35 };
+
         /// <summary>
-        /// Null when e-invoicing or VAT is off or the operation carries no VAT. Otherwise the invoice
+        /// Null when e-invoicing or VAT is off or the operation carries no VAT or is no document the company issues as seller
+        /// (a purchase is the supplier's invoice). Otherwise the invoice
         /// is chained to the machine's previous one (ICV + 1, its hash), saved unsent, and returned.
         /// </summary>
         public global::ZATCA.Entity.Invoice Create(Entity.TransactionsHD hd, List<Entity.TransactionDT> Lines, Entity.Accounting.cAccounts Account, Entity.Customer Customer)
         {
-            if (!AppSetting.ZATCA || !VAT.VATOBJ.ISVAT || !VAT.ISVATTransaction(hd.Operation_ID)) return null;
+            if (!AppSetting.ZATCA || !VAT.VATOBJ.ISVAT || !VAT.ISVATTransaction(hd.Operation_ID) || Array.IndexOf(SellerDocuments, hd.Operation_ID) < 0) return null;
             DAL.ZATCA.EInvoice dal = new DAL.ZATCA.EInvoice();
             Entity.Zatca.EInvoice prev = dal.getPreviceInvoice(hd.issyear, hd.Transaction_Dates, hd.MCNO, hd.Operation_ID.ToString());
             Entity.ComponyInfo comp = Cookies.CompInfo ?? GSingleTone.companyinfo ?? new Entity.ComponyInfo();
