@@ -15,9 +15,11 @@ namespace ZalveRix.inventory
             ClientSize = new System.Drawing.Size(280, 160);
             var txtLoc = new TextBox();
             var txtCode = new TextBox();
-            var numQty = new NumericUpDown { Maximum = 100000000, DecimalPlaces = 3 };
-            var numExp = new NumericUpDown { Maximum = 99999999 };
+            var numQty = new NumericUpDown { Maximum = 100000000, DecimalPlaces = 3, RightToLeft = RightToLeft.No };
+            var numExp = new NumericUpDown { Maximum = 99999999, RightToLeft = RightToLeft.No };
             var btn = new Button { Text = "إضافة" };
+            // entering a box selects its text to be typed over, as on Windows; the space first ends Mono's own reformatting of the box, after which a single digit typed would not count as an edit
+            foreach (var num in new[] { numQty, numExp }) num.Enter += (s, e) => { num.Text += " "; num.Select(0, num.Text.Length); };
             btn.Click += (s, e) =>
             {
                 if (txtCode.Text.Trim() == "") return;
