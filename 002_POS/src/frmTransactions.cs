@@ -2358,11 +2358,12 @@ namespace POS
                 int xsn = 1;
 
                 // Loaded lines get ID 0 so they save as new rows, and they take the default
-                // warehouse instead of the original one.
+                // warehouse instead of the original one. Their totals include VAT and TAX1LIN, as on entry.
                 foreach (Entity.TransactionDT dt in frm.SelectedItems)
                 {
                     dt.INVLN = xsn;
                     dt.ID = 0;
+                    dt.Item_Total = (dt.Item_Price + dt.VATAMT + dt.TAX1LIN) * dt.Item_qty;
 
                     dt.WH_NO = DefaultWH.wh_no;
                     dt.WH_DESC = DefaultWH.wh_desc;

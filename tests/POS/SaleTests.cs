@@ -127,7 +127,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Return_of_one_sold_line_is_linked_to_the_sale_and_puts_the_stock_back()
+        public void Return_of_one_sold_line_shows_it_with_VAT_is_linked_to_the_sale_and_puts_the_stock_back()
         {
             var saleForm = Open(3, "1002", "1003");
             int sale = SaveNo(saleForm);
@@ -142,6 +142,7 @@ namespace Tests
                 Call(l, "btnLoad_Click", null, EventArgs.Empty);
             });
             Call(ret, "LoadInvoice");
+            Assert.Equal(7.475m, Assert.Single(Field<List<TransactionDT>>(ret, "dtList")).Item_Total);
             int no = SaveNo(ret);
 
             TransactionsHD hd = new DAL.TransactionsHD().getHD(DateTime.Today.Year, 4, 1, no);
