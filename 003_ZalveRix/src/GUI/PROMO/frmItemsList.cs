@@ -79,6 +79,7 @@ namespace ZalveRix.GUI.PROMO
 
         private void DG_Format()
         {
+            foreach (DataGridViewColumn c in gbItemsList.Columns) c.Visible = c.Name == "ItemCode" || c.Name == "ItemDescription" || c.Name == "SalesPrice";
             gbItemsList.Columns["ItemDescription_En"].Visible = false;
             gbItemsList.Columns["UnitName"].Visible = false;
             gbItemsList.Columns["En_UnitName"].Visible = false;
