@@ -142,11 +142,15 @@ namespace DAL.Accounting
         public int  MaxLevel(int FinalAccount)
         {
             object l = helper.executeScalar(string.Format("select Max(levelid) from AccountsTable where FinalAccount = {0} and isMain = 'true'", FinalAccount));
+            if (l == null || l == DBNull.Value || l.ToString() == "")
+                return 0;
             return int.Parse(l.ToString());
         }
         public int MaxLevel()
         {
             object l = helper.executeScalar("select Max(levelid) from AccountsTable where isMain = 'true'");
+            if (l == null || l == DBNull.Value || l.ToString() == "")
+                return 0;
             return int.Parse( l.ToString());
         }
         public DataTable getMainAccountBalance(string PairantAccount ,int FinalAccount, int Date, int YEAR)
@@ -370,7 +374,7 @@ namespace DAL.Accounting
         }
         public object getBalance(int CustMainAccID, int ISSYEAR , int Customer_ID)
         {
-            DataTable dt = helper.executeQuery(string.Format(@"select sum(cr) as cr,sum(Db) as Db,sum(Db-Cr) as Balance from JRACC j,OperationsTable o where j.movmnt = o.Operation_ID and ISSYEAR = {0} and ACCID = {1} and Customer_ID = {2}", ISSYEAR, CustMainAccID, Customer_ID));
+            DataTable dt = helper.executeQuery(string.Format(@"select sum(cr) as cr,sum(Db) as Db,sum(Cr-Db) as Balance from JRACC j,OperationsTable o where j.movmnt = o.Operation_ID and ISSYEAR = {0} and ACCID = {1} and Customer_ID = {2}", ISSYEAR, CustMainAccID, Customer_ID));
             decimal CR = 0, DB = 0, Balance = 0;
             object result = null;
             if (dt != null && dt.Rows.Count > 0)
