@@ -60,7 +60,7 @@ namespace DAL
             }
             catch { }
             count.Book_ID = int.Parse(x["Book_ID"].ToString());
-            if (x["Cr_ID"] != null)
+            if (x["Cr_ID"] != null && x["Cr_ID"].ToString() != "")
                 count.Cr_ID = int.Parse(x["Cr_ID"].ToString());
             else
                 count.Cr_ID = 0;
@@ -72,7 +72,7 @@ namespace DAL
 
             count.Cr_Acc_Name = x["Cr_Acc_Name"].ToString();
 
-            if (x["Db_ID"] != null)
+            if (x["Db_ID"] != null && x["Db_ID"].ToString() != "")
                 count.Db_ID = int.Parse(x["Db_ID"].ToString());
             else
                 count.Db_ID = 0;
