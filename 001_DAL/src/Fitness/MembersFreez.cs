@@ -76,7 +76,7 @@ namespace DAL.Fitness
             }
             var ttt = dt.Subtract(DateTime.Now);
             StopReminig = ttt.Days ;
-            if (StopReminig >0)
+            if (tb != null && tb.Rows.Count > 0)
                 return true;
             else
                 return false;
