@@ -41,7 +41,7 @@ namespace DAL.Inventory
         public DataTable getInvReport(int FDate, int TDate)
         {
             string sqlcmd = string.Format("Select BARCODE,ItemDescription,Sum(convert(int,QTY)) As Qty,ItemBPrice,EXPIRED from QINVTABLE " +
-                "where issdat between {0} and {1}  group by BARCODE,ItemDescription,Qty,ItemBPrice,EXPIRED", FDate, TDate);
+                "where issdat between {0} and {1}  group by BARCODE,ItemDescription,ItemBPrice,EXPIRED", FDate, TDate);
             return helper.executeQuery(sqlcmd);
         }
         public DataTable getInvReport(int FDate, int TDate, string Location)
