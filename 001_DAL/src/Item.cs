@@ -420,7 +420,7 @@ namespace DAL
                 DataRow[] itemRows = dtItem.Select(string.Format("WH_NO = {0}", WH_NO));
                 if(itemRows != null && itemRows.Length > 0)
                 {
-                    decimal currentStock = Convert.ToDecimal(dtItem.Compute("SUM(Stock)", string.Empty));
+                    decimal currentStock = Convert.ToDecimal(dtItem.Compute("SUM(Stock)", string.Format("WH_NO = {0}", WH_NO)));
                     item.Stock = currentStock;
                 }
                 else
@@ -528,6 +528,7 @@ namespace DAL
                 if (i != 0) FQuery += " and ";
                 FQuery += vQuery[i];
             }
+            if (FQuery == "") FQuery = "1 = 1";
             
             DataTable dtItem = helper.executeQuery(Query + FQuery, lstParam);
             List<Entity.item> vItem = new List<Entity.item>();
@@ -583,6 +584,7 @@ namespace DAL
                 if (i != 0) FQuery += " and ";
                 FQuery += vQuery[i];
             }
+            if (FQuery == "") FQuery = "1 = 1";
 
             DataTable dtItem = helper.executeQuery(Query + FQuery, lstParam);
             List<Entity.item> vItem = new List<Entity.item>();
@@ -801,12 +803,15 @@ namespace DAL
             lstPrms.Add(pID);
             SqlParameter pName = new SqlParameter("@ITMNAME", SqlDbType.NVarChar);
             pName.Direction = ParameterDirection.Output;
+            pName.Size = -1;
             lstPrms.Add(pName);
             SqlParameter pCode = new SqlParameter("@ITMCODE", SqlDbType.NVarChar);
             pCode.Direction = ParameterDirection.Output;
+            pCode.Size = -1;
             lstPrms.Add(pCode);
             SqlParameter pUName = new SqlParameter("@UNTNAME", SqlDbType.NVarChar);
             pUName.Direction = ParameterDirection.Output;
+            pUName.Size = -1;
             lstPrms.Add(pUName);
             SqlParameter pSP = new SqlParameter("@SALESPRIC", SqlDbType.Decimal);
             pSP.Direction = ParameterDirection.Output;

@@ -15,8 +15,11 @@ namespace Tests
     [Collection("Database")]
     public class SaleTests
     {
+        readonly DatabaseFixture fx;
+
         public SaleTests(DatabaseFixture fx)
         {
+            this.fx = fx;
             DBL.AppSetting.AppSetList = new List<AppSetting>
             {
                 new AppSetting { SettingName = "ISVAT", SettingValue = "1" },
@@ -81,6 +84,26 @@ namespace Tests
             try { ((Task)Call(frm, "FSave")).GetAwaiter().GetResult(); }
             catch (ArgumentException e) when (e.ParamName == "{Escape}") { }
             return no;
+        }
+
+        [Fact]
+        public void The_stock_of_an_item_is_that_of_the_tills_warehouse_only()
+        {
+            decimal water = Stock("1001");
+            fx.Execute("insert into TransactionsDetailsTable (Transaction_ID, Operation_ID, Item_ID, Unit_Qty, Item_qty, WH_NO) select -47, 1, ID, 1, 5, 2 from ItemsTable where ItemCode = '1001'");
+            try { Assert.Equal(water, Stock("1001")); }
+            finally { fx.Execute("delete from TransactionsDetailsTable where Transaction_ID = -47"); }
+        }
+
+        [Fact]
+        public void The_item_search_with_no_keyword_lists_the_items()
+        {
+            using (var frm = new frmItemSearch())
+            {
+                frm.Show();
+                Call(frm, "txtKeyword_KeyDown", null, new KeyEventArgs(Keys.Enter));
+                Assert.Contains(Field<List<item>>(frm, "ItemList"), i => i.ItemCode == "1001");
+            }
         }
 
         [Fact]
