@@ -221,7 +221,7 @@ namespace DAL
         public int getOnlineID(int GroupID)
         {
             object dt = helper.executeScalar(string.Format("select Online_ID from ItemsGroupsTable where ID  = {0}",GroupID));
-            if (dt != null)
+            if (dt != null && dt != DBNull.Value)
                 return (int)dt;
             else
                 return 0;
