@@ -111,7 +111,7 @@ namespace DAL
             DataTable dt = helper.executeQuery(string.Format("select MOVMNT,BOOK,MCNO,TRNO,ISSYEAR,Operation_Ar_Name from JRACC j,OperationsTable o where j.MOVMNT = o.Operation_ID and accid = {0}", obj.Account_ID ));
             foreach (DataRow row in dt.Rows)
             {
-                li.Add(new { MOVMNT = row["MOVMNT"] , BOOK = row["BOOK"], MCNO = row["MCNO"] , TRNO = row["ISSYEAR"], MNTDESC = row["Operation_Ar_Name"] });
+                li.Add(new { MOVMNT = row["MOVMNT"] , BOOK = row["BOOK"], MCNO = row["MCNO"] , TRNO = row["TRNO"], MNTDESC = row["Operation_Ar_Name"] });
             }
 
             return li;
