@@ -165,6 +165,7 @@ namespace DAL.Manufacturing
                 hd.BOM_ID = int.Parse(dr["BOM_ID"].ToString());
                 hd.Item_ID = int.Parse(dr["Item_ID"].ToString());
                 hd.VersionNo = int.Parse(dr["VersionNo"].ToString());
+                hd.IsActive = Convert.ToBoolean(dr["IsActive"]);
                 hd.Notes = dr["Notes"].ToString();
                 hd.CreatedDate = DateTime.Parse(dr["CreatedDate"].ToString());
             }
