@@ -172,9 +172,9 @@ namespace DAL.Manufacturing
                 cProductionOrder.Notes = dr["Notes"].ToString();
                 cProductionOrder.Created_By = dr["Created_By"] == DBNull.Value ? 0 : Convert.ToInt32(dr["Created_By"]);
                 cProductionOrder.Created_Date = dr["Created_Date"] == DBNull.Value ? DateTime.MinValue : Convert.ToDateTime(dr["Created_Date"]);
-                cProductionOrder.Approved_By = new int?(dr["Approved_By"] == DBNull.Value ? 0 : Convert.ToInt32(dr["Approved_By"]));
+                cProductionOrder.Approved_By = dr["Approved_By"] == DBNull.Value ? (int?)null : Convert.ToInt32(dr["Approved_By"]);
                 cProductionOrder.Approved_Date = dr["Approved_Date"] == DBNull.Value ? new DateTime?() : Convert.ToDateTime(dr["Approved_Date"]);
-                cProductionOrder.Cancelled_By = new int?(dr["Cancelled_By"] == DBNull.Value ? 0 : Convert.ToInt32(dr["Cancelled_By"]));
+                cProductionOrder.Cancelled_By = dr["Cancelled_By"] == DBNull.Value ? (int?)null : Convert.ToInt32(dr["Cancelled_By"]);
                 cProductionOrder.Cancelled_Date = dr["Cancelled_Date"] == DBNull.Value ? new DateTime?() : Convert.ToDateTime(dr["Cancelled_Date"]);
                 cProductionOrder.CancelReason = dr["CancelReason"].ToString();
             }
