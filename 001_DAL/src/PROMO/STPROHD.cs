@@ -60,7 +60,7 @@ namespace DAL.PROMO
             DataTable dt = helper.executeQuery(string.Format("select * from STPROHD where PRONO = {0}", PRONO));
            
 
-            return setObject(dt.Rows[0]);
+            return setObject(dt != null && dt.Rows.Count > 0 ? dt.Rows[0] : null);
         }
 
         Entity.PROMO.STPROHD setObject(DataRow x)
