@@ -18,6 +18,8 @@ namespace DAL.Reports.Analysis
                 if (int.TryParse(sYear.Trim().Trim('\''), out iYear))
                     lstYears.Add(iYear.ToString());
             }
+            if (lstYears.Count == 0)
+                return new List<Entity.Reports.Sales>();
             string sSQL = "select issyear,SUBSTRING(convert(char(10),Transaction_Dates),5,2) As Month,sum(IIF(Operation_ID = '4' or Operation_ID = '20',Transaction_Amount * -1,Transaction_Amount)) As Total from TransactionsTable where issyear in (" + string.Join(",", lstYears) + ") and Operation_ID in (3,7,4,20) group by issyear,SUBSTRING(convert(char(10),Transaction_Dates),5,2) order by ISSYEAR,SUBSTRING(convert(char(10),Transaction_Dates),5,2) ";
             DataTable dt = helper.executeQuery(sSQL);
             List<Entity.Reports.Sales> lstData = new List<Entity.Reports.Sales>();
