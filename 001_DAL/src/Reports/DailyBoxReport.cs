@@ -131,7 +131,11 @@ namespace DAL.Reports
                 decimal.TryParse(rw["card"].ToString(), out l_card);
 
                 if (BOX_Affect == "-")
+                {
                     l_total = -l_total;
+                    l_cash = -l_cash;
+                    l_card = -l_card;
+                }
 
                 total = total + l_total;
               
