@@ -43,7 +43,7 @@ namespace DAL.Reports
         }
         public DataTable getGroupSummaryReport(int issyear, int shfitday)            
         {
-            return helper.executeQuery(string.Format("select operation_id,Operation_Ar_Name,itemgroupname,shiftDAY,sum(Cr) as cr,sum(Db) as DB from QPOSGROUPSUMMARY where issyear = {0} and shiftDAY = {1} group by operation_id,Operation_Ar_Name,itemgroupname,shiftDAY,Cr,Db", issyear, shfitday));
+            return helper.executeQuery(string.Format("select operation_id,Operation_Ar_Name,itemgroupname,shiftDAY,sum(Cr) as cr,sum(Db) as DB from QPOSGROUPSUMMARY where issyear = {0} and shiftDAY = {1} group by operation_id,Operation_Ar_Name,itemgroupname,shiftDAY", issyear, shfitday));
         }
         public DataTable getAccountTransaction(int ACCNO, string Operations, int DAT)
         {
@@ -77,7 +77,7 @@ namespace DAL.Reports
             int? shiftNo = null)
         {
             var pr = new List<SqlParameter>();
-            pr.Add(new SqlParameter("@LANG", (object)lang));
+            pr.Add(new SqlParameter("@LANG", (object)lang.ToString()));
             pr.Add(new SqlParameter("@IssYear", issYear));
 
             // Shift-day OR shift-day-range OR date range — caller decides
@@ -169,9 +169,9 @@ namespace DAL.Reports
             List<SqlParameter> prms = new List<SqlParameter>();
             prms.Add(new SqlParameter("@IssYear",    issYear));
             prms.Add(new SqlParameter("@CompanyNo",  companyNo));
-            prms.Add(new SqlParameter("@GroupBy",    GroupBy));
+            prms.Add(new SqlParameter("@GroupBy",    GroupBy.ToString()));
             prms.Add(new SqlParameter("@IncludeVAT", IncludeVAT));
-            prms.Add(new SqlParameter("@Lang",       Lang));
+            prms.Add(new SqlParameter("@Lang",       Lang.ToString()));
             prms.Add(new SqlParameter("@FromDate",   fromDate.HasValue ? (object)fromDate.Value : DBNull.Value));
             prms.Add(new SqlParameter("@ToDate",     toDate.HasValue   ? (object)toDate.Value   : DBNull.Value));
             prms.Add(new SqlParameter("@ShiftDay",   shiftDay.HasValue ? (object)shiftDay.Value : DBNull.Value));
