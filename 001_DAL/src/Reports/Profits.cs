@@ -24,8 +24,9 @@ namespace DAL.Reports
                     decimal.TryParse(dr["Item_Discount"].ToString(), out id);
                     decimal.TryParse(dr["CPRIC"].ToString(), out cc);
                     string mot = dr["Operation_Type"].ToString();
+                    sc = sc - id;
                     if (mot == "-") {
-                        sc = (sc - id) * -1;
+                        sc *= -1;
                         cc *= -1;
                     }
                     r.Add(new
@@ -59,9 +60,10 @@ namespace DAL.Reports
                     decimal.TryParse(dr["Item_Discount"].ToString(), out id);
                     decimal.TryParse(dr["CPRIC"].ToString(), out cc);
                     string mot = dr["Operation_Type"].ToString();
+                    sc = sc - id;
                     if (mot == "-")
                     {
-                        sc = (sc - id) * -1;
+                        sc *= -1;
                         cc *= -1;
                     }
                     r.Add(new
