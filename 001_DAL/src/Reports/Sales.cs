@@ -53,7 +53,7 @@ namespace DAL.Reports
 
         public DataTable getMCMoneyReport(string MCNO, int issyear, int shiftDAY)
         {
-            string s = string.Format("select Full_Name,SUM(Cash) As Cash,sum(Card) as Card from (select Full_Name,Sum(Cash_Amount) as Cash,sum(Card_Amount) as Card from TransactionsTable t,UsersTable u where u.id = t.User_ID and ISSYEAR = {0} and MCNO =  @MCNO and shiftDAY =  {1} and Operation_ID = 3  group by Full_Name union all select Full_Name,Sum(Transaction_Amount) * -1 as Cash,sum(Card_Amount) as Card from TransactionsTable t,UsersTable u where u.id = t.User_ID and ISSYEAR = {2} and MCNO =  @MCNO and shiftDAY =  {3} and Operation_ID = 4  group by Full_Name) as Ne group by Full_Name", issyear, shiftDAY,   issyear, shiftDAY);
+            string s = string.Format("select Full_Name,SUM(Cash) As Cash,sum(Card) as Card from (select Full_Name,Sum(Cash_Amount) as Cash,sum(Card_Amount) as Card from TransactionsTable t,UsersTable u where u.id = t.User_ID and ISSYEAR = {0} and MCNO =  @MCNO and shiftDAY =  {1} and Operation_ID = 3  group by Full_Name union all select Full_Name,(Sum(Transaction_Amount) - ISNULL(sum(Card_Amount),0)) * -1 as Cash,sum(Card_Amount) * -1 as Card from TransactionsTable t,UsersTable u where u.id = t.User_ID and ISSYEAR = {2} and MCNO =  @MCNO and shiftDAY =  {3} and Operation_ID = 4  group by Full_Name) as Ne group by Full_Name", issyear, shiftDAY,   issyear, shiftDAY);
             List<SqlParameter> l = new List<SqlParameter>();
             l.Add(new SqlParameter("@MCNO", (object)MCNO ?? DBNull.Value));
             return helper.executeQuery(s, l);
