@@ -47,14 +47,14 @@ namespace DAL.Reports
 
         private static string idList(string ids)
         {
-            if (string.IsNullOrEmpty(ids)) return ids;
+            if (string.IsNullOrEmpty(ids)) return "NULL";
             List<string> l = new List<string>();
             foreach (string p in ids.Split(','))
             {
                 int v;
                 if (int.TryParse(p.Trim(), out v)) l.Add(v.ToString());
             }
-            return string.Join(",", l);
+            return l.Count == 0 ? "NULL" : string.Join(",", l);
         }
     }
 }
