@@ -13,7 +13,7 @@ namespace DAL.Reports
 
         private static string SafeIdList(string ids)
         {
-            if (string.IsNullOrEmpty(ids)) return ids;
+            if (string.IsNullOrEmpty(ids)) return "NULL";
             return string.Join(",", ids.Split(',').Select(s => s.Trim()).Where(s => { long v; return long.TryParse(s, out v); }));
         }
 
@@ -189,6 +189,7 @@ namespace DAL.Reports
             if (ShiftDay) {
                 COLDATE = "shiftDAY";
                 FDATE = int.Parse(FDATE.ToString().Substring(4, 4));                
+                TDate = int.Parse(TDate.ToString().Substring(4, 4));
             }
             string sql = "";
             sql = string.Format("select o.Operation_ID,Operation_Ar_Name,BOX_Affect,sum(Transaction_Amount) as Total,Sum(TAX1AMT) as TAX1AMT,Sum(VATLIN) As VATLIN from TransactionsTable t,OperationsTable O  where t.Operation_ID =o.Operation_ID and ( Dt_Account_ID = {0} or Cr_Account_ID = {1}) and  t.operation_id in ({2})  and {3} between {4} and {5} and issyear = {6} group by o.Operation_ID,Operation_Ar_Name,BOX_Affect", BoxAccountID, BoxAccountID, SafeIdList(Operations), COLDATE, FDATE, TDate,year);
@@ -279,6 +280,7 @@ namespace DAL.Reports
             foreach (int OPERATION in CashReturn) strOPERATIONREtuen += OPERATION.ToString() + ",";
 
             if (CashMov.Count > 0) strOPERATION = strOPERATION.Remove(strOPERATION.Length - 1, 1);
+            else return new List<object>();
             if (CashReturn.Count > 0) strOPERATIONREtuen = strOPERATIONREtuen.Remove(strOPERATIONREtuen.Length - 1, 1);
 
             string QUERY = string.Format("select Operation_Ar_Name,Account_Name,Transaction_No,Transaction_Dates,yorref as Ref,Transaction_Title,Transaction_Total,VATLIN,TAX1AMT,'+' As Operation,transaction_discount,DISCTYPE from TransactionsTable T, AccountsTable A,OperationsTable O where T.Operation_ID = O.Operation_ID and t.DT_Account_ID = A.Account_ID and T.Operation_ID in ({0}) and  Transaction_Dates between {1} and {2}", strOPERATION, FDate, TDate);
