@@ -137,7 +137,7 @@ namespace DAL.Reservation
         {
             List<Entity.Reservations.cReservationsHD> lis = new List<Entity.Reservations.cReservationsHD>();
             SqlParameter[] pr = { new SqlParameter("@Customer_Name", _hd.Customer.Customer_Name ?? string.Empty), new SqlParameter("@Customer_Mobile", _hd.Customer.Customer_Mobile ?? string.Empty) };
-            DataTable dt = helper.executeQuery(string.Format("select * from QReservationsHD where Customer_Name like '%' + @Customer_Name + '%' or Customer_Mobile = @Customer_Mobile or Reservation_No = {0} and Reservation_Status = {1}",
+            DataTable dt = helper.executeQuery(string.Format("select * from QReservationsHD where ((@Customer_Name <> '' and Customer_Name like '%' + @Customer_Name + '%') or Customer_Mobile = @Customer_Mobile or Reservation_No = {0}) and Reservation_Status = {1}",
                 _hd.Reservation_No,_hd.Reservation_Status), pr);
             foreach (DataRow dr in dt.Rows)
                 lis.Add(getObject(dr));
