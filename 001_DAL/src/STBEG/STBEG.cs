@@ -167,7 +167,7 @@ namespace DAL.STBEG
 
         public Entity.STBEG.STBEG getLastInfo(int ISSYEAR, bool Posted,int WH_NO)
         {
-            DataTable DT = helper.executeQuery(string.Format("select Max(INVNO) As INVNO,ISSYEAR,ISSDAT,WH_NO from stbeg where ISSYEAR = {0} and POSTED = '{1}' and WH_NO = {2} group by ISSYEAR,ISSDAT,WH_NO", ISSYEAR, Posted,WH_NO));
+            DataTable DT = helper.executeQuery(string.Format("select Max(INVNO) As INVNO,ISSYEAR,ISSDAT,WH_NO from stbeg where ISSYEAR = {0} and POSTED = '{1}' and WH_NO = {2} group by ISSYEAR,ISSDAT,WH_NO order by ISSDAT desc, Max(INVNO) desc", ISSYEAR, Posted,WH_NO));
             Entity.STBEG.STBEG obj = new Entity.STBEG.STBEG();
             if (DT != null && DT.Rows.Count > 0)
             {
@@ -255,7 +255,7 @@ namespace DAL.STBEG
         public List<Entity.STBEG.STBEG> FindItem(int Year, int INVNO,int WH_NO,string itmcode)
         {
             List<Entity.STBEG.STBEG> LI = new List<Entity.STBEG.STBEG>();
-            DataTable DT = helper.executeQuery(string.Format("select * from Qstbeg where ISSDAT = {0} and INVNO = {1} and WH_NO = {2} and ItemCode = '{3}'", Year, INVNO, WH_NO, (itmcode ?? "").Replace("'", "''")));
+            DataTable DT = helper.executeQuery(string.Format("select * from Qstbeg where ISSYEAR = {0} and INVNO = {1} and WH_NO = {2} and ItemCode = '{3}'", Year, INVNO, WH_NO, (itmcode ?? "").Replace("'", "''")));
             foreach (DataRow DR in DT.Rows)
             {
                 LI.Add(FillObject(DR));
