@@ -20,7 +20,7 @@ namespace DAL
         public static void UpdateItemStock(int _ITMID)
         {
             ITMID = _ITMID;
-            System.Threading.Thread t = new System.Threading.Thread(new System.Threading.ThreadStart(Item_DB_Operation));
+            System.Threading.Thread t = new System.Threading.Thread(new System.Threading.ThreadStart(() => Item_DB_Operation(_ITMID)));
             t.Priority = System.Threading.ThreadPriority.Lowest;
             t.Start();
         }
@@ -34,11 +34,11 @@ namespace DAL
             helper.executeProcedureLong("DoStockCalc", x);
         }
 
-        private static void Item_DB_Operation()
+        private static void Item_DB_Operation(int itemId)
         {
             cSQLHelper helper = new cSQLHelper(cSingletone.db);
             List<SqlParameter> x = new List<SqlParameter>();
-            x.Add(new SqlParameter("@ITMID", ITMID));
+            x.Add(new SqlParameter("@ITMID", itemId));
             helper.executeProcedureLong("PSTSB", x);
         }
 
