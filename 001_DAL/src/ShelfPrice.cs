@@ -52,7 +52,7 @@ namespace DAL
         /// <returns> object list of (userID,UserName,UpdateNumber,IssueDateNumber)</returns>
         public List<object> List()
         {
-            DataTable r = helper.executeQuery("select distinct top 10 UTIME,ISSDAT,USID,Full_Name from SHELFPRICE s,UsersTable u where s.usid = u.id order by ISSDAT,UTIME DESC");
+            DataTable r = helper.executeQuery("select distinct top 10 UTIME,ISSDAT,USID,Full_Name from SHELFPRICE s,UsersTable u where s.usid = u.id order by ISSDAT DESC,UTIME DESC");
             List<object> w = new List<object>();
             foreach (DataRow dr in r.Rows)
             {
