@@ -87,6 +87,25 @@ namespace DAL
             paramARR.Add(new SqlParameter("Item_Price", dt.Item_Price));
             paramARR.Add(new SqlParameter("Item_Cost", dt.Item_Cost));
             paramARR.Add(new SqlParameter("Item_Note", dt.Item_Note));
+            paramARR.Add(new SqlParameter("VAT", dt.VAT));
+            paramARR.Add(new SqlParameter("Item_Discount", dt.Item_Discount));
+            paramARR.Add(new SqlParameter("bonus", dt.bonus));
+            paramARR.Add(new SqlParameter("Expired", dt.Expired));
+            paramARR.Add(new SqlParameter("ISSYEAR", dt.ISSYEAR));
+            paramARR.Add(new SqlParameter("ISSDAT", dt.ISSDAT));
+            paramARR.Add(new SqlParameter("ITMNAME", dt.ItemDescription));
+            paramARR.Add(new SqlParameter("UNTNAME", dt.UnitName));
+            paramARR.Add(new SqlParameter("MinSalesPrice", dt.Item_Min_Price));
+            paramARR.Add(new SqlParameter("WH_NO", dt.WH_NO));
+            paramARR.Add(new SqlParameter("WH_DESC", dt.WH_DESC));
+            paramARR.Add(new SqlParameter("TAX1", dt.TAX1));
+            paramARR.Add(new SqlParameter("TAX1LIN", dt.TAX1LIN));
+            paramARR.Add(new SqlParameter("Item_SN", dt.Item_SN));
+            paramARR.Add(new SqlParameter("Item_BN", dt.Item_BN));
+            paramARR.Add(new SqlParameter("RegisterNO", dt.RegisterNO));
+            paramARR.Add(new SqlParameter("S_Date", dt.S_Date));
+            paramARR.Add(new SqlParameter("E_Date", dt.E_Date));
+            paramARR.Add(new SqlParameter("item_Group", dt.Item_Group));
 
             SqlParameter ret = new SqlParameter();
             ret.Direction = ParameterDirection.ReturnValue;
@@ -279,7 +298,7 @@ namespace DAL
                     if (t.TAX1LIN == 0)
                         t.VATAMT = (t.Item_Price - t.Item_Discount) * vat / 100;
                     else
-                        t.VATAMT = (t.Item_Price - t.Item_Discount + (t.TAX1LIN - t.Item_Discount)) * vat / 100;
+                        t.VATAMT = (t.Item_Price - t.Item_Discount + t.TAX1LIN) * vat / 100;
                 }
                 else
                 {
