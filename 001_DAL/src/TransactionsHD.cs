@@ -262,7 +262,7 @@ namespace DAL
             if (hd.Transaction_No == 0)
             {
                 if (hd.Customer_Mobile.Trim() != "" && hd.Customer_Name.Trim() != "")
-                    sql = string.Format("select * from QTransactions where issyear = {0} and  Operation_ID = {1} and (Customer_Name like '%{2}%' and Customer_Mobile = '{3}%')", hd.issyear, hd.Operation_ID, SqlText(hd.Customer_Name.Trim()), SqlText(hd.Customer_Mobile.Trim()));
+                    sql = string.Format("select * from QTransactions where issyear = {0} and  Operation_ID = {1} and (Customer_Name like '%{2}%' and Customer_Mobile like '{3}%')", hd.issyear, hd.Operation_ID, SqlText(hd.Customer_Name.Trim()), SqlText(hd.Customer_Mobile.Trim()));
                 else if (hd.Customer_Mobile.Trim() != "")
                     sql = string.Format("select * from QTransactions where issyear = {0} and  Operation_ID = {1} and Customer_Mobile = '{2}'", hd.issyear, hd.Operation_ID, SqlText(hd.Customer_Mobile.Trim()));
                 else if (hd.Customer_Name.Trim() != "")
@@ -314,7 +314,7 @@ namespace DAL
                 if (i != wh.Count - 1)
                     _wh += " and ";
             }
-            sql = string.Format("select * from QTransactions where Operation_ID = {0} and {1}", hd.Operation_ID, _wh);
+            sql = string.Format("select * from QTransactions where Operation_ID = {0}{1}", hd.Operation_ID, _wh == "" ? "" : " and " + _wh);
             DataTable dt = helper.executeQuery(sql);
             List<Entity.TransactionsHD> li = new List<Entity.TransactionsHD>();
             for (int i = 0; i < dt.Rows.Count; i++)
