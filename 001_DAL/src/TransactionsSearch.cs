@@ -21,7 +21,7 @@ namespace DAL
             parms.Add(new SqlParameter("@TrTitle", TrTitle));
             parms.Add(new SqlParameter("@Ref", Ref));
             parms.Add(new SqlParameter("@AccID", AccID));
-            parms.Add(new SqlParameter("@AccType", AccType));
+            parms.Add(new SqlParameter("@AccType", AccType.ToString()));
 
            DataTable dt = helper.executeTableProcedure("TransactionSearch",parms);
             foreach (DataRow dr in dt.Rows)
