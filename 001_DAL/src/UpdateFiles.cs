@@ -16,7 +16,7 @@ namespace DAL
             parms.Add(new SqlParameter("@ID", file.ID));
             parms.Add(new SqlParameter("@ZipFile", file.ZipFile));
             parms.Add(new SqlParameter("@Ver", file.Ver));
-            parms.Add(new SqlParameter("@Mandantory ", file.Mandantory));
+            parms.Add(new SqlParameter("@Mandantory", file.Mandantory));
             SqlParameter param2 = new SqlParameter();
             param2.Direction = ParameterDirection.ReturnValue;
             parms.Add(param2);
