@@ -19,7 +19,7 @@ namespace DAL
 
         public Entity.UpdateHistory getCurrUpdate()
         {
-            DataTable dt = helper.executeQuery("select Max(Upd_ID) as Upd_ID,Upd_No,DB_No from UpdateHistory group by Upd_No,DB_No");
+            DataTable dt = helper.executeQuery("select top 1 Upd_ID,Upd_No,DB_No from UpdateHistory order by Upd_ID desc");
             Entity.UpdateHistory updh = null;
             if (dt != null && dt.Rows.Count > 0)
             {
