@@ -60,8 +60,9 @@ namespace DAL.ZATCA
             parms.Add(new SqlParameter("@ISSYEAR", Year));
             parms.Add(new SqlParameter("@MOVMNT", MOVMNT.ToString()));
             parms.Add(new SqlParameter("@ISSDAT", ISSDAT));
+            parms.Add(new SqlParameter("@MCNO", MCNO));
             parms.Add(new SqlParameter("@INVNO", INVNO));
-            DataTable dt = helper.executeQuery("select * from ClearedInvoice where ISSYEAR = @ISSYEAR and  MOVMNT = @MOVMNT and issdat = @ISSDAT and invno = @INVNO", parms);
+            DataTable dt = helper.executeQuery("select * from ClearedInvoice where ISSYEAR = @ISSYEAR and  MOVMNT = @MOVMNT and issdat = @ISSDAT and MCNO = @MCNO and invno = @INVNO", parms);
             Entity.Zatca.EInvoice er = null;
             if (dt != null && dt.Rows.Count > 0)
                 er = getObject(dt.Rows[0]);
