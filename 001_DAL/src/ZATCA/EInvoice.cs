@@ -112,7 +112,7 @@ namespace DAL.ZATCA
                     DataRow dr = tble.Rows[0];
                     EINV.INVNO = int.Parse(dr["INVNO"].ToString());
                     EINV.ISSYEAR = int.Parse(dr["ISSYEAR"].ToString());
-                    EINV.ISSYEAR = int.Parse(dr["ISSYEAR"].ToString());
+                    EINV.ISSDAT = int.Parse(dr["ISSDAT"].ToString());
                     EINV.MCNO = dr["MCNO"].ToString();
                    
                     EINV.INVHASH = dr["INVHASH"].ToString();
@@ -173,7 +173,7 @@ namespace DAL.ZATCA
 
         public Entity.Zatca.EInvoice getEInvoice( int Year, int MOVMNT,  int ISSDAT,  int MCNO,  int INVNO)
         {
-           DataTable dtble = helper.executeQuery(string.Format( @"select * from EInvoice where ISSYEAR = {0} and  MOVMNT = '{1}' and issdat = {2} and invno = {3}",Year, MOVMNT,ISSDAT,INVNO));
+           DataTable dtble = helper.executeQuery(string.Format( @"select * from EInvoice where ISSYEAR = {0} and  MOVMNT = '{1}' and issdat = {2} and invno = {3} and MCNO = {4}",Year, MOVMNT,ISSDAT,INVNO,MCNO));
             Entity.Zatca.EInvoice SavedData = null;
             if(dtble != null && dtble.Rows.Count > 0)
                 SavedData = getObject(dtble.Rows[0]);
