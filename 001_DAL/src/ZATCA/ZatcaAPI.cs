@@ -33,7 +33,7 @@ namespace DAL.ZATCA
         {
             int x =  helper.executeCommand("update  ZatcaAPI set IS_Active = 'false'");
             x = helper.executeCommand(string.Format("update  ZatcaAPI set IS_Active = 'true' where API_ID = {0}", api.API_ID));
-            if (x > 1)
+            if (x > 0)
                 return true;
             else
                 return false;
