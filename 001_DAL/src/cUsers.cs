@@ -269,7 +269,8 @@ namespace DAL
                      try
                      {
                          bool allowCrSales = true;
-                         bool.TryParse(dt.Rows[0]["AllowCreditSales"].ToString(), out allowCrSales);
+                         if (!bool.TryParse(dt.Rows[0]["AllowCreditSales"].ToString(), out allowCrSales))
+                             allowCrSales = true;
                          user.AllowCreditSales = allowCrSales;
                      }
                      catch
