@@ -17,6 +17,7 @@ namespace POS
         {
             this.components = new System.ComponentModel.Container();
             this.tr = new System.Windows.Forms.Timer(this.components);
+            this.tr.Tick += new System.EventHandler(this.tr_Tick);
             this.SuspendLayout();
             // 
             // ParentForm
