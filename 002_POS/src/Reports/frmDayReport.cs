@@ -149,6 +149,7 @@ namespace POS.Reports
 
             rpt.SummaryLines = summaryLines;
             rpt.Print();
+            boldFont.Dispose();
         }
 
         private void Cal_Total(List<POSSummary> RepList)
@@ -206,6 +207,10 @@ namespace POS.Reports
                     strVAT = "VAT";
                     strNet = "Net";
                     strTransaction = "Transactions";
+                    strDate = "Date";
+                    strDayReport = "Day Report";
+                    strShiftReport = "Shift Report";
+                    strShiftNo = "Shift No";
                     lblCard.Text = "Card";
                     lblCash.Text = "Cash";
                     lblTotal.Text = "Total";
