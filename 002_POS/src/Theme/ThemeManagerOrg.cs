@@ -62,7 +62,7 @@ namespace POS.Theme
             foreach (Control c in controls)
             {
                 // ---------- Containers ----------
-                if (c is Panel || c is FlowLayoutPanel ||
+                if ((c is Panel && !(c is TabPage)) || c is FlowLayoutPanel ||
                     c is TableLayoutPanel || c is GroupBox)
                 {
                     // Containers get the same background as the form, so nested panels blend into
