@@ -119,8 +119,12 @@ namespace Tests
                 Totals(f, 65, 50, 115);
                 Button close = Find<Button>(f, "btnClose");
                 Assert.False(close.Enabled);
-                Find<CheckBox>(f, "ckYes").Checked = true;
+                CheckBox yes = Find<CheckBox>(f, "ckYes");
+                yes.Checked = true;
                 close.PerformClick();
+                yes.Checked = false;
+                yes.Checked = true;
+                Assert.False(close.Enabled);
             }
             var day = new Entity.PODAY { shftYEAR = cSingleTone.ISSYEAR, shftDAY = cSingleTone.ShfitDay, MCNO = "73" };
             new DAL.POCLSDAY().DayCheck(day);

@@ -119,6 +119,7 @@ namespace POS.Tools
 
             rptHorizentalStruct.SummaryLines = SummaryLines;
             rptHorizentalStruct.Print();
+            font.Dispose();
         }
         void Cal_Total(List<POSSummary> RepList)
         {
@@ -166,7 +167,7 @@ namespace POS.Tools
         {
             // Unticking disables the button again, so a close needs the box ticked at the moment
             // of pressing.
-            if (ckYes.Checked)
+            if (ckYes.Checked && !isClosed)
                 btnClose.Enabled = true;
             else
                 btnClose.Enabled = false;
@@ -197,7 +198,7 @@ namespace POS.Tools
                 strCard = "Card"; strCash = "Cash";
                 strDate = "Date"; strReportTitle = "Closing Report for POS NO :";
                 this.strlblDate.Text = "Date";
-                btnClose.Text = "Exit";
+                btnExit.Text = "Exit";
                 btnClose.Text = "Close";
                 ckYes.Text = "Yes";
                 strTransfare = "Transfare";
