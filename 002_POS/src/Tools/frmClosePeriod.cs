@@ -100,7 +100,7 @@ namespace POS.Tools
                 dgResult.Columns["VATLIN"].HeaderText = strVAT;
                 dgResult.Columns["VATLIN"].Width = _width1;
                 dgResult.Columns["VATLIN"].DefaultCellStyle.Format = "n";
-                dgResult.Columns["Net"].HeaderText = strTotal;
+                dgResult.Columns["Net"].HeaderText = strNet;
                 dgResult.Columns["Net"].Width = _width2;
                 dgResult.Columns["Net"].DefaultCellStyle.Format = "n";
                 dgResult.Columns["Cash_Amount"].HeaderText = strCash;
@@ -151,7 +151,7 @@ namespace POS.Tools
             if (dgResult != null && dgResult.Rows.Count > 0)
             {
                 string ReportTitle = "";
-                ReportTitle = strReportTitle;
+                ReportTitle = strReportTitle + " " + cSingleTone.MCNO;
                 DBL.Printing.rptStruct rpt = new DBL.Printing.rptThermalTemplate();
                 rpt.dg = dgResult;
                 rpt.ReportTitle = ReportTitle;
@@ -185,6 +185,7 @@ namespace POS.Tools
                 });
                 rpt.SummaryLines = sLines;
                 rpt.Print();
+                defFont.Dispose();
             }
         }
         private void PreLanguage()
@@ -206,7 +207,7 @@ namespace POS.Tools
                 strDate = "Date";
                 strReportTitle = "Closing Report for POS NO :";
                 strlblDate.Text = "Date";
-                btnClose.Text = "Exit";
+                btnExit.Text = "Exit";
                 btnClose.Text = "Close";
                 ckYes.Text = "Yes";
                 strTransfare = "Transfare";
