@@ -279,7 +279,7 @@ namespace POS
                 // Any Options text other than "0" selects the int constructor. At "0", an empty
                 // filter uses the parameterless constructor and filter "U" passes cSingleTone.db
                 // and 1.
-                if (tmp.Options?.ToString().Trim() != "0")
+                if (tmp.Options != null && tmp.Options.ToString().Trim() != "0")
                     obj = Activator.CreateInstance(assembly.GetType(tmp.getClassName), int.Parse(tmp.Options.ToString()));
                 else if (tmp.frmFilter == null || tmp.frmFilter.Trim() == "")
                     obj = Activator.CreateInstance(assembly.GetType(tmp.getClassName));
@@ -305,7 +305,10 @@ namespace POS
             // For example, with MAXFORM 5 and five children open, the request returns without
             // showing anything.
             if (totopened >= DBL.AppSetting.MAXFORM)
+            {
+                frm.Dispose();
                 return;
+            }
 
             // When multiple instances are not allowed, the new instance is disposed and the
             // existing one is left as it is.
