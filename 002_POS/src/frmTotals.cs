@@ -253,10 +253,14 @@ namespace POS
                 TempTotal = TEMNet / ((DBL.VAT.VATOBJ.VATPER / 100) + 1);
             else
                 TempTotal = TEMNet;
+            Decimal TempDisc = 0;
             if (AppSetting.SalesPriceIncVAT)
-                txtDiscount.Text = Math.Round((InvOrgTotal - TempTotal), 4, MidpointRounding.AwayFromZero).ToString();
+                TempDisc = InvOrgTotal - TempTotal;
             else
-                txtDiscount.Text = Math.Round((OrignalTotal - TempTotal), 4, MidpointRounding.AwayFromZero).ToString();
+                TempDisc = OrignalTotal - TempTotal;
+            if (AppSetting.DISCTYPE == '%' && InvOrgTotal != 0)
+                TempDisc = TempDisc * 100 / InvOrgTotal;
+            txtDiscount.Text = Math.Round(TempDisc, 4, MidpointRounding.AwayFromZero).ToString();
         }
 
         /// <summary>

@@ -197,6 +197,9 @@ namespace Tests
             card.Text = "7";
             Assert.True((bool)Call(t, "FValidate"));
             Assert.Equal(new[] { 200m, 7m, 207m }, new[] { t.CASH, t.CARD, t.PAID });
+            Field<TextBox>(t, "txtNet").Text = "184";
+            Call(t, "txtNet_KeyDown", null, new KeyEventArgs(Keys.Up));
+            Assert.Equal((20m, 184m), (t.Discount, t.Net));
             t.Close();
         }
 
