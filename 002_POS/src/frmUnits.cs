@@ -39,6 +39,7 @@ namespace POS
 
         private void frmUnits_Load(object sender, EventArgs e)
         {
+            PreLanguage();
             DAL.Barcode barcode = new DAL.Barcode();
             Entity.Barcode brc = new Entity.Barcode();
             brc.ID = Item_ID;
