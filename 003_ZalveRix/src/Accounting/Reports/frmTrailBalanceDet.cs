@@ -100,7 +100,7 @@ namespace ZalveRix.Accounting.Reports
                 Cr = decimal.Parse(dt.Rows[I]["Cr"].ToString());
                 Db = decimal.Parse(dt.Rows[I]["Db"].ToString());
                 TBalance = Db + OpDb - (OpCr + Cr);
-                if (TBalance > 1)
+                if (TBalance > 0)
                 {
                     dt.Rows[I]["Balance_Db"] = Math.Round(TBalance, 2);
                     TBalanceDb = TBalanceDb + TBalance;
@@ -258,7 +258,8 @@ namespace ZalveRix.Accounting.Reports
             string dt2 = txtTYear.Text + "/" + txtTMonth.Text + "/" + txtTDay.Text;
 
             string Arabic = "ميزان المراجعة للحساب " + cmbAccount.Text + " من " + dt1 + " إلى " + dt2;
-            e.Graphics.DrawString(Arabic, new Font("", 13, FontStyle.Bold), Brushes.Black, 583, 65, F);
+            using (Font fTitle = new Font("", 13, FontStyle.Bold))
+                e.Graphics.DrawString(Arabic, fTitle, Brushes.Black, 583, 65, F);
             int Hi = 100;
             Image HD = Properties.Resources.TrilBal_HD;
             e.Graphics.DrawImage(HD, 0, Hi);
@@ -266,6 +267,8 @@ namespace ZalveRix.Accounting.Reports
             Hi = Hi + 41;
             
             // الرقم المسلسل
+            Font f8 = new Font("", 8);
+            Font f10 = new Font("", 10);
             for (int L = 0; L < LineInPage; L++)
             {
                 try
@@ -273,15 +276,15 @@ namespace ZalveRix.Accounting.Reports
                     if (Curr_INX < Max_INX)
                     {
                         e.Graphics.DrawImage(BD, 0, Hi);
-                        e.Graphics.DrawString((Curr_INX + 1).ToString(), new Font("", 8), Brushes.Black, 1093, Hi + 4, F);
-                        e.Graphics.DrawString(dtTmpBalance.Rows[Curr_INX][0].ToString(), new Font("", 10), Brushes.Black, 836, Hi + 2, F);
-                        e.Graphics.DrawString(dtTmpBalance.Rows[Curr_INX][1].ToString(), new Font("", 8), Brushes.Black, 1031, Hi + 3, F);
-                        e.Graphics.DrawString(dtTmpBalance.Rows[Curr_INX][2].ToString(), new Font("", 8), Brushes.Black, 652, Hi + 3, F);
-                        e.Graphics.DrawString(dtTmpBalance.Rows[Curr_INX][3].ToString(), new Font("", 8), Brushes.Black, 542, Hi + 3, F);
-                        e.Graphics.DrawString(dtTmpBalance.Rows[Curr_INX][4].ToString(), new Font("", 8), Brushes.Black, 433, Hi + 3, F);
-                        e.Graphics.DrawString(dtTmpBalance.Rows[Curr_INX][5].ToString(), new Font("", 8), Brushes.Black, 327, Hi + 3, F);
-                        e.Graphics.DrawString(dtTmpBalance.Rows[Curr_INX][6].ToString(), new Font("", 8), Brushes.Black, 215, Hi + 3, F);
-                        e.Graphics.DrawString(dtTmpBalance.Rows[Curr_INX][7].ToString(), new Font("", 8), Brushes.Black, 111, Hi + 3, F);
+                        e.Graphics.DrawString((Curr_INX + 1).ToString(), f8, Brushes.Black, 1093, Hi + 4, F);
+                        e.Graphics.DrawString(dtTmpBalance.Rows[Curr_INX][0].ToString(), f10, Brushes.Black, 836, Hi + 2, F);
+                        e.Graphics.DrawString(dtTmpBalance.Rows[Curr_INX][1].ToString(), f8, Brushes.Black, 1031, Hi + 3, F);
+                        e.Graphics.DrawString(dtTmpBalance.Rows[Curr_INX][2].ToString(), f8, Brushes.Black, 652, Hi + 3, F);
+                        e.Graphics.DrawString(dtTmpBalance.Rows[Curr_INX][3].ToString(), f8, Brushes.Black, 542, Hi + 3, F);
+                        e.Graphics.DrawString(dtTmpBalance.Rows[Curr_INX][4].ToString(), f8, Brushes.Black, 433, Hi + 3, F);
+                        e.Graphics.DrawString(dtTmpBalance.Rows[Curr_INX][5].ToString(), f8, Brushes.Black, 327, Hi + 3, F);
+                        e.Graphics.DrawString(dtTmpBalance.Rows[Curr_INX][6].ToString(), f8, Brushes.Black, 215, Hi + 3, F);
+                        e.Graphics.DrawString(dtTmpBalance.Rows[Curr_INX][7].ToString(), f8, Brushes.Black, 111, Hi + 3, F);
                     }
                 }
                 catch
@@ -290,6 +293,8 @@ namespace ZalveRix.Accounting.Reports
                 Hi = Hi + 19;
                 Curr_INX++;
             }
+            f8.Dispose();
+            f10.Dispose();
             if (Curr_INX >= Max_INX)
             {
                 e.HasMorePages = false;
