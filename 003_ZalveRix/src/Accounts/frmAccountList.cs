@@ -155,7 +155,7 @@ namespace ZalveRix.Accounts
 
             dgResult.DataSource = dtTmp;
 
-            string strtotal = string.Format("{0:n}", Math.Abs(Math.Round(TCr - TDb)));
+            string strtotal = string.Format("{0:n}", Math.Abs(Math.Round(TCr - TDb, 2)));
             txtTotal.Text = strtotal;
 
             if (TCr > TDb) lblState.Text = strCredit;
