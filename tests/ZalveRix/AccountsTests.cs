@@ -676,6 +676,31 @@ namespace Tests
         }
 
         [Fact]
+        public void An_account_card_edited_to_the_number_of_another_account_keeps_its_own_number()
+        {
+            DBL.AppSetting.ACCSYSTEM = 'S';
+            string Name = "Renumbered card " + new Random().Next(100000, 999999);
+            cAccounts card = Card(Name, 2), other = Account("Renumber target", "-");
+            using (var pick = new Timer { Interval = 100 })
+            using (var form = MenuForm("Accounts.frmAccounts", 0))
+            {
+                pick.Tick += (s, e) =>
+                {
+                    foreach (Form m in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                        if (m is global::ZalveRix.Accounts.frmAccountSearch) { Field<TextBox>(m, "txtKeyword").Text = Name; Call(m, "Select_Account"); }
+                        else m.Close();
+                };
+                pick.Start();
+                form.Show();
+                Call(form, "FSearch");
+                Call(form, "FEdit");
+                Field<TextBox>(form, "txtAcNo").Text = other.Account_Number.ToString();
+                Call(form, "FSave");
+            }
+            Assert.Equal(card.Account_Number, new DAL.Accounting.Accounts().ListAll().Single(a => a.Account_ID == card.Account_ID).Account_Number);
+        }
+
+        [Fact]
         public void An_account_card_saved_with_an_Arabic_name_shows_the_name_in_the_account_list_and_the_accounts_summary()
         {
             DBL.AppSetting.ACCSYSTEM = 'S';

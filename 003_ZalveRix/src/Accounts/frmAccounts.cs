@@ -248,7 +248,13 @@ namespace ZalveRix.Accounts
         /// <returns></returns>
         bool Check_Ac_Number()
         {
-            bool _Retval = DbObj.CheckAccountNo(int.Parse(txtAcNo.Text));
+            int _AcNo;
+            if (!int.TryParse(txtAcNo.Text, out _AcNo))
+            {
+                err.SetError(txtAcNo, Msg1);
+                return false;
+            }
+            bool _Retval = DbObj.CheckAccountNo(_AcNo);
             if(_Retval)
             {
                 MessageBox.Show(Msg3);
@@ -260,6 +266,13 @@ namespace ZalveRix.Accounts
             {
                 return true;
             }
+        }
+
+
+        private string AccountNumberOf(int id)
+        {
+            DataTable dt = DbObj.GetAccountInfo(id);
+            return dt != null && dt.Rows.Count > 0 ? dt.Rows[0]["Account_Number"].ToString().Trim() : "";
         }
 
 
@@ -676,6 +689,8 @@ namespace ZalveRix.Accounts
 
                         if (CanEdit)
                         {
+                            if (!CheckFormValidty() || (txtAcNo.Text.Trim() != AccountNumberOf(Ac_ID) && !Check_Ac_Number()))
+                                break;
                             DbObj.UpdateAccount(Ac_ID,
                                  int.Parse(txtAcNo.Text),
                                                  txtAcName.Text,
@@ -731,6 +746,7 @@ namespace ZalveRix.Accounts
                 frmAccountSearch Frm = new frmAccountSearch(ref Msg);
 
                 Frm.ShowDialog();
+                Frm.Dispose();
 
                 txtAcNo.Text = Msg.Account_Number.ToString();
                 Ac_ID = Msg.Account_ID;
@@ -778,6 +794,8 @@ namespace ZalveRix.Accounts
                     }
 
 
+                    txtCredit.Text = "";
+                    txtDebit.Text = "";
                     dtClose = DbObj.GetAccountSummary(Ac_ID);
 
                     try
@@ -822,6 +840,8 @@ namespace ZalveRix.Accounts
                     if (NoR == 1)
                     {
                         ClearForm();
+                        FeildState(false);
+                        ButtonsState(Form_Operation);
                     }
                     else
                         MessageBox.Show("لم تتم العملية الرجاء التأكد من عدم وجود اي عملية على الحساب");
@@ -846,8 +866,11 @@ namespace ZalveRix.Accounts
 
         private void FHistory()
         {
-            frmAcReports frm = new frmAcReports(Ac_ID);
-            frm.Show();
+            if (btnDetails.Enabled)
+            {
+                frmAcReports frm = new frmAcReports(Ac_ID);
+                frm.Show();
+            }
 
 
         }
