@@ -26,8 +26,8 @@ namespace ZalveRix.Accounts
             Entity.Accounting.cAccounts _Acc_Name = new Entity.Accounting.cAccounts();
 
             cMessenger message = new cMessenger();
-            frmAccountSearch frm = new frmAccountSearch(ref message);
-            frm.ShowDialog();
+            using (frmAccountSearch frm = new frmAccountSearch(ref message))
+                frm.ShowDialog();
             if (message.Account_ID > 0)
             {
                 _Acc_Name.Account_ID = message.Account_ID;
@@ -44,8 +44,8 @@ namespace ZalveRix.Accounts
                       Entity.Accounting.cAccounts _Acc_Name = new Entity.Accounting.cAccounts();
             
             ZalveRix.AdvAccounting.cMessenger message = new ZalveRix.AdvAccounting.cMessenger();
-            ZalveRix.AdvAccounting.frmAccountSearch frm = new ZalveRix.AdvAccounting.frmAccountSearch(ref message);
-            frm.ShowDialog();
+            using (ZalveRix.AdvAccounting.frmAccountSearch frm = new ZalveRix.AdvAccounting.frmAccountSearch(ref message))
+                frm.ShowDialog();
             if (message.Account_ID > 0)
             {
                 _Acc_Name.Account_ID = message.Account_ID;
