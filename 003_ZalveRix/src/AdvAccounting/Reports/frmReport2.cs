@@ -44,6 +44,7 @@ namespace ZalveRix.AdvAccounting.Reports
                 SelectedLevel = dial.Level;
                 Generate_Report();
             }
+            dial.Dispose();
         }
 
         private void Generate_Report()
@@ -56,8 +57,8 @@ namespace ZalveRix.AdvAccounting.Reports
 
             dtResult = dal.ListMainAccount(FinalAccount,SelectedLevel);
             MaxAcc = dal.MaxMainAcc(FinalAccount, SelectedLevel);
-            maxLevel =int.Parse(dtResult.AsEnumerable().Max(row=> row["levelid"]).ToString()) ;
-            MaxAccountNumber = int.Parse(dtResult.AsEnumerable().Max(row => row["Account_Number"]).ToString());
+            maxLevel =int.Parse((dtResult.AsEnumerable().Max(row=> row["levelid"]) ?? 0).ToString()) ;
+            MaxAccountNumber = int.Parse((dtResult.AsEnumerable().Max(row => row["Account_Number"]) ?? 0).ToString());
             dtResult = AddSummary(dtResult);
                
             for(int i=maxLevel;i>=1;i--) { 
