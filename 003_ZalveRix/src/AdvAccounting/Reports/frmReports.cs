@@ -257,11 +257,14 @@ namespace ZalveRix.AdvAccounting.Reports
 
 
 
-            dgReports.Rows[e.RowIndex].Height =35;
-            char OP = char.Parse(dtReport.Rows[e.RowIndex]["Operation"].ToString());
+            for (int r = e.RowIndex; r < e.RowIndex + e.RowCount; r++)
+            {
+                dgReports.Rows[r].Height =35;
+                char OP = char.Parse(dtReport.Rows[r]["Operation"].ToString());
 
-            if (OP == '=')
-                dgReports.Rows[e.RowIndex].DefaultCellStyle.BackColor = Color.FromArgb(198, 198, 198);
+                if (OP == '=')
+                    dgReports.Rows[r].DefaultCellStyle.BackColor = Color.FromArgb(198, 198, 198);
+            }
         }
 
         #region Calculations
