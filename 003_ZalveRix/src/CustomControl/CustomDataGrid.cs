@@ -68,7 +68,7 @@ namespace ZalveRix.CustomControl
             bool intro = false;
             while (true)
             {
-                if (C < this.Columns.Count - 1)
+                if (C < this.Columns.Count)
                 {
                     if (this.Columns[C].ReadOnly == true || this.Columns[C].Visible == false)
                         C++;
@@ -80,12 +80,12 @@ namespace ZalveRix.CustomControl
                 else
                 {
                     intro = true;
-                    cx = this[Columns[FirstColumns].Index, this.CurrentCell.RowIndex + 1];
+                    cx = this.CurrentCell.RowIndex + 1 < this.RowCount ? this[Columns[FirstColumns].Index, this.CurrentCell.RowIndex + 1] : this.CurrentCell;
                     break;
                 }
             }
             if(!intro)
-            cx = this[C, R];
+            cx = R < this.RowCount ? this[C, R] : this.CurrentCell;
             return cx;
         }
 
