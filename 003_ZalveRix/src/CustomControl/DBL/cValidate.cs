@@ -22,9 +22,15 @@ namespace ZalveRix.CustomControl.DBL
                 txt.BorderStyle = BorderStyle.FixedSingle;
                 WrongFlage++;
             }
+            else if (!int.TryParse(txt.Text, out Val))
+            {
+                txt.BackColor = AppTheme.ErrorBg;
+                txt.ForeColor = AppTheme.ErrorText;
+                txt.BorderStyle = BorderStyle.FixedSingle;
+                WrongFlage++;
+            }
             else
             {
-                Val = int.Parse(txt.Text);
                 txt.BackColor = cSettings.bg_Color;
             }
 
@@ -32,7 +38,7 @@ namespace ZalveRix.CustomControl.DBL
                 switch (VType)
                 {
                     case "YYYY":
-                        if (Val.ToString().Length != 4)
+                        if (Val < 0 || Val.ToString().Length != 4)
                         {
                             txt.BackColor = AppTheme.ErrorBg;
                             txt.ForeColor = AppTheme.ErrorText;
