@@ -76,9 +76,10 @@ namespace ZalveRix.CustomControl
             // apply.
             Cult = new CultureInfo("ar-SA", false);
             Cult.DateTimeFormat.Calendar = new UmAlQuraCalendar();
+            CalenderType = 'A';
         }
 
-        public void useEnglishCalender() => Cult = CultureInfo.InvariantCulture;
+        public void useEnglishCalender() { Cult = CultureInfo.InvariantCulture; CalenderType = 'E'; }
 
         /// <summary>
         /// Example: with CalenderType 'A', 15 March 2024 fills the year box with the Hijri year
@@ -210,6 +211,7 @@ namespace ZalveRix.CustomControl
             txtDay.Tag = "dd";
             txtDay.TextAlign = HorizontalAlignment.Center;
             txtDay.Leave += new EventHandler(Validate_Control);
+            txtDay.KeyPress += new KeyPressEventHandler(Only_Number);
 
             txtMonth.BackColor = Color.FromArgb(224, 231, 255);
             txtMonth.BorderStyle = BorderStyle.FixedSingle;
@@ -222,6 +224,7 @@ namespace ZalveRix.CustomControl
             txtMonth.Tag = "MM";
             txtMonth.TextAlign = HorizontalAlignment.Center;
             txtMonth.Leave += new EventHandler(Validate_Control);
+            txtMonth.KeyPress += new KeyPressEventHandler(Only_Number);
 
             txtYear.BackColor = Color.FromArgb(224, 231, 255);
             txtYear.BorderStyle = BorderStyle.FixedSingle;
@@ -234,6 +237,7 @@ namespace ZalveRix.CustomControl
             txtYear.Tag = "yyyy";
             txtYear.TextAlign = HorizontalAlignment.Center;
             txtYear.Leave += new EventHandler(Validate_Control);
+            txtYear.KeyPress += new KeyPressEventHandler(Only_Number);
 
             AutoScaleDimensions = new SizeF(6F, 13F);
             AutoScaleMode = AutoScaleMode.None;
