@@ -95,12 +95,14 @@ namespace ZalveRix.Customers
                 // must have all three values non-null.
                 BS.DataSource = CustList.FindAll(x => x.Customer_Name.Contains(_str) || x.Customer_Mobile.Contains(_str) || x.VATNO.Contains(_str));
                 dgList.DataSource = BS;
+                FormatDG();
             }
             else if (CustList != null)
             {
                 // A blank keyword rebinds the unfiltered list.
                 BS.DataSource = CustList;
                 dgList.DataSource = BS;
+                FormatDG();
             }
         }
 
