@@ -29,13 +29,13 @@ namespace ZalveRix.Customers
 
         protected override void FSearch()
         {
-            // Customer is replaced by this search probe, so until a row is chosen the property
-            // holds the criteria rather than null or an earlier choice.
-            Customer = new Customer();
-            Customer.Customer_Mobile = txtKeyword.Text;
-            Customer.Customer_Name = txtKeyword.Text;
+            // The criteria go in a separate search probe, so until a row is chosen the property
+            // keeps null or an earlier choice.
+            Customer probe = new Customer();
+            probe.Customer_Mobile = txtKeyword.Text;
+            probe.Customer_Name = txtKeyword.Text;
 
-            CustList = CustDAL.Search(Customer);
+            CustList = CustDAL.Search(probe);
             dgResults.DataSource = CustList;
         }
 
