@@ -21,9 +21,9 @@ namespace ZalveRix.DB
             {
                 adapt.Fill(dt);
             }
-            catch
+            catch (Exception e)
             {
-
+                DBL.ErrorLog.ErrLog(e.ToString());
             }
             finally
             {
@@ -197,7 +197,10 @@ namespace ZalveRix.DB
                        cmd.ExecuteNonQuery();
 
                 }
-            catch{}
+            catch (Exception e)
+            {
+                DBL.ErrorLog.ErrLog(e.ToString());
+            }
             }
 
 
@@ -391,7 +394,10 @@ namespace ZalveRix.DB
                         cmd.ExecuteNonQuery();
 
                     }
-                    catch { }
+                    catch (Exception e)
+                    {
+                        DBL.ErrorLog.ErrLog(e.ToString());
+                    }
 
 
                 }
@@ -439,7 +445,7 @@ namespace ZalveRix.DB
                 for (int i2 = 0; i2 < dt.Rows.Count; i2++)
                 {
                     decimal Tmpqty = decimal.Parse(dt.Rows[i2]["Item_Qty"].ToString()) * decimal.Parse(dt.Rows[i2]["QtyinUnite"].ToString());
-                    decimal Tmpprice = decimal.Parse(dt.Rows[i2]["Item_Price"].ToString())/ (QtyCnt* Tmpqty);
+                    decimal Tmpprice = (QtyCnt * Tmpqty) != 0 ? decimal.Parse(dt.Rows[i2]["Item_Price"].ToString())/ (QtyCnt* Tmpqty) : 0;
                     decimal Price = 0;
                     decimal Qntity = 0;
                     decimal.TryParse(dt.Rows[i2]["Item_Price"].ToString(), out Price);
@@ -484,7 +490,10 @@ namespace ZalveRix.DB
 
 
             }
-            catch { }
+            catch (Exception e)
+            {
+                DBL.ErrorLog.ErrLog(e.ToString());
+            }
 
         }
         public void OneConnect( )
