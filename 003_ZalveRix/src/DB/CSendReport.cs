@@ -23,20 +23,20 @@ namespace ZalveRix.DB
                         num2 = int.Parse(cmd.ExecuteScalar().ToString());
                         if (num2 < CDate)
                         {
-                            str = string.Format("insert into  Sent_Reports (Report_Date,State) values ({0},{1})", (object)CDate, (object)State);
+                            str = string.Format("insert into  Sent_Reports (Report_Date,State) values ({0},{1})", (object)CDate, (object)(State ? 1 : 0));
                             cmd = new SqlCommand(str, con);
                             int num3 = cmd.ExecuteNonQuery();
                         }
                         else if (num2 == CDate)
                         {
-                            str = string.Format("update Sent_Reports set State = false where Report_Date = {0}", (object)CDate);
+                            str = string.Format("update Sent_Reports set State = {1} where Report_Date = {0}", (object)CDate, (object)(State ? 1 : 0));
                             cmd = new SqlCommand(str, con);
                             int num3 = cmd.ExecuteNonQuery();
                         }
                     }
                     else
                     {
-                        str = string.Format("insert into  Sent_Reports (Report_Date,State) values ({0},{1})", (object)CDate, (object)State);
+                        str = string.Format("insert into  Sent_Reports (Report_Date,State) values ({0},{1})", (object)CDate, (object)(State ? 1 : 0));
                         cmd = new SqlCommand(str, con);
                         int num3 = cmd.ExecuteNonQuery();
                     }
