@@ -795,7 +795,7 @@ namespace ZalveRix.DB
         {
             Connect();
             string sql = "";
-            if (cUserCookie.Lang == 'A')
+            if (Lang == 'A')
                 sql = "Select Acc_ID,Acc_Desc from Accounts_Desc";
             else
                 sql = "Select Acc_ID,Acc_Desc_En from Accounts_Desc";
