@@ -59,6 +59,7 @@ namespace ZalveRix.DB
             catch (SqlException ex)
             {
                 DBL.ErrorLog.ErrLog(ex.ToString());
+                throw;
             }
             finally
             {
@@ -167,6 +168,7 @@ namespace ZalveRix.DB
             catch (SqlException ex)
             {
                 DBL.ErrorLog.ErrLog(ex.ToString());
+                throw;
             }
             finally
             {
@@ -353,6 +355,7 @@ namespace ZalveRix.DB
             catch (SqlException ex)
             {
                 DBL.ErrorLog.ErrLog(ex.ToString());
+                throw;
             }
             finally
             {
