@@ -148,35 +148,35 @@ namespace ZalveRix.DB
             cmd = new SqlCommand(Sqlstr, con);
 
             SqlParameter p1 = new SqlParameter("@ArName", Type.GetType("System.String"));
-            p1.Value = ArName;
+            p1.Value = ArName ?? string.Empty;
             cmd.Parameters.Add(p1);
 
             SqlParameter p2 = new SqlParameter("@EnName", Type.GetType("System.String"));
-            p2.Value = EnName;
+            p2.Value = EnName ?? string.Empty;
             cmd.Parameters.Add(p2);
 
             SqlParameter p3 = new SqlParameter("@Phone1", Type.GetType("System.String"));
-            p3.Value = Phone1;
+            p3.Value = Phone1 ?? string.Empty;
             cmd.Parameters.Add(p3);
 
             SqlParameter p4 = new SqlParameter("@Phone2", Type.GetType("System.String"));
-            p4.Value = Phone2;
+            p4.Value = Phone2 ?? string.Empty;
             cmd.Parameters.Add(p4);
 
             SqlParameter p5 = new SqlParameter("@Fax", Type.GetType("System.String"));
-            p5.Value = Fax;
+            p5.Value = Fax ?? string.Empty;
             cmd.Parameters.Add(p5);
 
             SqlParameter p6 = new SqlParameter("@ArAddress", Type.GetType("System.String"));
-            p6.Value = ArAddress;
+            p6.Value = ArAddress ?? string.Empty;
             cmd.Parameters.Add(p6);
 
             SqlParameter p7 = new SqlParameter("@EnAddress", Type.GetType("System.String"));
-            p7.Value = EnAddress;
+            p7.Value = EnAddress ?? string.Empty;
             cmd.Parameters.Add(p7);
 
             SqlParameter p8 = new SqlParameter("@Logo", Type.GetType("System.String"));
-            p8.Value = sLogoPath;
+            p8.Value = sLogoPath ?? string.Empty;
             cmd.Parameters.Add(p8);
 
 
