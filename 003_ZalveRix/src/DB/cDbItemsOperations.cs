@@ -86,17 +86,22 @@ namespace ZalveRix.DB
             string SQL = "";
             DataTable DTable = new DataTable();
             SQL = "Select SalesPrice from QItemsTable where ItemCode  = @ItemCode";
+            Connect();
             cmd = new SqlCommand(SQL, con);
             cmd.Parameters.AddWithValue("@ItemCode", code ?? "");
             adapt = new SqlDataAdapter();
             decimal Price=0;
             try
             {
-                decimal.TryParse(cmd.ExecuteScalar().ToString(), out Price);
+                decimal.TryParse(Convert.ToString(cmd.ExecuteScalar()), out Price);
             }
             catch (SqlException exc)
             {
                 DBL.ErrorLog.ErrLog(exc.ToString());
+            }
+            finally
+            {
+                disConnect();
             }
 
 
@@ -537,7 +542,7 @@ namespace ZalveRix.DB
                     filterBar = "barcode LIKE @Code";
                 }
     
-    if (ArName != "")
+    if (ArName.Trim(' ') != "")
     {
         if (filter != "")
         {
@@ -621,7 +626,7 @@ namespace ZalveRix.DB
                         }
                         break;
                     case 'E':
-                        break;
+                        goto case 'A';
                 }
                 cmd = new SqlCommand(SQL, con);
 
@@ -717,7 +722,7 @@ namespace ZalveRix.DB
             cmd = new SqlCommand(SQL, con);
             try
             {
-                Rate = decimal.Parse(cmd.ExecuteScalar().ToString ());
+                decimal.TryParse(Convert.ToString(cmd.ExecuteScalar()), out Rate);
             }
             catch (SqlException exc)
             {
@@ -1295,9 +1300,9 @@ namespace ZalveRix.DB
           
             Connect();
             string sql =
-                "SELECT MAX(CAST(Item_Code AS BIGINT)) FROM ItemsTable " +
-             string.Format("WHERE GroupID =  {0} and LEN(Item_Code) = {1} ",GroupID,DBL.AppSetting.AutoCodeLen) +
-                "AND Item_Code NOT LIKE '%[^0-9]%'";
+                "SELECT MAX(CAST(ItemCode AS BIGINT)) FROM ItemsTable " +
+             string.Format("WHERE GroupID =  {0} and LEN(ItemCode) = {1} ",GroupID,DBL.AppSetting.AutoCodeLen) +
+                "AND ItemCode NOT LIKE '%[^0-9]%'";
              
             DataTable Dtable = new DataTable();
             cmd = new SqlCommand(sql, con);
@@ -1330,9 +1335,9 @@ namespace ZalveRix.DB
 
             Connect();
             string sql =
-                "SELECT MAX(CAST(Item_Code AS BIGINT)) FROM ItemsTable " +
-             string.Format("WHERE LEN(Item_Code) = {0} ", DBL.AppSetting.AutoCodeLen) +
-                "AND Item_Code NOT LIKE '%[^0-9]%'";
+                "SELECT MAX(CAST(ItemCode AS BIGINT)) FROM ItemsTable " +
+             string.Format("WHERE LEN(ItemCode) = {0} ", DBL.AppSetting.AutoCodeLen) +
+                "AND ItemCode NOT LIKE '%[^0-9]%'";
               
 
             DataTable Dtable = new DataTable();
@@ -1366,7 +1371,7 @@ namespace ZalveRix.DB
         {
 
             Connect();
-            string sql = "select Max(ItemCode) from ItemsTable where scale  = 'true'";
+            string sql = "select top 1 ItemCode from ItemsTable where scale  = 'true' order by LEN(ItemCode) desc, ItemCode desc";
 
             DataTable Dtable = new DataTable();
             cmd = new SqlCommand(sql, con);
