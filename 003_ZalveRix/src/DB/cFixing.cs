@@ -23,6 +23,7 @@ namespace ZalveRix.DB
             catch (System.Data.SqlClient.SqlException ex)
             {
                 var z = ex.ToString();
+                throw;
             }
             finally
             {
@@ -69,6 +70,7 @@ namespace ZalveRix.DB
             catch (System.Data.SqlClient.SqlException ex)
             {
                 var z = ex.ToString();
+                throw;
             }
         }
         public DataTable getCruptedInv(int Operation_ID, int FDate, int TDate)
@@ -94,7 +96,7 @@ namespace ZalveRix.DB
                     {
                         totTemp = decimal.Parse(cmd.ExecuteScalar().ToString());
                     }
-                    catch (Exception)
+                    catch (FormatException)
                     {
                     }
                     if (totTemp != InvAmt)
@@ -114,6 +116,7 @@ namespace ZalveRix.DB
             catch (System.Data.SqlClient.SqlException ex)
             {
                 var z = ex.ToString();
+                throw;
             }
             finally
             {
@@ -124,7 +127,7 @@ namespace ZalveRix.DB
         public DataTable getNotJointInv(int Operation_ID, int FDate, int TDate)
         {
             Connect();
-            string sql = string.Format("Select Transaction_ID,Transaction_No,Operation_ID,Book_ID,Transaction_Amount+Transaction_Discount,Transaction_Dates As Amount from TransactionsTable where  Operation_ID = {0} and IsPosted = 'true' and Transaction_Amount > 0 and Transaction_Dates between {1} and {2}", Operation_ID, FDate, TDate);
+            string sql = string.Format("Select Transaction_ID,Transaction_No,Operation_ID,Book_ID,Transaction_Amount+Transaction_Discount As Amount,Transaction_Dates from TransactionsTable where  Operation_ID = {0} and IsPosted = 'true' and Transaction_Amount > 0 and Transaction_Dates between {1} and {2}", Operation_ID, FDate, TDate);
             cmd = new System.Data.SqlClient.SqlCommand(sql, con);
             adapt = new System.Data.SqlClient.SqlDataAdapter(cmd);
             DataTable dt = new DataTable();
