@@ -121,6 +121,7 @@ namespace ZalveRix.DB
             {
 
                 ErrorLog.ErrLog(e.ToString());
+                throw;
             }
             finally
             {
@@ -152,6 +153,7 @@ namespace ZalveRix.DB
             {
 
                 ErrorLog.ErrLog(e.ToString());
+                throw;
             }
             finally
             {
@@ -183,6 +185,7 @@ namespace ZalveRix.DB
             {
 
                 ErrorLog.ErrLog(e.ToString());
+                throw;
             }
             finally
             {
