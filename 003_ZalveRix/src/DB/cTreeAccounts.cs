@@ -289,7 +289,7 @@ namespace ZalveRix.DB
 
         public DataTable GetAccountInfoByAccountNo(int Ac_No)
         {
-            if (!IsParent(Ac_No))
+            if (!IsParent(getAccountID(Ac_No)))
             {
                 Connect();
                 string sql = "";
@@ -587,8 +587,10 @@ namespace ZalveRix.DB
 
 
            }
-           catch
-           { }
+           catch (Exception ex)
+           {
+               ErrorLog.ErrLog(ex.ToString());
+           }
            finally
            {
                disConnect();
@@ -693,8 +695,7 @@ namespace ZalveRix.DB
                   Connect();
                   string sql = "delete from  AccountsTable  where LevelID <>1 and Account_ID="+ AccID.ToString();
                   cmd = new SqlCommand(sql, con);
-                  cmd.ExecuteNonQuery();
-                  isDelete = true;
+                  isDelete = cmd.ExecuteNonQuery() > 0;
               }
               else 
               {
@@ -877,7 +878,7 @@ namespace ZalveRix.DB
             int result = 0;
             try
             {
-                result = int.Parse(cmd.ExecuteScalar().ToString());
+                result = Convert.ToInt32(cmd.ExecuteScalar());
 
             }
             catch (SqlException Exception)
@@ -978,8 +979,8 @@ namespace ZalveRix.DB
         public int getParent(int AccID,int Level,int AccType)
         {
             Connect();
-            string sql = string.Format("Select Transaction_ID "
-                    + " from TransactionsTable  where (Dt_Account_ID ={0} or Cr_Account_ID={0}) and Operation_ID = 9", AccID);
+            string sql = string.Format("Select ParentID "
+                    + " from AccountsTable  where Account_ID = {0}", AccID);
             cmd = new SqlCommand(sql, con);
             adapt = new SqlDataAdapter(cmd);
             int result = 0;
@@ -1062,7 +1063,7 @@ namespace ZalveRix.DB
         public DataTable getNextNote(int AccType, int LevNo, int AccountNu)
         {
            string sql = string.Format("Select top 1 Account_Number from AccountsTable " +
-                                     " where AccountType={0} and LevelID={1} and Account_Number > {2}", AccType, LevNo, AccountNu);
+                                     " where AccountType={0} and LevelID={1} and Account_Number > {2} order by Account_Number", AccType, LevNo, AccountNu);
             Connect();
     
             cmd = new SqlCommand(sql, con);
@@ -1088,7 +1089,7 @@ namespace ZalveRix.DB
         public DataTable getNextNote(int AccType, int LevNo, int AccountNu,int ParentID)
         {
             string sql = string.Format("Select top 1 Account_Number from AccountsTable " +
-                                      " where AccountType={0} and LevelID={1} and Account_Number > {2} and ParentID={3}", AccType, LevNo, AccountNu, ParentID);
+                                      " where AccountType={0} and LevelID={1} and Account_Number > {2} and ParentID={3} order by Account_Number", AccType, LevNo, AccountNu, ParentID);
             Connect();
 
             cmd = new SqlCommand(sql, con);
@@ -1344,7 +1345,7 @@ namespace ZalveRix.DB
             Connect();
             string sql = "";
 
-            if (cUserCookie.Lang == 'A')
+            if (Lang == 'A')
                  sql = "Select Acc_ID,Acc_Desc from Accounts_Desc";
             else
                  sql = "Select Acc_ID,Acc_Desc_En from Accounts_Desc";
