@@ -23,6 +23,7 @@ namespace ZalveRix.DB
             }
             catch (SqlException)
             {
+                throw;
             }
             finally
             {
