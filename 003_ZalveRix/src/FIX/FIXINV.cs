@@ -41,7 +41,7 @@ namespace ZalveRix.FIX
             int OperID = 0;
             if (rdHidenDet.Checked)
             {
-                int.TryParse(cmbOperation.SelectedValue.ToString(), out OperID);
+                int.TryParse(Convert.ToString(cmbOperation.SelectedValue), out OperID);
                 dtErr = dbObj.getNotJointInv(OperID, Fd, Td);
             }
             else
@@ -50,7 +50,7 @@ namespace ZalveRix.FIX
             }
             if (rdNotCorrectTotal.Checked)
             {
-                int.TryParse(cmbOperation.SelectedValue.ToString(), out OperID);
+                int.TryParse(Convert.ToString(cmbOperation.SelectedValue), out OperID);
                 dtErr = dbObj.getCruptedInv(OperID, Fd, Td);
                 decimal ht = 0;
                 decimal dt = 0;
@@ -133,6 +133,8 @@ namespace ZalveRix.FIX
 
         private void dgResult_DoubleClick(object sender, EventArgs e)
         {
+            if (dgResult.CurrentCell == null)
+                return;
             int InvoiceNo = int.Parse(dgResult["INVNO", dgResult.CurrentCell.RowIndex].Value.ToString());
             int MovementType = int.Parse(dgResult["MOVMNT", dgResult.CurrentCell.RowIndex].Value.ToString());
             int ID = int.Parse(dgResult["BOOK", dgResult.CurrentCell.RowIndex].Value.ToString());
@@ -271,6 +273,7 @@ namespace ZalveRix.FIX
                 dbObj.Fix_MCNO(cUserCookie.MCNO, trans);
                 progressBar1.Value += 1;
             }
+            progressBar1.Maximum = dtErr.Rows.Count;
 
             dbObj.GDisconnect();
             Show_Message("تمت عملية إصلاح حقل رقم الجهاز");
