@@ -27,6 +27,8 @@ namespace ZalveRix.FIX
         private void btnFind_Click(object sender, EventArgs e)
         {
             dtResult = dal.getINVDISC(dtFrom.getDateAsInt(), dtTo.getDateAsInt());
+            btnFix.Enabled = false;
+            dgResult.DataSource = dtResult;
             if (dtResult.Rows.Count>0)
             {
                 btnFix.Enabled = true;
@@ -47,6 +49,8 @@ namespace ZalveRix.FIX
                 decimal.TryParse(item["Transaction_Discount"].ToString(), out Disc);
                 decimal.TryParse(item["Qty"].ToString(), out Qty);
                 char.TryParse(item["DISCTYPE"].ToString(), out discType);
+                if (Qty == 0)
+                    continue;
                 dal.Fix(int.Parse(item["Transaction_ID"].ToString()), (DBL.InvoiceTools.getDiscAmount(discType, TransAmt, Disc)/Qty));
             }
             MessageBox.Show("Done ..");
