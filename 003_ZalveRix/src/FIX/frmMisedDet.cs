@@ -40,6 +40,8 @@ namespace ZalveRix.FIX
 
         private void dgResult_DoubleClick(object sender, EventArgs e)
         {
+            if (dgResult.CurrentCell == null)
+                return;
             int invNo = int.Parse(dgResult["INVNO", dgResult.CurrentCell.RowIndex].Value.ToString());
             int mvtNo = int.Parse(dgResult["MOVMNT", dgResult.CurrentCell.RowIndex].Value.ToString());
 
@@ -62,6 +64,8 @@ namespace ZalveRix.FIX
 
         private void dgInvHD_DoubleClick(object sender, EventArgs e)
         {
+            if (dgInvHD.CurrentCell == null)
+                return;
             int invNo = int.Parse(dgInvHD["INVNO", dgInvHD.CurrentCell.RowIndex].Value.ToString());
             int mvtNo = int.Parse(dgInvHD["MOVMNT", dgInvHD.CurrentCell.RowIndex].Value.ToString());
             int bookNo = int.Parse(dgInvHD["BOOK", dgInvHD.CurrentCell.RowIndex].Value.ToString());
