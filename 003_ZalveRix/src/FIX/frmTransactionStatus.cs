@@ -38,7 +38,7 @@ namespace ZalveRix.FIX
             else
             {
                 int operationID = 0;
-                int.TryParse(cmbOperation.SelectedValue.ToString(), out operationID);
+                int.TryParse(Convert.ToString(cmbOperation.SelectedValue), out operationID);
                 dtTr = dbObj.getNotPosted(operationID);
             }
 
@@ -71,6 +71,7 @@ namespace ZalveRix.FIX
 
         private void dgResult_DoubleClick(object sender, EventArgs e)
         {
+            if (dgResult.CurrentCell == null) return;
             int invNo = int.Parse(dgResult["INVNO", dgResult.CurrentCell.RowIndex].Value.ToString());
             int mvtNo = int.Parse(dgResult["MOVMNT", dgResult.CurrentCell.RowIndex].Value.ToString());
             int bookNo = int.Parse(dgResult["BOOK", dgResult.CurrentCell.RowIndex].Value.ToString());
