@@ -84,6 +84,7 @@ namespace ZalveRix.GUI.Accounts.CostCenter.rpt
                 txtCostCenterNo.Text = frm.SelectedObject.cs_no.ToString();
                 txtCostCenterDesc.Text = frm.SelectedObject.cs_Desc_Ar;
             }
+            frm.Dispose();
         }
 
         private void Cost_Center_Find()
@@ -141,11 +142,12 @@ namespace ZalveRix.GUI.Accounts.CostCenter.rpt
                     frm.FDate = FDate;
                     frm.TDate = TDate;
 
-                    // The cost center given to the report is built from the text boxes, not from a
-                    // lookup, so its description is whatever the read-only box shows.
+                    // The cost center given to the report is looked up by the same number as the
+                    // rows, so its description matches them.
+                    var found = this.dal.Find(costID);
                     frm.CostCenter = new Entity.Accounting.CostCenters()
                     {
-                        cs_Desc_Ar = txtCostCenterDesc.Text.Trim(),
+                        cs_Desc_Ar = found != null ? found.cs_Desc_Ar : "",
                         cs_no = int.Parse(txtCostCenterNo.Text)
                     };
                     frm.Report = rpt;
