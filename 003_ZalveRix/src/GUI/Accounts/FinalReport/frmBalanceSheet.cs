@@ -55,8 +55,8 @@ namespace ZalveRix.GUI.Accounts.FinalReport {
 
 
             AccList = AccList.FindAll(x => x.FinalAccount == 1).OrderBy(x => x.Account_Number).ToList();
-            int MaxAssetsAccountNumber = AccList.FindAll(x => x.Account_Number.ToString().StartsWith("1")).Max(x => x.Account_Number);
-            int MaxLiabilityAccountNumber = AccList.FindAll(x => x.Account_Number.ToString().StartsWith("2")).Max(x => x.Account_Number);
+            int MaxAssetsAccountNumber = AccList.FindAll(x => x.Account_Number.ToString().StartsWith("1")).Select(x => x.Account_Number).DefaultIfEmpty(-1).Max();
+            int MaxLiabilityAccountNumber = AccList.FindAll(x => x.Account_Number.ToString().StartsWith("2")).Select(x => x.Account_Number).DefaultIfEmpty(-1).Max();
 
             decimal Amount = 0;
 
