@@ -57,19 +57,22 @@ namespace ZalveRix.GUI.Accounts
 
         private void bgP_DoWork(object sender, DoWorkEventArgs e)
         {
-            DAL.POSTJR.FDate = dtFrom.getDateAsInt();
-            DAL.POSTJR.TDate = dtTo.getDateAsInt();
-            if (rdByMOVMNT.Checked)
+            this.Invoke((MethodInvoker)delegate
             {
-                Int32.TryParse(txtTransNo.Text, out INVNO);
-                if (!rdSpeDoc.Checked)
+                DAL.POSTJR.FDate = dtFrom.getDateAsInt();
+                DAL.POSTJR.TDate = dtTo.getDateAsInt();
+                if (rdByMOVMNT.Checked)
+                {
+                    Int32.TryParse(txtTransNo.Text, out INVNO);
+                    if (!rdSpeDoc.Checked)
+                        INVNO = 0;
+                }
+                else
+                {
+                    MOVMNT = 0;
                     INVNO = 0;
-            }
-            else
-            {
-                MOVMNT = 0;
-                INVNO = 0;
-            }
+                }
+            });
 
             DAL.POSTJR.MOVMNT = MOVMNT;
             DAL.POSTJR.INVNO = INVNO;
@@ -92,6 +95,8 @@ namespace ZalveRix.GUI.Accounts
 
                 if (MessageBox.Show(text, "هل أنت متأكــــــد", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
+                    if (bgP.IsBusy || bgP2.IsBusy)
+                        return;
                     User_Message.Show("الرجاء الإنتظار حتى إنتهاء العملية", null);
                     pbWaiting.Visible = true;
                     if (!rdFromList.Checked)
@@ -104,6 +109,12 @@ namespace ZalveRix.GUI.Accounts
 
         private void bgP_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                pbWaiting.Visible = false;
+                User_Message.Show(e.Error.Message, null, ToastV2.ToastType.Attention);
+                return;
+            }
             if (OperationType == 1)
                 this.getPostedSummary();
             List_Operations_ByPostingState();
@@ -261,8 +272,11 @@ namespace ZalveRix.GUI.Accounts
 
         private void bgP2_DoWork(object sender, DoWorkEventArgs e)
         {
-            DAL.POSTJR.FDate = dtFrom.getDateAsInt();
-            DAL.POSTJR.TDate = dtTo.getDateAsInt();
+            this.Invoke((MethodInvoker)delegate
+            {
+                DAL.POSTJR.FDate = dtFrom.getDateAsInt();
+                DAL.POSTJR.TDate = dtTo.getDateAsInt();
+            });
 
             foreach (var op in UnPostlst)
             {
@@ -290,9 +304,10 @@ namespace ZalveRix.GUI.Accounts
                 {
                     UnPostlst[rowIndex].isChecked = !UnPostlst[rowIndex].isChecked;
 
-                    BindingSource bs = new BindingSource();
+                    BindingSource bs = this.bs;
                     bs.DataSource = UnPostlst;
                     dgOperationsList.DataSource = bs;
+                    bs.ResetItem(rowIndex);
                 }
             }
 
@@ -300,6 +315,12 @@ namespace ZalveRix.GUI.Accounts
 
         private void bgP2_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                pbWaiting.Visible = false;
+                User_Message.Show(e.Error.Message, null, ToastV2.ToastType.Attention);
+                return;
+            }
             User_Message.Show("تمت العملية بنجاح", null, ToastV2.ToastType.Success);
             pbWaiting.Visible = false;
         }
