@@ -195,9 +195,14 @@ namespace ZalveRix.GUI.Accounts.Vouchers
 
         private void Select_Row()
         {
+            Select_Row(dgVouchers.CurrentCell.RowIndex);
+        }
+
+        private void Select_Row(int RowIndex)
+        {
             if (gbTrans.Enabled && lst != null && lst.Count > 0)
             {
-                Active_Line = lst[dgVouchers.CurrentCell.RowIndex];
+                Active_Line = lst[RowIndex];
                 txtCredit.Text = Active_Line.Credit.ToString("n");
                 txtDebit.Text = Active_Line.Debit.ToString("n");
 
@@ -283,7 +288,7 @@ namespace ZalveRix.GUI.Accounts.Vouchers
             inx2 += TooObj.Validate_Control_Decemal(txtCredit);
             inx2 += TooObj.Validate_Control_Decemal(txtDebit);
 
-            if (inx2 > 2)
+            if (inx2 >= 2)
                 inx += 1;
 
             inx += TooObj.Validate_Control(txtAccountName);
@@ -432,7 +437,7 @@ namespace ZalveRix.GUI.Accounts.Vouchers
 
         private void dgVouchers_RowEnter(object sender, DataGridViewCellEventArgs e)
         {
-            Select_Row();
+            Select_Row(e.RowIndex);
         }
 
         private void Navigate(object sender, EventArgs e)
