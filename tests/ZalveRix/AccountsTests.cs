@@ -169,6 +169,33 @@ namespace Tests
         }
 
         [Fact]
+        public void A_receipt_line_picked_again_keeps_its_own_reference_and_cost_center()
+        {
+            var receipt = (frmParent)MenuForm("GUI.Accounts.Vouchers.frmAdvNotes", 5);
+            receipt.Show();
+            receipt.FNew();
+            foreach (var (acc, refNo, center) in new[] { (Account("Adv customer", "+"), "REF-A", "7"), (Account("Adv box", "+"), "REF-B", "") })
+            {
+                receipt.GetType().GetField("Selected_Account", Private).SetValue(receipt, acc);
+                Field<TextBox>(receipt, "txtAccountName").Text = acc.Account_Name;
+                Field<TextBox>(receipt, "txtCredit").Text = "40";
+                Field<TextBox>(receipt, "txtyorref").Text = refNo;
+                Field<TextBox>(receipt, "txtCenterCostNo").Text = center;
+                Call(receipt, "Add_Trns");
+            }
+            var grid = Field<DataGridView>(receipt, "dgVouchers");
+            foreach (int row in new[] { 0, 1 })
+            {
+                grid.CurrentCell = grid.Rows[row].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                Call(receipt, "Select_Row");
+            }
+            Call(receipt, "Add_Trns");
+            var line = Field<System.Collections.Generic.List<Entity.AccVoucher>>(receipt, "TrList")[1];
+            Assert.Equal(("REF-B", 0), (line.REF, line.CostCenterNo));
+            receipt.Close();
+        }
+
+        [Fact]
         public void Double_clicking_an_unposted_journal_voucher_in_the_unposted_invoices_opens_it()
         {
             cAccounts expense = Account("Unposted journal expense", "+"), bank = Account("Unposted journal bank", "+");

@@ -120,6 +120,11 @@ namespace ZalveRix.GUI.Accounts.Vouchers
                     Trns.CostCenterDsc = txtCenterCostDesc.Text.Trim();
 
                 }
+                else
+                {
+                    Trns.CostCenterNo = 0;
+                    Trns.CostCenterDsc = "";
+                }
 
 
                 if (Active_Line == null)
@@ -172,7 +177,7 @@ namespace ZalveRix.GUI.Accounts.Vouchers
             int Valid = 0;
             Valid += TooObj.Validate_Control_Decemal(txtCredit);
             Valid += TooObj.Validate_Control_Decemal(txtDebit);
-            if (Valid > 2) Violations++;
+            if (Valid >= 2) Violations++;
             Violations += TooObj.Validate_Control(txtAccountName);
             if (Violations == 0) return true;
             else return false;
@@ -403,7 +408,14 @@ namespace ZalveRix.GUI.Accounts.Vouchers
                     txtCenterCostDesc.Text = Active_Line.CostCenterDsc;
 
                 }
+                else
+                {
+                    Selected_CostCenter = null;
+                    txtCenterCostNo.Text = "";
+                    txtCenterCostDesc.Text = "";
+                }
                 txtDesc.Text = Active_Line.Transaction_Desc;
+                txtyorref.Text = Active_Line.REF;
                 btnSDelete.Visible = true;
             }
             else btnSDelete.Visible = false;
@@ -550,7 +562,7 @@ namespace ZalveRix.GUI.Accounts.Vouchers
         public override void FPrint()
         {
             Load_PritingSetting();
-            voucherPrint = new DBL.Printing.Vouchers.A4Voucher();
+            if (voucherPrint == null) voucherPrint = new DBL.Printing.Vouchers.A4Voucher();
             ((DBL.Printing.PrintTable)voucherPrint).Raping_Column_INX = 4;
             voucherPrint.ISSDAT = dt.getDateAsInt();
             voucherPrint.MOVMNT = MOVMNTOBJ.Operation_Ar_Name;
