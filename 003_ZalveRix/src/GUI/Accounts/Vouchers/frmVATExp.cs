@@ -154,6 +154,7 @@ namespace ZalveRix.GUI.Accounts.Vouchers
                     }
                                        
                 }
+                frm.Dispose();
             }
         }
 
@@ -185,7 +186,7 @@ namespace ZalveRix.GUI.Accounts.Vouchers
                     VATACC = accDAL.getAccount(ID, false);
                 }
             }
-            else VATACC = new Entity.Accounting.cAccounts() { Account_Name = "", Account_Number = 0 };
+            if (VATACC == null) VATACC = new Entity.Accounting.cAccounts() { Account_Name = "", Account_Number = 0 };
             //---------------------
             tsPostState.Visible = true;
         }
@@ -199,6 +200,7 @@ namespace ZalveRix.GUI.Accounts.Vouchers
                 //---------------
                 Set_DBObjbect();
                 hdDb.Transaction_ID = hdDAL.Save(hdDb);
+                UpdateMaxMin();
                 FControl(false);
                 bool valid = hdDAL.getJLPosted(hdCr.issyear, hdCr.Operation_ID, hdCr.Book_ID, hdCr.Transaction_No);
                 DisplayPostingStatus(valid);
@@ -484,6 +486,7 @@ namespace ZalveRix.GUI.Accounts.Vouchers
                 txtVATNAME.Text = frmSUPADD.supplier.SupplierName;
                 txtVATNO.Text = frmSUPADD.supplier.VATNO;
             }
+            frmSUPADD.Dispose();
         }
 
         private void btnAccFind_Click(object sender, EventArgs e)
@@ -495,6 +498,7 @@ namespace ZalveRix.GUI.Accounts.Vouchers
                 txtVATNAME.Text = frm.Supllier.SupplierName; 
                 txtVATNO.Text = frm.Supllier.VATNO;
             }
+            frm.Dispose();
         }
 
         public override void FSearch()
@@ -502,6 +506,7 @@ namespace ZalveRix.GUI.Accounts.Vouchers
             frmVATExpSearch frm = new frmVATExpSearch(MOVMNT, 'C');
             frm.ShowDialog();
             if (frm.TrNo > 0) Fill_Transaction(frm.TrNo);
+            frm.Dispose();
         }
     }
 }
