@@ -79,6 +79,7 @@ namespace ZalveRix.GUI.Accounts.Vouchers
 
                 txtAccount.Text = _SelectedAccount.Account_Name;
             }
+            frm.Dispose();
         }
 
         private void btnClearAccount_Click(object sender, EventArgs e)
