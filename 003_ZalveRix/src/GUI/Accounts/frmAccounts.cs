@@ -159,7 +159,8 @@ namespace ZalveRix.GUI.Accounts {
                 ActiveAccount = ((cAccounts)e.Node.Tag);
                 if (ActiveAccount.Account_ID != 0)
                     DisplayAccountInTree(dbl.getAccountsByParent(ActiveAccount.Account_ID), e.Node);
-            } catch {
+            } catch (Exception ex) {
+                DBL.User_Message.Show(ex.Message, (string)null, DBL.ToastV2.ToastType.Error);
             }
         }
 
@@ -337,8 +338,9 @@ namespace ZalveRix.GUI.Accounts {
 
             if (FValidate()) {
                 Form_To_Object();
-                ActiveAccount.Account_ID = dal.FSave(ActiveAccount);
-                if (ActiveAccount.Account_ID > 0) {
+                var SavedID = dal.FSave(ActiveAccount);
+                if (SavedID > 0) {
+                    ActiveAccount.Account_ID = SavedID;
                     dbl.ReloadAccounts();
                     FControl(false);
                 }
