@@ -19,6 +19,7 @@ namespace ZalveRix.GUI.Accounts
         private List<BankDevice> BankDevices;
         private DataTable dtResult;
         private int BOOKNO = 1;
+        private int _GenDate;
 
         public frmPostATM()
         {
@@ -51,7 +52,8 @@ namespace ZalveRix.GUI.Accounts
         private void btnGenerate_Click(object sender, EventArgs e)
         {
             dtResult = CreateDT();
-            Dictionary<int, decimal> Lst = dal.getCARDAMT(dt.getDateAsInt());
+            _GenDate = dt.getDateAsInt();
+            Dictionary<int, decimal> Lst = dal.getCARDAMT(_GenDate);
 
             foreach (var obj in Lst)
             {
@@ -84,6 +86,11 @@ namespace ZalveRix.GUI.Accounts
 
         private void Post()
         {
+            if (dt.getDateAsInt() != _GenDate)
+            {
+                User_Message.Show("الرجاء إعادة احتساب الإجماليات للتاريخ المحدد", null, ToastV2.ToastType.Warning);
+                return;
+            }
             if (MessageBox.Show("سوف تقوم بترحيل نقاط البيع لحساب البنك", "هل انت متأكد", MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
                 if (dal.CanPOST(dt.getDateAsInt()))
