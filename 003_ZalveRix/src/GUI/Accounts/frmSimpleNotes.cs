@@ -232,7 +232,7 @@ namespace ZalveRix.GUI.Accounts
                     Company_No = cUserCookie.componyInfo.Company_No,
                     MCNO = cUserCookie.MCNO
                 });
-                txtTransactionNo.Text = TransactionNo.ToString();
+                if (TransactionNo != 1) txtTransactionNo.Text = TransactionNo.ToString();
             }
             hdObj.Transaction_No = int.Parse(txtTransactionNo.Text);
             hdObj.Transaction_Title = txtTitle.Text;
