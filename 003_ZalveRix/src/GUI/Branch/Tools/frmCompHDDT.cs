@@ -78,8 +78,10 @@ namespace ZalveRix.GUI.Branch.Tools
         }
         private void Start()
         {
-            // A second click while a check is still running makes RunWorkerAsync throw
-            // InvalidOperationException, because the worker is still busy.
+            // A second click while a check is still running is ignored, because the worker is
+            // still busy.
+            if (bkg.IsBusy)
+                return;
             bkg.RunWorkerAsync();
         }
         private void bkg_DoWork(object sender, DoWorkEventArgs e)
@@ -97,7 +99,7 @@ namespace ZalveRix.GUI.Branch.Tools
             var invList = new List<Entity.TransactionsHD>();
 
 
-            int i = 1;
+            int i = 0;
             List<Entity.TransactionsHD> TransactionHeaders;
             if (!ckCloudCheck.Checked)            
                 TransactionHeaders = new DAL.TransactionsHD().getBranchInvoicesByDate(TrHD);
@@ -131,8 +133,8 @@ namespace ZalveRix.GUI.Branch.Tools
                     diffList.Add(calcObj);
                 }
                 i++;
-                // i starts at 1 and is incremented before the division, so with 4 invoices the
-                // reports are 50, 75, 100 and 125. With no invoices the loop body never runs, so a
+                // i starts at 0 and is incremented before the division, so with 4 invoices the
+                // reports are 25, 50, 75 and 100. With no invoices the loop body never runs, so a
                 // total of 0 is never divided by.
                 int perc = 100*i / total;
                 bkg.ReportProgress(perc);
@@ -142,8 +144,8 @@ namespace ZalveRix.GUI.Branch.Tools
 
         private void bkg_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
-            // ProgressBar rejects values above its Maximum, which defaults to 100, so the final
-            // report, which exceeds 100, is capped here.
+            // ProgressBar rejects values above its Maximum, which defaults to 100, so any
+            // report above 100 is capped here.
             progressBar1.Value = Math.Min(e.ProgressPercentage, 100);
                            
         }
@@ -155,6 +157,11 @@ namespace ZalveRix.GUI.Branch.Tools
 
         private void bkg_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message);
+                return;
+            }
             // Columns are looked up by the DiffObj property names, so renaming those properties
             // breaks these lines.
             dgResult.DataSource = diffList;
