@@ -85,11 +85,12 @@ namespace ZalveRix.GUI.Branches
                 {
                     BranchDB b = GSingleTone.BranchDBs[i];
                     // If Send throws, for example on an address that cannot be resolved, that
-                    // branch keeps its previous Status.
+                    // branch is marked as unreachable.
                     try
                     {
-                        Ping ping = new Ping();
-                        PingReply reply = ping.Send(b.IP_Adr.Trim());
+                        PingReply reply;
+                        using (Ping ping = new Ping())
+                            reply = ping.Send(b.IP_Adr.Trim());
 
                         if (reply.Status == IPStatus.Success)
                             b.Status = true;
@@ -98,7 +99,7 @@ namespace ZalveRix.GUI.Branches
 
 
                     }
-                    catch { }
+                    catch { b.Status = false; }
 
                 }
                 // One-second pause between passes. Cancellation is checked only in the while
