@@ -93,6 +93,7 @@ namespace ZalveRix.GUI.Fitness.Members
             object1.Return = true;
             object1.ShowDialog();
             if (object1.FPTemplate != null) txtFingerTemplate.Text = object1.FPTemplate.Trim();
+            object1.Dispose();
         }
 
         private void btnTakePicture_Click(object sender, EventArgs e)
@@ -103,6 +104,7 @@ namespace ZalveRix.GUI.Fitness.Members
             {
                 ptrMembers.Image = object1.SelectedPic;
             }
+            object1.Dispose();
         }
 
         public override void FSave()
