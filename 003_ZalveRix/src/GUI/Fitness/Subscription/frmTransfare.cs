@@ -161,6 +161,8 @@ ptrDMembers.Image = new DBL.Tools.Images().getImage(pic);
         }
         public override void FSave()
         {
+            if (Src_MemberObj == null || Src_MemberObj.ID == 0)
+                return;
             if (Dis_MemberObj == null || Dis_MemberObj.ID == 0)
             {
                 SetNewCustomer();
