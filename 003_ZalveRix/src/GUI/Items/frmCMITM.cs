@@ -203,7 +203,7 @@ namespace ZalveRix.GUI.Items
         void PrePare()
         {
             MaxMin = HDDAL.getMaxMin(cUserCookie.Year, 15, 1, cUserCookie.MCNO, cUserCookie.componyInfo.Company_No);
-            if (MaxMin.Max > 0)
+            if (MaxMin.Max > 0 && (HDObj == null || HDObj.Transaction_ID == 0))
                 Fill_Transaction(MaxMin.Max);
         }
         private void Fill_Transaction(Int32 NO)
@@ -262,7 +262,7 @@ namespace ZalveRix.GUI.Items
                 HDObj.Book_ID = 1;
                 HDObj.Operation_ID = 15;
                 HDObj.Transaction_No = int.Parse(txtTransactionNo.Text);
-                HDObj.issyear = cUserCookie.Year;
+                HDObj.issyear = HDObj.Transaction_ID > 0 ? HDObj.issyear : cUserCookie.Year;
                 HDObj.Transaction_Dates = dtDate.getDateAsInt();
                 HDObj.Tim = dtDate.getTimeByFormat(DBL.AppSetting.TimFT);
                 HDObj.Br_ID = DBL.AppSetting.BR_ID;
@@ -300,6 +300,7 @@ namespace ZalveRix.GUI.Items
                     INVDAL.UpdateITMCOST(item.Item_ID, item.Item_Price);
                     DTDAL.Save(item);
                 }
+                MaxMin = HDDAL.getMaxMin(cUserCookie.Year, 15, 1, cUserCookie.MCNO, cUserCookie.componyInfo.Company_No);
                 Fill_Transaction(HDObj.Transaction_No);
                 DBL.User_Message.Show("تمت العملية بنجاح", null, DBL.ToastV2.ToastType.Succes);
                 DAL.STSB.INVNO = HDObj.Transaction_No;
