@@ -75,6 +75,7 @@ namespace ZalveRix.GUI.Maintenance
                 Book_No = frm.BOOKNO;
                 this.txtBookNo.Text = Book_No.ToString();
             }
+            frm.Dispose();
 
         }
         private void btnDelete_Click(object sender, EventArgs e)
@@ -101,6 +102,7 @@ namespace ZalveRix.GUI.Maintenance
                         int Cnt = dal.DeleteOperation(cUserCookie.Year, MOVMNT, Book_No, From_Dt, To_Dt);
                         User_Message.Show(string.Format("تم حذف عدد {0} من العمليات", Cnt), null, ToastV2.ToastType.Success);
                 }
+                frmM.Dispose();
             }
 
         }
@@ -113,6 +115,7 @@ namespace ZalveRix.GUI.Maintenance
         {
             int.TryParse(txtBookNo.Text, out Book_No);
             int TR_NO = 0;
+            int.TryParse(cmbOperations.SelectedValue.ToString(), out MOVMNT);
             int.TryParse(txtTrNo.Text, out TR_NO);
             if (MOVMNT > 0 && Book_No > 0 && TR_NO > 0)
             {
@@ -124,6 +127,7 @@ namespace ZalveRix.GUI.Maintenance
                     int Cnt = dal.DeleteOperation(cUserCookie.Year, MOVMNT, Book_No, TR_NO);
                     User_Message.Show(string.Format("تم حذف عدد {0} من العمليات", Cnt), null, ToastV2.ToastType.Success);
                 }
+                frmM.Dispose();
             }
 
         }
