@@ -65,6 +65,18 @@ namespace Tests
         }
 
         [Fact]
+        public void The_totals_button_of_the_fix_menu_sets_each_header_to_the_sum_of_its_lines()
+        {
+            int id = Sale(503, 1, 999m, 120m, 80m);
+            using (var frm = new frmFixMnu())
+            {
+                frm.Show();
+                Field<Button>(frm, "btnTotalsRecalcolate").PerformClick();
+            }
+            Assert.Equal(200m, new DAL.TransactionsHD().getByTrID(id).Transaction_Amount);
+        }
+
+        [Fact]
         public void An_operation_is_deleted_only_after_the_confirmation()
         {
             int id = Sale(502, 1, 50m, 50m);

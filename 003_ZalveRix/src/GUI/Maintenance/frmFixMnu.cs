@@ -67,7 +67,7 @@ namespace ZalveRix.GUI.Maintenance
         private void btnTotalsRecalcolate_Click(object sender, EventArgs e)
         {
             GN d = new GN();
-            d.Fix_Doublicate_Invoice_Line(cUserCookie.Year);
+            d.Recalcoate_Total_Field(cUserCookie.Year);
         }
 
         private void button3_Click(object sender, EventArgs e)
@@ -85,12 +85,14 @@ namespace ZalveRix.GUI.Maintenance
         {
             frmRebuldInvoces frm = new frmRebuldInvoces();
             frm.ShowDialog();
+            frm.Dispose();
         }
 
         private void btnEinvoiceArchive_Click(object sender, EventArgs e)
         {
             frmEInvArch frm = new frmEInvArch();
             frm.ShowDialog();
+            frm.Dispose();
         }
 
         private void btnFixInvCost_Click(object sender, EventArgs e)
