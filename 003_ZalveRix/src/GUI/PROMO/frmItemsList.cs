@@ -135,8 +135,6 @@ namespace ZalveRix.GUI.PROMO
                         ItemLastCost = ItemLastCost,
                     });
                 }
-                else
-                    Items.Remove(Items.Find(w => w.ItemCode == _Obj.ITMCODE));
             }
             Refres_DG();
         }
