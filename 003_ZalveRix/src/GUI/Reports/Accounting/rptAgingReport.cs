@@ -59,7 +59,7 @@ namespace ZalveRix.GUI.Reports.Accounting
                     TDate = int.Parse(string.Format("{0}1231", cUserCookie.Year)),
                     OldBalance = true
                 };
-                acc.ShowDialog();
+                using (acc) acc.ShowDialog();
             }
             catch { }
         }
@@ -73,11 +73,18 @@ namespace ZalveRix.GUI.Reports.Accounting
         {
             btnGenerate.Enabled = false;
             this.Cursor = Cursors.WaitCursor;
-            _aging = new DBL.Report.AgingReport(cUserCookie.Year);
-            dg.DataSource = await Task.Run(() => _aging.Generate_Report());
-            Format_DG();
-            PreparePrinting();
-            this.Cursor = Cursors.Default;
+            try
+            {
+                _aging = new DBL.Report.AgingReport(cUserCookie.Year);
+                dg.DataSource = await Task.Run(() => _aging.Generate_Report());
+                Format_DG();
+                PreparePrinting();
+            }
+            finally
+            {
+                this.Cursor = Cursors.Default;
+                btnGenerate.Enabled = true;
+            }
         }
     }
 }
