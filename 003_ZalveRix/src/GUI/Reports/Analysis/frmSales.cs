@@ -128,11 +128,14 @@ namespace ZalveRix.GUI.Reports.Analysis
             
             if (chart != null)
             {
-                // The title's year comes from cUserCookie.Year. ShowDialog blocks until the chart
+                // The title's years come from the series names. ShowDialog blocks until the chart
                 // window closes.
-                frm.Chart_Title = string.Format("تقرير المبيعات لعام {0}", cUserCookie.Year);
+                frm.Chart_Title = string.Format("تقرير المبيعات لعام {0}", string.Join(",", CurSeries.Select(s => s.Name)));
                 frm.chart = chart;
                 frm.ShowDialog();
+                chart.Series.Clear();
+                frm.Dispose();
+                chart.Dispose();
             }
 
         }
@@ -144,7 +147,7 @@ namespace ZalveRix.GUI.Reports.Analysis
         private void PrepareReportPrinting()
         {
             ReportTitle = "تقرير المبيعات السنوي";
-            ReportPeriod = string.Format(" السنة : {0}", cUserCookie.Year);
+            ReportPeriod = string.Format(" السنة : {0}", string.Join(",", CurSeries.Select(s => s.Name)));
         }
 
         protected override void Dispose(bool disposing)
