@@ -122,6 +122,9 @@ namespace ZalveRix.GUI.Reports.Analysis
                 frmChart.chart = chart;
                 frmChart.ShowDialog();
             }
+            chart.Series.Clear();
+            frmChart.Dispose();
+            chart.Dispose();
         }
         private void PrepareReportPrinting()
         {
