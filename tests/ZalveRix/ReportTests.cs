@@ -185,6 +185,10 @@ namespace Tests
                 Assert.Equal(new[] { "1001 1001 5 10", "1002 1002 3 105" }, items(f));
             using (var f = Show(() => new global::ZalveRix.GUI.Reports.Sales.frmItemsSales(), "btnShow", Day2 + 1, Day2 + 1))
                 Assert.Empty(items(f));
+            Save(4, 20281201, 0, (1, "1001", 3, 2));   // a return alone: 6
+            Save(3, 20281201, 0, (2, "1002", 1, 35));
+            using (var f = Show(() => new global::ZalveRix.GUI.Reports.Sales.frmItemsSales(), "btnShow", 20281201, 20281201))
+                Assert.Equal(29m, Convert.ToDecimal(((System.Data.DataTable)Find<DataGridView>(f, "dgResult").DataSource).Rows.Cast<System.Data.DataRow>().Last()["NetAmount"]));
         }
 
         [Fact]

@@ -53,6 +53,7 @@ namespace ZalveRix.GUI.Reports.Sales
                 Group_Name = _frmSelectGroup.SelectedGroup.ItemGroupName;
                 Group_ID = _frmSelectGroup.SelectedGroup.ID;
             }
+            _frmSelectGroup.Dispose();
         }
 
         private void ckGroup_CheckedChanged(object sender, EventArgs e)
@@ -60,7 +61,11 @@ namespace ZalveRix.GUI.Reports.Sales
             if (ckGroup.Checked)
                 gbGroups.Visible = true;
             else
+            {
                 gbGroups.Visible = false;
+                Group_ID = 0;
+                txtGroup.Text = "";
+            }
         }
 
         private static decimal SumOrZero(object value)
@@ -77,12 +82,12 @@ namespace ZalveRix.GUI.Reports.Sales
 
                 dtReport = reportDAL.getItemsReport(FDate, TDate, Group_ID,MCSetting.Company_NO);
 
-                var TProfit = SumOrZero(dtReport.Compute("SUM(Profit)", "IsNull(Profit,0) >= 0"));
-                var TSalesAmount = SumOrZero(dtReport.Compute("SUM(NetAmount)", "IsNull(NetAmount,0) >= 0"));
-                var TVAMount = SumOrZero(dtReport.Compute("SUM(VAT_Amount)", "IsNull(VAT_Amount,0) >= 0"));
-                var TCostAmount = SumOrZero(dtReport.Compute("SUM(TotalCost)", "IsNull(TotalCost,0) >= 0"));
-                var TSalesQty = SumOrZero(dtReport.Compute("SUM(NetQty)", "IsNull(NetQty,0) >= 0"));
-                var TDiscountAmount = SumOrZero(dtReport.Compute("SUM(TotalDiscount)", "IsNull(TotalDiscount,0) >= 0"));
+                var TProfit = SumOrZero(dtReport.Compute("SUM(Profit)", ""));
+                var TSalesAmount = SumOrZero(dtReport.Compute("SUM(NetAmount)", ""));
+                var TVAMount = SumOrZero(dtReport.Compute("SUM(VAT_Amount)", ""));
+                var TCostAmount = SumOrZero(dtReport.Compute("SUM(TotalCost)", ""));
+                var TSalesQty = SumOrZero(dtReport.Compute("SUM(NetQty)", ""));
+                var TDiscountAmount = SumOrZero(dtReport.Compute("SUM(TotalDiscount)", ""));
 
                 DataRow totalRow = dtReport.NewRow();
                 totalRow["Item_Code"] = "الإجمـــــــــــالي";
