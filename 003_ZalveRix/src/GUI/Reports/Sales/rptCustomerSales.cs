@@ -33,12 +33,14 @@ namespace ZalveRix.GUI.Reports.Sales
 
         private void btnFindCustomer_Click(object sender, EventArgs e)
         {
-            frmSearch f = new frmSearch();
-            f.ShowDialog();
-            if (f.Customer?.Customer_ID > 0)
+            using (frmSearch f = new frmSearch())
             {
-                CustObj = f.Customer;
-                Fill_Customer_Info();
+                f.ShowDialog();
+                if (f.Customer?.Customer_ID > 0)
+                {
+                    CustObj = f.Customer;
+                    Fill_Customer_Info();
+                }
             }
         }
 
