@@ -111,6 +111,37 @@ namespace Tests
         }
 
         [Fact]
+        public void A_delivery_whose_payment_dialog_is_closed_without_a_method_leaves_the_reservation_open()
+        {
+            var hdDAL = new global::DAL.Reservation.cReservationHD();
+            var cust = new Entity.Customer { Customer_Name = "Unpaid customer", Customer_Mobile = "0522222222", Birth_Date = DateTime.Today };
+            cust.Customer_ID = new global::DAL.cCuostomer().PCustomer(cust);
+            var hd = new cReservationsHD
+            {
+                Reservation_No = hdDAL.NewReservationNo(), Customer = cust, Reservation_Date = DateTime.Today, Reservation_Delivery = DateTime.Today,
+                Reservation_Note = "", Reservation_Total = 100, Reservation_Amount = 100, Reservation_Earnest = 20, Cash_Amount = 20, DISC_TYPE = '=', Transfare_Ref = ""
+            };
+            hdDAL.PReservationHD(hd);
+            global::ZalveRix.cUserCookie.componyInfo = new Entity.ComponyInfo { Company_No = 1 };
+            global::ZalveRix.cUserCookie.UserObj = new Entity.User { ID = 1 };
+            using (var frm = new global::ZalveRix.GUI.Reservation.frmFinishing(1))
+            {
+                frm.Show();
+                ((System.Windows.Forms.TextBox)frm.Controls.Find("txtReservationNo", true)[0]).Text = hd.Reservation_No.ToString();
+                InvoiceDialogTests.Call(frm, "btnShowDetails_Click", null, EventArgs.Empty);
+                var t = new System.Windows.Forms.Timer { Interval = 50 };
+                t.Tick += (s, e) =>
+                {
+                    foreach (var f in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Visible && f.Modal).ToList())
+                        if (f.GetType().Name == "MessageBoxForm") f.DialogResult = System.Windows.Forms.DialogResult.Yes; else f.Close();
+                };
+                t.Start();
+                try { InvoiceDialogTests.Call(frm, "btnDo_Click", null, EventArgs.Empty); } finally { t.Dispose(); }
+            }
+            Assert.Equal(0, hdDAL.Find(new cReservationsHD { Reservation_No = hd.Reservation_No }).Reservation_Status);
+        }
+
+        [Fact]
         public void A_new_reservation_gets_a_simplified_e_invoice_of_its_lines()
         {
             DBL.AppSetting.ZATCA = true;

@@ -9,6 +9,7 @@ namespace ZalveRix.GUI.Reservation
         private Entity.Reservations.cReservationsHD hd = new Entity.Reservations.cReservationsHD();
         private DAL.Reservation.cReservationHD hdDAL = new DAL.Reservation.cReservationHD();
         private int Operation = 0;
+        private bool Delivered = false;
         public frmFinishing(int Operation)
         {
             InitializeComponent();
@@ -72,6 +73,7 @@ namespace ZalveRix.GUI.Reservation
         {
             frmPaymentMethod frmPaymentMethod = new frmPaymentMethod();
             frmPaymentMethod.ShowDialog();
+            Delivered = frmPaymentMethod.Payment_Mehod != null;
             if (frmPaymentMethod.Payment_Mehod != null)
             {
                 DBL.Accounting.Notes notes = new DBL.Accounting.Notes();
@@ -114,7 +116,7 @@ namespace ZalveRix.GUI.Reservation
                 if (cTools.Ask_Dialog("هل انت متأكد سوف تقوم بتسليم هذا الحجز وإستلام باقي المبلغ "))
                 {
                     Delever();
-                    all = true;
+                    all = Delivered;
                 }
             }
             else
