@@ -113,6 +113,7 @@ namespace ZalveRix.GUI.Settings.General
                     progressBar1.Maximum = ComInvList.Count;
                     progressBar1.Value = 0;
                     cCookies.ZatcaAPI = 0;
+                    btnManulUpdate.Visible = false;
                     bgP.RunWorkerAsync();
                 }
                 else
@@ -133,12 +134,14 @@ namespace ZalveRix.GUI.Settings.General
                     pnlZATCASetting.Controls.Add(Lb);
                 }
             }
-            btnShow.Enabled = true;
+            btnShow.Enabled = !bgP.IsBusy;
         }
         private void bgP_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             try
             {
+                btnShow.Enabled = true;
+                if (e.Error != null) DBL.User_Message.Show(e.Error.ToString(), type: DBL.ToastV2.ToastType.Error);
                 btnManulUpdate.Visible = true;
                 if (_OAPI > 0) cCookies.ZatcaAPI = _OAPI;
             }
