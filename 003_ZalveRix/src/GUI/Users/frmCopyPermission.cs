@@ -100,6 +100,8 @@ namespace ZalveRix.GUI.Users
 
         private void btnRun_Click(object sender, EventArgs e)
         {
+            if (bgCopy.IsBusy || bgGrandAll.IsBusy)
+                return;
             switch (MainOption)
             {
                 case 1:
@@ -135,6 +137,7 @@ namespace ZalveRix.GUI.Users
                     txtUserName02.Text = User02.Full_Name;
                 }
             }
+            frm.Dispose();
 
 
         }
@@ -172,8 +175,8 @@ namespace ZalveRix.GUI.Users
             {
                 // The target's rows are removed first so that afterwards it holds exactly the
                 // source's rows.
-                PerDAL.DeleteUserAllPermition(User02);
                 UserPerLst = PerDAL.ListUserPer(User01);
+                PerDAL.DeleteUserAllPermition(User02);
                 progressBar1.Maximum = UserPerLst.Count;
                 bgCopy.RunWorkerAsync();
             }
