@@ -46,6 +46,8 @@ namespace ZalveRix.GUI.Users
                 // Indexes lst by grid row, which lines up because the grid is bound directly to
                 // lst; if there is no current cell, the exception is swallowed and the dialog
                 // stays open.
+                var pt = dgUsers.PointToClient(Control.MousePosition);
+                if (dgUsers.HitTest(pt.X, pt.Y).RowIndex < 0) return;
                 UserObj = lst[dgUsers.CurrentCell.RowIndex];
                 ID = UserObj.ID;
                 this.Close();
