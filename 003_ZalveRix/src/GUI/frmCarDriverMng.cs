@@ -84,7 +84,7 @@ namespace ZalveRix.GUI
 
         private void RefreshCarDG()
         {
-            if (Cars == null || Cars.Count == 0) return;
+            if (Cars == null || Cars.Count == 0) { dgCars.DataSource = null; return; }
             dgCars.DataSource = Cars;
             dgCars.Columns["CarID"].Visible = false;
             dgCars.Columns["CarNumber"].HeaderText = "الرقم";
@@ -94,7 +94,7 @@ namespace ZalveRix.GUI
 
         private void RefreshDriverDG()
         {
-            if (Drivers == null || Drivers.Count == 0) return;
+            if (Drivers == null || Drivers.Count == 0) { dgDrivers.DataSource = null; return; }
             dgDrivers.DataSource = Drivers;
             dgDrivers.Columns["DriverID"].Visible = false;
             dgDrivers.Columns["DriverName"].HeaderText = "الإسم";
@@ -130,10 +130,12 @@ namespace ZalveRix.GUI
 
             if (mntb.SelectedTab == mntb.TabPages[0])
             {
+                if (_CarObj == null || _CarObj.CarID == 0) return;
                 DeleteValue('C', _CarObj.CarID);
             }
             else if (mntb.SelectedTab == mntb.TabPages[1])
             {
+                if (_Driver == null || _Driver.DriverID == 0) return;
                 DeleteValue('D', _Driver.DriverID);
             }
         }
