@@ -13,7 +13,9 @@ namespace ZalveRix.GUI
         private void RenderCards(List<Ann> anns)
         {
             flow.SuspendLayout();
+            var oldCards = flow.Controls.Cast<Control>().ToList();
             flow.Controls.Clear();
+            foreach (var oldCard in oldCards) oldCard.Dispose();
             int cardWidth = CardWidth();
             foreach (var ann in anns)
             {
