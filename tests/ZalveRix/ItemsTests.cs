@@ -196,6 +196,29 @@ namespace Tests
         }
 
         [Fact]
+        public void An_addition_of_a_new_item_is_saved_with_the_item_at_its_price_in_halalas()
+        {
+            int id;
+            using (var card = new frmAddItem())
+            {
+                card.Show();
+                Field<Button>(card, "btnNew").PerformClick();
+                Field<TextBox>(card, "txtItemCode").Text = "T-ADD";
+                Field<TextBox>(card, "txtDescriptions").Text = "Burger";
+                Field<TextBox>(card, "txtSalesPrice").Text = "9";
+                Field<TextBox>(card, "txtMinPrice").Text = "8";
+                Field<TextBox>(card, "txtAddtionsAr").Text = "Cheese";
+                Field<TextBox>(card, "txtAddtionsPrice").Text = "2.5";
+                InvoiceDialogTests.Call(card, "btnAddAdditons_Click", null, EventArgs.Empty);
+                Field<Button>(card, "btnSave").PerformClick();
+                id = card.itmObj.ID;
+                InvoiceDialogTests.Call(card, "btnAddSave_Click", null, EventArgs.Empty);
+            }
+            DataRow add = fx.Query("SELECT Item_ID, Price FROM ItemsAddtions WHERE AdditionDescAr = 'Cheese'").Rows.Cast<DataRow>().Single();
+            Assert.Equal((id, 2.5m), (Convert.ToInt32(add["Item_ID"]), Convert.ToDecimal(add["Price"])));
+        }
+
+        [Fact]
         public void Two_edits_in_a_row_log_each_edits_own_old_price_and_description()
         {
             int id = NewItem("T-TWICE", 27, 4);

@@ -127,12 +127,12 @@ namespace ZalveRix.Items
             decimal AVGPrice = 0;
 
             if (txtMinPrice.Text.Trim() != "")
-                MinPrice = decimal.Parse(txtMinPrice.Text);
+                decimal.TryParse(txtMinPrice.Text, out MinPrice);
             else
                 MinPrice = 0;
 
             if (txtSalesPrice.Text.Trim() != "")
-                SalesPrice = decimal.Parse(txtSalesPrice.Text);
+                decimal.TryParse(txtSalesPrice.Text, out SalesPrice);
             else
                 SalesPrice = 0;
 
@@ -1052,7 +1052,7 @@ namespace ZalveRix.Items
 
                                 if (this._Old_Item_Code != txtItemCode.Text.Trim())
                                 {
-                                    if (dbItems.getItemOperationCount(Item_ID) > 0)
+                                    if (dbItems.getItemOperationCount(itmObj.ID) > 0)
                                         CanSaveItemCode = false;
                                     else
                                         CanSaveItemCode = true;
@@ -1095,9 +1095,9 @@ namespace ZalveRix.Items
                         ButtonsState('S');
                     }
                 }
+                else
+                    TooObj.Show_NotAthorise_Msg();
             }
-            else
-                TooObj.Show_NotAthorise_Msg();
         }
 
 
@@ -1192,8 +1192,11 @@ namespace ZalveRix.Items
                 cMessenger mes = new cMessenger();
                 frmItemSearch r = new frmItemSearch(ref mes, 0);
                 r.ShowDialog();
-                itmObj.ID = mes.Item_ID;
-                Fill_Info(itmObj.ID);
+                if (mes.Item_ID > 0)
+                {
+                    itmObj.ID = mes.Item_ID;
+                    Fill_Info(itmObj.ID);
+                }
             }
         }
 
@@ -1249,6 +1252,7 @@ namespace ZalveRix.Items
                 }
                 catch (Exception ex1)
                 {
+                    LogoPath = "";
                 }
             }
 
@@ -1352,7 +1356,7 @@ namespace ZalveRix.Items
             int Curr_date = this.TooObj.get_Curr_Date(cUserCookie.DatType);
             string Curr_Time = DateTime.Now.Hour.ToString() + ":" + DateTime.Now.Minute.ToString();
 
-            this.dbItems.addPricLog(this.Item_ID, this.txtItemCode.Text.Trim(), this._Old_SPrice.ToString(), PRIC.ToString(), this._Old_MSPrice.ToString(), MPRIC.ToString(), cUserCookie.UserObj.ID, Curr_date, Curr_Time);
+            this.dbItems.addPricLog(this.itmObj.ID, this.txtItemCode.Text.Trim(), this._Old_SPrice.ToString(), PRIC.ToString(), this._Old_MSPrice.ToString(), MPRIC.ToString(), cUserCookie.UserObj.ID, Curr_date, Curr_Time);
         }
 
         private void Add_Desc_Log()
@@ -1360,7 +1364,7 @@ namespace ZalveRix.Items
             int Curr_date = this.TooObj.get_Curr_Date(cUserCookie.DatType);
             string Curr_Time = DateTime.Now.Hour.ToString() + ":" + DateTime.Now.Minute.ToString();
 
-            this.dbItems.addDescLog(this.Item_ID, this.txtItemCode.Text.Trim(), this._Old_Desc, this.txtDescriptions.Text.Trim(), cUserCookie.UserObj.ID, Curr_date, Curr_Time);
+            this.dbItems.addDescLog(this.itmObj.ID, this.txtItemCode.Text.Trim(), this._Old_Desc, this.txtDescriptions.Text.Trim(), cUserCookie.UserObj.ID, Curr_date, Curr_Time);
         }
 
         #region Supplier
@@ -1598,8 +1602,8 @@ namespace ZalveRix.Items
                     itmAdd.AdditionDescAr = txtAddtionsAr.Text.Trim();
                     itmAdd.AddtionDescEn = txtAddtionsEn.Text.Trim();
 
-                    int Price = 0;
-                    int.TryParse(txtAddtionsPrice.Text, out Price);
+                    decimal Price = 0;
+                    decimal.TryParse(txtAddtionsPrice.Text, out Price);
                     itmAdd.Price = Price;
                     itmAdd.Group_ID = 0;
 
@@ -1610,8 +1614,8 @@ namespace ZalveRix.Items
                 }
                 else
                 {
-                    int Price = 0;
-                    int.TryParse(txtAddtionsPrice.Text, out Price);
+                    decimal Price = 0;
+                    decimal.TryParse(txtAddtionsPrice.Text, out Price);
                     AddList[dgAddtions.CurrentRow.Index].AdditionDescAr= txtAddtionsAr.Text.Trim();
                     AddList[dgAddtions.CurrentRow.Index].AddtionDescEn = txtAddtionsEn.Text.Trim();
 
@@ -1629,6 +1633,8 @@ namespace ZalveRix.Items
             DAL.ItemsAddtions itmUpdate = new DAL.ItemsAddtions();
             foreach (ItemsAddtions itmadd in AddList)
             {
+                if (itmadd.Item_ID == 0)
+                    itmadd.Item_ID = itmObj.ID;
                 itmadd.ID = itmUpdate.Save(itmadd);
             }
         }
