@@ -102,7 +102,8 @@ namespace ZalveRix.Items
             decimal PrevStock = new global::DAL.Item().getItemPreviousStock(wh_no, Item_ID, dFrom);
             DataTable Inventory_ = dbItemsReport.getInventoryInfo();
             int IDate = 0;
-            int.TryParse(Inventory_.Rows[0]["Transaction_Date"].ToString(), out IDate);
+            if (Inventory_.Rows.Count > 0)
+                int.TryParse(Inventory_.Rows[0]["Transaction_Date"].ToString(), out IDate);
             DataTable dtt = CreateItemHistoryTable();
             if (PrevStock != 0)
             {
@@ -147,6 +148,7 @@ namespace ZalveRix.Items
                             InvRow["Operation_ID"] = "10";
                             InvRow["Transaction_No"] = "0";
                             InvRow["Item_qty"] = 0;
+                            InvRow["Unit_Qty"] = 1;
                             InvRow["Operation_Name"] = "تسوية جردية";
                             dt.Rows.Add(InvRow);
                         }
@@ -370,7 +372,8 @@ namespace ZalveRix.Items
                 int trid = int.Parse(d.Transaction_ID.ToString());
                 string ACC = d.Account_Desc.ToString();
                 DataRow[] dr = dts.Select(string.Format("TrID = {0}", trid));
-                dr[0]["AccountDesc"] = ACC;
+                if (dr.Length > 0)
+                    dr[0]["AccountDesc"] = ACC;
             }
             dgItemHistory.Columns["AccountDesc"].Visible = true;
         }
