@@ -283,7 +283,7 @@ namespace ZalveRix.Items
         private void PrepareReportPrinting()
         {
             ReportTitle = this.Text;
-            ReportPeriod = DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss");
+            ReportPeriod = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
             SummLines = new List<TablePrinting.SummaryLine>();
             System.Drawing.Font SummLinesFont = new System.Drawing.Font(
                 "Times New Roman", 12, System.Drawing.FontStyle.Bold);
