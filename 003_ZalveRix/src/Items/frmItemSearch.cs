@@ -356,7 +356,7 @@ namespace ZalveRix.Items
 
         private void txtKeyword_TextChanged(object sender, EventArgs e)
         {
-            if(AppSetting.ATITMSRSH) { if (!(txtDesc.Text.Trim().Length < AppSetting.ATOSRLEN)) {
+            if(AppSetting.ATITMSRSH) { if (!(txtKeyword.Text.Trim().Length < AppSetting.ATOSRLEN && txtDesc.Text.Trim().Length < AppSetting.ATOSRLEN)) {
                     ItemSearch();
                 } }
         }
@@ -512,6 +512,7 @@ namespace ZalveRix.Items
             StringFormat fm2 = new StringFormat();
             fm2.Alignment = StringAlignment.Far;
             decimal Price = 0;
+            Font rowFont = new Font("Traditional Arabic", 10f);
             for (int i = 0; i < 35; i++)
             {
                 if (CINX >= MINX)
@@ -522,18 +523,19 @@ namespace ZalveRix.Items
                 {
 
                     e.Graphics.DrawImage(item, 0, y);
-                    e.Graphics.DrawString((CINX + 1).ToString(), new Font("Traditional Arabic", 10f), Brushes.Black, 748f, y, fm);
-                    e.Graphics.DrawString(dt.Rows[CINX]["ItemCode"].ToString(), new Font("Traditional Arabic", 10f), Brushes.Black, 673f, y, fm);
-                    e.Graphics.DrawString(dt.Rows[CINX]["ItemDescription"].ToString(), new Font("Traditional Arabic", 10f), Brushes.Black, 595f, y, fm2);
-                    e.Graphics.DrawString(dt.Rows[CINX][stUnitColumns].ToString(), new Font("Traditional Arabic", 10f), Brushes.Black, 262f, y, fm);
+                    e.Graphics.DrawString((CINX + 1).ToString(), rowFont, Brushes.Black, 748f, y, fm);
+                    e.Graphics.DrawString(dt.Rows[CINX]["ItemCode"].ToString(), rowFont, Brushes.Black, 673f, y, fm);
+                    e.Graphics.DrawString(dt.Rows[CINX]["ItemDescription"].ToString(), rowFont, Brushes.Black, 595f, y, fm2);
+                    e.Graphics.DrawString(dt.Rows[CINX][stUnitColumns].ToString(), rowFont, Brushes.Black, 262f, y, fm);
                     Price = 0;
                     decimal.TryParse(dt.Rows[CINX]["SalesPrice"].ToString(), out Price);
-                    e.Graphics.DrawString(Price.ToString("0.##"), new Font("Traditional Arabic", 10f), Brushes.Black, 191f, y, fm);
+                    e.Graphics.DrawString(Price.ToString("0.##"), rowFont, Brushes.Black, 191f, y, fm);
                     y = y + 17;
                     CINX++;
 
                 }
             }
+            rowFont.Dispose();
             if (CINX >= MINX)
             {
                 e.HasMorePages = false;
