@@ -130,6 +130,11 @@ namespace ZalveRix.Items
                     dtReport = dbQty.GetItemQty(txtKeyword.Text, SearchOption);
                 else if (ckSupplier.Checked && Sup_ID > 0)
                         dtReport = dbQty.GetItemQty(txtKeyword.Text, SearchOption,Sup_ID);
+                else
+                {
+                    err.SetError(txtKeyword, Msg1);
+                    return;
+                }
                 dgQty.DataSource = dtReport;
                 err.SetError(txtKeyword, "");
             }
@@ -336,7 +341,7 @@ namespace ZalveRix.Items
 
         private void cmbSupplier_SelectedIndexChanged(object sender, System.EventArgs e)
         {
-            if (cmbSupplier.SelectedIndex > 0)
+            if (cmbSupplier.SelectedIndex >= 0)
                 int.TryParse(cmbSupplier.SelectedValue.ToString(), out Sup_ID);
         }
 
