@@ -394,7 +394,10 @@ namespace ZalveRix.Notes
                         txtSALESMAN.Text = SALESMANObj.SALNAME;
                     }
                     else
+                    {
                         SALESMANObj = null;
+                        txtSALESMAN.Text = "";
+                    }
                     if (Infomation.Rows[0]["Customer_ID"].ToString() != null && Infomation.Rows[0]["Customer_ID"].ToString() != "")
                     {
                         int Cust = int.Parse(Infomation.Rows[0]["Customer_ID"].ToString());
@@ -457,7 +460,7 @@ namespace ZalveRix.Notes
         }
         private void GetMaxMinTransactionNo()
         {
-            Entity.MaxMin minmax = hdDAL.getMaxMin(cUserCookie.Year, Operation_ID, Book_No, cUserCookie.MCNO, cUserCookie.componyInfo.Company_No);
+            Entity.MaxMin minmax = hdDAL.getMaxMin(ISSYEAR == 0 ? cUserCookie.Year : ISSYEAR, Operation_ID, Book_No, cUserCookie.MCNO, cUserCookie.componyInfo.Company_No);
             try
             {
                 TrMax = minmax.Max;
@@ -778,6 +781,7 @@ namespace ZalveRix.Notes
                         if (string.IsNullOrEmpty(hdObj.UUID))
                             hdObj.UUID = Guid.NewGuid().ToString();
                         Transaction_ID = hdDAL.Save(hdObj);
+                        GetMaxMinTransactionNo();
                         if (Operation_ID == 5)
                             getAccountBalance(hdObj.Dt_Account_ID, hdObj.Transaction_Dates, Customer.Customer_ID);
                         DBL.UserLog.Create(new UserLogs
@@ -833,6 +837,7 @@ namespace ZalveRix.Notes
             if (btnCancel.Enabled && (Form_Operation != ' '))
             {
                 txtTransactionNo.Enabled = false;
+                pnlContols(false);
                 Form_Operation = ' ';
                 ButtonsState(Form_Operation);
                 FillTransactionInfo(TrMax);
