@@ -399,6 +399,12 @@ namespace ZalveRix.Notes
                     ISSYEAR = cUserCookie.Year;
                 DataTable dt = DbObj.GetTransactionInfo(TransactionNo, this.Operation_ID, Book_No, ISSYEAR);
                 FClear(dt.Rows.Count + 5);
+                if (dt.Rows.Count == 0)
+                {
+                    this.txtTransactionNo.Text = TransactionNo.ToString();
+                    AutoFill = false;
+                    return false;
+                }
                 int d = int.Parse(dt.Rows[0]["Transaction_Dates"].ToString());
                 this.dtDate.setDateAdInt(d);
                 dtDate.setTime(dt.Rows[0]["tim"].ToString());
@@ -457,7 +463,7 @@ namespace ZalveRix.Notes
                 Control_State(false);
                 Format_DataGrid();
                 dgVochers.FirstDisplayedScrollingRowIndex = 0;
-                bool IsPosted = hdDAL.getJLPosted(cUserCookie.Year, Operation_ID, Book_No, TransactionNo);
+                bool IsPosted = hdDAL.getJLPosted(ISSYEAR, Operation_ID, Book_No, TransactionNo);
                 DisplayPostingStatus(IsPosted);
 
                 Stack4Edit = new List<int>();
@@ -502,7 +508,7 @@ namespace ZalveRix.Notes
             {
                 e.Handled = true;
             }
-            if (e.KeyCode == Keys.F11)
+            if (e.KeyCode == Keys.F11 && !this.dgVochers.ReadOnly)
             {
                 if (MessageBox.Show(strRemove, strSure, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
@@ -797,7 +803,7 @@ namespace ZalveRix.Notes
         }
         private void dgVochers_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
-            try { e.Control.KeyPress += new KeyPressEventHandler(dgVochers_KeyPress); }
+            try { e.Control.KeyPress -= new KeyPressEventHandler(dgVochers_KeyPress); e.Control.KeyPress += new KeyPressEventHandler(dgVochers_KeyPress); }
             catch { }
         }
 
@@ -822,16 +828,16 @@ namespace ZalveRix.Notes
                         Control_State(' ');
                         SaveObjectList();
                         GetMaxMinTransactionNo();
+                        DBL.UserLog.Create(new Entity.UserLogs
+                        {
+                            UserID = cUserCookie.UserObj.ID,
+                            MCNO = cUserCookie.MCNO,
+                            Action_ID = 2,
+                            Form_Title = this.Text,
+                            LogNote = Trn_No.ToString()
+                        });
+                        Control_State(false);
                     }
-                    DBL.UserLog.Create(new Entity.UserLogs
-                    {
-                        UserID = cUserCookie.UserObj.ID,
-                        MCNO = cUserCookie.MCNO,
-                        Action_ID = 2,
-                        Form_Title = this.Text,
-                        LogNote = Trn_No.ToString()
-                    });
-                    Control_State(false);
                 }
                 else
                 {
