@@ -252,7 +252,7 @@ namespace ZalveRix.PO
                         if (Sales > Purch)
                         {
                             if (Purch != 0)
-                                Proposal = Sales / Purch * Purch;
+                                Proposal = Math.Floor(Sales / Purch) * Purch;
                             else
                                 Proposal = Sales;
                         }
@@ -315,6 +315,9 @@ namespace ZalveRix.PO
             RadioButton rd;
             rd = (RadioButton)sender;
             char.TryParse(rd.Tag.ToString(), out Filter);
+            Filter_ID = 0;
+            Filter_Desc = "";
+            txtDesc.Text = "";
             if (Filter == 'S' || Filter == 'G')
                 pnlDesc.Visible = true;
             else
@@ -352,6 +355,8 @@ namespace ZalveRix.PO
         void Select_Items()
         {
             /////////////////////////////////////////
+            if (dtItems == null)
+                return;
             selectedItems = CreateTable();
             decimal q, p;
             q = 0;
@@ -423,6 +428,8 @@ namespace ZalveRix.PO
         void Start_Select()
         {          
 
+            if (dtItems == null)
+                return;
             for (int i = 0; i < dtItems.Rows.Count; i++)
             {
                 ///****************
