@@ -104,7 +104,11 @@ namespace ZalveRix.Reports
                     if (FDate > 0 && TDate > 0 && Book_No > 0)
                         dt = dbObj.getOperationSummary(int.Parse(cmbOperations.SelectedValue.ToString()), FDate,TDate,Book_No);
                 }
-                catch { }
+                catch (Exception ex)
+                {
+                    dt = null;
+                    MessageBox.Show(ex.Message);
+                }
                 if (dt != null && dt.Rows.Count > 0)
                 {
                     this.dg.DataSource = dt;
