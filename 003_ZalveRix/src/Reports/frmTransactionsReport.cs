@@ -74,7 +74,11 @@ namespace ZalveRix.Reports
                     if (FDate > 0 && TDate > 0 && this.Book_No > 0)
                         dt = dbObj.getOperationInvoice(int.Parse(cmbOperations.SelectedValue.ToString()), FDate, TDate, Book_No, DisplayAccounts, MCSetting.Company_NO);
                 }
-                catch { }
+                catch (Exception ex)
+                {
+                    dt = null;
+                    MessageBox.Show(ex.Message);
+                }
                 if (dt != null && dt.Rows.Count > 0)
                 {
                     dg.DataSource = dt;
@@ -118,8 +122,8 @@ namespace ZalveRix.Reports
                     var builder = new GridReportBuilder();
                     ReportDocument report = builder.Build(dg);
 
-                    report.Header.Title = "تقرير العملاء";
-                    report.Header.FilterDescription = "جميع العملاء";
+                    report.Header.Title = this.ReportTitle;
+                    report.Header.FilterDescription = this.ReportPeriod;
                     report.Summary.Add(new ReportSummaryItem { Caption = "عدد السجلات", Value = dg.Rows.Count });
                     GridReportPrinter Printer = new GridReportPrinter(report);
                     Printer.Preview();
@@ -150,9 +154,10 @@ namespace ZalveRix.Reports
             {
                 try
                 {
-                    total += decimal.Parse(dg["Transaction_Amount", i].Value.ToString());
-                    vat += decimal.Parse(dg["VAT", i].Value.ToString());
-                    tax += decimal.Parse(dg["TAX1", i].Value.ToString());
+                    decimal val;
+                    if (decimal.TryParse(Convert.ToString(dg["Transaction_Amount", i].Value), out val)) total += val;
+                    if (decimal.TryParse(Convert.ToString(dg["VAT", i].Value), out val)) vat += val;
+                    if (decimal.TryParse(Convert.ToString(dg["TAX1", i].Value), out val)) tax += val;
                 }
                 catch { }
             }
@@ -190,6 +195,7 @@ namespace ZalveRix.Reports
         private void dg_DoubleClick(object sender, EventArgs e)
         {
             int invoiceNo = 0;
+            if (dg.CurrentCell == null) return;
             int.TryParse(dg["Transaction_No", dg.CurrentCell.RowIndex].Value.ToString(), out invoiceNo);
             ShowTransactions.Show(int.Parse(cmbOperations.SelectedValue.ToString()), Book_No, invoiceNo);
         }
@@ -208,8 +214,8 @@ namespace ZalveRix.Reports
                     this.stDate = "التاريخ";
                     this.stAmount = "المبلغ";
 
-                    this.stCredit = "مدين";
-                    this.stDebit = "دائن";
+                    this.stCredit = "دائن";
+                    this.stDebit = "مدين";
                     this.stVAT = "ضريبة ق.م";
                     this.stTAX = "ضريبة1";
                     break;
