@@ -39,11 +39,13 @@ namespace ZalveRix.Settings
                 try
                 {
                     XmlSerializer formatter = new XmlSerializer(msgr.GetType());
-                    XmlTextReader reader = new XmlTextReader(@"c:\SC.xml");
-                    reader.DtdProcessing = DtdProcessing.Prohibit;
+                    using (XmlTextReader reader = new XmlTextReader(@"c:\SC.xml"))
+                    {
+                        reader.DtdProcessing = DtdProcessing.Prohibit;
 
-                    msgr = (cMessenger)formatter.Deserialize(reader);
-                    reader.Close();
+                        msgr = (cMessenger)formatter.Deserialize(reader);
+                        reader.Close();
+                    }
                 }
                 catch
                 {
