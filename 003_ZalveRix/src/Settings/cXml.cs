@@ -78,7 +78,9 @@ namespace ZalveRix.Settings
             }
             catch
             {
+                xtReader.Close();
                 WriteLangauge('A');
+                strReturn = 'A';
             }
             xtReader.Close();
 
