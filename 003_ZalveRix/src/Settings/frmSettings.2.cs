@@ -324,7 +324,7 @@ namespace ZalveRix.Settings
         private void btnFindAccount_Click(object sender, EventArgs e)
         {
             Entity.Accounting.cAccounts tmpAcc = ZalveRix.Accounts.cAccountsTools.Select_Account();
-            if (tmpAcc.Account_ID > 0)
+            if (tmpAcc.Account_ID > 0 && lstResAccSetting.SelectedIndex >= 0)
             {
                 AccList[lstResAccSetting.SelectedIndex].Account_ID = tmpAcc.Account_ID;
                 AccList[lstResAccSetting.SelectedIndex].Account_Name = tmpAcc.Account_Name;
@@ -511,6 +511,8 @@ namespace ZalveRix.Settings
             BranchDBObj = new Entity.BranchDB.BranchDB();
             txtBranch_Name.Text = "";
             txtDB_NAME.Text = "";
+            txtSQL.Text = "";
+            txtDBBranchNumber.Text = "";
             txtIP.Text = "";
             txtDB_PASSWORD.Text = "";
             txtDB_USER.Text = "";
@@ -557,6 +559,8 @@ namespace ZalveRix.Settings
         {
             try
             {
+                for (int i = pnlMnuForms.Controls.Count - 1; i >= 0; i--)
+                    pnlMnuForms.Controls[i].Dispose();
                 pnlMnuForms.Controls.Clear();
                 int MnuID = AppMnu[lstMainMnu.SelectedIndex].mnuID;
 
@@ -640,8 +644,8 @@ namespace ZalveRix.Settings
         {
             TextBox ck = (TextBox)sender;
             dgColor.ShowDialog();
-            ck.Text = dgColor.Color.ToArgb().ToString();
             ck.BackColor = dgColor.Color;
+            ck.Text = dgColor.Color.ToArgb().ToString();
 
         }
 
@@ -652,10 +656,10 @@ namespace ZalveRix.Settings
             pnlBackExample.BackColor = txtBGColor.BackColor;
             try
             {
-                txtTxtBG.BackColor = ControlPaint.LightLight(Color.FromArgb(int.Parse(txtBGColor.Text)));
-                txtTxtBG.Text = ControlPaint.LightLight(Color.FromArgb(int.Parse(txtBGColor.Text))).ToArgb().ToString();
-                txtBtnBG.BackColor = ControlPaint.Dark(Color.FromArgb(int.Parse(txtBGColor.Text)));
-                txtBtnBG.Text = ControlPaint.Dark(Color.FromArgb(int.Parse(txtBGColor.Text))).ToArgb().ToString();
+                txtTxtBG.BackColor = ControlPaint.LightLight(txtBGColor.BackColor);
+                txtTxtBG.Text = ControlPaint.LightLight(txtBGColor.BackColor).ToArgb().ToString();
+                txtBtnBG.BackColor = ControlPaint.Dark(txtBGColor.BackColor);
+                txtBtnBG.Text = ControlPaint.Dark(txtBGColor.BackColor).ToArgb().ToString();
             }
             catch
             {
