@@ -206,6 +206,7 @@ namespace ZalveRix.Settings
 
                 User_Message.Show("تمت العملية بنجاح");
             }
+            btnUpdateRSDDB.Enabled = true;
         }
         #endregion
 
@@ -221,7 +222,7 @@ namespace ZalveRix.Settings
             {
                 case "apCntBG": txtAppThmstxtSample.BackColor = txt.BackColor; break;
                 case "apBtnBG":
-                        txtAppThmstxtSample.BackColor = txt.BackColor; break;
+                        btnAppBtn1Smple.BackColor = txt.BackColor; btnAppBtn2Smple.BackColor = txt.BackColor; break;
                 case "appnlBG": pnlAppPnlSmple.BackColor = txt.BackColor; break;
 
             }
@@ -347,7 +348,7 @@ namespace ZalveRix.Settings
         {
         }
 
-        private void btnStartOnBoarding_Click(object sender, EventArgs e)
+        private async void btnStartOnBoarding_Click(object sender, EventArgs e)
         {
             DAL.ZATCA.ZatcaCert ZatcaCertDAL = new DAL.ZATCA.ZatcaCert();
             if (ComInvList != null && ComInvList.Count > 0 && cmbInvType.SelectedIndex > -1)
@@ -372,6 +373,7 @@ namespace ZalveRix.Settings
                                 {
                                     break;
                                 }
+                                await System.Threading.Tasks.Task.Delay(1000);
 
                             }
 
@@ -444,8 +446,9 @@ namespace ZalveRix.Settings
             formatter.Binder = new SampleInvoiceBinder();
             try
             {
-                Stream objFile2 = new FileStream(FilePath, FileMode.Open, FileAccess.Read);
-                List<ZATCA.Entity.SInvoice> InvList = (List<ZATCA.Entity.SInvoice>)formatter.Deserialize(objFile2);
+                List<ZATCA.Entity.SInvoice> InvList;
+                using (Stream objFile2 = new FileStream(FilePath, FileMode.Open, FileAccess.Read))
+                    InvList = (List<ZATCA.Entity.SInvoice>)formatter.Deserialize(objFile2);
 
                 foreach (ZATCA.Entity.SInvoice item in InvList)
                     _InvLst.Add(new ZATCA.Entity.Invoice() { uuid = item.uuid, invoiceHash = item.invoiceHash, invoice = item.invoice });
@@ -739,15 +742,16 @@ namespace ZalveRix.Settings
             if (txtUpdatePath.Text.Trim() != "")
             {
                 Upload(txtUpdatePath.Text);
-                Show_Message("Done....");
+                if (!btnSaveUpdate.Enabled)
+                    Show_Message("Done....");
             }
         }
 
-        async void Upload(string Path)
+        void Upload(string Path)
         {
-            Stream gg = System.IO.File.OpenRead(Path);
             var ms = new MemoryStream();
-            await gg.CopyToAsync(ms);
+            using (Stream gg = System.IO.File.OpenRead(Path))
+                gg.CopyTo(ms);
             byte[] fileBytes = ms.ToArray();
             Entity.UpdateFiles UpFile = new Entity.UpdateFiles() { ID = 0, ZipFile = fileBytes, Mandantory = ckMandantory.Checked, Ver = txtUpVer.Text.Trim() };
             object AutoResEv = new DAL.UpdateFiles().FSave(UpFile);
