@@ -376,7 +376,7 @@ namespace ZalveRix.Settings
         {
             _ActiveBankDevice = null;
 
-            if (BankDevices != null && BankDevices.Count > 0)
+            if (BankDevices != null && BankDevices.Count > 0 && lstBankDevices.SelectedIndex >= 0)
                 _ActiveBankDevice = BankDevices[lstBankDevices.SelectedIndex];
 
             if (_ActiveBankDevice != null)
@@ -427,6 +427,7 @@ namespace ZalveRix.Settings
                 {
                     if (new DAL.BankDevice.BankDevice().DeleteDevice(_DeviceId) > 0)
                     {
+                        Update_Bank_Device_List();
                         Clear_Bank_Device_Fields();
                     }
 
@@ -548,7 +549,7 @@ namespace ZalveRix.Settings
 
             if (LogoPath != "")
             {
-                try { ptrLogo.Image = Image.FromFile(LogoPath); }
+                try { Image _OldLogo = ptrLogo.Image; ptrLogo.Image = Image.FromFile(LogoPath); _OldLogo?.Dispose(); }
                 catch { }
             }
 
@@ -630,7 +631,7 @@ namespace ZalveRix.Settings
         private void lstLogos_SelectedIndexChanged(object sender, EventArgs e)
         {
             int _id = 0;
-            int.TryParse(lstLogos.SelectedValue.ToString(), out _id);
+            int.TryParse(lstLogos.SelectedValue?.ToString(), out _id);
 
             if (_id > 0)
             {
@@ -833,7 +834,10 @@ namespace ZalveRix.Settings
                 {
                     if (!string.IsNullOrEmpty(w_Obj.qr))
                     {
-                        ptrWhatsappQR.Image = DBL.QRTool.CreateQRLink(_whats.qr);
+                        ptrWhatsappQR.Invoke(new Action(() =>
+                        {
+                            ptrWhatsappQR.Image = DBL.QRTool.CreateQRLink(w_Obj.qr);
+                        }));
                         break;
                     }
 
