@@ -111,7 +111,7 @@ namespace ZalveRix.Theme
                     table.BackColor = AppTheme.Primary;
                     break;
 
-                case Panel panel:
+                case Panel panel when !(panel is TabPage):
                     // Respect explicit Tag="MAIN" for Sidebar/Main panels
                     panel.BackColor = (panel.Tag?.ToString() == "MAIN") ? AppTheme.Container : AppTheme.Primary;
                     break;
@@ -227,7 +227,7 @@ namespace ZalveRix.Theme
             else if (name.Contains("new")) { icon = IconChar.PlusCircle; color = Color.FromArgb(66, 165, 245); }
             else if (name.Contains("edit")) { icon = IconChar.Edit; color = Color.FromArgb(255, 167, 38); }
             else if (name.Contains("delete") || name.Contains("remove")) { icon = IconChar.Trash; color = Color.FromArgb(239, 83, 80); }
-            else if (name.Contains("print")) { icon = IconChar.Print; color = Color.FromArgb(149, 117, 205); }
+            else if (name.Contains("print") && !name.Contains("printvalididity")) { icon = IconChar.Print; color = Color.FromArgb(149, 117, 205); }
             else if (name.Contains("exit") || name.Contains("close")) { icon = IconChar.DoorOpen; color = Color.FromArgb(239, 83, 80); }
             else if (name.Contains("search") || name.Contains("find")) { icon = IconChar.Search; color = Color.FromArgb(38, 198, 218); }
             else if (name.Contains("cancel")) { icon = IconChar.Ban; color = Color.FromArgb(255, 112, 67); }
