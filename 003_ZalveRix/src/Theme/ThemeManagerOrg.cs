@@ -101,7 +101,7 @@ namespace ZalveRix.Theme
                 try
                 {
                     // Panels, containers
-                    if (c is Panel || c is FlowLayoutPanel || c is TableLayoutPanel || c is GroupBox)
+                    if ((c is Panel && !(c is TabPage)) || c is FlowLayoutPanel || c is TableLayoutPanel || c is GroupBox)
                     {
                         c.ForeColor = AppTheme.Text;
                         // The tag test is exact and case-sensitive: a panel tagged "MAIN" gets
@@ -424,6 +424,8 @@ namespace ZalveRix.Theme
             // A later call with forFlow clears the generic pair, so the button does not carry both
             // the generic and the flow handlers.
             b.MouseLeave -= Btn_MouseLeave_Generic;
+            b.MouseEnter -= Btn_MouseEnter_Generic_Flow;
+            b.MouseLeave -= Btn_MouseLeave_Generic_Flow;
 
             // Add new one
             if (forFlow)
