@@ -26,6 +26,8 @@ namespace ZalveRix.Transactions
                     ISSYEAR = cUserCookie.Year;
 
                 TransTable = dbInvoiceObj.GetTransactionInfo(TrNo, OpID, hdObj.Book_ID, ISSYEAR);
+                if (TransTable == null || TransTable.Rows.Count == 0)
+                    return;
 
                 Transaction_ID = (int)TransTable.Rows[0]["Transaction_ID"];
                 int.TryParse(TransTable.Rows[0]["Transaction_No"].ToString(), out InvoiceNo);
