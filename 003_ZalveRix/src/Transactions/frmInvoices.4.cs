@@ -347,14 +347,14 @@ namespace ZalveRix.Transactions
                             }
                             try
                             {
-                                dr[3] = Math.Round(AMT /  int.Parse(dr[2].ToString()),2);
+                                dr[3] = Math.Round(AMT /  decimal.Parse(dr[2].ToString()),2);
                             }
                             catch
                             {
                                 dr[3] = 0;
                             }
 
-                            dr[4] = Math.Round( int.Parse(dr[2].ToString()) *  decimal.Parse(dr[3].ToString()),2) ;
+                            dr[4] = Math.Round( decimal.Parse(dr[2].ToString()) *  decimal.Parse(dr[3].ToString()),2) ;
                             dtm.Rows.Add(dr);
 
                             ItemPICS = new ArrayList();
@@ -425,7 +425,7 @@ namespace ZalveRix.Transactions
                             if (_GS1.GTIN != null && _GS1.GTIN.ToString() != "") Item_Code = _GS1.GTIN;
                             item _ItemObj = itmDAL.ItemQueryN(Item_Code, _WHObj.wh_no);
 
-                            if (_GS1.GTIN != null && _GS1.GTIN.ToString() != "")
+                            if (_ItemObj != null && _GS1.GTIN != null && _GS1.GTIN.ToString() != "")
                             {
                                 _ItemObj.Expired = int.Parse(_GS1.XD);
                             }
@@ -685,8 +685,8 @@ namespace ZalveRix.Transactions
                     {
                         if (TX1 > 0)
                         {
-                                VATLIN = VATLIN + (Qty * ((Price - DLin) + (_TAX1LIN - DLin)) * (VT / 100));
-                        VATABLEAMT = VATABLEAMT + (Qty * ((Price - DLin) + (_TAX1LIN - DLin)));
+                                VATLIN = VATLIN + (Qty * ((Price - DLin) * (1 + TX1 / 100)) * (VT / 100));
+                        VATABLEAMT = VATABLEAMT + (Qty * ((Price - DLin) * (1 + TX1 / 100)));
                             }
                         else
                         {
@@ -772,9 +772,12 @@ namespace ZalveRix.Transactions
                 decimal.TryParse(dg["Discount", dg.CurrentCell.RowIndex].Value.ToString(), out Discount);
             decimal V = 0;
             decimal.TryParse(dg["VAT", dg.CurrentCell.RowIndex].Value.ToString(), out V);
-            VLin = (Price * V) / 100;
+            decimal T1 = 0;
+            decimal.TryParse(Convert.ToString(dg["TAX1", dg.CurrentCell.RowIndex].Value), out T1);
+            decimal T1Lin = Price * (T1 / 100);
+            VLin = ((Price + T1Lin) * V) / 100;
             dg["VATAMT", dg.CurrentCell.RowIndex].Value = VLin;
-            dg["Total", dg.CurrentCell.RowIndex].Value = Math.Round((Price + VLin) * Qty - Discount, 2);
+            dg["Total", dg.CurrentCell.RowIndex].Value = Math.Round((Price + T1Lin + VLin) * Qty - Discount, 2);
             Calc_Total();
            
         }
@@ -792,8 +795,11 @@ namespace ZalveRix.Transactions
                         decimal.TryParse(Row.Cells["Discount"].Value.ToString(), out Discount);
                     decimal V = 0;
                     decimal.TryParse(Row.Cells["VAT"].Value.ToString(), out V);
-                    VLin = (Price * V) / 100;
-                    Row.Cells["Total"].Value = Math.Round((Price + VLin) * Qty - Discount, 2);
+                    decimal T1 = 0;
+                    decimal.TryParse(Convert.ToString(Row.Cells["TAX1"].Value), out T1);
+                    decimal T1Lin = Price * (T1 / 100);
+                    VLin = ((Price + T1Lin) * V) / 100;
+                    Row.Cells["Total"].Value = Math.Round((Price + T1Lin + VLin) * Qty - Discount, 2);
                 }
             }
             Calc_Total();
@@ -838,7 +844,12 @@ namespace ZalveRix.Transactions
                 }
                 finally
                 {
-                    dg["Total", dg.CurrentCell.RowIndex].Value = Math.Round(Price * Qty - Discount, 2);
+                    decimal V = 0, T1 = 0;
+                    decimal.TryParse(Convert.ToString(dg["VAT", dg.CurrentCell.RowIndex].Value), out V);
+                    decimal.TryParse(Convert.ToString(dg["TAX1", dg.CurrentCell.RowIndex].Value), out T1);
+                    decimal T1Lin = Price * (T1 / 100);
+                    decimal VLin = ((Price + T1Lin) * V) / 100;
+                    dg["Total", dg.CurrentCell.RowIndex].Value = Math.Round((Price + T1Lin + VLin) * Qty - Discount, 2);
                     Calc_Total();
                 }
             }
