@@ -371,7 +371,7 @@ namespace ZalveRix.Transactions
                         if (string.IsNullOrEmpty(txtOurref.Text))
                         {
                             if (tmpMessage.Length > 0) tmpMessage += "\n\r";
-                            tmpMessage = "الرجاء تحميل الفاتورة الأصلية واختيار المرتجع منها";
+                            tmpMessage += "الرجاء تحميل الفاتورة الأصلية واختيار المرتجع منها";
                             ErrID++;
                         }
 
@@ -396,7 +396,7 @@ namespace ZalveRix.Transactions
                         if ((Invoice_Type_ID == 3 || Invoice_Type_ID == 4) && (CustomerObj == null || CustomerObj.Customer_ID == 0))
                         {
                             if (tmpMessage.Length > 0) tmpMessage += "\n\r";
-                            tmpMessage = "يجب إدخال بيانات العميل ";
+                            tmpMessage += "يجب إدخال بيانات العميل ";
                             ErrID++;
                         }
                         else
@@ -408,19 +408,19 @@ namespace ZalveRix.Transactions
                                 {
                                     ErrID++;
                                     if (tmpMessage.Length > 0) tmpMessage += "\n\r";
-                                    tmpMessage = "الرجاء التحقق من بيانات العميل";
+                                    tmpMessage += "الرجاء التحقق من بيانات العميل";
                                 }
                             }
                             else if (Invoice_Type_ID == 7 || Invoice_Type_ID == 20 || Invoice_Type_ID == 35)
                             {
-                                if (CustomerObj?.Customer_ID == 0)
+                                if (CustomerObj == null || CustomerObj.Customer_ID == 0)
                                 {
 
                                     if (!Validations.Check_Customer_Info(ActiveAccount))
                                     {
                                         ErrID++;
                                         if (tmpMessage.Length > 0) tmpMessage += "\n\r";
-                                        tmpMessage = "الرجاء التحقق من بيانات العميل";
+                                        tmpMessage += "الرجاء التحقق من بيانات العميل";
                                     }
                                 }
                                 else
@@ -429,7 +429,7 @@ namespace ZalveRix.Transactions
                                     {
                                         ErrID++;
                                         if (tmpMessage.Length > 0) tmpMessage += "\n\r";
-                                        tmpMessage = "الرجاء التحقق من بيانات العميل";
+                                        tmpMessage += "الرجاء التحقق من بيانات العميل";
                                     }
                                 }
                             }
@@ -443,7 +443,7 @@ namespace ZalveRix.Transactions
             {
                 ErrID++;
                 if (tmpMessage.Length > 0) tmpMessage += "\n\r";
-                tmpMessage = "يجب ان يكون الإجمالي أعلى من الصفر";
+                tmpMessage += "يجب ان يكون الإجمالي أعلى من الصفر";
             }
 
             if (Invoice_Type_ID == 7 && AppSetting.CRBLC)
@@ -477,7 +477,7 @@ namespace ZalveRix.Transactions
                         {
                             ErrID++;
                             if (tmpMessage.Length > 0) tmpMessage += "\n\r";
-                            tmpMessage = "ا يوجد رصيد كافي للفاتورة الرجاء مراجعة الحسابات";
+                            tmpMessage += "ا يوجد رصيد كافي للفاتورة الرجاء مراجعة الحسابات";
                         }
                     }
                 }
@@ -494,7 +494,7 @@ namespace ZalveRix.Transactions
                             {
                                 ErrID++;
                                 if (tmpMessage.Length > 0) tmpMessage += "\n\r";
-                                tmpMessage = "عفوا .. لا يمكن تنفيذ العملية لتجاوز الحد الإتماني للحساب";
+                                tmpMessage += "عفوا .. لا يمكن تنفيذ العملية لتجاوز الحد الإتماني للحساب";
                             }
                         }
                     }
@@ -504,7 +504,7 @@ namespace ZalveRix.Transactions
                         {
                             ErrID++;
                             if (tmpMessage.Length > 0) tmpMessage += "\n\r";
-                            tmpMessage = "عفوا .. لا يوجد رصيد كافي";
+                            tmpMessage += "عفوا .. لا يوجد رصيد كافي";
                         }
 
                     }
@@ -521,7 +521,7 @@ namespace ZalveRix.Transactions
                     {
                         ErrID++;
                         if (tmpMessage.Length > 0) tmpMessage += "\n\r";
-                        tmpMessage = "الرجاء التحقق من رقم التتبع الخاص بالمورد";
+                        tmpMessage += "الرجاء التحقق من رقم التتبع الخاص بالمورد";
                     }
                 }
             }
@@ -578,7 +578,7 @@ namespace ZalveRix.Transactions
                         if (!DateTools.ValidateExpDate(Expired))
                         {
                             if (tmpMessage.Length > 0) tmpMessage += "\n\r";
-                            tmpMessage = "تأكد من صيغة تاريخ الإنتهاء"; Err_Row_Count++;
+                            tmpMessage += "تأكد من صيغة تاريخ الإنتهاء"; Err_Row_Count++;
                         }
                     }
                     if (Err_Row_Count > 0)
@@ -595,7 +595,7 @@ namespace ZalveRix.Transactions
             {
                 ErrID++;
                 if (tmpMessage.Length > 0) tmpMessage += "\n\r";
-                tmpMessage = "تأكد من السنة المالية";
+                tmpMessage += "تأكد من السنة المالية";
             }
             //------------------------------------
             ErrID += ToolObj.Validate_Control(txtTotal);
