@@ -83,10 +83,13 @@ namespace Tests
                 Answering<frmAutoDiscount>(f => Amount(f, 25), () => Call(frm, "Cal_Auto_Discount"));
                 Assert.Equal(25m, Field<decimal>(frm, "Net_Invoice"));
 
+                decimal cost = Convert.ToDecimal(dg["itmCost", 0].Value);
                 dg.CurrentCell = dg["Item_Code", 0];
                 Picking<frmBarcodeList>(o => ((Entity.Barcode)o).untrate > 1, () => Call(frm, "Change_Unit"));
                 Assert.Equal("6281001000128", dg["Item_Code", 0].Value.ToString().Trim());
                 Assert.Equal(20m, Convert.ToDecimal(dg["Price", 0].Value));
+                Picking<frmBarcodeList>(o => ((Entity.Barcode)o).untrate == 1, () => Call(frm, "Change_Unit"));
+                Assert.Equal(cost, Convert.ToDecimal(dg["itmCost", 0].Value));
 
                 dg.CurrentCell = dg["Item_Code", 1];
                 Answering<frmCalSalesPrice>(f => Amount(f, 46), () => Call(frm, "Open_Price_Cal"));

@@ -18,10 +18,6 @@ namespace ZalveRix.Transactions
     {
     bool ISave(out bool PostState)
       {
-      foreach (int item in Stack4Delete)
-        dtDAL.Delete(new TransactionDT() { ID = item });
-
-      Stack4Delete = new List<int>();
       bool R = false;
 
       PostState = false;
@@ -101,6 +97,10 @@ namespace ZalveRix.Transactions
 
       if ((frm.Post_State || frm.Save_State))
         {
+        foreach (int item in Stack4Delete)
+          dtDAL.Delete(new TransactionDT() { ID = item });
+
+        Stack4Delete = new List<int>();
         int Auditing_Action_ID = 2;
 
         if (Transaction_ID == 0) Auditing_Action_ID = 2; else Auditing_Action_ID = 3;
@@ -123,9 +123,12 @@ namespace ZalveRix.Transactions
 
         hdObj.digSig = DigSig.getDigitalSigniture(hdObj);
 
-        hdObj.VATNO = SupplierObj.VATNO;
-        hdObj.VATNAME = SupplierObj.SupplierName;
-        if ((CustomerObj != null) && CustomerObj.Customer_ID > 0) hdObj.GLN = CustomerObj.GLN; else hdObj.GLN = SupplierObj.GLN;
+        if (SupplierObj != null)
+          {
+          hdObj.VATNO = SupplierObj.VATNO;
+          hdObj.VATNAME = SupplierObj.SupplierName;
+          }
+        if ((CustomerObj != null) && CustomerObj.Customer_ID > 0) hdObj.GLN = CustomerObj.GLN; else if (SupplierObj != null) hdObj.GLN = SupplierObj.GLN;
         if (_TAX1LINS > 0)
           {
           hdObj.TAX1 = TAX.get().Percentage;
@@ -304,6 +307,8 @@ namespace ZalveRix.Transactions
             {
 
             ErrorLog.ErrLog(E.ToString());
+            DBL.User_Message.Show("الرجاء التحقق من البيانات", null, ToastV2.ToastType.Defult);
+            return false;
             }
 
 
@@ -322,8 +327,10 @@ namespace ZalveRix.Transactions
       decimal.TryParse(txtDiscount.Text, out VatVall);
       decimal.TryParse(txtQty.Text, out QtyVal);
 
+      char DiscTypeChar;
+      if (!char.TryParse(cmbDiscType.Text.Trim(), out DiscTypeChar) || DiscTypeChar == ' ') DiscTypeChar = '=';
       decimal DiscAmount = InvoiceTools.getDiscAmount
-        (char.Parse(cmbDiscType.Text), Total_Invoice, VatVall);
+        (DiscTypeChar, Total_Invoice, VatVall);
 
       decimal DiscAmountForLine = 0;
       try
@@ -860,6 +867,9 @@ namespace ZalveRix.Transactions
             decimal.TryParse(dgTransactionDetails["Qty", rowindex].Value.ToString(), out Qty);
             decimal.TryParse(dgTransactionDetails["itmCost", rowindex].Value.ToString(), out itmcost);
             decimal.TryParse(dgTransactionDetails["VAT", rowindex].Value.ToString(), out VAT);
+            decimal OldUnits = 0;
+            decimal.TryParse(Convert.ToString(dgTransactionDetails["Units", rowindex].Value), out OldUnits);
+            if (OldUnits > 0) itmcost = itmcost / OldUnits;
             dgTransactionDetails["Item_Code", rowindex].Value = frm.Barcode.barcode.Trim();
             dgTransactionDetails["UnitName", rowindex].Value = frm.Barcode.untaname.Trim();
             dgTransactionDetails["Units", rowindex].Value = frm.Barcode.untrate;
