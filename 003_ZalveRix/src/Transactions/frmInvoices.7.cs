@@ -497,6 +497,9 @@ namespace ZalveRix.Transactions
                     item_Codes += "'" + dgTransactionDetails["Item_Code", i].Value.ToString().Trim().Replace("'", "''") + "',";
                 }
 
+            if (item_Codes.Length == 0)
+                return;
+
             item_Codes = item_Codes.Remove(item_Codes.Length - 1, 1);
 
             DAL.Item ItemsDAL = new DAL.Item();
@@ -601,7 +604,7 @@ namespace ZalveRix.Transactions
 
             F.dtInv = Fill_Data_Grid();
 
-            if (F.dtInv != null && dtAccSet.Rows.Count > 0)
+            if (F.dtInv != null && F.dtInv.Rows.Count > 0)
                 F.Show();
         }
         private void Show_Total_Invoice_Profit()
@@ -785,6 +788,7 @@ namespace ZalveRix.Transactions
                     {
 
                         ErrorLog.ErrLog(ex.ToString());
+                        throw;
                     }
 
 
