@@ -133,7 +133,7 @@ namespace ZalveRix.Transactions
         private void btnPrint_Click(object sender, EventArgs e)
         {
             selectedItems = dtInv.Select("select = 'true'");
-            if (selectedItems.Length == 0)
+            if (selectedItems.Length == 0 || cmbPrinters.SelectedIndex < 0)
                 return;
 
             string sDocTypeClass = PrinterSettings.dtResult.Rows[cmbPrinters.SelectedIndex]["CLASS"].ToString().Trim();
