@@ -48,7 +48,12 @@ namespace ZalveRix
 
             YLocation += LogoSize.Height + 15;
 
-            e.Graphics.DrawString(cUserCookie.componyInfo.Compony_Name, new Font("Sultan bold", 12), Brushes.Black, 140, YLocation, CenterFMT);
+            Font NameFont = new Font("Sultan bold", 12);
+            e.Graphics.DrawString(cUserCookie.componyInfo.Compony_Name, NameFont, Brushes.Black, 140, YLocation, CenterFMT);
+            NameFont.Dispose();
+            CenterFMT.Dispose();
+            DrawRight.Dispose();
+            image?.Dispose();
             YLocation += 20;
            
             YLocation += 20;
@@ -63,19 +68,22 @@ namespace ZalveRix
             DrawRight.Alignment = System.Drawing.StringAlignment.Far;
           
 
-            e.Graphics.DrawString(cUserCookie.componyInfo.Compony_Name, new Font("Sultan bold", 12), Brushes.Black, 766, 28, DrawRight);
-            e.Graphics.DrawString(cUserCookie.componyInfo.Compony_Eng_Name, new Font("Times New Roman", 14, FontStyle.Bold), Brushes.Black, 52, 28);
+            Font NameFont = new Font("Sultan bold", 12);
+            Font EngNameFont = new Font("Times New Roman", 14, FontStyle.Bold);
+            Font TextFont = new Font("Traditional Arabic", 11);
+            e.Graphics.DrawString(cUserCookie.componyInfo.Compony_Name, NameFont, Brushes.Black, 766, 28, DrawRight);
+            e.Graphics.DrawString(cUserCookie.componyInfo.Compony_Eng_Name, EngNameFont, Brushes.Black, 52, 28);
 
-            e.Graphics.DrawString(cUserCookie.componyInfo.Compony_Address, new Font("Traditional Arabic", 11), Brushes.Black, 766, 55, DrawRight);
-            e.Graphics.DrawString(cUserCookie.componyInfo.Compony_Eng_Address, new Font("Traditional Arabic", 11), Brushes.Black, 52, 55);
+            e.Graphics.DrawString(cUserCookie.componyInfo.Compony_Address, TextFont, Brushes.Black, 766, 55, DrawRight);
+            e.Graphics.DrawString(cUserCookie.componyInfo.Compony_Eng_Address, TextFont, Brushes.Black, 52, 55);
 
             if (cUserCookie.componyInfo.Compony_Phone1 != "")
             {
                 string line1 = string.Format("تلفون  {0}   - فاكس : {1}", cUserCookie.componyInfo.Compony_Phone1, cUserCookie.componyInfo.Compony_Fax);
                 string Eng_line1 = string.Format("Phone : {0} - Fax : {1}", cUserCookie.componyInfo.Compony_Phone1, cUserCookie.componyInfo.Compony_Fax);
 
-                e.Graphics.DrawString(line1, new Font("Traditional Arabic", 11), Brushes.Black, 766, 75, DrawRight);
-                e.Graphics.DrawString(Eng_line1, new Font("Traditional Arabic", 11), Brushes.Black, 52, 75);
+                e.Graphics.DrawString(line1, TextFont, Brushes.Black, 766, 75, DrawRight);
+                e.Graphics.DrawString(Eng_line1, TextFont, Brushes.Black, 52, 75);
             }
           
             var HJOBJECT = new DBL.Tools.Images();
@@ -94,9 +102,15 @@ namespace ZalveRix
             {
                 string VATLIN = "الرقم الضريبي : " + DBL.VAT.VATOBJ.VATNO;
                 string EngVATLIN = "VAT NO : " + DBL.VAT.VATOBJ.VATNO;
-                e.Graphics.DrawString(VATLIN, new Font("Traditional Arabic", 11), Brushes.Black, 766, 95, DrawRight);
-                e.Graphics.DrawString(EngVATLIN, new Font("Traditional Arabic", 11), Brushes.Black, 52, 95);
+                e.Graphics.DrawString(VATLIN, TextFont, Brushes.Black, 766, 95, DrawRight);
+                e.Graphics.DrawString(EngVATLIN, TextFont, Brushes.Black, 52, 95);
             }
+            NameFont.Dispose();
+            EngNameFont.Dispose();
+            TextFont.Dispose();
+            CenterFMT.Dispose();
+            DrawRight.Dispose();
+            image?.Dispose();
 
 
         }
@@ -108,17 +122,20 @@ namespace ZalveRix
             StringFormat DrawRight = new StringFormat();
             DrawRight.Alignment = StringAlignment.Far;
   
-            e.Graphics.DrawString(cUserCookie.componyInfo.Compony_Name, new Font("Sultan bold", 13), Brushes.Black,1015, 28, DrawRight);
-            e.Graphics.DrawString(cUserCookie.componyInfo.Compony_Eng_Name, new Font("Times New Roman", 14, FontStyle.Bold), Brushes.Black, 52, 28);
+            Font NameFont = new Font("Sultan bold", 13);
+            Font EngNameFont = new Font("Times New Roman", 14, FontStyle.Bold);
+            Font TextFont = new Font("Traditional Arabic", 11);
+            e.Graphics.DrawString(cUserCookie.componyInfo.Compony_Name, NameFont, Brushes.Black,1015, 28, DrawRight);
+            e.Graphics.DrawString(cUserCookie.componyInfo.Compony_Eng_Name, EngNameFont, Brushes.Black, 52, 28);
 
-            e.Graphics.DrawString(cUserCookie.componyInfo.Compony_Address, new Font("Traditional Arabic", 11), Brushes.Black, 1015,55, DrawRight);
-            e.Graphics.DrawString(cUserCookie.componyInfo.Compony_Eng_Address, new Font("Traditional Arabic", 11), Brushes.Black, 52, 55);
+            e.Graphics.DrawString(cUserCookie.componyInfo.Compony_Address, TextFont, Brushes.Black, 1015,55, DrawRight);
+            e.Graphics.DrawString(cUserCookie.componyInfo.Compony_Eng_Address, TextFont, Brushes.Black, 52, 55);
 
             string line1 = string.Format("تلفون  {0}   - فاكس : {1}", cUserCookie.componyInfo.Compony_Phone1, cUserCookie.componyInfo.Compony_Fax);
             string Eng_line1 = string.Format("Phone : {0} - Fax : {1}", cUserCookie.componyInfo.Compony_Phone1, cUserCookie.componyInfo.Compony_Fax);
 
-            e.Graphics.DrawString(line1, new Font("Traditional Arabic", 11), Brushes.Black, 1015,75, DrawRight);
-            e.Graphics.DrawString(Eng_line1, new Font("Traditional Arabic", 11), Brushes.Black, 52, 75);
+            e.Graphics.DrawString(line1, TextFont, Brushes.Black, 1015,75, DrawRight);
+            e.Graphics.DrawString(Eng_line1, TextFont, Brushes.Black, 52, 75);
 
             var HJOBJECT = new DBL.Tools.Images();
             Image image = HJOBJECT.getImage(cUserCookie.componyInfo.imgLogo);
@@ -138,9 +155,15 @@ namespace ZalveRix
             {
                 string VATLIN = "الرقم الضريبي : " + DBL.VAT.VATOBJ.VATNO;
                 string EngVATLIN = "VAT NO : " + DBL.VAT.VATOBJ.VATNO;
-                e.Graphics.DrawString(VATLIN, new Font("Traditional Arabic", 11), Brushes.Black, 1015, 95, DrawRight);
-                e.Graphics.DrawString(EngVATLIN, new Font("Traditional Arabic", 11), Brushes.Black, 52, 95);
+                e.Graphics.DrawString(VATLIN, TextFont, Brushes.Black, 1015, 95, DrawRight);
+                e.Graphics.DrawString(EngVATLIN, TextFont, Brushes.Black, 52, 95);
             }
+            NameFont.Dispose();
+            EngNameFont.Dispose();
+            TextFont.Dispose();
+            CenterFMT.Dispose();
+            DrawRight.Dispose();
+            image?.Dispose();
         }
 
     }
