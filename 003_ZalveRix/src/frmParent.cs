@@ -53,6 +53,8 @@ namespace ZalveRix
             lblMessage.TextAlign = ContentAlignment.MiddleRight;
             lblMessage.RightToLeft = RightToLeft.Yes;
             lblMessage.Text = Msg;
+            tr.Stop();
+            tr.Start();
       
         }
         public virtual void FSave() { }
@@ -190,6 +192,8 @@ namespace ZalveRix
         {
             this.components = new Container();
             this.tr = new System.Windows.Forms.Timer(this.components);
+            this.tr.Interval = 3000;
+            this.tr.Tick += new EventHandler(this.tr_Tick);
             this.lblMessage = new ToolStripStatusLabel();
             this.statusStrip1 = new StatusStrip();
             this.tsPostState = new ToolStripStatusLabel();
