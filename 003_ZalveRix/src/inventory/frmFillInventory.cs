@@ -34,9 +34,12 @@ namespace ZalveRix.inventory
         }
         private void Import_Invoice()
         {
-            ZalveRix.Transactions.frmSelectFile x = new ZalveRix.Transactions.frmSelectFile();
-            x.ShowDialog();
-            DataTable dt = ToolObj.ReadFile(x.FilePath);
+            DataTable dt;
+            using (ZalveRix.Transactions.frmSelectFile x = new ZalveRix.Transactions.frmSelectFile())
+            {
+                x.ShowDialog();
+                dt = ToolObj.ReadFile(x.FilePath);
+            }
             InvList = new List<Entity.item>();
             foreach (DataRow s in dt.Rows)
             {
@@ -109,6 +112,7 @@ namespace ZalveRix.inventory
 
         private void btnCreate_Click(object sender, EventArgs e)
         {
+            if (bgw.IsBusy) return;
             if (OperationType == 'F') Fill_Items_ID();
             bgw.RunWorkerAsync();
         }
@@ -155,7 +159,7 @@ namespace ZalveRix.inventory
             DAL.STBEG.STBEG instglDAL = new DAL.STBEG.STBEG();            
             foreach (Entity.item item in InvList)
             {
-                if (stbegList.FindAll(w => w.ITMID == item.ID && w.Expired==item.Expired).ToList().Count == 0)
+                if (item.ID != 0 && stbegList.FindAll(w => w.ITMID == item.ID && w.Expired==item.Expired).ToList().Count == 0)
                 {
                     Entity.STBEG.STBEG stendingItm = new Entity.STBEG.STBEG();
                     stendingItm.INVLN = stbegList.Max(y => y.INVLN) + 1;
@@ -192,6 +196,7 @@ namespace ZalveRix.inventory
                 btnStart.Visible = true;
                 lblNote.Text = string.Format("تم تحميل عدد {0}", dtIinvMaster.Rows.Count);
             }
+            if (dtIinvMaster == null) return;
             foreach (DataRow r in dtIinvMaster.Rows)
             {
                 Entity.item i = new Entity.item();
