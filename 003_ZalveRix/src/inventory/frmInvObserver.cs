@@ -108,6 +108,8 @@ namespace ZalveRix.inventory
 
         private void lstLocation_DoubleClick(object sender, EventArgs e)
         {
+            if (LocationsList == null || lstLocation.SelectedIndex < 0 || lstLocation.SelectedIndex >= LocationsList.Count)
+                return;
             Location = LocationsList[lstLocation.SelectedIndex].Trim();
             if (Location != "")
             {
@@ -131,6 +133,8 @@ namespace ZalveRix.inventory
 
         private void dgPerTime_DoubleClick(object sender, EventArgs e)
         {
+            if (dgPerTime.CurrentCell == null || LocationsList == null || lstLocation.SelectedIndex < 0 || lstLocation.SelectedIndex >= LocationsList.Count)
+                return;
             int.TryParse(dgPerTime["USID", dgPerTime.CurrentCell.RowIndex].Value.ToString(), out USID);
             int.TryParse(dgPerTime["UTIME", dgPerTime.CurrentCell.RowIndex].Value.ToString(), out UTIME);
             Location = LocationsList[lstLocation.SelectedIndex].Trim();
@@ -183,6 +187,8 @@ namespace ZalveRix.inventory
             string strLocation = string.Format("Location : {0}  Update Number : {1} Page Number : {2}", Location.Trim(), UTIME, PPN);
             e.Graphics.DrawString(strLocation, new Font("Segoe UI", 8), System.Drawing.Brushes.Black, e.PageBounds.Width / 2, 40, SF);
             e.Graphics.DrawString("Supervisor : " + Per_Name, new Font("Segoe UI", 8), System.Drawing.Brushes.Black, 40, 20);
+            Font rowFont = new Font("Segoe UI", 8);
+            Pen rowPen = new Pen(System.Drawing.Brushes.Black);
             for (int k = 0; k < MaxRow; k++)
             {
                 if (CurrINX == InvPaper.Count)
@@ -190,27 +196,29 @@ namespace ZalveRix.inventory
                     break;
                 }
                 //sn
-                e.Graphics.DrawString(InvPaper[CurrINX].SN.ToString(), new Font("Segoe UI", 8), System.Drawing.Brushes.Black, 775, i - 5, SF);
+                e.Graphics.DrawString(InvPaper[CurrINX].SN.ToString(), rowFont, System.Drawing.Brushes.Black, 775, i - 5, SF);
                 //barcode
-                e.Graphics.DrawString(InvPaper[CurrINX].BARCODE, new Font("Segoe UI", 8), System.Drawing.Brushes.Black, 688, i - 5, SF);
+                e.Graphics.DrawString(InvPaper[CurrINX].BARCODE, rowFont, System.Drawing.Brushes.Black, 688, i - 5, SF);
                 //item name
-                e.Graphics.DrawString(InvPaper[CurrINX].ItemDescription.ToString(), new Font("Segoe UI", 8), System.Drawing.Brushes.Black, 482, i - 5, SF);
+                e.Graphics.DrawString(InvPaper[CurrINX].ItemDescription.ToString(), rowFont, System.Drawing.Brushes.Black, 482, i - 5, SF);
                 //unit 
-                e.Graphics.DrawString(InvPaper[CurrINX].QtyinUnite.ToString(), new Font("Segoe UI", 8), System.Drawing.Brushes.Black, 258, i - 5, SF);
+                e.Graphics.DrawString(InvPaper[CurrINX].QtyinUnite.ToString(), rowFont, System.Drawing.Brushes.Black, 258, i - 5, SF);
 
                 //qty 
-                e.Graphics.DrawString(InvPaper[CurrINX].QTY.ToString(), new Font("Segoe UI", 8), System.Drawing.Brushes.Black, 168, i - 5, SF);
+                e.Graphics.DrawString(InvPaper[CurrINX].QTY.ToString(), rowFont, System.Drawing.Brushes.Black, 168, i - 5, SF);
                 //check
                 if (DBL.AppSetting.Expired)
-                    e.Graphics.DrawString((InvPaper[CurrINX].EXPIRED).ToString(), new Font("Segoe UI", 8), System.Drawing.Brushes.Black, 75, i - 5, SF);
+                    e.Graphics.DrawString((InvPaper[CurrINX].EXPIRED).ToString(), rowFont, System.Drawing.Brushes.Black, 75, i - 5, SF);
 
                 i += 13;
-                e.Graphics.DrawLine(new Pen(System.Drawing.Brushes.Black), 0, i, 840, i);
+                e.Graphics.DrawLine(rowPen, 0, i, 840, i);
 
                 i += 13;
 
                 CurrINX++;
             }
+            rowFont.Dispose();
+            rowPen.Dispose();
             CurrPage++;
             PPN++;
             if (CurrINX > InvPaper.Count - 1)
@@ -269,6 +277,8 @@ namespace ZalveRix.inventory
 
         private void dgPaper_DoubleClick(object sender, EventArgs e)
         {
+            if (InvPaper == null || dgPaper.CurrentCell == null || dgPaper.CurrentCell.RowIndex >= InvPaper.Count)
+                return;
             InvTable obj = InvPaper[dgPaper.CurrentCell.RowIndex];
             if (obj != null && obj.ID > 0)
             {
@@ -334,7 +344,7 @@ namespace ZalveRix.inventory
                 frmAdd frm = new frmAdd();
                 getDate();
                 frm.ISSDAT = issdat;
-                frm.LOCATION = LocationsList[lstLocation.SelectedIndex].Trim();
+                frm.LOCATION = Location;
                 frm.USID = USID;
                 frm.UTIME = UTIME;
                 frm.ShowDialog();
