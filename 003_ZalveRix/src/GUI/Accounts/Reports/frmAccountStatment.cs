@@ -64,7 +64,7 @@ namespace ZalveRix.GUI.Accounts.Reports
             }
             ReportTitle = Text;
             ReportPeriod = "من " + FDate.ToString("####/##/##") + " إلى " + TDate.ToString("####/##/##");
-            PrintingTime = "تاريخ الطباعة : " + DateTime.Now.ToString("yyyy-MM-dd hh:mm");
+            PrintingTime = "تاريخ الطباعة : " + DateTime.Now.ToString("yyyy-MM-dd HH:mm");
             PrintingUser = "بواسطة  : " + cUserCookie.UserObj?.Full_Name;
             Raping_Column_INX = 3;
             SummaryBox = true;
