@@ -98,7 +98,7 @@ namespace ZalveRix.GUI.Accounts.Reports
         private void PrepareReportPrinting()
         {
             ReportTitle = string.Format("كشف حساب {0} - {1}", Customer_ID, CustomerName);
-            PrintingTime = "تاريخ الطباعة : " + DateTime.Now.ToString("yyyy-MM-dd hh:mm");
+            PrintingTime = "تاريخ الطباعة : " + DateTime.Now.ToString("yyyy-MM-dd HH:mm");
             PrintingUser = "بواسطة  : " + cUserCookie.UserObj.Full_Name;
 
             SummLines = new List<SummaryLine>();
