@@ -65,11 +65,11 @@ namespace DAL
         }
         public int FDetete(int ID)
         {
-            object obj1 =helper.executeScalar(string.Format("select count(*) from TransactionsTable where  SALCODE = {0}",ID));
-            if (obj1 != null && obj1.ToString() != "")
+            object salesCount =helper.executeScalar(string.Format("select count(*) from TransactionsTable where  SALCODE = {0}",ID));
+            if (salesCount != null && salesCount.ToString() != "")
             {
                 int val = 0;
-                int.TryParse(obj1.ToString(), out val);
+                int.TryParse(salesCount.ToString(), out val);
                 if (val > 0)
                     return -1;
                 else

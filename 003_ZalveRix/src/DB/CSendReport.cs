@@ -6,8 +6,8 @@ namespace ZalveRix.DB
     {
         public void Insert_Current_Date(int CDate, bool State = false)
         {
-            int num1 = 0;
-            int num2 = 0;
+            int reportCount = 0;
+            int lastReportDate = 0;
             Connect();
             string str = "Select count(*) from Sent_Reports";
             cmd = new SqlCommand(str, con);
@@ -15,19 +15,19 @@ namespace ZalveRix.DB
             {
                 try
                 {
-                    num1 = int.Parse(cmd.ExecuteScalar().ToString());
-                    if (num1 > 0)
+                    reportCount = int.Parse(cmd.ExecuteScalar().ToString());
+                    if (reportCount > 0)
                     {
                         str = "Select Max(Report_Date) from Sent_Reports";
                         cmd = new SqlCommand(str, con);
-                        num2 = int.Parse(cmd.ExecuteScalar().ToString());
-                        if (num2 < CDate)
+                        lastReportDate = int.Parse(cmd.ExecuteScalar().ToString());
+                        if (lastReportDate < CDate)
                         {
                             str = string.Format("insert into  Sent_Reports (Report_Date,State) values ({0},{1})", (object)CDate, (object)(State ? 1 : 0));
                             cmd = new SqlCommand(str, con);
                             int num3 = cmd.ExecuteNonQuery();
                         }
-                        else if (num2 == CDate)
+                        else if (lastReportDate == CDate)
                         {
                             str = string.Format("update Sent_Reports set State = {1} where Report_Date = {0}", (object)CDate, (object)(State ? 1 : 0));
                             cmd = new SqlCommand(str, con);

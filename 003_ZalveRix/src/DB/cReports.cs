@@ -131,34 +131,34 @@ namespace ZalveRix.DB
         {
             Connect();
             string cmdText1 = "";
-            string str1 = "";
-            string str2 = "";
+            string priceColumn = "";
+            string amountColumn = "";
             switch (AmountType)
             {
                 case 'B':
-                    str1 = "ItemBPrice";
-                    str2 = "BalanceCostAmount";
+                    priceColumn = "ItemBPrice";
+                    amountColumn = "BalanceCostAmount";
                     break;
                 case 'P':
-                    str1 = "ItemLastCost";
-                    str2 = "Qty * ItemLastCost";
+                    priceColumn = "ItemLastCost";
+                    amountColumn = "Qty * ItemLastCost";
                     break;
                 case 'S':
-                    str1 = "SalesPrice";
-                    str2 = "SalesAmout";
+                    priceColumn = "SalesPrice";
+                    amountColumn = "SalesAmout";
                     break;
             }
             if (GroupID > 0)
             {
                 if (WH_NO == 0)
-                    cmdText1 = "Select ItemCode,ItemDescription,Qty As Item_Qty," + str1 + " As Price," + str2 + " As Amount,wh_desc from QStockAmount where GroupID = " + GroupID.ToString();
+                    cmdText1 = "Select ItemCode,ItemDescription,Qty As Item_Qty," + priceColumn + " As Price," + amountColumn + " As Amount,wh_desc from QStockAmount where GroupID = " + GroupID.ToString();
                 else
-                    cmdText1 = string.Format("Select ItemCode,ItemDescription,Qty As Item_Qty,{0} As Price,{1} As Amount,wh_desc from QStockAmount where wh_no = {2} and  GroupID = ", (object)str1, (object)str2, (object)WH_NO) + GroupID.ToString();
+                    cmdText1 = string.Format("Select ItemCode,ItemDescription,Qty As Item_Qty,{0} As Price,{1} As Amount,wh_desc from QStockAmount where wh_no = {2} and  GroupID = ", (object)priceColumn, (object)amountColumn, (object)WH_NO) + GroupID.ToString();
             }
             else if (WH_NO == 0)
-                cmdText1 = "Select ItemCode,ItemDescription,Qty As Item_Qty," + str1 + " As Price," + str2 + " As Amount,wh_desc from QStockAmount";
+                cmdText1 = "Select ItemCode,ItemDescription,Qty As Item_Qty," + priceColumn + " As Price," + amountColumn + " As Amount,wh_desc from QStockAmount";
             else
-                cmdText1 = string.Format("Select ItemCode,ItemDescription,Qty As Item_Qty,{0} As Price,{1} As Amount,wh_desc from QStockAmount where wh_no = {2}", (object)str1, (object)str2, (object)WH_NO);
+                cmdText1 = string.Format("Select ItemCode,ItemDescription,Qty As Item_Qty,{0} As Price,{1} As Amount,wh_desc from QStockAmount where wh_no = {2}", (object)priceColumn, (object)amountColumn, (object)WH_NO);
             cmd = new SqlCommand(cmdText1, con);
             adapt = new SqlDataAdapter(cmd);
             DataTable dataTable = new DataTable();
