@@ -25,20 +25,20 @@ namespace ZalveRix.DB
                         {
                             str = string.Format("insert into  Sent_Reports (Report_Date,State) values ({0},{1})", (object)CDate, (object)(State ? 1 : 0));
                             cmd = new SqlCommand(str, con);
-                            int num3 = cmd.ExecuteNonQuery();
+                            cmd.ExecuteNonQuery();
                         }
                         else if (lastReportDate == CDate)
                         {
                             str = string.Format("update Sent_Reports set State = {1} where Report_Date = {0}", (object)CDate, (object)(State ? 1 : 0));
                             cmd = new SqlCommand(str, con);
-                            int num3 = cmd.ExecuteNonQuery();
+                            cmd.ExecuteNonQuery();
                         }
                     }
                     else
                     {
                         str = string.Format("insert into  Sent_Reports (Report_Date,State) values ({0},{1})", (object)CDate, (object)(State ? 1 : 0));
                         cmd = new SqlCommand(str, con);
-                        int num3 = cmd.ExecuteNonQuery();
+                        cmd.ExecuteNonQuery();
                     }
                 }
                 catch (SqlException ex)

@@ -18,7 +18,7 @@ namespace ZalveRix.DB
             {
                 try
                 {
-                    int num = adapt.Fill(dataTable);
+                    adapt.Fill(dataTable);
                 }
                 catch (SqlException ex)
                 {

@@ -19,7 +19,7 @@ namespace ZalveRix.DB
             DataTable dataTable = new DataTable();
             try
             {
-                int num = adapt.Fill(dataTable);
+                adapt.Fill(dataTable);
             }
             catch (SqlException ex)
             {
@@ -56,7 +56,7 @@ namespace ZalveRix.DB
             DataTable dataTable = new DataTable();
             try
             {
-                int num = adapt.Fill(dataTable);
+                adapt.Fill(dataTable);
             }
             catch (SqlException ex)
             {
@@ -85,7 +85,7 @@ namespace ZalveRix.DB
             DataTable dataTable = new DataTable();
             try
             {
-                int num = adapt.Fill(dataTable);
+                adapt.Fill(dataTable);
             }
             catch (SqlException ex)
             {
@@ -114,7 +114,7 @@ namespace ZalveRix.DB
             DataTable dataTable = new DataTable();
             try
             {
-                int num = adapt.Fill(dataTable);
+                adapt.Fill(dataTable);
             }
             catch (SqlException ex)
             {
@@ -164,7 +164,7 @@ namespace ZalveRix.DB
             DataTable dataTable = new DataTable();
             try
             {
-                int num = adapt.Fill(dataTable);
+                adapt.Fill(dataTable);
             }
             catch (SqlException ex)
             {
@@ -187,7 +187,7 @@ namespace ZalveRix.DB
             DataTable dataTable = new DataTable();
             try
             {
-                int num = adapt.Fill(dataTable);
+                adapt.Fill(dataTable);
             }
             catch (SqlException ex)
             {
@@ -210,7 +210,7 @@ namespace ZalveRix.DB
             DataTable dataTable = new DataTable();
             try
             {
-                int num = adapt.Fill(dataTable);
+                adapt.Fill(dataTable);
             }
             catch (SqlException ex)
             {
@@ -236,7 +236,7 @@ namespace ZalveRix.DB
             DataTable dataTable = new DataTable();
             try
             {
-                int num = adapt.Fill(dataTable);
+                adapt.Fill(dataTable);
             }
             catch (SqlException ex)
             {

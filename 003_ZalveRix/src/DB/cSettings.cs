@@ -21,7 +21,7 @@ namespace ZalveRix.DB
             cmd.Parameters.AddWithValue("@PCID", (object)(PCID ?? ""));
             try
             {
-                int num = cmd.ExecuteNonQuery();
+                cmd.ExecuteNonQuery();
             }
             catch (SqlException ex)
             {
@@ -45,7 +45,7 @@ namespace ZalveRix.DB
             cmd.Parameters.AddWithValue("@PCID", (object)(PCID ?? ""));
             try
             {
-                int num = cmd.ExecuteNonQuery();
+                cmd.ExecuteNonQuery();
             }
             catch (SqlException ex)
             {
@@ -264,7 +264,7 @@ namespace ZalveRix.DB
             cmd = new SqlCommand(str, con);
             try
             {
-                int num = cmd.ExecuteNonQuery();
+                cmd.ExecuteNonQuery();
             }
             catch (SqlException ex)
             {
@@ -283,7 +283,7 @@ namespace ZalveRix.DB
             cmd = new SqlCommand(cmdText, con);
             try
             {
-                int num = cmd.ExecuteNonQuery();
+                cmd.ExecuteNonQuery();
             }
             catch (SqlException ex)
             {
@@ -305,7 +305,7 @@ namespace ZalveRix.DB
             adapt.SelectCommand = cmd;
             try
             {
-                int num = adapt.Fill(dataTable);
+                adapt.Fill(dataTable);
             }
             catch (SqlException ex)
             {

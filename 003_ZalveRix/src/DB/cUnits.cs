@@ -27,7 +27,7 @@ namespace ZalveRix.DB
             adapt = new SqlDataAdapter(cmd);
             try
             {
-                int num = adapt.Fill(dataTable);
+                adapt.Fill(dataTable);
             }
             catch (SqlException ex)
             {
@@ -49,7 +49,7 @@ namespace ZalveRix.DB
             cmd.Parameters.AddWithValue("@EnUnitName", (object)(En_UnitName ?? ""));
             try
             {
-                int num = cmd.ExecuteNonQuery();
+                cmd.ExecuteNonQuery();
             }
             catch (SqlException ex)
             {
@@ -70,7 +70,7 @@ namespace ZalveRix.DB
             cmd.Parameters.AddWithValue("@EnUnitName", (object)(EnUnitName ?? ""));
             try
             {
-                int num = cmd.ExecuteNonQuery();
+                cmd.ExecuteNonQuery();
             }
             catch (SqlException ex)
             {
@@ -89,7 +89,7 @@ namespace ZalveRix.DB
             cmd = new SqlCommand(cmdText, con);
             try
             {
-                int num = cmd.ExecuteNonQuery();
+                cmd.ExecuteNonQuery();
             }
             catch (SqlException ex)
             {

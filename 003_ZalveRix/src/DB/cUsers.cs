@@ -19,7 +19,7 @@ namespace ZalveRix.DB
             DataTable dataTable = new DataTable();
             try
             {
-                int num = adapt.Fill(dataTable);
+                adapt.Fill(dataTable);
             }
             catch (SqlException)
             {
