@@ -9,7 +9,7 @@ namespace ZalveRix.DB
         public DataTable GetTransactionInfo(int TransactionNo, int OperationID, int Book_No, int CurYear)
         {
             Connect();
-            string str = string.Format("Select * from QTransactions where Operation_ID = {0} and Transaction_No ={1} and Book_ID = {2} and issyear = {3} and Company_No = {4}", (object)OperationID, (object)TransactionNo, (object)Book_No, (object)CurYear, (object)MCSetting.Company_NO);
+            string str = string.Format("Select * from QTransactions where Operation_ID = {0} and Transaction_No ={1} and Book_ID = {2} and issyear = {3} and Company_No = {4}", OperationID, TransactionNo, Book_No, CurYear, MCSetting.Company_NO);
             cmd = new SqlCommand(str, con);
             adapt = new SqlDataAdapter();
             DataTable dataTable = new DataTable();

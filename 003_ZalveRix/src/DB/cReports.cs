@@ -38,20 +38,20 @@ namespace ZalveRix.DB
             string cmdText = "";
             if (DisplyAccount)
             {
-                cmdText = string.Format("Select Transaction_No,Transaction_Header,Transaction_Title,TAX1AMT as TAX1,VATLIN as VAT,Transaction_Dates,Transaction_Amount,Cr,Db from QTransactionsReports where Operation_ID = {0} and Book_ID = {1} and Company_No  = {2} and Transaction_Dates between @dtFrom and @dtTo  order by Transaction_No", (object)Opr_Type, (object)Book_No, (object)Company_No);
+                cmdText = string.Format("Select Transaction_No,Transaction_Header,Transaction_Title,TAX1AMT as TAX1,VATLIN as VAT,Transaction_Dates,Transaction_Amount,Cr,Db from QTransactionsReports where Operation_ID = {0} and Book_ID = {1} and Company_No  = {2} and Transaction_Dates between @dtFrom and @dtTo  order by Transaction_No", Opr_Type, Book_No, Company_No);
             }
             else
             {
-                cmdText = string.Format("Select Transaction_No,Transaction_Header,Transaction_Title ,Transaction_Dates,Transaction_Amount,TAX1AMT as TAX1,VATLIN as VAT from QTransactionsReports where Operation_ID = {0} and Transaction_Dates between @dtFrom and @dtTo and book_ID = {1} and Company_No  = {2} order by Transaction_No", (object)Opr_Type, (object)Book_No, (object)Company_No);
+                cmdText = string.Format("Select Transaction_No,Transaction_Header,Transaction_Title ,Transaction_Dates,Transaction_Amount,TAX1AMT as TAX1,VATLIN as VAT from QTransactionsReports where Operation_ID = {0} and Transaction_Dates between @dtFrom and @dtTo and book_ID = {1} and Company_No  = {2} order by Transaction_No", Opr_Type, Book_No, Company_No);
             }
 
             SqlParameter sqlParameter1 = new SqlParameter("@dtFrom", SqlDbType.Int);
-            sqlParameter1.Value = (object)from;
+            sqlParameter1.Value = from;
             SqlParameter sqlParameter2 = new SqlParameter("@dtTo", SqlDbType.Int);
-            sqlParameter2.Value = (object)to;
+            sqlParameter2.Value = to;
             cmd = new SqlCommand(cmdText, con);
-            cmd.Parameters.Add((object)sqlParameter1);
-            cmd.Parameters.Add((object)sqlParameter2);
+            cmd.Parameters.Add(sqlParameter1);
+            cmd.Parameters.Add(sqlParameter2);
             adapt = new SqlDataAdapter(cmd);
             DataTable dataTable = new DataTable();
             try
@@ -73,14 +73,14 @@ namespace ZalveRix.DB
         {
             Connect();
             string cmdText = "";
-            cmdText = string.Format("Select Transaction_Dates,sum(Transaction_Amount) As Amount,sum(TAX1AMT) As TAX1AMT,sum(VATLIN) AS VAT from QTransactionsReports where Operation_ID = {0} and Transaction_Dates between @dtFrom and @dtTo and book_ID = {1} group by Transaction_Dates,Operation_ID,book_ID  order by Transaction_Dates", (object)Opr_Type, (object)Book_No);
+            cmdText = string.Format("Select Transaction_Dates,sum(Transaction_Amount) As Amount,sum(TAX1AMT) As TAX1AMT,sum(VATLIN) AS VAT from QTransactionsReports where Operation_ID = {0} and Transaction_Dates between @dtFrom and @dtTo and book_ID = {1} group by Transaction_Dates,Operation_ID,book_ID  order by Transaction_Dates", Opr_Type, Book_No);
             SqlParameter sqlParameter1 = new SqlParameter("@dtFrom", SqlDbType.Int);
-            sqlParameter1.Value = (object)from;
+            sqlParameter1.Value = from;
             SqlParameter sqlParameter2 = new SqlParameter("@dtTo", SqlDbType.Int);
-            sqlParameter2.Value = (object)to;
+            sqlParameter2.Value = to;
             cmd = new SqlCommand(cmdText, con);
-            cmd.Parameters.Add((object)sqlParameter1);
-            cmd.Parameters.Add((object)sqlParameter2);
+            cmd.Parameters.Add(sqlParameter1);
+            cmd.Parameters.Add(sqlParameter2);
             adapt = new SqlDataAdapter(cmd);
             DataTable dataTable = new DataTable();
             try
@@ -102,14 +102,14 @@ namespace ZalveRix.DB
         {
             Connect();
             string cmdText = "";
-            cmdText = string.Format("Select Operation_Ar_Name,sum(Transaction_Amount) As Amount,sum(TAX1AMT) as TAX1AMT,sum(VATLIN) As VAT,sum(Transaction_Amount+ TAX1AMT + VATLIN) As Total,Book_Name from QTransactionsReportsSumary where   Transaction_Dates between @dtFrom and @dtTo and book_ID = {1} group by Operation_ID,Operation_Ar_Name,Book_Name", (object)Opr_Type, (object)Book_No);
+            cmdText = string.Format("Select Operation_Ar_Name,sum(Transaction_Amount) As Amount,sum(TAX1AMT) as TAX1AMT,sum(VATLIN) As VAT,sum(Transaction_Amount+ TAX1AMT + VATLIN) As Total,Book_Name from QTransactionsReportsSumary where   Transaction_Dates between @dtFrom and @dtTo and book_ID = {1} group by Operation_ID,Operation_Ar_Name,Book_Name", Opr_Type, Book_No);
             SqlParameter sqlParameter1 = new SqlParameter("@dtFrom", SqlDbType.Int);
-            sqlParameter1.Value = (object)from;
+            sqlParameter1.Value = from;
             SqlParameter sqlParameter2 = new SqlParameter("@dtTo", SqlDbType.Int);
-            sqlParameter2.Value = (object)to;
+            sqlParameter2.Value = to;
             cmd = new SqlCommand(cmdText, con);
-            cmd.Parameters.Add((object)sqlParameter1);
-            cmd.Parameters.Add((object)sqlParameter2);
+            cmd.Parameters.Add(sqlParameter1);
+            cmd.Parameters.Add(sqlParameter2);
             adapt = new SqlDataAdapter(cmd);
             DataTable dataTable = new DataTable();
             try
@@ -153,12 +153,12 @@ namespace ZalveRix.DB
                 if (WH_NO == 0)
                     cmdText1 = "Select ItemCode,ItemDescription,Qty As Item_Qty," + priceColumn + " As Price," + amountColumn + " As Amount,wh_desc from QStockAmount where GroupID = " + GroupID.ToString();
                 else
-                    cmdText1 = string.Format("Select ItemCode,ItemDescription,Qty As Item_Qty,{0} As Price,{1} As Amount,wh_desc from QStockAmount where wh_no = {2} and  GroupID = ", (object)priceColumn, (object)amountColumn, (object)WH_NO) + GroupID.ToString();
+                    cmdText1 = string.Format("Select ItemCode,ItemDescription,Qty As Item_Qty,{0} As Price,{1} As Amount,wh_desc from QStockAmount where wh_no = {2} and  GroupID = ", priceColumn, amountColumn, WH_NO) + GroupID.ToString();
             }
             else if (WH_NO == 0)
                 cmdText1 = "Select ItemCode,ItemDescription,Qty As Item_Qty," + priceColumn + " As Price," + amountColumn + " As Amount,wh_desc from QStockAmount";
             else
-                cmdText1 = string.Format("Select ItemCode,ItemDescription,Qty As Item_Qty,{0} As Price,{1} As Amount,wh_desc from QStockAmount where wh_no = {2}", (object)priceColumn, (object)amountColumn, (object)WH_NO);
+                cmdText1 = string.Format("Select ItemCode,ItemDescription,Qty As Item_Qty,{0} As Price,{1} As Amount,wh_desc from QStockAmount where wh_no = {2}", priceColumn, amountColumn, WH_NO);
             cmd = new SqlCommand(cmdText1, con);
             adapt = new SqlDataAdapter(cmd);
             DataTable dataTable = new DataTable();
@@ -181,7 +181,7 @@ namespace ZalveRix.DB
         {
             Connect();
             string cmdText = "";
-            cmdText = string.Format("select Transaction_Title,round(Transaction_Amount,2) as Transaction_Amount,Db,Cr,Transaction_No,Book_ID,round(VATLIN,2) as VATLIN from QTransactionsReports where Operation_ID = {0} and Transaction_Dates >= {1} and Transaction_Dates <= {2} and Company_No = {3}", (object)Operation, (object)From, (object)To, (object)MCSetting.Company_NO);
+            cmdText = string.Format("select Transaction_Title,round(Transaction_Amount,2) as Transaction_Amount,Db,Cr,Transaction_No,Book_ID,round(VATLIN,2) as VATLIN from QTransactionsReports where Operation_ID = {0} and Transaction_Dates >= {1} and Transaction_Dates <= {2} and Company_No = {3}", Operation, From, To, MCSetting.Company_NO);
             cmd = new SqlCommand(cmdText, con);
             adapt = new SqlDataAdapter(cmd);
             DataTable dataTable = new DataTable();
@@ -204,7 +204,7 @@ namespace ZalveRix.DB
         {
             Connect();
             string cmdText = "";
-            cmdText = string.Format("select itemcode,itemdescription,item_Price,sum(item_qty) As Qty,item_Price * sum(item_qty) As Total from QSupItemSales where sup_ID  = {0} and Transaction_Dates between {1} and {2} group by itemcode,itemdescription,item_Price ", (object)Sup_ID, (object)From, (object)To);
+            cmdText = string.Format("select itemcode,itemdescription,item_Price,sum(item_qty) As Qty,item_Price * sum(item_qty) As Total from QSupItemSales where sup_ID  = {0} and Transaction_Dates between {1} and {2} group by itemcode,itemdescription,item_Price ", Sup_ID, From, To);
             cmd = new SqlCommand(cmdText, con);
             adapt = new SqlDataAdapter(cmd);
             DataTable dataTable = new DataTable();
@@ -228,9 +228,9 @@ namespace ZalveRix.DB
             Connect();
             string cmdText = "";
             if (!Cost)
-                cmdText = string.Format("select itemcode,itemdescription,item_Price,sum(item_qty) As Qty,item_Price * sum(item_qty) As Total from QSupItemSales where ID in (select Item_ID from TransactionsDetailsTable where invno = {0} and Operation_ID = 1)  and Transaction_Dates >= (select Transaction_Dates from TransactionsTable where Transaction_No = {0} and Operation_ID = 1) group by itemcode,itemdescription,item_Price ", (object)InvNo);
+                cmdText = string.Format("select itemcode,itemdescription,item_Price,sum(item_qty) As Qty,item_Price * sum(item_qty) As Total from QSupItemSales where ID in (select Item_ID from TransactionsDetailsTable where invno = {0} and Operation_ID = 1)  and Transaction_Dates >= (select Transaction_Dates from TransactionsTable where Transaction_No = {0} and Operation_ID = 1) group by itemcode,itemdescription,item_Price ", InvNo);
             else
-                cmdText = string.Format("select itemcode,itemdescription,Item_Cost,sum(item_qty) As Qty,Item_Cost * sum(item_qty) As Total from QSupItemSales where ID in (select Item_ID from TransactionsDetailsTable where invno = {0} and Operation_ID = 1)  and Transaction_Dates >= (select Transaction_Dates from TransactionsTable where Transaction_No = {0} and Operation_ID = 1) group by itemcode,itemdescription,Item_Cost ", (object)InvNo);
+                cmdText = string.Format("select itemcode,itemdescription,Item_Cost,sum(item_qty) As Qty,Item_Cost * sum(item_qty) As Total from QSupItemSales where ID in (select Item_ID from TransactionsDetailsTable where invno = {0} and Operation_ID = 1)  and Transaction_Dates >= (select Transaction_Dates from TransactionsTable where Transaction_No = {0} and Operation_ID = 1) group by itemcode,itemdescription,Item_Cost ", InvNo);
             cmd = new SqlCommand(cmdText, con);
             adapt = new SqlDataAdapter(cmd);
             DataTable dataTable = new DataTable();

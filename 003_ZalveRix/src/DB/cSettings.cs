@@ -12,13 +12,13 @@ namespace ZalveRix.DB
         {
             Connect();
             string cmdText = "insert into SettingTable (InvoicePrinter,PurchasePrinter,ReportPrinter,BarCodePrinter,BarcodeLabelNo,InvoiceSize,PurchasePrinterType,ReportPrinterType,PCID,AutoPrint) values ";
-            string str = cmdText + string.Format("(@IPrinter,@PPrinter,@RPrinter,@BPrinter,{0},{1},{2},{3},@PCID,{4})", (object)LbNO, (object)PInvSize, (object)PurPrinterType, (object)RepPrinterType, (object)AutoPrint);
+            string str = cmdText + string.Format("(@IPrinter,@PPrinter,@RPrinter,@BPrinter,{0},{1},{2},{3},@PCID,{4})", LbNO, PInvSize, PurPrinterType, RepPrinterType, AutoPrint);
             cmd = new SqlCommand(str, con);
-            cmd.Parameters.AddWithValue("@IPrinter", (object)(IPrinter ?? ""));
-            cmd.Parameters.AddWithValue("@PPrinter", (object)(PPrinter ?? ""));
-            cmd.Parameters.AddWithValue("@RPrinter", (object)(RPrinter ?? ""));
-            cmd.Parameters.AddWithValue("@BPrinter", (object)(BPrinter ?? ""));
-            cmd.Parameters.AddWithValue("@PCID", (object)(PCID ?? ""));
+            cmd.Parameters.AddWithValue("@IPrinter", IPrinter ?? "");
+            cmd.Parameters.AddWithValue("@PPrinter", PPrinter ?? "");
+            cmd.Parameters.AddWithValue("@RPrinter", RPrinter ?? "");
+            cmd.Parameters.AddWithValue("@BPrinter", BPrinter ?? "");
+            cmd.Parameters.AddWithValue("@PCID", PCID ?? "");
             try
             {
                 cmd.ExecuteNonQuery();
@@ -36,13 +36,13 @@ namespace ZalveRix.DB
         public void updatePrinterSetting(string IPrinter, string PPrinter, string RPrinter, string BPrinter, int LbNO, int PInvSize, int PurPrinterType, int RepPrinterType, string PCID, int AutoPrint)
         {
             Connect();
-            string cmdText = string.Format("update SettingTable set InvoicePrinter=@IPrinter,PurchasePrinter=@PPrinter,ReportPrinter=@RPrinter,BarCodePrinter=@BPrinter,BarcodeLabelNo={0},InvoiceSize = {1},PurchasePrinterType = {2},ReportPrinterType={3},AutoPrint= {4} where PCID=@PCID", (object)LbNO, (object)PInvSize, (object)PurPrinterType, (object)RepPrinterType, (object)AutoPrint);
+            string cmdText = string.Format("update SettingTable set InvoicePrinter=@IPrinter,PurchasePrinter=@PPrinter,ReportPrinter=@RPrinter,BarCodePrinter=@BPrinter,BarcodeLabelNo={0},InvoiceSize = {1},PurchasePrinterType = {2},ReportPrinterType={3},AutoPrint= {4} where PCID=@PCID", LbNO, PInvSize, PurPrinterType, RepPrinterType, AutoPrint);
             cmd = new SqlCommand(cmdText, con);
-            cmd.Parameters.AddWithValue("@IPrinter", (object)(IPrinter ?? ""));
-            cmd.Parameters.AddWithValue("@PPrinter", (object)(PPrinter ?? ""));
-            cmd.Parameters.AddWithValue("@RPrinter", (object)(RPrinter ?? ""));
-            cmd.Parameters.AddWithValue("@BPrinter", (object)(BPrinter ?? ""));
-            cmd.Parameters.AddWithValue("@PCID", (object)(PCID ?? ""));
+            cmd.Parameters.AddWithValue("@IPrinter", IPrinter ?? "");
+            cmd.Parameters.AddWithValue("@PPrinter", PPrinter ?? "");
+            cmd.Parameters.AddWithValue("@RPrinter", RPrinter ?? "");
+            cmd.Parameters.AddWithValue("@BPrinter", BPrinter ?? "");
+            cmd.Parameters.AddWithValue("@PCID", PCID ?? "");
             try
             {
                 cmd.ExecuteNonQuery();
@@ -77,7 +77,7 @@ namespace ZalveRix.DB
                     break;
             }
             cmd = new SqlCommand(cmdText, con);
-            cmd.Parameters.AddWithValue("@PCID", (object)(PCID ?? ""));
+            cmd.Parameters.AddWithValue("@PCID", PCID ?? "");
             string str = "";
             try
             {
@@ -103,7 +103,7 @@ namespace ZalveRix.DB
             Connect();
             cmdText = "Select BarcodeLabelNo from SettingTable where  PCID=@PCID";
             cmd = new SqlCommand(cmdText, con);
-            cmd.Parameters.AddWithValue("@PCID", (object)(PCID ?? ""));
+            cmd.Parameters.AddWithValue("@PCID", PCID ?? "");
             int num = 0;
             try
             {
@@ -129,7 +129,7 @@ namespace ZalveRix.DB
             Connect();
             cmdText = "Select InvoiceSize from SettingTable  where PCID= @PCID";
             cmd = new SqlCommand(cmdText, con);
-            cmd.Parameters.AddWithValue("@PCID", (object)(PCID ?? ""));
+            cmd.Parameters.AddWithValue("@PCID", PCID ?? "");
             int num = 0;
             try
             {
@@ -155,7 +155,7 @@ namespace ZalveRix.DB
             Connect();
             cmdText = "Select PurchasePrinterType from SettingTable  where PCID= @PCID";
             cmd = new SqlCommand(cmdText, con);
-            cmd.Parameters.AddWithValue("@PCID", (object)(PCID ?? ""));
+            cmd.Parameters.AddWithValue("@PCID", PCID ?? "");
             int num = 0;
             try
             {
@@ -182,7 +182,7 @@ namespace ZalveRix.DB
             Connect();
             cmdText = "Select ReportPrinterType from SettingTable  where  PCID=@PCID";
             cmd = new SqlCommand(cmdText, con);
-            cmd.Parameters.AddWithValue("@PCID", (object)(PCID ?? ""));
+            cmd.Parameters.AddWithValue("@PCID", PCID ?? "");
             int num = 0;
             try
             {
@@ -209,7 +209,7 @@ namespace ZalveRix.DB
             Connect();
             cmdText = "Select AutoPrint from SettingTable  where  PCID=@PCID";
             cmd = new SqlCommand(cmdText, con);
-            cmd.Parameters.AddWithValue("@PCID", (object)(PCID ?? ""));
+            cmd.Parameters.AddWithValue("@PCID", PCID ?? "");
             int num = 0;
             try
             {
@@ -236,7 +236,7 @@ namespace ZalveRix.DB
             Connect();
             cmdText = "Select count(id) from SettingTable where  PCID=@PCID";
             cmd = new SqlCommand(cmdText, con);
-            cmd.Parameters.AddWithValue("@PCID", (object)(PCID ?? ""));
+            cmd.Parameters.AddWithValue("@PCID", PCID ?? "");
             int num = 0;
             try
             {
@@ -260,7 +260,7 @@ namespace ZalveRix.DB
         {
             Connect();
             string cmdText = "insert into AccountsSettings (Pur_Inv_Stock_Acc_ID,Sal_Inv_Stock_Acc_ID,Sal_Inv_Cash_Acc_ID,Cr_Inv_Stock_Acc_ID,Recpt_Inv_Stock_Acc_ID,Sal_Ret_Stock_Acc_ID, Cr_Ret_Stock_Acc_ID, Opening_Acc_ID, Pur_Ret_Stock_Acc_ID,Stock_Acc_ID) values ";
-            string str = cmdText + string.Format("({0},{1},{2},{3},{4},{5},{6},{7},{8},{9})", (object)Pur_Inv_Stock_Acc_ID, (object)Sal_Inv_Stock_Acc_ID, (object)Sal_Inv_Cash_Acc_ID, (object)Cr_Inv_Stock_Acc_ID, (object)Recpt_Inv_Stock_Acc_ID, (object)Sal_Ret_Stock_Acc_ID, (object)Cr_Ret_Stock_Acc_ID, (object)Opening_Acc_ID, (object)Pur_Ret_Stock_Acc_ID, (object)Stock_Acc_ID);
+            string str = cmdText + string.Format("({0},{1},{2},{3},{4},{5},{6},{7},{8},{9})", Pur_Inv_Stock_Acc_ID, Sal_Inv_Stock_Acc_ID, Sal_Inv_Cash_Acc_ID, Cr_Inv_Stock_Acc_ID, Recpt_Inv_Stock_Acc_ID, Sal_Ret_Stock_Acc_ID, Cr_Ret_Stock_Acc_ID, Opening_Acc_ID, Pur_Ret_Stock_Acc_ID, Stock_Acc_ID);
             cmd = new SqlCommand(str, con);
             try
             {
@@ -279,7 +279,7 @@ namespace ZalveRix.DB
         public void UpdateAccountsSetting(int Pur_Inv_Stock_Acc_ID, int Sal_Inv_Stock_Acc_ID, int Sal_Inv_Cash_Acc_ID, int Cr_Inv_Stock_Acc_ID, int Recpt_Inv_Stock_Acc_ID, int Sal_Ret_Stock_Acc_ID, int Cr_Ret_Stock_Acc_ID, int Opening_Acc_ID, int Pur_Ret_Stock_Acc_ID, int Stock_Acc_ID)
         {
             Connect();
-            string cmdText = string.Format("update AccountsSettings set Pur_Inv_Stock_Acc_ID= {0} ,Sal_Inv_Stock_Acc_ID={1},Sal_Inv_Cash_Acc_ID={2},Cr_Inv_Stock_Acc_ID={3},Recpt_Inv_Stock_Acc_ID={4},Sal_Ret_Stock_Acc_ID={5}, Cr_Ret_Stock_Acc_ID={6}, Opening_Acc_ID={7}, Pur_Ret_Stock_Acc_ID={8},Stock_Acc_ID = {9}", (object)Pur_Inv_Stock_Acc_ID, (object)Sal_Inv_Stock_Acc_ID, (object)Sal_Inv_Cash_Acc_ID, (object)Cr_Inv_Stock_Acc_ID, (object)Recpt_Inv_Stock_Acc_ID, (object)Sal_Ret_Stock_Acc_ID, (object)Cr_Ret_Stock_Acc_ID, (object)Opening_Acc_ID, (object)Pur_Ret_Stock_Acc_ID, (object)Stock_Acc_ID);
+            string cmdText = string.Format("update AccountsSettings set Pur_Inv_Stock_Acc_ID= {0} ,Sal_Inv_Stock_Acc_ID={1},Sal_Inv_Cash_Acc_ID={2},Cr_Inv_Stock_Acc_ID={3},Recpt_Inv_Stock_Acc_ID={4},Sal_Ret_Stock_Acc_ID={5}, Cr_Ret_Stock_Acc_ID={6}, Opening_Acc_ID={7}, Pur_Ret_Stock_Acc_ID={8},Stock_Acc_ID = {9}", Pur_Inv_Stock_Acc_ID, Sal_Inv_Stock_Acc_ID, Sal_Inv_Cash_Acc_ID, Cr_Inv_Stock_Acc_ID, Recpt_Inv_Stock_Acc_ID, Sal_Ret_Stock_Acc_ID, Cr_Ret_Stock_Acc_ID, Opening_Acc_ID, Pur_Ret_Stock_Acc_ID, Stock_Acc_ID);
             cmd = new SqlCommand(cmdText, con);
             try
             {

@@ -42,11 +42,11 @@ namespace ZalveRix.DB
 
         public void AddNewUnit(string UnitName, string En_UnitName, bool isSmallest)
         {
-            string cmdText = string.Format("insert into UnitsTable(UnitName,En_UnitName,SmallestUnit) values (@UnitName,@EnUnitName,'{0}')", (object)isSmallest);
+            string cmdText = string.Format("insert into UnitsTable(UnitName,En_UnitName,SmallestUnit) values (@UnitName,@EnUnitName,'{0}')", isSmallest);
             Connect();
             cmd = new SqlCommand(cmdText, con);
-            cmd.Parameters.AddWithValue("@UnitName", (object)(UnitName ?? ""));
-            cmd.Parameters.AddWithValue("@EnUnitName", (object)(En_UnitName ?? ""));
+            cmd.Parameters.AddWithValue("@UnitName", UnitName ?? "");
+            cmd.Parameters.AddWithValue("@EnUnitName", En_UnitName ?? "");
             try
             {
                 cmd.ExecuteNonQuery();
@@ -63,11 +63,11 @@ namespace ZalveRix.DB
 
         public void UpdateUnit(string UnitName, string EnUnitName, bool isSmallest, int UnitID)
         {
-            string cmdText = string.Format("update  UnitsTable set UnitName = @UnitName,En_UnitName = @EnUnitName ,SmallestUnit = '{0}' where ID = {1}", (object)isSmallest, (object)UnitID);
+            string cmdText = string.Format("update  UnitsTable set UnitName = @UnitName,En_UnitName = @EnUnitName ,SmallestUnit = '{0}' where ID = {1}", isSmallest, UnitID);
             Connect();
             cmd = new SqlCommand(cmdText, con);
-            cmd.Parameters.AddWithValue("@UnitName", (object)(UnitName ?? ""));
-            cmd.Parameters.AddWithValue("@EnUnitName", (object)(EnUnitName ?? ""));
+            cmd.Parameters.AddWithValue("@UnitName", UnitName ?? "");
+            cmd.Parameters.AddWithValue("@EnUnitName", EnUnitName ?? "");
             try
             {
                 cmd.ExecuteNonQuery();
@@ -84,7 +84,7 @@ namespace ZalveRix.DB
 
         public void DeleteUnit(int UnitID)
         {
-            string cmdText = string.Format("Delete from UnitsTable where ID = {0}", (object)UnitID);
+            string cmdText = string.Format("Delete from UnitsTable where ID = {0}", UnitID);
             Connect();
             cmd = new SqlCommand(cmdText, con);
             try
@@ -104,7 +104,7 @@ namespace ZalveRix.DB
         public int getCount(int UnitID)
         {
             int num = 0;
-            string str = string.Format("select count(*) from ItemsTable where UnitID = {0}", (object)UnitID);
+            string str = string.Format("select count(*) from ItemsTable where UnitID = {0}", UnitID);
             Connect();
             cmd = new SqlCommand(str, con);
             try
