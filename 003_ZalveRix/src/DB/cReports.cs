@@ -45,13 +45,13 @@ namespace ZalveRix.DB
                 cmdText = string.Format("Select Transaction_No,Transaction_Header,Transaction_Title ,Transaction_Dates,Transaction_Amount,TAX1AMT as TAX1,VATLIN as VAT from QTransactionsReports where Operation_ID = {0} and Transaction_Dates between @dtFrom and @dtTo and book_ID = {1} and Company_No  = {2} order by Transaction_No", Opr_Type, Book_No, Company_No);
             }
 
-            SqlParameter sqlParameter1 = new SqlParameter("@dtFrom", SqlDbType.Int);
-            sqlParameter1.Value = from;
-            SqlParameter sqlParameter2 = new SqlParameter("@dtTo", SqlDbType.Int);
-            sqlParameter2.Value = to;
+            SqlParameter fromParameter = new SqlParameter("@dtFrom", SqlDbType.Int);
+            fromParameter.Value = from;
+            SqlParameter toParameter = new SqlParameter("@dtTo", SqlDbType.Int);
+            toParameter.Value = to;
             cmd = new SqlCommand(cmdText, con);
-            cmd.Parameters.Add(sqlParameter1);
-            cmd.Parameters.Add(sqlParameter2);
+            cmd.Parameters.Add(fromParameter);
+            cmd.Parameters.Add(toParameter);
             adapt = new SqlDataAdapter(cmd);
             DataTable dataTable = new DataTable();
             try
@@ -74,13 +74,13 @@ namespace ZalveRix.DB
             Connect();
             string cmdText = "";
             cmdText = string.Format("Select Transaction_Dates,sum(Transaction_Amount) As Amount,sum(TAX1AMT) As TAX1AMT,sum(VATLIN) AS VAT from QTransactionsReports where Operation_ID = {0} and Transaction_Dates between @dtFrom and @dtTo and book_ID = {1} group by Transaction_Dates,Operation_ID,book_ID  order by Transaction_Dates", Opr_Type, Book_No);
-            SqlParameter sqlParameter1 = new SqlParameter("@dtFrom", SqlDbType.Int);
-            sqlParameter1.Value = from;
-            SqlParameter sqlParameter2 = new SqlParameter("@dtTo", SqlDbType.Int);
-            sqlParameter2.Value = to;
+            SqlParameter fromParameter = new SqlParameter("@dtFrom", SqlDbType.Int);
+            fromParameter.Value = from;
+            SqlParameter toParameter = new SqlParameter("@dtTo", SqlDbType.Int);
+            toParameter.Value = to;
             cmd = new SqlCommand(cmdText, con);
-            cmd.Parameters.Add(sqlParameter1);
-            cmd.Parameters.Add(sqlParameter2);
+            cmd.Parameters.Add(fromParameter);
+            cmd.Parameters.Add(toParameter);
             adapt = new SqlDataAdapter(cmd);
             DataTable dataTable = new DataTable();
             try
@@ -103,13 +103,13 @@ namespace ZalveRix.DB
             Connect();
             string cmdText = "";
             cmdText = string.Format("Select Operation_Ar_Name,sum(Transaction_Amount) As Amount,sum(TAX1AMT) as TAX1AMT,sum(VATLIN) As VAT,sum(Transaction_Amount+ TAX1AMT + VATLIN) As Total,Book_Name from QTransactionsReportsSumary where   Transaction_Dates between @dtFrom and @dtTo and book_ID = {1} group by Operation_ID,Operation_Ar_Name,Book_Name", Opr_Type, Book_No);
-            SqlParameter sqlParameter1 = new SqlParameter("@dtFrom", SqlDbType.Int);
-            sqlParameter1.Value = from;
-            SqlParameter sqlParameter2 = new SqlParameter("@dtTo", SqlDbType.Int);
-            sqlParameter2.Value = to;
+            SqlParameter fromParameter = new SqlParameter("@dtFrom", SqlDbType.Int);
+            fromParameter.Value = from;
+            SqlParameter toParameter = new SqlParameter("@dtTo", SqlDbType.Int);
+            toParameter.Value = to;
             cmd = new SqlCommand(cmdText, con);
-            cmd.Parameters.Add(sqlParameter1);
-            cmd.Parameters.Add(sqlParameter2);
+            cmd.Parameters.Add(fromParameter);
+            cmd.Parameters.Add(toParameter);
             adapt = new SqlDataAdapter(cmd);
             DataTable dataTable = new DataTable();
             try
@@ -130,7 +130,7 @@ namespace ZalveRix.DB
         public DataTable getStockAmount(char AmountType, int GroupID, int WH_NO)
         {
             Connect();
-            string cmdText1 = "";
+            string cmdText = "";
             string priceColumn = "";
             string amountColumn = "";
             switch (AmountType)
@@ -151,15 +151,15 @@ namespace ZalveRix.DB
             if (GroupID > 0)
             {
                 if (WH_NO == 0)
-                    cmdText1 = "Select ItemCode,ItemDescription,Qty As Item_Qty," + priceColumn + " As Price," + amountColumn + " As Amount,wh_desc from QStockAmount where GroupID = " + GroupID.ToString();
+                    cmdText = "Select ItemCode,ItemDescription,Qty As Item_Qty," + priceColumn + " As Price," + amountColumn + " As Amount,wh_desc from QStockAmount where GroupID = " + GroupID.ToString();
                 else
-                    cmdText1 = string.Format("Select ItemCode,ItemDescription,Qty As Item_Qty,{0} As Price,{1} As Amount,wh_desc from QStockAmount where wh_no = {2} and  GroupID = ", priceColumn, amountColumn, WH_NO) + GroupID.ToString();
+                    cmdText = string.Format("Select ItemCode,ItemDescription,Qty As Item_Qty,{0} As Price,{1} As Amount,wh_desc from QStockAmount where wh_no = {2} and  GroupID = ", priceColumn, amountColumn, WH_NO) + GroupID.ToString();
             }
             else if (WH_NO == 0)
-                cmdText1 = "Select ItemCode,ItemDescription,Qty As Item_Qty," + priceColumn + " As Price," + amountColumn + " As Amount,wh_desc from QStockAmount";
+                cmdText = "Select ItemCode,ItemDescription,Qty As Item_Qty," + priceColumn + " As Price," + amountColumn + " As Amount,wh_desc from QStockAmount";
             else
-                cmdText1 = string.Format("Select ItemCode,ItemDescription,Qty As Item_Qty,{0} As Price,{1} As Amount,wh_desc from QStockAmount where wh_no = {2}", priceColumn, amountColumn, WH_NO);
-            cmd = new SqlCommand(cmdText1, con);
+                cmdText = string.Format("Select ItemCode,ItemDescription,Qty As Item_Qty,{0} As Price,{1} As Amount,wh_desc from QStockAmount where wh_no = {2}", priceColumn, amountColumn, WH_NO);
+            cmd = new SqlCommand(cmdText, con);
             adapt = new SqlDataAdapter(cmd);
             DataTable dataTable = new DataTable();
             try

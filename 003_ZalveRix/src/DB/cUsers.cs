@@ -9,11 +9,11 @@ namespace ZalveRix.DB
         {
             Connect();
             string cmdText = "Select * from  UsersTable where UserName = @UName and UserPassword = @UPASS";
-            SqlParameter sqlParameter1 = new SqlParameter("@UName", UserName);
-            SqlParameter sqlParameter2 = new SqlParameter("@UPASS", Password);
+            SqlParameter userNameParameter = new SqlParameter("@UName", UserName);
+            SqlParameter passwordParameter = new SqlParameter("@UPASS", Password);
             cmd = new SqlCommand(cmdText, con);
-            cmd.Parameters.Add(sqlParameter1);
-            cmd.Parameters.Add(sqlParameter2);
+            cmd.Parameters.Add(userNameParameter);
+            cmd.Parameters.Add(passwordParameter);
             adapt = new SqlDataAdapter();
             adapt.SelectCommand = cmd;
             DataTable dataTable = new DataTable();
