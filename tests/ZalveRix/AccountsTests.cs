@@ -761,5 +761,22 @@ namespace Tests
                 Assert.Equal(Name, rows.Single(r => r.Account_Number == Number).Account_Name);
             }
         }
+
+        [Fact]
+        public void The_statement_by_posts_takes_the_rows_of_the_years_its_opening_balance_takes()
+        {
+            cAccounts customer = Account("Posts customer", "-"), box = Account("Posts box", "-");
+            int LastYear = cUserCookie.Year - 1, From = LastYear * 10000 + 1201;
+            Voucher(5, customer, box, 30);
+            Voucher(5, customer, box, 70);
+            fx.Execute("update TransactionsTable set issyear = @y, Transaction_Dates = @d where Cr_Account_ID = @id and Transaction_Amount = 70",
+                new System.Data.SqlClient.SqlParameter("@y", LastYear), new System.Data.SqlClient.SqlParameter("@d", LastYear * 10000 + 1231), new System.Data.SqlClient.SqlParameter("@id", box.Account_ID));
+            var dal = new DAL.Accounting.AccountStatment();
+            int Rows(char AccountingSystem) => dal.getAccountHistoryPerPost(customer.Account_ID, From, Today, AccountingSystem, cUserCookie.Year).Count;
+            var counts = (Rows('A'), Rows('S'));
+            // an entry of last year would end the trial of the database the other tests share
+            fx.Execute("delete from TransactionsTable where issyear = @y and Cr_Account_ID = @id", new System.Data.SqlClient.SqlParameter("@y", LastYear), new System.Data.SqlClient.SqlParameter("@id", box.Account_ID));
+            Assert.Equal((1, 2), counts);
+        }
     }
 }

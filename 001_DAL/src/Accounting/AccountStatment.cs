@@ -80,10 +80,10 @@ namespace DAL.Accounting
             switch (AccountingSystem)
             {
                 case 'A':
-                    Sql = $"Select T.Operation_ID as MOVMNT,Operation_Ar_Name as MOVMNTDESC,Transaction_No as TRNO,book_ID as BOOK,Transaction_Dates as ISSDAT,ISSYEAR,Transaction_Title as JRDESC,Cr,Db,'' as ref,0 as MCNO  from QAcountsReport T,OperationsTable o where T.Operation_ID = o.Operation_ID and Transaction_Dates between {FDate} and {TDate}  and  Account_ID= {ACCID} Order By Transaction_Dates,Transaction_ID";                    
+                    Sql = $"Select T.Operation_ID as MOVMNT,Operation_Ar_Name as MOVMNTDESC,Transaction_No as TRNO,book_ID as BOOK,Transaction_Dates as ISSDAT,ISSYEAR,Transaction_Title as JRDESC,Cr,Db,'' as ref,0 as MCNO  from QAcountsReport T,OperationsTable o where T.Operation_ID = o.Operation_ID and issyear = {ISSYEAR} and Transaction_Dates between {FDate} and {TDate}  and  Account_ID= {ACCID} Order By Transaction_Dates,Transaction_ID";                    
                     break;
                 case 'S':
-                    Sql = $"Select T.Operation_ID as MOVMNT,Operation_Ar_Name as MOVMNTDESC,Transaction_No as TRNO,book_ID as BOOK,Transaction_Dates as ISSDAT,ISSYEAR,Transaction_Title as JRDESC,Cr,Db,'' as ref,0 as MCNO  from QAcountsReport T,OperationsTable o where T.Operation_ID = o.Operation_ID and issyear = {ISSYEAR} and Transaction_Dates between {FDate} and {TDate}  and  Account_ID= {ACCID} Order By Transaction_Dates,Transaction_ID";
+                    Sql = $"Select T.Operation_ID as MOVMNT,Operation_Ar_Name as MOVMNTDESC,Transaction_No as TRNO,book_ID as BOOK,Transaction_Dates as ISSDAT,ISSYEAR,Transaction_Title as JRDESC,Cr,Db,'' as ref,0 as MCNO  from QAcountsReport T,OperationsTable o where T.Operation_ID = o.Operation_ID and Transaction_Dates between {FDate} and {TDate}  and  Account_ID= {ACCID} Order By Transaction_Dates,Transaction_ID";
                     break;
             }
             DataTable dt = helper.executeQuery(Sql);
