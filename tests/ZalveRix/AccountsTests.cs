@@ -778,5 +778,30 @@ namespace Tests
             fx.Execute("delete from TransactionsTable where issyear = @y and Cr_Account_ID = @id", new System.Data.SqlClient.SqlParameter("@y", LastYear), new System.Data.SqlClient.SqlParameter("@id", box.Account_ID));
             Assert.Equal((1, 2), counts);
         }
+
+        [Fact]
+        public void The_account_reports_print_the_same_page_again_on_a_second_print()
+        {
+            cAccounts customer = Account("Reprinted customer", "-"), box = Account("Reprinted box", "-");
+            Voucher(5, customer, box, 40);
+            string prints = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Prints");
+            string[] Print(Form report)
+            {
+                var before = System.IO.Directory.Exists(prints) ? System.IO.Directory.GetFiles(prints) : new string[0];
+                Call(report, "FPrint");
+                var printed = System.IO.Directory.GetFiles(prints).Except(before).OrderBy(f => f).ToArray();
+                var pages = printed.Select(f => Convert.ToBase64String(System.Security.Cryptography.MD5.Create().ComputeHash(System.IO.File.ReadAllBytes(f)))).ToArray();
+                foreach (string f in printed) System.IO.File.Delete(f);
+                return pages;
+            }
+            foreach (Form report in new Form[] { new global::ZalveRix.Accounts.frmAcReports(customer.Account_ID, customer.Account_Name, Today, Today) })
+                using (report)
+                {
+                    report.Show();
+                    var first = Print(report);
+                    Assert.Single(first);
+                    Assert.Equal(first, Print(report));
+                }
+        }
     }
 }

@@ -407,7 +407,8 @@ namespace ZalveRix.Accounts
                 prSetting.CurrentPage = 1;
                 prSetting.CurrentLine = 0;
             }
-            prSetting.CurrentPage = prSetting.CurrentPage + 1;
+            else
+                prSetting.CurrentPage = prSetting.CurrentPage + 1;
         }
         private void ChangeLangauge(char Lang)
         {
