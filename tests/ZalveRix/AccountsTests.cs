@@ -794,7 +794,8 @@ namespace Tests
                 foreach (string f in printed) System.IO.File.Delete(f);
                 return pages;
             }
-            foreach (Form report in new Form[] { new global::ZalveRix.Accounts.frmAcReports(customer.Account_ID, customer.Account_Name, Today, Today) })
+            foreach (Form report in new Form[] { new global::ZalveRix.Accounts.frmAcReports(customer.Account_ID, customer.Account_Name, Today, Today),
+                new global::ZalveRix.AdvAccounting.Reports.frmAccountStatment(customer.Account_ID, customer.Account_Name, Today, Today) })
                 using (report)
                 {
                     report.Show();

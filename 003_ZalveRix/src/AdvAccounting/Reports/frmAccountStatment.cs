@@ -443,8 +443,8 @@ namespace ZalveRix.AdvAccounting.Reports
                 tmpDb = 0;
                 tmpCr = 0;
             }
-
-            prSetting.CurrentPage++;
+            else
+                prSetting.CurrentPage++;
         }
 
         private void ChangeLangauge(char Lang)
