@@ -804,5 +804,34 @@ namespace Tests
                     Assert.Equal(first, Print(report));
                 }
         }
+
+        [Fact]
+        public void Double_clicking_a_row_of_the_account_reports_that_is_no_transaction_opens_nothing()
+        {
+            cAccounts customer = Account("Double clicked customer", "-"), box = Account("Double clicked box", "-");
+            Voucher(5, customer, box, 40);
+            // from tomorrow: the old balance row, then the blank and total rows
+            var reports = new (Form, string)[] { (new global::ZalveRix.Accounts.frmAcReports(customer.Account_ID, customer.Account_Name, Today + 1, Today + 1), "dgAccountSummary_DoubleClick") };
+            foreach (var (report, handler) in reports)
+                using (report)
+                {
+                    report.Show();
+                    var dg = Field<DataGridView>(report, "dgAccountSummary");
+                    int forms = Application.OpenForms.Count;
+                    Assert.Equal("رصيد سابق", dg["Description", 0].Value);
+                    for (int i = 0; i < dg.Rows.Count; i++)
+                    {
+                        dg.CurrentCell = dg["Description", i];
+                        Call(report, handler, null, EventArgs.Empty);
+                    }
+                    Assert.Equal(forms, Application.OpenForms.Count);
+                }
+            cAccounts idle = Account("Double clicked idle", "-");
+            using (var empty = new global::ZalveRix.Accounts.frmAcReports(idle.Account_ID, idle.Account_Name, Today, Today))
+            {
+                empty.Show();
+                Call(empty, "dgAccountSummary_DoubleClick", null, EventArgs.Empty);
+            }
+        }
     }
 }

@@ -529,6 +529,8 @@ namespace ZalveRix.Accounts
 
         private void Show_Transaction()
         {
+            if (dgAccountSummary.CurrentCell == null || Convert.ToString(dgAccountSummary["INVNO", dgAccountSummary.CurrentCell.RowIndex].Value) == "")
+                return;
             int OperationID =int.Parse(dgAccountSummary["Operation_ID", dgAccountSummary.CurrentCell.RowIndex].Value.ToString());
             int BookNo =int.Parse(dgAccountSummary["Book_No", dgAccountSummary.CurrentCell.RowIndex].Value.ToString());
             int InvoiceID =int.Parse(dgAccountSummary["INVNO", dgAccountSummary.CurrentCell.RowIndex].Value.ToString());
