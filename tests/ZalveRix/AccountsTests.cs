@@ -810,8 +810,9 @@ namespace Tests
         {
             cAccounts customer = Account("Double clicked customer", "-"), box = Account("Double clicked box", "-");
             Voucher(5, customer, box, 40);
-            // from tomorrow: the old balance row, then the blank and total rows
-            var reports = new (Form, string)[] { (new global::ZalveRix.Accounts.frmAcReports(customer.Account_ID, customer.Account_Name, Today + 1, Today + 1), "dgAccountSummary_DoubleClick") };
+            // from tomorrow: the old balance row, then the report's blank and total rows
+            var reports = new (Form, string)[] { (new global::ZalveRix.Accounts.frmAcReports(customer.Account_ID, customer.Account_Name, Today + 1, Today + 1), "dgAccountSummary_DoubleClick"),
+                (new global::ZalveRix.AdvAccounting.Reports.frmAccountStatment(customer.Account_ID, customer.Account_Name, Today + 1, Today + 1), "dgAccountSummary_DoubleClick_1") };
             foreach (var (report, handler) in reports)
                 using (report)
                 {
@@ -827,11 +828,13 @@ namespace Tests
                     Assert.Equal(forms, Application.OpenForms.Count);
                 }
             cAccounts idle = Account("Double clicked idle", "-");
-            using (var empty = new global::ZalveRix.Accounts.frmAcReports(idle.Account_ID, idle.Account_Name, Today, Today))
-            {
-                empty.Show();
-                Call(empty, "dgAccountSummary_DoubleClick", null, EventArgs.Empty);
-            }
+            foreach (var (empty, handler) in new (Form, string)[] { (new global::ZalveRix.Accounts.frmAcReports(idle.Account_ID, idle.Account_Name, Today, Today), "dgAccountSummary_DoubleClick"),
+                (new global::ZalveRix.AdvAccounting.Reports.frmAccountStatment(idle.Account_ID, idle.Account_Name, Today, Today), "dgAccountSummary_DoubleClick_1") })
+                using (empty)
+                {
+                    empty.Show();
+                    Call(empty, handler, null, EventArgs.Empty);
+                }
         }
     }
 }

@@ -582,6 +582,8 @@ namespace ZalveRix.AdvAccounting.Reports
         }
         private void Show_Transaction()
         {
+            if (dgAccountSummary.CurrentCell == null || Convert.ToString(dgAccountSummary["INVNO", dgAccountSummary.CurrentCell.RowIndex].Value) == "")
+                return;
             int OpId = int.Parse(dgAccountSummary["Operation_ID", dgAccountSummary.CurrentCell.RowIndex].Value.ToString());
             int Book_ID = int.Parse(dgAccountSummary["Book_No", dgAccountSummary.CurrentCell.RowIndex].Value.ToString());
             int Tr_No = int.Parse(dgAccountSummary["INVNO", dgAccountSummary.CurrentCell.RowIndex].Value.ToString());
