@@ -632,6 +632,31 @@ namespace Tests
             Assert.Equal((500m, 500m, 500m), (rows["Cash"], rows["Capital"], rows["Assets"]));
             Assert.Equal(500m + rows["مخزون آخر المــــدة"], rows["إجمــــــــالي الأصول"]);
         }
+
+        [Fact]
+        public void The_balance_sheet_runs_with_a_one_digit_account_made_in_the_chart_and_types_each_account_by_its_first_digit()
+        {
+            DBL.AppSetting.ACCSYSTEM = 'A';
+            var chart = MenuForm("GUI.Accounts.frmAccounts", 0);
+            chart.Show();
+            TreeNode company = Field<TreeView>(chart, "trAccount").Nodes[0];
+            Call(chart, "Select_Account", company.Nodes.Cast<TreeNode>().Single(n => ((cAccounts)n.Tag).Account_Number == 10));
+            Call(chart, "mnuNewAccount_Click", null, EventArgs.Empty);
+            Field<TextBox>(chart, "txtAccount_Number").Text = "1";
+            Field<TextBox>(chart, "txtAccount_Name").Text = "One digit cash";
+            Field<ComboBox>(chart, "cmbAcc_Desc").SelectedIndex = 0;
+            ((frmParent)chart).FSave();
+            chart.Close();
+            var sheet = MenuForm("GUI.Accounts.FinalReport.frmBalanceSheet", 0);
+            sheet.Show();
+            Field<TextBox>(sheet, "txtLevel").Text = "2";
+            Exception thrown = Record.Exception(() => Call(sheet, "btnExecute_Click", null, EventArgs.Empty));
+            string Type(string Name) => Field<DataGridView>(sheet, "dgReport").Rows.Cast<DataGridViewRow>().Where(r => r.Cells["Account_Name"].Value.ToString() == Name).Select(r => r.Cells["AccountType"].Value.ToString()).FirstOrDefault();
+            var types = (Type("One digit cash"), Type("العملاء"));
+            sheet.Close();
+            fx.Execute("delete from AccountsTable where Account_Name = 'One digit cash'");
+            Assert.Equal((null, "1", "1"), (thrown, types.Item1, types.Item2));
+        }
     
         [Fact]
         public void The_income_statement_of_the_account_tree_shows_each_main_account_by_its_nature_to_the_chosen_level()

@@ -89,7 +89,7 @@ namespace ZalveRix.GUI.Accounts.FinalReport {
                         Amount += Balance;
 
                     var model = new {
-                        AccountNumber = x.Account_Number, Account_Name = x.Account_Name, Account_Balance = Balance, Level = x.levelid, AccountType = x.Account_Number.ToString().Substring(1, 1)
+                        AccountNumber = x.Account_Number, Account_Name = x.Account_Name, Account_Balance = Balance, Level = x.levelid, AccountType = x.Account_Number.ToString().Substring(0, 1)
                     };
                     RepList.Add(model);
 
@@ -104,12 +104,12 @@ namespace ZalveRix.GUI.Accounts.FinalReport {
                             StockAmount = Post.getCurrStockAmount();
 
                         RepList.Add(new {
-                            AccountNumber = 0, Account_Name = "مخزون آخر المــــدة", Account_Balance = StockAmount, Level = level, AccountType = x.Account_Number.ToString().Substring(1, 1)
+                            AccountNumber = 0, Account_Name = "مخزون آخر المــــدة", Account_Balance = StockAmount, Level = level, AccountType = x.Account_Number.ToString().Substring(0, 1)
                         });
                         Amount += StockAmount;
 
                         RepList.Add(new {
-                            AccountNumber = 0, Account_Name = "إجمــــــــالي الأصول", Account_Balance = Amount, Level = level, AccountType = x.Account_Number.ToString().Substring(1, 1)
+                            AccountNumber = 0, Account_Name = "إجمــــــــالي الأصول", Account_Balance = Amount, Level = level, AccountType = x.Account_Number.ToString().Substring(0, 1)
                         });
                         Amount = 0;
                     }
@@ -118,12 +118,12 @@ namespace ZalveRix.GUI.Accounts.FinalReport {
                     if (x.Account_Number == MaxLiabilityAccountNumber) {
                         Amount += cUserCookie.ProfLosAmount;
                         RepList.Add(new {
-                            AccountNumber = 0, Account_Name = "الأرباح والخسائر", Account_Balance = cUserCookie.ProfLosAmount, Level = level, AccountType = x.Account_Number.ToString().Substring(1, 1)
+                            AccountNumber = 0, Account_Name = "الأرباح والخسائر", Account_Balance = cUserCookie.ProfLosAmount, Level = level, AccountType = x.Account_Number.ToString().Substring(0, 1)
                         });
 
 
                         RepList.Add(new {
-                            AccountNumber = 0, Account_Name = "إجمــــــــالي الخصوم", Account_Balance = Amount, Level = level, AccountType = x.Account_Number.ToString().Substring(1, 1)
+                            AccountNumber = 0, Account_Name = "إجمــــــــالي الخصوم", Account_Balance = Amount, Level = level, AccountType = x.Account_Number.ToString().Substring(0, 1)
                         });
                         Amount = 0;
                     }
