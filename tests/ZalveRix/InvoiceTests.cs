@@ -307,5 +307,41 @@ namespace Tests
             }
         }
 
+        [Fact]
+        public void A_credit_sale_on_the_main_customers_account_under_the_balance_check_passes_within_the_customers_paid_balance_only()
+        {
+            var main = AccountsTests.Account("Main customers", "-");
+            // customer 77 paid 100 in on the main customers' account: a receipt puts it on the account's Db side
+            fx.Execute("insert into JRACC (ISSYEAR, ISSDAT, MOVMNT, BOOK, MCNO, TRNO, ACCID, Db, Cr, Customer_ID) values (@y, @y * 10000 + 101, 5, 1, 1, 1, @a, 100, 0, 77)",
+                new System.Data.SqlClient.SqlParameter("@y", cUserCookie.Year), new System.Data.SqlClient.SqlParameter("@a", main.Account_ID));
+            DBL.AppSetting.CRBLC = true;
+            DBL.AppSetting.MCustAcc = main.Account_Number.ToString();
+            try
+            {
+                using (var frm = new frmInvoices(7))
+                {
+                    frm.Show();
+                    Answering(() =>
+                    {
+                        Call(frm, "btnNew_Click", null, EventArgs.Empty);
+                        AddLine(frm, 0, "1002", 1);
+                    });
+                    Field<TextBox>(frm, "txtACNo").Text = main.Account_Number.ToString();
+                    Call(frm, "txtACNo_Leave", null, EventArgs.Empty);
+                    bool noCustomer = (bool)Call(frm, "ValidateForm");
+                    frm.GetType().GetField("CustomerObj", Private).SetValue(frm, new Entity.Customer { Customer_ID = 77 });
+                    bool within = (bool)Call(frm, "ValidateForm");
+                    Answering(() => AddLine(frm, 1, "1001", 40));
+                    bool beyond = (bool)Call(frm, "ValidateForm");
+                    Assert.Equal((false, true, false), (noCustomer, within, beyond));
+                }
+            }
+            finally
+            {
+                DBL.AppSetting.CRBLC = false;
+                DBL.AppSetting.MCustAcc = "";
+            }
+        }
+
     }
 }
