@@ -545,82 +545,91 @@ namespace POS
 
                         // Nothing is awaited inside the scope. The
                         // header, every line and the return links commit together, and any throw
-                        // leaves the using block without Complete, which rolls all of them back.
-                        using (var scope = new System.Transactions.TransactionScope())
+                        // leaves the using block without Complete, which rolls all of them back. The
+                        // catch then leaves saveSucceeded false, so the failure message below shows
+                        // and the invoice stays open to save again.
+                        try
                         {
-                            hdObj.Transaction_ID = hdDAL.Save(hdObj);
-
-
-                            // An ID of zero or less counts as a failed insert. Throwing here
-                            // disposes the scope uncompleted, so nothing is committed.
-                            if (hdObj.Transaction_ID <= 0)
-                                throw new Exception("Failed to save TransactionHD");
-
-                            // The invoice discount is spread over the lines as a fraction of the
-                            // total. For example, total 200 and discount 20 give 0.1, so a line
-                            // priced 50 gets Item_Discount 5 per unit. The guard avoids dividing
-                            // by zero.
-                            decimal _ITMDISC = 0;
-
-                            if (hdObj.Transaction_Total > 0)
-                                _ITMDISC = DISC_AMT / hdObj.Transaction_Total;
-
-                            foreach (Entity.TransactionDT x in dtList)
+                            using (var scope = new System.Transactions.TransactionScope())
                             {
-                                x.INVNO = hdObj.Transaction_No;
-                                x.ISSYEAR = hdObj.issyear;
-                                x.ISSDAT = hdObj.Transaction_Dates;
+                                hdObj.Transaction_ID = hdDAL.Save(hdObj);
 
 
+                                // An ID of zero or less counts as a failed insert. Throwing here
+                                // disposes the scope uncompleted, so nothing is committed.
+                                if (hdObj.Transaction_ID <= 0)
+                                    throw new Exception("Failed to save TransactionHD");
 
+                                // The invoice discount is spread over the lines as a fraction of the
+                                // total. For example, total 200 and discount 20 give 0.1, so a line
+                                // priced 50 gets Item_Discount 5 per unit. The guard avoids dividing
+                                // by zero.
+                                decimal _ITMDISC = 0;
 
-                                // Item_Discount is per unit, matching Calcolate_Totals, which
-                                // multiplies it by Item_qty.
-                                x.Item_Discount = x.Item_Price * _ITMDISC;
-                                x.Transaction_ID = hdObj.Transaction_ID;
-                                x.Operation_ID = hdObj.Operation_ID;
-                                x.Item_Note = "";
-                                // Line IDs are assigned here. Lines copied from another form or
-                                // loaded for return carry ID 0 before this point.
-                                x.ID = dtDAL.Save(x);
+                                if (hdObj.Transaction_Total > 0)
+                                    _ITMDISC = DISC_AMT / hdObj.Transaction_Total;
 
-                                if (x.ID <= 0)
-                                    throw new Exception("Failed to save TransactionDT");
-                            }
-
-                            // Return links are written only when an original invoice was loaded in
-                            // a return mode. Each returned line is recorded against the original
-                            // invoice's ID with the new return header's ID, the unit factor and
-                            // the quantity.
-                            if (LoadedInvoice?.Count > 0 && (movmnt == 4 || movmnt == 20))
-                            {
-                                DAL.TransactionsReturns _TransRetDAL = new DAL.TransactionsReturns();
-                                int _SalesInvID = LoadedInvoice[0].Transaction_ID;
                                 foreach (Entity.TransactionDT x in dtList)
                                 {
-                                    _TransRetDAL.Save(new Entity.TransactionsReturns()
-                                    {
-                                        Transaction_ID = _SalesInvID,
-                                        Return_Transaction_ID = x.Transaction_ID,
-                                        Item_ID = x.Item_ID,
-                                        Item_Code = x.Item_Code,
-                                        QtyCnt = x.Unit_Qty,
-                                        Qty = x.Item_qty
-                                    });
+                                    x.INVNO = hdObj.Transaction_No;
+                                    x.ISSYEAR = hdObj.issyear;
+                                    x.ISSDAT = hdObj.Transaction_Dates;
+
+
+
+
+                                    // Item_Discount is per unit, matching Calcolate_Totals, which
+                                    // multiplies it by Item_qty.
+                                    x.Item_Discount = x.Item_Price * _ITMDISC;
+                                    x.Transaction_ID = hdObj.Transaction_ID;
+                                    x.Operation_ID = hdObj.Operation_ID;
+                                    x.Item_Note = "";
+                                    // Line IDs are assigned here. Lines copied from another form or
+                                    // loaded for return carry ID 0 before this point.
+                                    x.ID = dtDAL.Save(x);
+
+                                    if (x.ID <= 0)
+                                        throw new Exception("Failed to save TransactionDT");
                                 }
-                            }
+
+                                // Return links are written only when an original invoice was loaded in
+                                // a return mode. Each returned line is recorded against the original
+                                // invoice's ID with the new return header's ID, the unit factor and
+                                // the quantity.
+                                if (LoadedInvoice?.Count > 0 && (movmnt == 4 || movmnt == 20))
+                                {
+                                    DAL.TransactionsReturns _TransRetDAL = new DAL.TransactionsReturns();
+                                    int _SalesInvID = LoadedInvoice[0].Transaction_ID;
+                                    foreach (Entity.TransactionDT x in dtList)
+                                    {
+                                        _TransRetDAL.Save(new Entity.TransactionsReturns()
+                                        {
+                                            Transaction_ID = _SalesInvID,
+                                            Return_Transaction_ID = x.Transaction_ID,
+                                            Item_ID = x.Item_ID,
+                                            Item_Code = x.Item_Code,
+                                            QtyCnt = x.Unit_Qty,
+                                            Qty = x.Item_qty
+                                        });
+                                    }
+                                }
 
 
-                            // Complete comes last, so saveSucceeded is only set once every insert
-                            // above has passed.
-                            scope.Complete();
+                                // Complete comes last, so saveSucceeded is only set once every insert
+                                // above has passed.
+                                scope.Complete();
 
-                            saveSucceeded = true;
-
-
+                                saveSucceeded = true;
 
 
-                        } // end using TransactionScope
+
+
+                            } // end using TransactionScope
+                        }
+                        catch (Exception)
+                        {
+                            saveSucceeded = false;
+                        }
                         #endregion
 
                         // Everything below runs after the commit. A failure in the stock update,

@@ -150,6 +150,22 @@ namespace Tests
         }
 
         [Fact]
+        public void A_sale_the_database_refuses_is_reported_and_stays_open_to_save_again()
+        {
+            var frm = Open(3, "1002");
+            string root = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(root, "Enterprise.sln"))) root = Path.GetDirectoryName(root);
+            fx.Execute("drop procedure PTransactionsDetails");
+            try { ((Task)Call(frm, "FSave")).GetAwaiter().GetResult(); }
+            finally { fx.Execute(File.ReadAllText(Path.Combine(root, "001_DAL", "Database", "Procedures", "PTransactionsDetails.sql"))); }
+            Assert.True(Field<ToolStripButton>(frm, "btnSave").Enabled);
+            int no = SaveNo(frm);
+            Assert.Equal("1", fx.Query("select count(*) from TransactionsTable where Operation_ID = 3 and Transaction_No = " + no).Rows[0][0].ToString());
+            Assert.Single(new DAL.TransactionsDT().getTransactionDetails(new DAL.TransactionsHD().getHD(DateTime.Today.Year, 3, 1, no).Transaction_ID));
+            frm.Close();
+        }
+
+        [Fact]
         public void Return_of_one_sold_line_shows_it_with_VAT_is_linked_to_the_sale_and_puts_the_stock_back()
         {
             var saleForm = Open(3, "1002", "1003");
