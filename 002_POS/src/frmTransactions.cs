@@ -339,7 +339,7 @@ namespace POS
         /// <summary>
         /// FClear swaps in a new hdObj, so the header fields below are written onto the fresh
         /// object. Save and Change are re-enabled here because Fill_Transaction turns them off for
-        /// saved invoices.
+        /// saved invoices, and FSave turns Save off once it saves.
         /// </summary>
         private void Generate_New_Invoice()
         {
@@ -421,8 +421,8 @@ namespace POS
         {
             if (FValidate())
             {
-                // btnSave is also disabled while Fill_Transaction shows a saved invoice, so F10
-                // cannot save that invoice a second time.
+                // btnSave is also disabled while a save runs and while Fill_Transaction shows a
+                // saved invoice, so F10 cannot save that invoice a second time.
                 if (btnSave.Enabled) //Prevent Double Click
                 {
                     bool saveSucceeded = false;
@@ -547,7 +547,10 @@ namespace POS
                         // header, every line and the return links commit together, and any throw
                         // leaves the using block without Complete, which rolls all of them back. The
                         // catch then leaves saveSucceeded false, so the failure message below shows
-                        // and the invoice stays open to save again.
+                        // and the invoice stays open to save again. Save stays off from here until
+                        // Generate_New_Invoice, so F10 pressed while the clearance below is awaited
+                        // cannot save the invoice a second time; the catch turns it back on.
+                        btnSave.Enabled = false;
                         try
                         {
                             using (var scope = new System.Transactions.TransactionScope())
@@ -629,6 +632,7 @@ namespace POS
                         catch (Exception)
                         {
                             saveSucceeded = false;
+                            btnSave.Enabled = true;
                         }
                         #endregion
 

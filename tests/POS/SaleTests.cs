@@ -166,6 +166,33 @@ namespace Tests
         }
 
         [Fact]
+        public void F10_while_the_clearance_after_a_save_is_awaited_does_not_save_the_invoice_again()
+        {
+            DBL.AppSetting.ZATCA = true;
+            DBL.ZATCA.Cookies.ZCertificate = new Entity.Zatca.ZatcaCert { CERTIFICATE = "Y2VydA==", SECRET = "secret" };
+            Func<int> einvoices = () => int.Parse(fx.Query("select count(*) from EINVOICE").Rows[0][0].ToString());
+            int before = einvoices();
+            var frm = Open(3, "1002");
+            Task first = (Task)Call(frm, "FSave"), second = null;
+            try
+            {
+                while (!first.IsCompleted || second?.IsCompleted == false)
+                {
+                    second = second ?? (Task)Call(frm, "FSave");
+                    Application.DoEvents();
+                }
+            }
+            finally
+            {
+                DBL.AppSetting.ZATCA = false;
+                DBL.ZATCA.Cookies.ZCertificate = null;
+            }
+            Assert.NotNull(second);
+            Assert.Equal(before + 1, einvoices());
+            frm.Close();
+        }
+
+        [Fact]
         public void Return_of_one_sold_line_shows_it_with_VAT_is_linked_to_the_sale_and_puts_the_stock_back()
         {
             var saleForm = Open(3, "1002", "1003");
