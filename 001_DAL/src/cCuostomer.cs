@@ -179,7 +179,7 @@ namespace DAL
                 obj.IdentificationCode = dr["IdentificationCode"].ToString();
                 try
                 {
-                    obj.Birth_Date = DateTime.Parse(dr["Birth_Date"].ToString());
+                    if (DateTime.TryParse(dr["Birth_Date"].ToString(), out DateTime birth)) obj.Birth_Date = birth;
                     int myGender = 0,myNationality=0;
                     int.TryParse(dr["Gender"].ToString(), out myGender);
                     int.TryParse(dr["Nationality"].ToString(), out myNationality);
