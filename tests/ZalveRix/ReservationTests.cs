@@ -48,6 +48,32 @@ namespace Tests
         }
 
         [Fact]
+        public void Browsing_steps_over_a_missing_number_to_the_next_stored_reservation()
+        {
+            var hdDAL = new global::DAL.Reservation.cReservationHD();
+            var cust = new Entity.Customer { Customer_Name = "Browsed customer", Customer_Mobile = "0533333333", Birth_Date = DateTime.Today };
+            cust.Customer_ID = new global::DAL.cCuostomer().PCustomer(cust);
+            int first = hdDAL.NewReservationNo();
+            foreach (int no in new[] { first, first + 2 })
+            {
+                hdDAL.PReservationHD(new cReservationsHD { Reservation_No = no, Customer = cust, Reservation_Date = DateTime.Today, Reservation_Delivery = DateTime.Today, Reservation_Note = "", Reservation_Total = 100, Reservation_Amount = 100, DISC_TYPE = '=', Transfare_Ref = "" });
+                new global::DAL.Reservation.cReservationDT().PReservationDT(new ReservationsDT { Reservation_No = no, LNNO = 1, ItemCode = "S1", ItemDesc = "Hall", ItemUnit = "", ItemPrice = 100, ItemQty = 1, ItemNote = "" });
+            }
+            DBL.cPermissionsTool.UserPermissionList = new global::DAL.UserPermissions().getUserPer(new Entity.User { ID = 1, AppNo = global::ZalveRix.cUserCookie.AppNO });
+            DBL.AppSetting.DISCTYPE = '=';
+            using (var frm = new global::ZalveRix.GUI.Reservation.frmReservation())
+            {
+                frm.Show();
+                System.Windows.Forms.Button Btn(string name) => (System.Windows.Forms.Button)frm.Controls.Find(name, true)[0];
+                Btn("btnBackward").PerformClick();
+                Assert.Equal((first + 2).ToString(), frm.Controls.Find("txtReservationNo", true)[0].Text);
+                Btn("btnBackward").PerformClick();
+                Assert.Equal(first.ToString(), frm.Controls.Find("txtReservationNo", true)[0].Text);
+                Btn("btnEdit").PerformClick();
+            }
+        }
+
+        [Fact]
         public void Reservation_accounts_set_on_the_settings_page_receive_the_earnest_and_its_refund()
         {
             db.Execute("INSERT INTO AccountsTable (Account_Number, Account_Name, levelid, parentid, FinalAccount, Account_State, isMain) VALUES (901, N'Res box', 2, 10, 1, '-', 0), (902, N'Res customers', 2, 10, 1, '-', 0)");

@@ -652,10 +652,12 @@ namespace ZalveRix.GUI.Reservation
 
         private void Display_Reservaation()
         {
-            // Find replaces hd; a null or zero-numbered result leaves the screen unchanged.
-            hd = hdDAL.Find(hd);
-            if (hd != null && hd.Reservation_No > 0)
+            // Find replaces hd when the number is stored; otherwise hd keeps the number tried, so
+            // browsing goes on past it, and the screen is left unchanged.
+            Entity.Reservations.cReservationsHD found = hdDAL.Find(hd);
+            if (found != null && found.Reservation_No > 0)
             {
+                hd = found;
                 txtReservationNo.Text = hd.Reservation_No.ToString();
                 dtCurrent.CalenderType = cUserCookie.DatType;
                 dtCurrent.Display(hd.Reservation_Date);
