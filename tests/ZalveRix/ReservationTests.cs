@@ -48,7 +48,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Browsing_steps_over_a_missing_number_to_the_next_stored_reservation()
+        public void Browsing_steps_over_a_missing_number_and_a_line_picked_before_browsing_or_new_is_not_deleted()
         {
             var hdDAL = new global::DAL.Reservation.cReservationHD();
             var cust = new Entity.Customer { Customer_Name = "Browsed customer", Customer_Mobile = "0533333333", Birth_Date = DateTime.Today };
@@ -65,12 +65,21 @@ namespace Tests
             {
                 frm.Show();
                 System.Windows.Forms.Button Btn(string name) => (System.Windows.Forms.Button)frm.Controls.Find(name, true)[0];
+                var dg = (System.Windows.Forms.DataGridView)frm.Controls.Find("dg", true)[0];
+                void PickLine() { Btn("btnEdit").PerformClick(); dg.CurrentCell = dg["ItemCode", 0]; InvoiceDialogTests.Call(frm, "dgTransactionDetails_DoubleClick", null, EventArgs.Empty); }
+                void Key(System.Windows.Forms.Keys k) => InvoiceDialogTests.Call(frm, "frmReservation_KeyDown", null, new System.Windows.Forms.KeyEventArgs(k));
+                PickLine();
                 Btn("btnBackward").PerformClick();
                 Assert.Equal((first + 2).ToString(), frm.Controls.Find("txtReservationNo", true)[0].Text);
                 Btn("btnBackward").PerformClick();
                 Assert.Equal(first.ToString(), frm.Controls.Find("txtReservationNo", true)[0].Text);
-                Btn("btnEdit").PerformClick();
+                Key(System.Windows.Forms.Keys.F11);
+                PickLine();
+                Btn("btnNew").PerformClick();
+                Key(System.Windows.Forms.Keys.F11);
             }
+            foreach (int no in new[] { first, first + 2 })
+                Assert.Single(new global::DAL.Reservation.cReservationDT().find(new ReservationsDT { Reservation_No = no }));
         }
 
         [Fact]

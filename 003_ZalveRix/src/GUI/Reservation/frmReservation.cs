@@ -340,6 +340,7 @@ namespace ZalveRix.GUI.Reservation
             // into the header on save.
             txtReservationNo.Text = hdDAL.NewReservationNo().ToString();
             dtList = new List<Entity.Reservations.ReservationsDT>();
+            Clear_Item_Object();
             if (dg.Rows.Count > 0) dg.Rows.Clear();
             txtPaid.Text = "00";
             txtTotal.Text = "00";
@@ -700,6 +701,8 @@ namespace ZalveRix.GUI.Reservation
 
                 // dt now carries this reservation's number and serves as the filter for its lines.
                 dtList = dtDAL.find(dt);
+                // A line picked from the reservation shown before is dropped with it.
+                Clear_Item_Object();
                 Prepare_DG();
 
             }
