@@ -323,7 +323,7 @@ namespace ZalveRix.Items
 
         private void pdSmallLable_PrintPage(object sender, PrintPageEventArgs e)
         {
-        
+            if (dtItemToPrint.Rows.Count == 0) return;
             int totalpages = ps.GetNumberPages(dtItemToPrint.Rows.Count);
             if (totalpages > 1)
                 e.HasMorePages = true;
