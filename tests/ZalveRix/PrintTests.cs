@@ -167,7 +167,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Labels_print_each_item_its_quantity_typed_with_Return_times_and_the_label_printers_list_the_default_classes()
+        public void Labels_print_each_item_its_quantity_typed_with_Return_times_none_when_cleared_and_the_label_printers_list_the_default_classes()
         {
             var list = new DAL.cPrinterSettings().listPrinters(Set(new Entity.Printing.cPrinterSettings(), 2, "PC-NEW"));
             Assert.Equal(new[] { "Printing.Lables.cPrintLable", "Printing.Lables.ValidityLables" }, list.Rows.Cast<DataRow>().Select(r => r["Class"].ToString()));
@@ -186,6 +186,9 @@ namespace Tests
                     labels.EditingControl.Text = qty;
                     typeof(DataGridView).GetMethod("ProcessDialogKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(labels, new object[] { Keys.Enter });
                 }
+                found.CurrentCell = found["ItemCode", 2];
+                Field<Button>(f, "btnAddToList").PerformClick();
+                labels["LableQty", 2].Value = DBNull.Value; // a cleared cell, as the grid commits it under .NET (Mono's grid refuses the empty text)
                 Printed(() => Field<Button>(f, "btnPrint").PerformClick());
                 Assert.Equal(new[] { "1001", "1001", "1001", "1002", "1002" }, Field<DataTable>(f, "dtItemToPrint").Rows.Cast<DataRow>().Select(r => r["ItemCode"].ToString()));
             }

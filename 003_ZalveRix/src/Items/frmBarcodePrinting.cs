@@ -120,7 +120,7 @@ namespace ZalveRix.Items
             for (int i = 0; i < dtItems.Rows.Count; i++)
             {
                  
-                QTY=int.Parse(dtItems.Rows[i]["LableQty"].ToString());
+                int.TryParse(dtItems.Rows[i]["LableQty"].ToString(), out QTY);
 
                 for (int j = 0; j < QTY; j++)
                 {
