@@ -48,7 +48,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Browsing_steps_over_a_missing_number_and_a_line_picked_before_browsing_or_new_is_not_deleted()
+        public void Browsing_steps_over_a_missing_number_a_line_picked_before_browsing_or_new_is_not_deleted_and_a_saved_change_prints_under_its_number()
         {
             var hdDAL = new global::DAL.Reservation.cReservationHD();
             var cust = new Entity.Customer { Customer_Name = "Browsed customer", Customer_Mobile = "0533333333", Birth_Date = DateTime.Today };
@@ -56,11 +56,12 @@ namespace Tests
             int first = hdDAL.NewReservationNo();
             foreach (int no in new[] { first, first + 2 })
             {
-                hdDAL.PReservationHD(new cReservationsHD { Reservation_No = no, Customer = cust, Reservation_Date = DateTime.Today, Reservation_Delivery = DateTime.Today, Reservation_Note = "", Reservation_Total = 100, Reservation_Amount = 100, DISC_TYPE = '=', Transfare_Ref = "" });
+                hdDAL.PReservationHD(new cReservationsHD { Reservation_No = no, Customer = cust, Reservation_Date = DateTime.Today, Reservation_Delivery = DateTime.Today, Reservation_Note = "", Reservation_Total = 100, Reservation_Amount = 100, Reservation_Earnest = 10, DISC_TYPE = '=', Transfare_Ref = "" });
                 new global::DAL.Reservation.cReservationDT().PReservationDT(new ReservationsDT { Reservation_No = no, LNNO = 1, ItemCode = "S1", ItemDesc = "Hall", ItemUnit = "", ItemPrice = 100, ItemQty = 1, ItemNote = "" });
             }
             DBL.cPermissionsTool.UserPermissionList = new global::DAL.UserPermissions().getUserPer(new Entity.User { ID = 1, AppNo = global::ZalveRix.cUserCookie.AppNO });
             DBL.AppSetting.DISCTYPE = '=';
+            global::ZalveRix.cUserCookie.UserObj = new Entity.User { ID = 1 };
             using (var frm = new global::ZalveRix.GUI.Reservation.frmReservation())
             {
                 frm.Show();
@@ -75,6 +76,9 @@ namespace Tests
                 Assert.Equal(first.ToString(), frm.Controls.Find("txtReservationNo", true)[0].Text);
                 Key(System.Windows.Forms.Keys.F11);
                 PickLine();
+                Key(System.Windows.Forms.Keys.F2);
+                Key(System.Windows.Forms.Keys.F8); // a changed reservation prints under its own number
+                System.IO.File.Delete(System.IO.Directory.GetFiles(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Prints"), "Reservation_" + first + "_*").Single());
                 Btn("btnNew").PerformClick();
                 Key(System.Windows.Forms.Keys.F11);
             }

@@ -64,8 +64,8 @@ namespace ZalveRix.GUI.Reservation
         int ActiveINX = -1;
 
         /// <summary>
-        /// Lowest and highest stored reservation numbers, filled by PreMaxMin and used as the
-        /// limits for the browse buttons.
+        /// Lowest and highest stored reservation numbers, filled by PreMaxMin and FSave and used as
+        /// the limits for the browse buttons.
         /// </summary>
         int MaxNo = 0;
         int MinNo = 0;
@@ -239,9 +239,9 @@ namespace ZalveRix.GUI.Reservation
 
                     }
                    
-                    // Refreshes the browse range to include a newly saved number; this also sets
-                    // hd.Reservation_No to the new maximum.
-                    PreMaxMin();
+                    // Refreshes the browse range to include a newly saved number; hd keeps the
+                    // number saved, which a print of it carries.
+                    hdDAL.getMaxMin(out MinNo, out MaxNo);
                     FControl(false);
 
                     DBL.User_Message.Show("تمت العملية بنجاح");
