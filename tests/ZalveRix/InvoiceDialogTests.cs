@@ -181,6 +181,19 @@ namespace Tests
         }
 
         [Fact]
+        public void Renaming_one_book_of_an_operation_leaves_its_other_books_as_they_are()
+        {
+            fx.Execute("delete from BooksTable where Operation_ID = 990");
+            object books = Activator.CreateInstance(typeof(frmInvoices).Assembly.GetType("ZalveRix.DB.cBooks"), true);
+            Func<string, object[], object> call = (name, args) => books.GetType().GetMethod(name).Invoke(books, args);
+            call("Add_New_Books", new object[] { 1, "First", 990 });
+            call("Add_New_Books", new object[] { 2, "Second", 990 });
+            call("Update_New_Books", new object[] { 2, "Renamed", 990 });
+            var rows = ((System.Data.DataTable)call("Get_Books", new object[] { 990 })).Rows.Cast<System.Data.DataRow>();
+            Assert.Equal(new[] { "1 First", "2 Renamed" }, rows.Select(r => r["id"] + " " + r["book_name"]).OrderBy(s => s));
+        }
+
+        [Fact]
         public void A_salesman_added_in_the_salesmen_list_is_chosen_on_a_sale_and_saved_with_it()
         {
             using (var list = new ZalveRix.GUI.SALESMAN.frmList())

@@ -72,7 +72,7 @@ namespace ZalveRix.DB
         {
             Connect();
 
-            string Sqlstr = string.Format(@"update BooksTable set book_name = @Name ,ID = {0} where Operation_ID = {1} "
+            string Sqlstr = string.Format(@"update BooksTable set book_name = @Name ,ID = {0} where Operation_ID = {1} and ID = {0} "
                                         , No
                                         , Operation_ID);
 
