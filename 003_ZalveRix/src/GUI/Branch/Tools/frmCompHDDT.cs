@@ -189,9 +189,9 @@ namespace ZalveRix.GUI.Branch.Tools
                 newDB.ConType = 'S';
 
                 newDB.databaseName = "BranchSyncDb";
-                newDB.serverName = "db-server.example\\SQLEXPRESS";
-                newDB.username = "sa";
-                newDB.password = "YOUR_DB_PASSWORD";
+                newDB.serverName = System.Configuration.ConfigurationManager.AppSettings["RemoteDBServer"];
+                newDB.username = System.Configuration.ConfigurationManager.AppSettings["RemoteDBUser"];
+                newDB.password = System.Configuration.ConfigurationManager.AppSettings["RemoteDBPassword"];
 
                 // Stored on DAL.cSingletone.RemoteDB during Load, before any check can run in
                 // cloud mode.
