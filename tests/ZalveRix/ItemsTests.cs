@@ -278,6 +278,8 @@ namespace Tests
                 using (var home = new frmHome())
                 {
                     home.Show();
+                    Application.DoEvents();
+                    Assert.Equal(global::ZalveRix.Theme.AppTheme.Current.Background, home.BackColor);
                     var grid = AllControls(home).OfType<global::ZalveRix.Widget.UcQtyAlarm>().Single().Controls.OfType<DataGridView>().Single();
                     Assert.Equal(new[] { "T-ALARM" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["ItemCode"].Value.ToString()));
                 }
