@@ -15,9 +15,11 @@ namespace Tests
     {
         const int Day1 = 20301201, Day2 = 20301202;
         static bool saved;
+        readonly DatabaseFixture db;
 
         public ReportTests(DatabaseFixture db)
         {
+            this.db = db;
             cUserCookie.db = db.Db;
             cUserCookie.Lang = 'A';
             cUserCookie.Year = 2030;
@@ -132,6 +134,17 @@ namespace Tests
                 Find<Button>(f, "btnSearch").PerformClick();
                 Assert.Equal((before.qty + 4, before.amount + 26), milk(f));
                 Assert.Equal(total + 26, Amount(f, "txtAmount"));
+                // the specific-supplier option lists the chosen supplier's items alone
+                Find<CheckBox>(f, "ckSupplier").Checked = true;
+                int sup = Convert.ToInt32(Find<ComboBox>(f, "cmbSupplier").SelectedValue);
+                db.Execute("update ItemsTable set Sup_ID = @s where ItemCode = '1003'", new System.Data.SqlClient.SqlParameter("@s", sup));
+                try
+                {
+                    Find<Button>(f, "btnSearch").PerformClick();
+                    var codes = Find<DataGridView>(f, "dgView").Rows.Cast<DataGridViewRow>().Where(x => !x.IsNewRow).Select(x => (string)x.Cells["ItemCode"].Value).Distinct();
+                    Assert.Equal(new[] { "1003" }, codes.ToArray());
+                }
+                finally { db.Execute("update ItemsTable set Sup_ID = null where ItemCode = '1003'"); }
             }
         }
 

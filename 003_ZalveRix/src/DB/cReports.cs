@@ -127,7 +127,7 @@ namespace ZalveRix.DB
             return dataTable;
         }
 
-        public DataTable getStockAmount(char AmountType, int GroupID, int WH_NO)
+        public DataTable getStockAmount(char AmountType, int GroupID, int WH_NO, int Sup_ID = 0)
         {
             Connect();
             string cmdText = "";
@@ -159,7 +159,10 @@ namespace ZalveRix.DB
                 cmdText = "Select ItemCode,ItemDescription,Qty As Item_Qty," + priceColumn + " As Price," + amountColumn + " As Amount,wh_desc from QStockAmount";
             else
                 cmdText = string.Format("Select ItemCode,ItemDescription,Qty As Item_Qty,{0} As Price,{1} As Amount,wh_desc from QStockAmount where wh_no = {2}", priceColumn, amountColumn, WH_NO);
+            if (Sup_ID > 0)
+                cmdText += (cmdText.Contains(" where ") ? " and" : " where") + " Sup_ID = @Sup_ID";
             cmd = new SqlCommand(cmdText, con);
+            cmd.Parameters.AddWithValue("@Sup_ID", Sup_ID);
             adapt = new SqlDataAdapter(cmd);
             DataTable dataTable = new DataTable();
             try

@@ -300,9 +300,9 @@ namespace ZalveRix.Reports
             else
             {
                 if (rdAllGroups.Checked)
-                    dgView.DataSource = dbRep.getStockAmount(Price_Type(), 0, Sup_ID);
+                    dgView.DataSource = dbRep.getStockAmount(Price_Type(), 0, WherehouseID, Sup_ID);
                 else
-                    dgView.DataSource = dbRep.getStockAmount(Price_Type(), Group_ID, Sup_ID);
+                    dgView.DataSource = dbRep.getStockAmount(Price_Type(), Group_ID, WherehouseID, Sup_ID);
             }
 
                 this.Enabled = true;
