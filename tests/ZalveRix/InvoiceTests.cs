@@ -331,9 +331,12 @@ namespace Tests
                     bool noCustomer = (bool)Call(frm, "ValidateForm");
                     frm.GetType().GetField("CustomerObj", Private).SetValue(frm, new Entity.Customer { Customer_ID = 77 });
                     bool within = (bool)Call(frm, "ValidateForm");
+                    // picking the customer shows the same balance, as the account holds it (Cr - Db)
+                    Call(frm, "Fill_Customer_Info");
+                    string shown = Field<TextBox>(frm, "txtCustBalance").Text;
                     Answering(() => AddLine(frm, 1, "1001", 40));
                     bool beyond = (bool)Call(frm, "ValidateForm");
-                    Assert.Equal((false, true, false), (noCustomer, within, beyond));
+                    Assert.Equal((false, true, false, (-100m).ToString("n")), (noCustomer, within, beyond, shown));
                 }
             }
             finally

@@ -386,7 +386,7 @@ namespace DAL.Accounting
                 {
                     Cr = CR,
                     Db = DB,
-                    Balancee = Balance
+                    Balance = Balance
                 };
             }
             return result;

@@ -471,7 +471,7 @@ namespace ZalveRix.Transactions
 
                     if (objAcbalance != null)
                     {
-                        var sum = Math.Round((objAcbalance.ToDynamic()).Balancee) * -1;
+                        var sum = Math.Round((objAcbalance.ToDynamic()).Balance) * -1;
 
                         if (TotalWithVat > sum && (TotalWithVat - sum >= 1))
                         {
