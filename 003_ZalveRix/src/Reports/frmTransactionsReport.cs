@@ -214,8 +214,8 @@ namespace ZalveRix.Reports
                     this.stDate = "التاريخ";
                     this.stAmount = "المبلغ";
 
-                    this.stCredit = "دائن";
-                    this.stDebit = "مدين";
+                    this.stCredit = "مدين";
+                    this.stDebit = "دائن";
                     this.stVAT = "ضريبة ق.م";
                     this.stTAX = "ضريبة1";
                     break;

@@ -38,11 +38,11 @@ namespace ZalveRix.GUI.Reports.Accounting
                 this.dgResutl.Columns["Transaction_Amount"].HeaderText = "المبلغ";
                 this.dgResutl.Columns["Transaction_Amount"].Width = 85;
 
-                this.dgResutl.Columns["Cr_Account"].HeaderText = "دائن";
+                this.dgResutl.Columns["Cr_Account"].HeaderText = "مدين";
                 this.dgResutl.Columns["Cr_Account"].Width = 85;
                 this.dgResutl.Columns["Cr_Account"].DefaultCellStyle.Format = "n";
 
-                this.dgResutl.Columns["Db_Account"].HeaderText = "مدين";
+                this.dgResutl.Columns["Db_Account"].HeaderText = "دائن";
                 this.dgResutl.Columns["Db_Account"].Width = 85;
                 this.dgResutl.Columns["Db_Account"].DefaultCellStyle.Format = "n";
             }
