@@ -2250,6 +2250,7 @@ namespace POS
             {
                 txtCustomerMobile.Text = "";
                 txtCustoerName.Text = "";
+                Customer = new Entity.Customer();
             }
 
             // Apply Invoice Type

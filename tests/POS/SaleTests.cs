@@ -142,7 +142,9 @@ namespace Tests
             Assert.Equal(new[] { water - 12, rice - 1 }, new[] { Stock("1001"), Stock("1002") });
             File.Delete(Assert.Single(Directory.GetFiles(prints, "Invoice_" + no + "_*.png").Except(printed)));
 
+            frm.GetType().GetField("Customer", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(frm, new Customer { Customer_ID = 9, Customer_Name = "Earlier" });
             Call(frm, "Fill_Transaction", no);
+            Assert.Equal(0, Field<Customer>(frm, "Customer").Customer_ID); // a sale without a customer reprints without the one shown before
             Assert.Equal(2, Field<List<TransactionDT>>(frm, "dtList").Count);
             Assert.Equal("57.50", Field<TextBox>(frm, "txtNET").Text);
             Field<List<TransactionDT>>(frm, "dtList").Clear();
