@@ -302,7 +302,7 @@ namespace ZalveRix
 
         public void Add_News(string src, string Message)
         {
-            news.AddNews(src, Message, DateTime.Now, true);
+            news?.AddNews(src, Message, DateTime.Now, true);
         }
         private void frmHome_Load(object sender, EventArgs e)
         {

@@ -279,6 +279,7 @@ namespace Tests
                 {
                     home.Show();
                     Application.DoEvents();
+                    home.Add_News("النظام", "تنبيه");
                     Assert.Equal(global::ZalveRix.Theme.AppTheme.Current.Background, home.BackColor);
                     var grid = AllControls(home).OfType<global::ZalveRix.Widget.UcQtyAlarm>().Single().Controls.OfType<DataGridView>().Single();
                     Assert.Equal(new[] { "T-ALARM" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["ItemCode"].Value.ToString()));
