@@ -85,9 +85,11 @@ namespace Tests
 
                 decimal cost = Convert.ToDecimal(dg["itmCost", 0].Value);
                 dg.CurrentCell = dg["Item_Code", 0];
+                dg["VAT", 0].Value = 15m;
                 Picking<frmBarcodeList>(o => ((Entity.Barcode)o).untrate > 1, () => Call(frm, "Change_Unit"));
                 Assert.Equal("6281001000128", dg["Item_Code", 0].Value.ToString().Trim());
                 Assert.Equal(20m, Convert.ToDecimal(dg["Price", 0].Value));
+                Assert.Equal(2 * (20m + 3m), Convert.ToDecimal(dg["Total", 0].Value)); // the line total carries the VAT of the new unit's price
                 Picking<frmBarcodeList>(o => ((Entity.Barcode)o).untrate == 1, () => Call(frm, "Change_Unit"));
                 Assert.Equal(cost, Convert.ToDecimal(dg["itmCost", 0].Value));
 

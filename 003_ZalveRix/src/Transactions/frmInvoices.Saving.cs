@@ -877,7 +877,7 @@ namespace ZalveRix.Transactions
             dgTransactionDetails["MinSalesPrice", rowindex].Value = frm.Barcode.untmspric;
             dgTransactionDetails["itmCost", rowindex].Value = frm.Barcode.untrate * itmcost;
             dgTransactionDetails["VATAMT", rowindex].Value = System.Math.Round(( frm.Barcode.untspric * VAT) / 100,2);
-            dgTransactionDetails["Total", rowindex].Value = Qty * frm.Barcode.untspric;
+            dgTransactionDetails["Total", rowindex].Value = Qty * (frm.Barcode.untspric + System.Math.Round(( frm.Barcode.untspric * VAT) / 100,2));
 
 
             value_chamge_event = true;
