@@ -128,10 +128,30 @@ namespace Tests
         }
 
         [Fact]
+        public void Lines_read_from_a_file_follow_the_lines_entered_and_an_invoice_without_lines_exports_no_items()
+        {
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "invoice-lines.txt");
+            System.IO.File.WriteAllText(file, "1003\t3\t7\t0\t1\n");
+            using (var frm = NewSale())
+            {
+                var dg = Field<DataGridView>(frm, "dgTransactionDetails");
+                Answering<frmSelectFile>(f => f.FilePath = file, () => Call(frm, "Import_Invoice"));
+                Assert.Equal(new[] { "1001", "1002", "1003" }, Enumerable.Range(0, 3).Select(i => dg["Item_Code", i].Value.ToString().Trim()));
+                Assert.Equal(3m, Convert.ToDecimal(dg["Qty", 2].Value));
+            }
+            using (var frm = new frmInvoices(3))
+            {
+                frm.Show();
+                Answering<Form>(f => f.Close(), () => Call(frm, "Export_Invoice_Items"));
+            }
+        }
+
+        [Fact]
         public void Payment_dialog_saves_the_split_of_cash_and_transfer_and_the_car_and_driver_picked_with_the_invoice()
         {
             int car = new DAL.Cars().PCars(new Entity.Cars { CarType = "Van", CarNumber = "T-" + Environment.TickCount, Notes = "" });
-            int driver = new DAL.Drivers().PDriver(new Entity.Drivers { DriverName = "Driver " + Environment.TickCount, Notes = "" });
+            int driver = new DAL.Drivers().PDriver(new Entity.Drivers { DriverName = "Driver " + Environment.TickCount, Phone = "0551234567", Notes = "" });
+            Assert.Equal("0551234567", new DAL.Drivers().ListDrivers().Single(d => d.DriverID == driver).Phone);
             int id;
             using (var frm = NewSale())
             {

@@ -546,6 +546,7 @@ namespace ZalveRix.Transactions
                     if (i < dgTransactionDetails.Rows.Count - 1) barcodes = barcodes + ",";
                 }
             }
+            if (barcodes == "") return;
             dt = dbItem.ListItems(barcodes.Substring(0, barcodes.Length - 1));
             dt.TableName = "itms";
             dt.WriteXml(path + "\\" + txtTransactionNo.Text + ".xml", XmlWriteMode.WriteSchema);
@@ -606,6 +607,10 @@ namespace ZalveRix.Transactions
             if (frmselFile.FilePath != "")
             {
                 DataTable dt = ToolObj.ReadFile(frmselFile.FilePath);
+                // Read lines go after the last line already entered.
+                int first = 0;
+                for (int r = 0; r < dgTransactionDetails.Rows.Count; r++)
+                    if (dgTransactionDetails["Item_Code", r].Value != null && dgTransactionDetails["Item_Code", r].Value.ToString() != "") first = r + 1;
                 dgTransactionDetails.Rows.Add(dt.Rows.Count);
                 decimal Qty = 0;
                 decimal Price = 0;
@@ -614,7 +619,7 @@ namespace ZalveRix.Transactions
                 for (int n = 0; n < dt.Rows.Count; n++)
                 {
                     string barcode = dt.Rows[n][0].ToString().Trim();
-                    SetCellValueSafe(dgTransactionDetails, n, "Item_Code", barcode);
+                    SetCellValueSafe(dgTransactionDetails, first + n, "Item_Code", barcode);
                     decimal.TryParse(dt.Rows[n][1].ToString(), out Qty);
                     decimal.TryParse(dt.Rows[n][2].ToString(), out Price);
                     decimal.TryParse(dt.Rows[n][3].ToString(), out Expired);
@@ -626,11 +631,11 @@ namespace ZalveRix.Transactions
                     {
                         WH_NO = DefWH.wh_no;
                     }                    
-                    dgTransactionDetails["Qty", n].Value = Qty;
-                    dgTransactionDetails["Price", n].Value = Price;
-                    dgTransactionDetails["Total", n].Value = (Price * Qty);
-                    dgTransactionDetails["Expired", n].Value = Expired;
-                    dgTransactionDetails["WH_NO", n].Value = WH_NO;
+                    dgTransactionDetails["Qty", first + n].Value = Qty;
+                    dgTransactionDetails["Price", first + n].Value = Price;
+                    dgTransactionDetails["Total", first + n].Value = (Price * Qty);
+                    dgTransactionDetails["Expired", first + n].Value = Expired;
+                    dgTransactionDetails["WH_NO", first + n].Value = WH_NO;
                 }
             }
             Calc_Total();
